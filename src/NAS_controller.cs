@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.Networking;
+using UnityEngine.Advertisements;
+using Stores;
+using Tapjoy;
+using UnityEngine.Purchasing;
+using UnityEngine.UI;
+
+/// <summary>
+/// Holds no members.
+/// </summary>
+public class NAS_controller : MonoBehaviour
+{
+	
+    }

@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+
+public partial class Pro_Arrow : MonoBehaviour
+{
+	private void Start()
+	{
+		// Only the part after the first '_' is read, so the name needs at least one '_' when
+		// ConceptArrow is set.
+		this.Name = this.gameObject.name.Split(new char[]
+		{
+			'_'
+		});
+		bool conceptArrow = Producing_controll.ConceptArrow;
+		if (conceptArrow)
+		{
+			// "0" plays the rising arrow, "1" the falling one; any other value plays nothing.
+			bool flag = this.Name[1] == "0";
+			if (flag)
+			{
+				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow");
+			}
+			bool flag2 = this.Name[1] == "1";
+			if (flag2)
+			{
+				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow_down");
+			}
+		}
+		else
+		{
+			bool flag3 = this.Arrow_plusminus == 0;
+			if (flag3)
+			{
+				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow");
+			}
+			bool flag4 = this.Arrow_plusminus == 1;
+			if (flag4)
+			{
+				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow_down");
+			}
+		}
+		// The arrow is removed after 0.3 seconds whether or not an animation was played.
+		base.Invoke("Delete", 0.3f);
+	}
+
+	public void Delete()
+	{
+		UnityEngine.Object.Destroy(this.gameObject);
+	}
+}

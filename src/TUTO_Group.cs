@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public partial class TUTO_Group : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        // Language must be loaded before the text table is read.
+        setting_controll.lang_int = PlayerPrefs.GetString("lang_int");//언어셋팅
+        text_controll.CustomProcess();//가져온 언어 셋팅
+
+        // Shows text row 147 in the chosen language.
+        t.text = string.Format("{0}", text_controll.data[147][setting_controll.lang_int]);
+    }
+}
