@@ -1,5 +1,4 @@
 using UnityEngine;
-using SimpleJSON;
 
 /// <summary>
 /// Back-button handler. Each press closes one layer: overlay popups first, then the cash shop, then

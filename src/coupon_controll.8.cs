@@ -1,5 +1,4 @@
 using UnityEngine;
-using TJDNACenterSDK;
 using UnityEngine.UI;
 
 

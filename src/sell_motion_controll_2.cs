@@ -3,7 +3,6 @@ using System.Text;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Random_custom;
 
 public partial class sell_motion_controll_2 : MonoBehaviour
 {

@@ -1,4 +1,3 @@
-using Stores;
 using System.Text;
 using Tapjoy;
 using UnityEngine;
