@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Tapjoy; 
 
 
 public partial class HAIR_CLO_PAC_2 : MonoBehaviour

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Networking;
 using UnityEngine.Advertisements;
-using Tapjoy;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
 

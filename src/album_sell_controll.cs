@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using UnityEngine.UI.Extensions;
 using System;
 using System.Xml.XPath;
-using Tapjoy;
 
 public partial class album_sell_controll : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Purchasing;
-using Tapjoy;
 using UnityEngine.Advertisements;
 
 

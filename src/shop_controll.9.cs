@@ -1,5 +1,4 @@
 using System.Text;
-using Tapjoy;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
