@@ -16,7 +16,9 @@ namespace UnityEngine.UI
 
     public class Text : MaskableGraphic
     {
-        public virtual string text { get; set; } = "";
+        string m_Text = "";
+        // As in Unity, setting null leaves an empty string.
+        public virtual string text { get => m_Text; set => m_Text = value ?? ""; }
         public Font font { get; set; }
         public int fontSize { get; set; } = 14;
         public TextAnchor alignment { get; set; } = TextAnchor.UpperLeft;
