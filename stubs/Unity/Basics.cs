@@ -58,6 +58,7 @@ namespace UnityEngine
         public static Vector3 forward => new Vector3(0, 0, 1);
         public static Vector3 back => new Vector3(0, 0, -1);
         public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
+        public Vector3 normalized { get { var m = magnitude; return m > 1e-5f ? this / m : zero; } }
         public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
@@ -76,6 +77,7 @@ namespace UnityEngine
     {
         public float x, y, z, w;
         Vector3 euler;
+        public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; euler = Vector3.zero; }
         public static Quaternion identity => new Quaternion { w = 1 };
         public static Quaternion Euler(Vector3 e) => new Quaternion { w = 1, euler = e };
         public static Quaternion Euler(float x, float y, float z) => Euler(new Vector3(x, y, z));
@@ -94,7 +96,9 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; }
-        public Scene(string name) { this.name = name; }
+        public int buildIndex { get; }
+        public Scene(string name) : this(name, 0) { }
+        public Scene(string name, int buildIndex) { this.name = name; this.buildIndex = buildIndex; }
         public bool IsValid() => name != null;
     }
 }
