@@ -9,20 +9,25 @@ namespace UnityEngine
     {
         static string Env(string name) => Environment.GetEnvironmentVariable(name);
 
-        /// <summary>UNITY_PERSISTENT_DATA_PATH, else the folder ".state" under the current directory (made if missing).</summary>
+        static string pathKey, path;
+
+        /// <summary>UNITY_PERSISTENT_DATA_PATH, else the folder ".state" under the current directory (made when
+        /// the setting changes).</summary>
         public static string persistentDataPath
         {
             get
             {
-                var p = Env("UNITY_PERSISTENT_DATA_PATH");
-                p = Path.GetFullPath(string.IsNullOrEmpty(p) ? Path.Combine(Directory.GetCurrentDirectory(), ".state") : p);
-                Directory.CreateDirectory(p);
-                return p;
+                var env = Env("UNITY_PERSISTENT_DATA_PATH");
+                var key = string.IsNullOrEmpty(env) ? "\0" + Directory.GetCurrentDirectory() : env;
+                if (key != pathKey)
+                {
+                    path = Path.GetFullPath(string.IsNullOrEmpty(env) ? Path.Combine(Directory.GetCurrentDirectory(), ".state") : env);
+                    Directory.CreateDirectory(path);
+                    pathKey = key;
+                }
+                return path;
             }
         }
-
-        /// <summary>The folder of the running program.</summary>
-        public static string dataPath => AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 
         /// <summary>UNITY_SYSTEM_LANGUAGE (a SystemLanguage name), English by default.</summary>
         public static SystemLanguage systemLanguage =>
@@ -72,13 +77,12 @@ namespace UnityEngine
     {
         public static int width { get; private set; } = 1080;
         public static int height { get; private set; } = 1920;
-        public static bool fullScreen { get; private set; } = true;
         /// <summary>SleepTimeout.NeverSleep (-1) or SystemSetting (-2), or seconds.</summary>
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
-            Screen.width = width; Screen.height = height; fullScreen = fullscreen;
+            Screen.width = width; Screen.height = height;
         }
     }
 

@@ -4,15 +4,16 @@ namespace UnityEngine
 {
     public class AudioSource : Behaviour
     {
-        public AudioClip clip { get; set; }
+        AudioClip clipValue;
+        /// <summary>Setting another clip stops the source, as in Unity.</summary>
+        public AudioClip clip { get => clipValue; set { if (value != clipValue) isPlaying = false; clipValue = value; } }
         public bool mute { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
-        /// <summary>True after Play until Stop (there is no sound, so a clip never ends by itself).</summary>
+        /// <summary>True after Play until the clip is changed (there is no sound, so a clip never ends by itself).</summary>
         public bool isPlaying { get; private set; }
 
         public void Play() => isPlaying = clip != null;
-        public void Stop() => isPlaying = false;
     }
 
     public class Animator : Behaviour
