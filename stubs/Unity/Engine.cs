@@ -21,7 +21,7 @@ namespace UnityEngine
         static readonly HashSet<GameObject> kept = new HashSet<GameObject>();
 
         class Timer { public MonoBehaviour owner; public string method; public float at; public float repeat; }
-        class Wait { public float until; public Coroutine inner; public IEnumerator custom; }
+        class Wait { public float until; public int frame; public Coroutine inner; public IEnumerator custom; }
 
         public static Scene ActiveScene { get; internal set; } = new Scene("Main");
 
@@ -61,12 +61,84 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type, true);
             c.BindTo(go);
             go.components.Add(c);
+            if (c is MonoBehaviour) FillSceneFields(c);
             if (c is MonoBehaviour mb && go.activeInHierarchy) Awaken(mb);
             return c;
         }
 
-        internal static Component GetComponent(GameObject go, Type type) =>
-            go.components.FirstOrDefault(c => c && type.IsInstanceOfType(c));
+        internal static Component GetComponent(GameObject go, Type type)
+        {
+            var found = go.components.FirstOrDefault(c => c && type.IsInstanceOfType(c));
+            if (found == null && go.addsOnAsk && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !go.destroyed)
+                found = AddComponent(go, type);
+            return found;
+        }
+
+        // ---- The scene and prefabs are not written: blank objects take their place. ----
+
+        /// <summary>How many blank elements an array field of Unity objects gets (the scripts index up to 34).</summary>
+        public const int BlankArrayLength = 60;
+        static readonly List<Component> filling = new List<Component>();
+
+        /// <summary>A blank prefab asset named <paramref name="name"/>: not in the scene; its copies answer
+        /// GetComponent of a concrete component type by adding one, as the prefab made for that code would hold it.</summary>
+        public static GameObject BlankPrefab(string name)
+        {
+            var g = new GameObject(name) { isAsset = true, addsOnAsk = true };
+            objects.Remove(g);
+            return g;
+        }
+
+        static bool IsGameScript(Type t) => t.Assembly != typeof(Engine).Assembly;
+
+        /// <summary>Gives each null public or [SerializeField] field of a Unity object type of the game's script a blank
+        /// object (what the scene would have set), and arrays of them <see cref="BlankArrayLength"/> blank elements.</summary>
+        static void FillSceneFields(Component script)
+        {
+            if (!IsGameScript(script.GetType()) || filling.Contains(script)) return;
+            filling.Add(script);
+            try
+            {
+                for (var t = script.GetType(); t != null && IsGameScript(t); t = t.BaseType)
+                    foreach (var f in t.GetFields(All | BindingFlags.DeclaredOnly))
+                    {
+                        if (f.IsInitOnly || f.IsLiteral || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+                        if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
+                        var ft = f.FieldType;
+                        if (typeof(Object).IsAssignableFrom(ft))
+                        {
+                            if ((f.GetValue(script) as Object) == null) f.SetValue(script, Blank(ft, f.Name, script));
+                        }
+                        else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
+                        {
+                            var et = ft.GetElementType();
+                            var arr = f.GetValue(script) as Array ?? Array.CreateInstance(et, BlankArrayLength);
+                            for (var i = 0; i < arr.Length; i++)
+                                if ((arr.GetValue(i) as Object) == null) arr.SetValue(Blank(et, f.Name + "_" + i, script), i);
+                            f.SetValue(script, arr);
+                        }
+                    }
+            }
+            finally { filling.Remove(script); }
+        }
+
+        static Object Blank(Type type, string name, Component script)
+        {
+            // A script being filled up the chain is what the scene links back to (a cycle of references).
+            var outer = filling.LastOrDefault(c => type.IsInstanceOfType(c));
+            if (outer != null) return outer;
+            if (type.IsAbstract || type.IsInterface) return null;
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                var g = new GameObject(name);
+                g.transform.SetParent(script.transform, false);
+                if (type == typeof(GameObject)) return g;
+                return g.GetComponent(type) ?? g.AddComponent(type);
+            }
+            var o = (Object)Activator.CreateInstance(type, true);
+            o.name = name;
+            return o;
+        }
 
         static void Awaken(MonoBehaviour mb)
         {
@@ -136,12 +208,16 @@ namespace UnityEngine
             return Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        /// <summary>Calls a message (Awake, Start, Update...) if the script has it; an exception is logged and the
+        /// loop goes on, as in Unity.</summary>
         static void CallIfPresent(MonoBehaviour mb, string method)
         {
             var m = mb.GetType().GetMethod(method, All, null, Type.EmptyTypes, null);
             if (m == null) return;
-            var r = CallByName(mb, method, null, false);
-            if (r is IEnumerator e) StartCoroutine(mb, e, method);
+            object r;
+            try { r = CallByName(mb, method, null, false); }
+            catch (Exception e) { Debug.LogException(e); return; }
+            if (r is IEnumerator e2) StartCoroutine(mb, e2, method);
         }
 
         internal static void Invoke(MonoBehaviour mb, string method, float delay, float repeat) =>
@@ -170,13 +246,17 @@ namespace UnityEngine
         static readonly Dictionary<Coroutine, Wait> waits = new Dictionary<Coroutine, Wait>();
         static void Step(Coroutine co, Wait w)
         {
-            if (co.done || !co.owner) { co.done = true; routines.Remove(co); return; }
-            if (!co.routine.MoveNext()) { co.done = true; routines.Remove(co); waits.Remove(co); return; }
+            if (co.done || !co.owner) { co.done = true; routines.Remove(co); waits.Remove(co); return; }
+            bool more;
+            try { more = co.routine.MoveNext(); }
+            catch (Exception e) { Debug.LogException(e); more = false; }
+            if (!more || co.done) { co.done = true; routines.Remove(co); waits.Remove(co); return; }
             var cur = co.routine.Current;
-            var nw = new Wait { until = Time.time };
+            var nw = new Wait { until = Time.time, frame = Time.frameCount };
             if (cur is WaitForSeconds ws) nw.until = Time.time + ws.seconds;
             else if (cur is Coroutine inner) nw.inner = inner;
-            else if (cur is IEnumerator custom) nw.custom = custom;
+            else if (cur is CustomYieldInstruction custom) nw.custom = custom;
+            else if (cur is IEnumerator nested) nw.inner = StartCoroutine(co.owner, nested, null);
             waits[co] = nw;
             if (!routines.Contains(co)) routines.Add(co);
         }
@@ -194,14 +274,15 @@ namespace UnityEngine
                 if (!timers.Contains(t)) continue;
                 if (!t.owner) { timers.Remove(t); continue; }
                 if (t.repeat > 0) t.at += t.repeat; else timers.Remove(t);
-                CallByName(t.owner, t.method, null, false);
+                try { CallByName(t.owner, t.method, null, false); }
+                catch (Exception e) { Debug.LogException(e); }
             }
             foreach (var co in routines.ToList())
             {
                 if (!waits.TryGetValue(co, out var w)) continue;
                 if (w.inner != null && !w.inner.done) continue;
                 if (w.custom != null && w.custom.MoveNext()) continue;
-                if (Time.time < w.until) continue;
+                if (Time.time < w.until || Time.frameCount <= w.frame) continue;
                 Step(co, w);
             }
             foreach (var d in pendingDestroy.Where(p => p.at <= Time.time).ToList()) { pendingDestroy.Remove(d); DestroyNow(d.obj); }
@@ -253,34 +334,81 @@ namespace UnityEngine
 
         internal static Object Clone(Object original, Transform parent)
         {
-            if (original is GameObject go) return CloneTree(go, parent, go.name + "(Clone)");
-            if (original is Component c) { var g = CloneTree(c.gameObject, parent, c.gameObject.name + "(Clone)"); return g.GetComponent(c.GetType()); }
+            if (original is GameObject go) return CloneTree(go, parent);
+            if (original is Component c) return CloneTree(c.gameObject, parent).GetComponent(c.GetType());
             var copy = (Object)original.GetType().GetMethod("MemberwiseClone", All).Invoke(original, null);
             copy.name = original.name + "(Clone)";
             return copy;
         }
 
-        static GameObject CloneTree(GameObject src, Transform parent, string name)
+        /// <summary>Copies a tree: objects, transforms and components with their fields; references inside the tree
+        /// point to the copies. Awake/OnEnable run once the copy is whole (if it is active).</summary>
+        static GameObject CloneTree(GameObject src, Transform parent)
         {
-            var g = new GameObject(name) { tag = src.tag, layer = src.layer };
+            var map = new Dictionary<Object, Object>();
+            var g = CopyObjects(src, parent, src.name + "(Clone)", map);
+            foreach (var pair in map)
+            {
+                if (!(pair.Key is Component sc) || sc is Transform) continue;
+                foreach (var f in AllFields(sc.GetType())) f.SetValue(pair.Value, Remap(f.GetValue(sc), map));
+            }
+            var wasActive = g.activeInHierarchy;
+            g.activeSelfFlag = src.activeSelf;
+            HierarchyChanged(g, wasActive);
+            return g;
+        }
+
+        static GameObject CopyObjects(GameObject src, Transform parent, string name, Dictionary<Object, Object> map)
+        {
+            var g = new GameObject(name) { tag = src.tag, layer = src.layer, addsOnAsk = src.addsOnAsk };
             g.activeSelfFlag = false;
+            map[src] = g;
             var t = g.transform; var st = src.transform;
+            map[st] = t;
             t.localPosition = st.localPosition; t.localScale = st.localScale; t.localRotation = st.localRotation;
             if (t is RectTransform rt && st is RectTransform srt) { rt.sizeDelta = srt.sizeDelta; rt.anchorMin = srt.anchorMin; rt.anchorMax = srt.anchorMax; rt.pivot = srt.pivot; }
             if (parent != null) t.SetParent(parent, false);
             foreach (var c in src.components.Where(c => c && !(c is Transform)).ToList())
             {
                 var copy = (Component)Activator.CreateInstance(c.GetType(), true);
-                foreach (var f in AllFields(c.GetType())) f.SetValue(copy, f.GetValue(c));
-                copy.BindTo(g); copy.destroyed = false;
+                copy.BindTo(g);
                 g.components.Add(copy);
+                map[c] = copy;
             }
             foreach (Transform child in st)
-                CloneTree(child.gameObject, t, child.gameObject.name).activeSelfFlag = child.gameObject.activeSelf;
-            var wasActive = g.activeInHierarchy;
-            g.activeSelfFlag = src.activeSelf;
-            HierarchyChanged(g, wasActive);
+                CopyObjects(child.gameObject, t, child.gameObject.name, map).activeSelfFlag = child.gameObject.activeSelf;
             return g;
+        }
+
+        /// <summary>A field's value for the copy, as Unity's copy gives it: references into the tree point to the copies;
+        /// arrays, lists and the stand-in's own plain objects (UnityEvent...) are copied, not shared.</summary>
+        static object Remap(object value, Dictionary<Object, Object> map, int depth = 0)
+        {
+            if (value == null || depth > 4) return value;
+            if (value is Object o) return map.TryGetValue(o, out var m) ? m : value;
+            var type = value.GetType();
+            if (value is Array arr)
+            {
+                var copy = (Array)arr.Clone();
+                if (!type.GetElementType().IsValueType)
+                    for (var i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map, depth + 1), i);
+                return copy;
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                var list = (IList)Activator.CreateInstance(type);
+                foreach (var item in (IList)value) list.Add(Remap(item, map, depth + 1));
+                return list;
+            }
+            if (type.IsClass && !(value is Delegate) && type.Assembly == typeof(Engine).Assembly)
+            {
+                var copy = type.GetMethod("MemberwiseClone", All).Invoke(value, null);
+                for (var t = type; t != null && t != typeof(object); t = t.BaseType)
+                    foreach (var f in t.GetFields(All | BindingFlags.DeclaredOnly))
+                        if (!f.IsLiteral) f.SetValue(copy, Remap(f.GetValue(value), map, depth + 1));
+                return copy;
+            }
+            return value;
         }
 
         static IEnumerable<FieldInfo> AllFields(Type t)

@@ -10,6 +10,10 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfFlag = true;
+        /// <summary>A prefab asset (from Resources), not in the scene.</summary>
+        internal bool isAsset;
+        /// <summary>Made from a missing prefab: GetComponent of a concrete component type adds it on the first ask.</summary>
+        internal bool addsOnAsk;
         readonly Transform tr;
 
         public GameObject() : this("New Game Object") { }
@@ -29,7 +33,7 @@ namespace UnityEngine
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
         public bool activeSelf => activeSelfFlag;
-        public bool activeInHierarchy => activeSelfFlag && (tr.parent == null || tr.parent.gameObject.activeInHierarchy);
+        public bool activeInHierarchy => !isAsset && activeSelfFlag && (tr.parent == null || tr.parent.gameObject.activeInHierarchy);
         public bool isStatic { get; set; }
         public Scene scene => Engine.ActiveScene;
 
@@ -46,7 +50,11 @@ namespace UnityEngine
         public T[] GetComponents<T>() => components.Where(c => c && c is T).Cast<T>().ToArray();
         public Component[] GetComponents(Type type) => components.Where(c => c && type.IsInstanceOfType(c)).ToArray();
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
-        public T GetComponentInChildren<T>(bool includeInactive) => GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            var found = GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+            return found == null && addsOnAsk ? GetComponent<T>() : found;
+        }
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive) =>
             Engine.SelfAndDescendants(this).Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();

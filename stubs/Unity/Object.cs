@@ -52,9 +52,9 @@ namespace UnityEngine
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Instantiate<Object>(original, position, rotation);
 
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
-        public static T[] FindObjectsOfType<T>() where T : Object => Engine.LiveComponents().OfType<T>().ToArray();
+        public static T[] FindObjectsOfType<T>() where T : Object => Engine.LiveComponents().Where(c => c.gameObject.activeInHierarchy).OfType<T>().ToArray();
         public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
-        public static Object[] FindObjectsOfType(Type type) => Engine.LiveComponents().Where(type.IsInstanceOfType).Cast<Object>().ToArray();
+        public static Object[] FindObjectsOfType(Type type) => Engine.LiveComponents().Where(c => c.gameObject.activeInHierarchy && type.IsInstanceOfType(c)).Cast<Object>().ToArray();
     }
 
     [Flags] public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 52, HideAndDontSave = 61 }
