@@ -69,7 +69,7 @@ namespace UnityEngine
         internal static Component GetComponent(GameObject go, Type type)
         {
             var found = go.components.FirstOrDefault(c => c && type.IsInstanceOfType(c));
-            if (found == null && go.addsOnAsk && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && !go.destroyed)
+            if (found == null && go.addsOnAsk && IsConcreteComponent(type) && !go.destroyed)
                 found = AddComponent(go, type);
             return found;
         }
@@ -89,6 +89,8 @@ namespace UnityEngine
             return g;
         }
 
+        static bool IsConcreteComponent(Type t) => typeof(Component).IsAssignableFrom(t) && !t.IsAbstract
+            && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour);
         static bool IsGameScript(Type t) => t.Assembly != typeof(Engine).Assembly;
 
         /// <summary>Gives each null public or [SerializeField] field of a Unity object type of the game's script a blank
@@ -288,10 +290,8 @@ namespace UnityEngine
             foreach (var d in pendingDestroy.Where(p => p.at <= Time.time).ToList()) { pendingDestroy.Remove(d); DestroyNow(d.obj); }
         }
 
-        internal static void Destroy(Object obj, float t)
-        {
-            if (t <= 0f) DestroyNow(obj); else pendingDestroy.Add((obj, Time.time + t));
-        }
+        /// <summary>Object.Destroy: as in Unity, the object goes at the end of the frame (Engine.Frame), or t seconds later.</summary>
+        internal static void Destroy(Object obj, float t) => pendingDestroy.Add((obj, Time.time + Math.Max(0f, t)));
 
         internal static void DestroyNow(Object obj)
         {
@@ -329,7 +329,7 @@ namespace UnityEngine
         public static void ClearScene()
         {
             foreach (var g in objects.Where(g => g && g.transform.parent == null && !kept.Contains(g)).ToList()) DestroyNow(g);
-            pendingDestroy.Clear();
+            pendingDestroy.RemoveAll(p => p.obj == null);
         }
 
         internal static Object Clone(Object original, Transform parent)
