@@ -163,7 +163,7 @@ namespace UnityEngine
             if (now == wasActive) return;
             foreach (var g in SelfAndDescendants(go).ToList())
             {
-                if (!g.activeSelfFlag) continue;
+                if (!ActiveBelow(g, go)) continue;
                 foreach (var mb in g.components.OfType<MonoBehaviour>().Where(m => m).ToList())
                 {
                     if (now) { if (!awoken.Contains(mb)) Awaken(mb); else if (mb.enabled) CallIfPresent(mb, "OnEnable"); }
@@ -174,6 +174,14 @@ namespace UnityEngine
                     }
                 }
             }
+        }
+
+        /// <summary>Whether g and its parents below <paramref name="top"/> are all active themselves (so g follows top).</summary>
+        static bool ActiveBelow(GameObject g, GameObject top)
+        {
+            for (var t = g.transform; t != null && t.gameObject != top; t = t.parent)
+                if (!t.gameObject.activeSelfFlag) return false;
+            return true;
         }
 
         internal static void SetEnabled(Behaviour b, ref bool flag, bool value)

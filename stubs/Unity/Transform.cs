@@ -37,9 +37,11 @@ namespace UnityEngine
         {
             if (parentTr == p) return;
             var wasActive = gameObject != null && gameObject.activeInHierarchy;
+            var world = position;
             parentTr?.children.Remove(this);
             parentTr = p;
             p?.children.Add(this);
+            if (worldPositionStays) position = world;
             Engine.HierarchyChanged(gameObject, wasActive);
         }
         public void DetachChildren() { foreach (var c in children.ToArray()) c.SetParent(null); }
