@@ -201,7 +201,9 @@ namespace UnityEngine
         public static object CallByName(object target, string method, object value, bool hasValue)
         {
             var t = target.GetType();
-            var ms = t.GetMethods(All).Where(m => m.Name == method).ToList();
+            var ms = new List<MethodInfo>();
+            for (var bt = t; bt != null && ms.Count == 0; bt = bt.BaseType)
+                ms.AddRange(bt.GetMethods(All | BindingFlags.DeclaredOnly).Where(m => m.Name == method));
             var m0 = ms.FirstOrDefault(m => m.GetParameters().Length == (hasValue ? 1 : 0)) ?? ms.FirstOrDefault();
             if (m0 == null) return null;
             var ps = m0.GetParameters();
@@ -222,7 +224,9 @@ namespace UnityEngine
         /// loop goes on, as in Unity.</summary>
         static void CallIfPresent(MonoBehaviour mb, string method)
         {
-            var m = mb.GetType().GetMethod(method, All, null, Type.EmptyTypes, null);
+            MethodInfo m = null;
+            for (var t = mb.GetType(); t != null && m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                m = t.GetMethod(method, All | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
             if (m == null) return;
             object r;
             try { r = CallByName(mb, method, null, false); }
@@ -241,6 +245,11 @@ namespace UnityEngine
         {
             var co = new Coroutine { routine = routine, owner = mb, methodName = name };
             if (routine == null) { co.done = true; return co; }
+            if (!mb.gameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the game object '" + mb.name + "' is inactive!");
+                co.done = true; return co;
+            }
             Step(co, new Wait());
             return co;
         }
