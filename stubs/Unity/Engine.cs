@@ -127,7 +127,7 @@ namespace UnityEngine
         static Object Blank(Type type, string name, Component script)
         {
             // A script being filled up the chain is what the scene links back to (a cycle of references).
-            var outer = filling.LastOrDefault(c => type.IsInstanceOfType(c));
+            var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) : null;
             if (outer != null) return outer;
             if (type.IsAbstract || type.IsInterface) return null;
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
