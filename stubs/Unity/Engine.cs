@@ -367,7 +367,8 @@ namespace UnityEngine
             foreach (var pair in map)
             {
                 if (!(pair.Key is Component sc) || sc is Transform) continue;
-                foreach (var f in AllFields(sc.GetType())) f.SetValue(pair.Value, Remap(f.GetValue(sc), map));
+                foreach (var f in AllFields(sc.GetType()))
+                    if (!IsGameScript(f.DeclaringType) || IsSerialized(f)) f.SetValue(pair.Value, Remap(f.GetValue(sc), map));
             }
             var wasActive = g.activeInHierarchy;
             g.activeSelfFlag = src.activeSelf;
@@ -417,7 +418,8 @@ namespace UnityEngine
                 foreach (var item in (IList)value) list.Add(Remap(item, map, depth + 1));
                 return list;
             }
-            if (type.IsClass && !(value is Delegate) && type.Assembly == typeof(Engine).Assembly)
+            if (type.IsClass && !(value is Delegate) && (type.Assembly == typeof(Engine).Assembly
+                || (IsGameScript(type) && type.Assembly != typeof(object).Assembly && type.IsDefined(typeof(SerializableAttribute), false))))
             {
                 var copy = type.GetMethod("MemberwiseClone", All).Invoke(value, null);
                 for (var t = type; t != null && t != typeof(object); t = t.BaseType)
@@ -426,6 +428,20 @@ namespace UnityEngine
                 return copy;
             }
             return value;
+        }
+
+        /// <summary>Whether Unity keeps a script's field in a copy (a serialized field); the others keep the values
+        /// the new script starts with.</summary>
+        static bool IsSerialized(FieldInfo f) =>
+            !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false)
+            && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && IsSerializable(f.FieldType);
+
+        static bool IsSerializable(Type t)
+        {
+            if (t.IsArray) return t.GetArrayRank() == 1 && IsSerializable(t.GetElementType());
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return IsSerializable(t.GetGenericArguments()[0]);
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
+                || (t.IsValueType && t.Assembly == typeof(Engine).Assembly) || (!t.IsGenericType && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t));
         }
 
         static IEnumerable<FieldInfo> AllFields(Type t)
