@@ -94,7 +94,8 @@ namespace UnityEngine
         static bool IsGameScript(Type t) => t.Assembly != typeof(Engine).Assembly;
 
         /// <summary>Gives each null public or [SerializeField] field of a Unity object type of the game's script a blank
-        /// object (what the scene would have set), and arrays of them <see cref="BlankArrayLength"/> blank elements.</summary>
+        /// object (what the scene would have set), and arrays of them <see cref="BlankArrayLength"/> blank elements. A blank
+        /// GameObject or component sits on a new active child of the script's object named after the field.</summary>
         static void FillSceneFields(Component script)
         {
             if (!IsGameScript(script.GetType()) || filling.Contains(script)) return;
@@ -132,7 +133,8 @@ namespace UnityEngine
             if (type.IsAbstract || type.IsInterface) return null;
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
-                var g = new GameObject(name);
+                // It stands in for a scene object made for this code: like a blank prefab, it holds what is asked of it.
+                var g = new GameObject(name) { addsOnAsk = true };
                 g.transform.SetParent(script.transform, false);
                 if (type == typeof(GameObject)) return g;
                 return g.GetComponent(type) ?? g.AddComponent(type);
