@@ -21,7 +21,7 @@ namespace UnityEngine
         static readonly HashSet<GameObject> kept = new HashSet<GameObject>();
 
         class Timer { public MonoBehaviour owner; public string method; public float at; public float repeat; }
-        class Wait { public float until; public Coroutine inner; public IEnumerator custom; }
+        class Wait { public float until; public int frame; public Coroutine inner; public IEnumerator custom; }
 
         public static Scene ActiveScene { get; internal set; } = new Scene("Main");
 
@@ -61,12 +61,88 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type, true);
             c.BindTo(go);
             go.components.Add(c);
+            if (c is MonoBehaviour) FillSceneFields(c);
             if (c is MonoBehaviour mb && go.activeInHierarchy) Awaken(mb);
             return c;
         }
 
-        internal static Component GetComponent(GameObject go, Type type) =>
-            go.components.FirstOrDefault(c => c && type.IsInstanceOfType(c));
+        internal static Component GetComponent(GameObject go, Type type)
+        {
+            var found = go.components.FirstOrDefault(c => c && type.IsInstanceOfType(c));
+            if (found == null && go.addsOnAsk && IsConcreteComponent(type) && !go.destroyed)
+                found = AddComponent(go, type);
+            return found;
+        }
+
+        // ---- The scene and prefabs are not written: blank objects take their place. ----
+
+        /// <summary>How many blank elements an array field of Unity objects gets (the scripts index up to 34).</summary>
+        public const int BlankArrayLength = 60;
+        static readonly List<Component> filling = new List<Component>();
+
+        /// <summary>A blank prefab asset named <paramref name="name"/>: not in the scene; its copies answer
+        /// GetComponent of a concrete component type by adding one, as the prefab made for that code would hold it.</summary>
+        public static GameObject BlankPrefab(string name)
+        {
+            var g = new GameObject(name) { isAsset = true, addsOnAsk = true };
+            objects.Remove(g);
+            return g;
+        }
+
+        static bool IsConcreteComponent(Type t) => typeof(Component).IsAssignableFrom(t) && !t.IsAbstract
+            && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour);
+        static bool IsGameScript(Type t) => t.Assembly != typeof(Engine).Assembly;
+
+        /// <summary>Gives each null public or [SerializeField] field of a Unity object type of the game's script a blank
+        /// object (what the scene would have set), and arrays of them <see cref="BlankArrayLength"/> blank elements. A blank
+        /// GameObject or component sits on a new active child of the script's object named after the field.</summary>
+        static void FillSceneFields(Component script)
+        {
+            if (!IsGameScript(script.GetType()) || filling.Contains(script)) return;
+            filling.Add(script);
+            try
+            {
+                for (var t = script.GetType(); t != null && IsGameScript(t); t = t.BaseType)
+                    foreach (var f in t.GetFields(All | BindingFlags.DeclaredOnly))
+                    {
+                        if (f.IsInitOnly || f.IsLiteral || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+                        if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
+                        var ft = f.FieldType;
+                        if (typeof(Object).IsAssignableFrom(ft))
+                        {
+                            if ((f.GetValue(script) as Object) == null) f.SetValue(script, Blank(ft, f.Name, script));
+                        }
+                        else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
+                        {
+                            var et = ft.GetElementType();
+                            var arr = f.GetValue(script) as Array ?? Array.CreateInstance(et, BlankArrayLength);
+                            for (var i = 0; i < arr.Length; i++)
+                                if ((arr.GetValue(i) as Object) == null) arr.SetValue(Blank(et, f.Name + "_" + i, script), i);
+                            f.SetValue(script, arr);
+                        }
+                    }
+            }
+            finally { filling.Remove(script); }
+        }
+
+        static Object Blank(Type type, string name, Component script)
+        {
+            // A script being filled up the chain is what the scene links back to (a cycle of references).
+            var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) : null;
+            if (outer != null) return outer;
+            if (type.IsAbstract || type.IsInterface) return null;
+            if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                // It stands in for a scene object made for this code: like a blank prefab, it holds what is asked of it.
+                var g = new GameObject(name) { addsOnAsk = true };
+                g.transform.SetParent(script.transform, false);
+                if (type == typeof(GameObject)) return g;
+                return g.GetComponent(type) ?? g.AddComponent(type);
+            }
+            var o = (Object)Activator.CreateInstance(type, true);
+            o.name = name;
+            return o;
+        }
 
         static void Awaken(MonoBehaviour mb)
         {
@@ -89,7 +165,7 @@ namespace UnityEngine
             if (now == wasActive) return;
             foreach (var g in SelfAndDescendants(go).ToList())
             {
-                if (!g.activeSelfFlag) continue;
+                if (!ActiveBelow(g, go)) continue;
                 foreach (var mb in g.components.OfType<MonoBehaviour>().Where(m => m).ToList())
                 {
                     if (now) { if (!awoken.Contains(mb)) Awaken(mb); else if (mb.enabled) CallIfPresent(mb, "OnEnable"); }
@@ -100,6 +176,14 @@ namespace UnityEngine
                     }
                 }
             }
+        }
+
+        /// <summary>Whether g and its parents below <paramref name="top"/> are all active themselves (so g follows top).</summary>
+        static bool ActiveBelow(GameObject g, GameObject top)
+        {
+            for (var t = g.transform; t != null && t.gameObject != top; t = t.parent)
+                if (!t.gameObject.activeSelfFlag) return false;
+            return true;
         }
 
         internal static void SetEnabled(Behaviour b, ref bool flag, bool value)
@@ -119,7 +203,9 @@ namespace UnityEngine
         public static object CallByName(object target, string method, object value, bool hasValue)
         {
             var t = target.GetType();
-            var ms = t.GetMethods(All).Where(m => m.Name == method).ToList();
+            var ms = new List<MethodInfo>();
+            for (var bt = t; bt != null && ms.Count == 0; bt = bt.BaseType)
+                ms.AddRange(bt.GetMethods(All | BindingFlags.DeclaredOnly).Where(m => m.Name == method));
             var m0 = ms.FirstOrDefault(m => m.GetParameters().Length == (hasValue ? 1 : 0)) ?? ms.FirstOrDefault();
             if (m0 == null) return null;
             var ps = m0.GetParameters();
@@ -136,12 +222,18 @@ namespace UnityEngine
             return Convert.ChangeType(v, t, System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        /// <summary>Calls a message (Awake, Start, Update...) if the script has it; an exception is logged and the
+        /// loop goes on, as in Unity.</summary>
         static void CallIfPresent(MonoBehaviour mb, string method)
         {
-            var m = mb.GetType().GetMethod(method, All, null, Type.EmptyTypes, null);
+            MethodInfo m = null;
+            for (var t = mb.GetType(); t != null && m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+                m = t.GetMethod(method, All | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
             if (m == null) return;
-            var r = CallByName(mb, method, null, false);
-            if (r is IEnumerator e) StartCoroutine(mb, e, method);
+            object r;
+            try { r = CallByName(mb, method, null, false); }
+            catch (Exception e) { Debug.LogException(e); return; }
+            if (r is IEnumerator e2) StartCoroutine(mb, e2, method);
         }
 
         internal static void Invoke(MonoBehaviour mb, string method, float delay, float repeat) =>
@@ -155,6 +247,11 @@ namespace UnityEngine
         {
             var co = new Coroutine { routine = routine, owner = mb, methodName = name };
             if (routine == null) { co.done = true; return co; }
+            if (!mb.gameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the game object '" + mb.name + "' is inactive!");
+                co.done = true; return co;
+            }
             Step(co, new Wait());
             return co;
         }
@@ -170,13 +267,17 @@ namespace UnityEngine
         static readonly Dictionary<Coroutine, Wait> waits = new Dictionary<Coroutine, Wait>();
         static void Step(Coroutine co, Wait w)
         {
-            if (co.done || !co.owner) { co.done = true; routines.Remove(co); return; }
-            if (!co.routine.MoveNext()) { co.done = true; routines.Remove(co); waits.Remove(co); return; }
+            if (co.done || !co.owner) { co.done = true; routines.Remove(co); waits.Remove(co); return; }
+            bool more;
+            try { more = co.routine.MoveNext(); }
+            catch (Exception e) { Debug.LogException(e); more = false; }
+            if (!more || co.done) { co.done = true; routines.Remove(co); waits.Remove(co); return; }
             var cur = co.routine.Current;
-            var nw = new Wait { until = Time.time };
+            var nw = new Wait { until = Time.time, frame = Time.frameCount };
             if (cur is WaitForSeconds ws) nw.until = Time.time + ws.seconds;
             else if (cur is Coroutine inner) nw.inner = inner;
-            else if (cur is IEnumerator custom) nw.custom = custom;
+            else if (cur is CustomYieldInstruction custom) nw.custom = custom;
+            else if (cur is IEnumerator nested) nw.inner = StartCoroutine(co.owner, nested, null);
             waits[co] = nw;
             if (!routines.Contains(co)) routines.Add(co);
         }
@@ -194,23 +295,22 @@ namespace UnityEngine
                 if (!timers.Contains(t)) continue;
                 if (!t.owner) { timers.Remove(t); continue; }
                 if (t.repeat > 0) t.at += t.repeat; else timers.Remove(t);
-                CallByName(t.owner, t.method, null, false);
+                try { CallByName(t.owner, t.method, null, false); }
+                catch (Exception e) { Debug.LogException(e); }
             }
             foreach (var co in routines.ToList())
             {
                 if (!waits.TryGetValue(co, out var w)) continue;
                 if (w.inner != null && !w.inner.done) continue;
                 if (w.custom != null && w.custom.MoveNext()) continue;
-                if (Time.time < w.until) continue;
+                if (Time.time < w.until || Time.frameCount <= w.frame) continue;
                 Step(co, w);
             }
             foreach (var d in pendingDestroy.Where(p => p.at <= Time.time).ToList()) { pendingDestroy.Remove(d); DestroyNow(d.obj); }
         }
 
-        internal static void Destroy(Object obj, float t)
-        {
-            if (t <= 0f) DestroyNow(obj); else pendingDestroy.Add((obj, Time.time + t));
-        }
+        /// <summary>Object.Destroy: as in Unity, the object goes at the end of the frame (Engine.Frame), or t seconds later.</summary>
+        internal static void Destroy(Object obj, float t) => pendingDestroy.Add((obj, Time.time + Math.Max(0f, t)));
 
         internal static void DestroyNow(Object obj)
         {
@@ -248,39 +348,102 @@ namespace UnityEngine
         public static void ClearScene()
         {
             foreach (var g in objects.Where(g => g && g.transform.parent == null && !kept.Contains(g)).ToList()) DestroyNow(g);
-            pendingDestroy.Clear();
+            pendingDestroy.RemoveAll(p => p.obj == null);
         }
 
         internal static Object Clone(Object original, Transform parent)
         {
-            if (original is GameObject go) return CloneTree(go, parent, go.name + "(Clone)");
-            if (original is Component c) { var g = CloneTree(c.gameObject, parent, c.gameObject.name + "(Clone)"); return g.GetComponent(c.GetType()); }
+            if (original is GameObject go) return CloneTree(go, parent);
+            if (original is Component c) return CloneTree(c.gameObject, parent).GetComponent(c.GetType());
             var copy = (Object)original.GetType().GetMethod("MemberwiseClone", All).Invoke(original, null);
             copy.name = original.name + "(Clone)";
             return copy;
         }
 
-        static GameObject CloneTree(GameObject src, Transform parent, string name)
+        /// <summary>Copies a tree: objects, transforms and components with their fields; references inside the tree
+        /// point to the copies. Awake/OnEnable run once the copy is whole (if it is active).</summary>
+        static GameObject CloneTree(GameObject src, Transform parent)
         {
-            var g = new GameObject(name) { tag = src.tag, layer = src.layer };
+            var map = new Dictionary<Object, Object>();
+            var g = CopyObjects(src, parent, src.name + "(Clone)", map);
+            foreach (var pair in map)
+            {
+                if (!(pair.Key is Component sc) || sc is Transform) continue;
+                foreach (var f in AllFields(sc.GetType()))
+                    if (!IsGameScript(f.DeclaringType) || IsSerialized(f)) f.SetValue(pair.Value, Remap(f.GetValue(sc), map));
+            }
+            var wasActive = g.activeInHierarchy;
+            g.activeSelfFlag = src.activeSelf;
+            HierarchyChanged(g, wasActive);
+            return g;
+        }
+
+        static GameObject CopyObjects(GameObject src, Transform parent, string name, Dictionary<Object, Object> map)
+        {
+            var g = new GameObject(name) { tag = src.tag, layer = src.layer, addsOnAsk = src.addsOnAsk };
             g.activeSelfFlag = false;
+            map[src] = g;
             var t = g.transform; var st = src.transform;
+            map[st] = t;
             t.localPosition = st.localPosition; t.localScale = st.localScale; t.localRotation = st.localRotation;
             if (t is RectTransform rt && st is RectTransform srt) { rt.sizeDelta = srt.sizeDelta; rt.anchorMin = srt.anchorMin; rt.anchorMax = srt.anchorMax; rt.pivot = srt.pivot; }
             if (parent != null) t.SetParent(parent, false);
             foreach (var c in src.components.Where(c => c && !(c is Transform)).ToList())
             {
                 var copy = (Component)Activator.CreateInstance(c.GetType(), true);
-                foreach (var f in AllFields(c.GetType())) f.SetValue(copy, f.GetValue(c));
-                copy.BindTo(g); copy.destroyed = false;
+                copy.BindTo(g);
                 g.components.Add(copy);
+                map[c] = copy;
             }
             foreach (Transform child in st)
-                CloneTree(child.gameObject, t, child.gameObject.name).activeSelfFlag = child.gameObject.activeSelf;
-            var wasActive = g.activeInHierarchy;
-            g.activeSelfFlag = src.activeSelf;
-            HierarchyChanged(g, wasActive);
+                CopyObjects(child.gameObject, t, child.gameObject.name, map).activeSelfFlag = child.gameObject.activeSelf;
             return g;
+        }
+
+        /// <summary>A field's value for the copy, as Unity's copy gives it: references into the tree point to the copies;
+        /// arrays, lists and the stand-in's own plain objects (UnityEvent...) are copied, not shared.</summary>
+        static object Remap(object value, Dictionary<Object, Object> map, int depth = 0)
+        {
+            if (value == null || depth > 4) return value;
+            if (value is Object o) return map.TryGetValue(o, out var m) ? m : value;
+            var type = value.GetType();
+            if (value is Array arr)
+            {
+                var copy = (Array)arr.Clone();
+                if (!type.GetElementType().IsValueType)
+                    for (var i = 0; i < copy.Length; i++) copy.SetValue(Remap(copy.GetValue(i), map, depth + 1), i);
+                return copy;
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                var list = (IList)Activator.CreateInstance(type);
+                foreach (var item in (IList)value) list.Add(Remap(item, map, depth + 1));
+                return list;
+            }
+            if (type.IsClass && !(value is Delegate) && (type.Assembly == typeof(Engine).Assembly
+                || (IsGameScript(type) && type.Assembly != typeof(object).Assembly && type.IsDefined(typeof(SerializableAttribute), false))))
+            {
+                var copy = type.GetMethod("MemberwiseClone", All).Invoke(value, null);
+                for (var t = type; t != null && t != typeof(object); t = t.BaseType)
+                    foreach (var f in t.GetFields(All | BindingFlags.DeclaredOnly))
+                        if (!f.IsLiteral) f.SetValue(copy, Remap(f.GetValue(value), map, depth + 1));
+                return copy;
+            }
+            return value;
+        }
+
+        /// <summary>Whether Unity keeps a script's field in a copy (a serialized field); the others keep the values
+        /// the new script starts with.</summary>
+        static bool IsSerialized(FieldInfo f) =>
+            !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false)
+            && (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && IsSerializable(f.FieldType);
+
+        static bool IsSerializable(Type t)
+        {
+            if (t.IsArray) return t.GetArrayRank() == 1 && IsSerializable(t.GetElementType());
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return IsSerializable(t.GetGenericArguments()[0]);
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)
+                || (t.IsValueType && t.Assembly == typeof(Engine).Assembly) || (!t.IsGenericType && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t));
         }
 
         static IEnumerable<FieldInfo> AllFields(Type t)
