@@ -32,14 +32,8 @@ namespace UnityEngine.UI
         // As in Unity, the fill amount is kept between 0 and 1.
         public float fillAmount { get => m_FillAmount; set => m_FillAmount = value < 0f ? 0f : value > 1f ? 1f : value; }
 
-        // Unity sizes the rect to the sprite's pixel size (sprite and canvas at the default 100 pixels per unit).
-        public virtual void SetNativeSize()
-        {
-            if (sprite == null) return;
-            var rt = rectTransform;
-            rt.anchorMax = rt.anchorMin;
-            rt.sizeDelta = new Vector2(sprite.rect.width, sprite.rect.height);
-        }
+        // A blank sprite has no pixel size, so the rect keeps its size.
+        public virtual void SetNativeSize() { }
     }
 
     public class Selectable : UIBehaviour, IPointerDownHandler
