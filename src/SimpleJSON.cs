@@ -1,0 +1,6 @@
+/// <summary>
+/// Exit imports this namespace but uses none of its types, so it holds none.
+/// </summary>
+namespace SimpleJSON
+{
+}
