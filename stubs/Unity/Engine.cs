@@ -56,11 +56,27 @@ namespace UnityEngine
 
         internal static Transform TransformOf(Object o) => o is GameObject g ? g.transform : (o as Component)?.transform;
 
+        // While the host loads a scene, scripts wait for EndLoading: a scene's objects all exist before any Awake.
+        static List<Component> loading;
+
+        /// <summary>The host starts building a scene: added scripts are neither filled nor awoken until EndLoading.</summary>
+        public static void BeginLoading() => loading = new List<Component>();
+
+        /// <summary>The scene is built: blank fields are filled (a field of a game script's type gets the scene's
+        /// object holding that script, where there is one), then every active script is awoken in order.</summary>
+        public static void EndLoading()
+        {
+            var scripts = loading; loading = null;
+            foreach (var c in scripts) FillSceneFields(c, true);
+            foreach (var c in scripts) if (c is MonoBehaviour mb && c && c.gameObject.activeInHierarchy) Awaken(mb);
+        }
+
         internal static Component AddComponent(GameObject go, Type type)
         {
             var c = (Component)Activator.CreateInstance(type, true);
             c.BindTo(go);
             go.components.Add(c);
+            if (loading != null) { loading.Add(c); return c; }
             if (c is MonoBehaviour) FillSceneFields(c);
             if (c is MonoBehaviour mb && go.activeInHierarchy) Awaken(mb);
             return c;
@@ -96,7 +112,7 @@ namespace UnityEngine
         /// <summary>Gives each null public or [SerializeField] field of a Unity object type of the game's script a blank
         /// object (what the scene would have set), and arrays of them <see cref="BlankArrayLength"/> blank elements. A blank
         /// GameObject or component sits on a new active child of the script's object named after the field.</summary>
-        static void FillSceneFields(Component script)
+        static void FillSceneFields(Component script, bool inScene = false)
         {
             if (!IsGameScript(script.GetType()) || filling.Contains(script)) return;
             filling.Add(script);
@@ -110,7 +126,8 @@ namespace UnityEngine
                         var ft = f.FieldType;
                         if (typeof(Object).IsAssignableFrom(ft))
                         {
-                            if ((f.GetValue(script) as Object) == null) f.SetValue(script, Blank(ft, f.Name, script));
+                            if ((f.GetValue(script) as Object) == null)
+                                f.SetValue(script, (inScene && IsGameScript(ft) ? SceneScript(ft, script) : null) ?? Blank(ft, f.Name, script));
                         }
                         else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
                         {
@@ -124,6 +141,9 @@ namespace UnityEngine
             }
             finally { filling.Remove(script); }
         }
+
+        static Object SceneScript(Type type, Component script) =>
+            objects.Where(g => g && !g.isAsset).SelectMany(g => g.components).FirstOrDefault(c => c && c != script && type.IsInstanceOfType(c));
 
         static Object Blank(Type type, string name, Component script)
         {
