@@ -15,6 +15,7 @@ public partial class CallTime : MonoBehaviour
     /// Queried over NTP on UDP port 123.
     /// </summary>
     public static string TIME_SERVER_URL = "time.google.com";
+    public static string FEED_URL = "http://blog.rss.naver.com/welnorel.xml";
 
     public void Start()
     {
@@ -201,7 +202,7 @@ public partial class CallTime : MonoBehaviour
         /*웹에서 Load를 받아옴 */
         wc = new System.Net.WebClient();
         wc.Encoding = System.Text.Encoding.UTF8;
-        buffer = wc.DownloadString("http://blog.rss.naver.com/welnorel.xml");
+        buffer = wc.DownloadString(FEED_URL);
         wc.Dispose();
         sr = new StringReader(buffer);
 
