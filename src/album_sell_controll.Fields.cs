@@ -1,0 +1,86 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+/// <summary>
+/// The fields album_sell_controll's code and its readers use that no file of the first commit declares.
+/// </summary>
+public partial class album_sell_controll : MonoBehaviour
+{
+    public static string AlbumRank;
+    public Image[] MS_img;
+    public static string Music_sales_string_long;
+    public static string Music_sales_string_long_2;
+    public static string Music_sales_string_long_3;
+    public static string Music_sales_string_long_4;
+    public Text Music_sales_text;
+    public Text Music_sales_text_T;
+    public static long Music_sales_text_long;
+    public static long Music_sales_text_long_2;
+    public static long Music_sales_text_long_3;
+    public static long Music_sales_text_long_4;
+    long RS_2;
+    public Image[] RS_img;
+    public Text[] Rank_attack;
+    long T_total_profit;
+    string T_total_profit_string;
+    bool TutorialNext;
+    public Image[] YV_img;
+    public static int ads_speed;
+    public Text album_ranking_text;
+    public Text album_ranking_text_T;
+    int album_ranking_text_long;
+    int album_ranking_text_long_2;
+    int album_ranking_text_long_3;
+    int album_ranking_text_long_4;
+    public static int album_set;
+    int album_set_1_check;
+    public static float all_MS;
+    public static float all_RS;
+    public static float all_YV;
+    public GameObject[] arrow;
+    public GameObject btn_sale_GO;
+    public GameObject btn_sale_end;
+    public GameObject btn_to_finish_ads;
+    public GameObject btn_to_finish_time;
+    public GameObject[] btn_up_down;
+    int fill_max_MS;
+    int fill_max_RS;
+    int fill_max_YV;
+    public GameObject notice_sell;
+    public GameObject panel;
+    public Image pre_RS_img;
+    public static long pre_record_sales_text_long;
+    public static string pre_record_sales_text_string;
+    public static int pro_buff_int;
+    public static string record_sales_string_long;
+    public static string record_sales_string_long_2;
+    public static string record_sales_string_long_3;
+    public static string record_sales_string_long_4;
+    public Text record_sales_text;
+    public Text record_sales_text_T;
+    public static long record_sales_text_long;
+    public static long record_sales_text_long_2;
+    public static long record_sales_text_long_3;
+    public static long record_sales_text_long_4;
+    public Text sale_GO_text;
+    public Text sale_end_text;
+    public Text sale_ing_text;
+    public Text sell_notice_text;
+    public GameObject sell_people_ing;
+    public Text selling_text;
+    int test_time;
+    public static int test_time_2;
+    public Text to_finish_text;
+    public Text total_profit_T;
+    public static string yotube_view_string_long;
+    public static string yotube_view_string_long_2;
+    public static string yotube_view_string_long_3;
+    public static string yotube_view_string_long_4;
+    public Text yotube_view_text;
+    public Text yotube_view_text_T;
+    public static long yotube_view_text_long;
+    public static long yotube_view_text_long_2;
+    public static long yotube_view_text_long_3;
+    public static long yotube_view_text_long_4;
+}
