@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+/// <summary>
+/// The fields SNS_notice's code and its readers use that no file of the first commit declares.
+/// </summary>
+public partial class SNS_notice : MonoBehaviour
+{
+    int ArrayN;
+    public static int GetAmount;
+    string GetConcept;
+    public static int GetConcept_n;
+    bool GoUP;
+    public Image Icon_Img;
+    public Sprite[] Icon_sp;
+    public static int Idol_Number;
+    string Idol_StageName;
+    string[] Name;
+    float Position_Y;
+    public static int SNS_N;
+    int UpTimes;
+    public GameObject _Event_controller;
+    public GameObject _Main_controll;
+    public GameObject _SNS_controll;
+    public Text content_t;
+}
