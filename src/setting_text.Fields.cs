@@ -15,6 +15,7 @@ public partial class setting_text : MonoBehaviour
     public Text facebook_text;
     public Text language_text;
     public Text language_text2;
+    public Text notice_text;            // read as notice_text.text in setting_text.cs (a Text field, not the notice_text class)
     public Text ranking_text;
     public Text setting_text1;
     public Text soundoff_text;
