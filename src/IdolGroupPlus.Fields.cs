@@ -9,5 +9,5 @@ public partial class IdolGroupPlus : MonoBehaviour
 {
     public GameObject BuyOrNot;
     public GameObject BuyOrNot_r;
-    public GameObject _manage_company;
+    public manage_company _manage_company;
 }

@@ -12,19 +12,19 @@ public partial class Money_controll : MonoBehaviour
     public static string Quadrillion_s;
     string WINDOW_SecuritySystem;
     public static int alone;
-    public Text alone_P;
+    public static Text alone_P;
     public Text alone_P2;
     public GameObject dont_have_money_obj;
     public Text dont_have_money_text;
     public static string eok_s;
     public static string geong_s;
     public static int idol;
-    public Text idol_P;
+    public static Text idol_P;
     public Text idol_P2;
     public static string jo_s;
     public static long living;
-    public Text living_P;
+    public static Text living_P;
     public Text living_p2;
-    string living_text;
+    static string living_text;
     public static string man_s;
 }

@@ -20,8 +20,8 @@ public partial class SNS_notice : MonoBehaviour
     float Position_Y;
     public static int SNS_N;
     int UpTimes;
-    public GameObject _Event_controller;
-    public GameObject _Main_controll;
-    public GameObject _SNS_controll;
+    public Event_controller _Event_controller;
+    public Main_controll _Main_controll;
+    public SNS_controll _SNS_controll;
     public Text content_t;
 }

@@ -29,7 +29,7 @@ public partial class TUTORIAL : MonoBehaviour
     public Text Title_t;
     public static int Tuto_Step_N;
     public static GameObject TutorialArrow;
-    public GameObject TutorialArrow_r;
+    public static GameObject TutorialArrow_r;
     public GameObject moreArrow;
     public GameObject moreArrow_r;
 }
