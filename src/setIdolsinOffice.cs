@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-public class setIdolsinOffice : MonoBehaviour 
+public partial class setIdolsinOffice : MonoBehaviour 
 {
 
 	public GameObject[] Idols;

@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+/// <summary>
+/// The fields event_get_gem's code and its readers use that no file of the first commit declares.
+/// </summary>
+public partial class event_get_gem : MonoBehaviour
+{
+    int event_time;
+    public Text time_text;
+    int fill_int;
+    public Text popup_text;
+    public GameObject panel;
+    public GameObject btn_get;
+    public GameObject evnet_popup;
+    public GameObject btn_open;
+    public GameObject btn_cloes;
+    int time_first_check;
+    public Text text_1;
+    int popup_int;
+    public Image fill_time;
+}
