@@ -15,7 +15,7 @@ public partial class CallTime : MonoBehaviour
     public static string Local_st;
     public static DateTime local;
     static DateTime InsteadLocalTime;
-    static DateTime Compare_i;
+    static int Compare_i;
     static int start_i;
     static System.Net.WebClient wc;
     static string buffer;
