@@ -357,7 +357,7 @@ public partial class produ_result_controll : MonoBehaviour
         int num = PlayerPrefs.GetInt("all_RS_10man" + IdolGroup.NowGroup_N, 0);
         int num2 = PlayerPrefs.GetInt("all_RS_100man" + IdolGroup.NowGroup_N, 0);
         int num3 = PlayerPrefs.GetInt("all_RS_1000man" + IdolGroup.NowGroup_N, 0);
-        this.AlbumTitle = PlayerPrefs.GetString("AlbumTitle");
+        AlbumTitle = PlayerPrefs.GetString("AlbumTitle");
         // The milestones are 100,000, 1,000,000 and 10,000,000 RS. The history line ends with a
         // code =4, =5 or =6 that matches the milestone reached.
         if (num == 0 && 100000f <= album_sell_controll.all_RS)
@@ -373,7 +373,7 @@ public partial class produ_result_controll : MonoBehaviour
                 ":",
                 text2,
                 " <",
-                this.AlbumTitle,
+                AlbumTitle,
                 ">[",
                 Producing_controll.concetp_string,
                 ",",
@@ -392,7 +392,7 @@ public partial class produ_result_controll : MonoBehaviour
                 ":",
                 text2,
                 " <",
-                this.AlbumTitle,
+                AlbumTitle,
                 ">[",
                 Producing_controll.concetp_string,
                 ",",
@@ -411,7 +411,7 @@ public partial class produ_result_controll : MonoBehaviour
                 ":",
                 text2,
                 " <",
-                this.AlbumTitle,
+                AlbumTitle,
                 ">[",
                 Producing_controll.concetp_string,
                 ",",
@@ -472,8 +472,8 @@ public partial class produ_result_controll : MonoBehaviour
         int rank4 = PlayerPrefs.GetInt("album_ranking_text_long_4");
         // Integer average of the four ranks, truncated. For example, 1, 2, 3 and 5 give 11 / 4 =
         // 2.
-        this.rank_award_int = (rank1 + rank2 + rank3 + rank4) / 4;
-        PlayerPrefs.SetInt("rank_award_int", this.rank_award_int);
+        rank_award_int = (rank1 + rank2 + rank3 + rank4) / 4;
+        PlayerPrefs.SetInt("rank_award_int", rank_award_int);
         Event_controller.NowEvent = false;
         Event_controller component = GameObject.Find("Main_panel").GetComponent<Event_controller>();
         // All four ranks equal to 1 gives the all-first event. The first rank alone equal to 1

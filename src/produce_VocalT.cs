@@ -130,7 +130,7 @@ public class produce_VocalT : MonoBehaviour
 		this.Name_N = base.gameObject.name.Split(this.sp);
 		if (this.ChckBox.sprite == this.check[0])
 		{
-			this.Vocal_T_select = true;
+			Vocal_T_select = true;
 			this.ChckBox.sprite = this.check[1];
 			this.RedLine.SetActive(true);
 			Producing_controll.budget_total += produce_VocalT.Budget_Vocal[this.produce_VocalT_N];
@@ -142,7 +142,7 @@ public class produce_VocalT : MonoBehaviour
 		}
 		if (this.ChckBox.sprite == this.check[1])
 		{
-			this.Vocal_T_select = false;
+			Vocal_T_select = false;
 			this.ChckBox.sprite = this.check[0];
 			this.RedLine.SetActive(false);
 			Producing_controll.budget_total -= produce_VocalT.Budget_Vocal[this.produce_VocalT_N];
@@ -174,10 +174,10 @@ public class produce_VocalT : MonoBehaviour
 	private int produce_VocalT_N;
 
 	[SerializeField]
-	private static long[] Budget_Vocal = new long[10];
+	public static long[] Budget_Vocal = new long[10];
 
 	[SerializeField]
-	private static long[] Plus_Vocal = new long[10];
+	public static long[] Plus_Vocal = new long[10];
 
 	[SerializeField]
 	private Image t_head;
@@ -191,7 +191,7 @@ public class produce_VocalT : MonoBehaviour
 	[SerializeField]
 	private Image leg2;
 
-	public bool Vocal_T_select;
+	public static bool Vocal_T_select;
 
 	[SerializeField]
 	private Image ChckBox;

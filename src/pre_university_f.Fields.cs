@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+/// <summary>
+/// The fields pre_university_f's code and its readers use that no file of the first commit declares.
+/// </summary>
+public partial class pre_university_f : MonoBehaviour
+{
+    int IdolNumbers;
+    int NumofIdols;
+    int fan_N;
+    int member_N;
+    float randomX;
+    int randomY;
+    public static int spring_fall;
+}
