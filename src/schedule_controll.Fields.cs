@@ -31,8 +31,8 @@ public partial class schedule_controll : MonoBehaviour
     public GameObject btn_group;
     public GameObject btn_solo;
     public GameObject[] buff_icon;
-    int[] choice_N_Idol_N_int;
-    int[] choice_N_int;
+    int[] choice_N_Idol_N_int = new int[4];
+    int[] choice_N_int = new int[4];
     public static float fan_buff;
     public static int i_solo;
     public GameObject member_list;
