@@ -55,7 +55,7 @@ public partial class produ_notifi_controll : MonoBehaviour
 			GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
 			GameObject.Find("Gray_panel").transform.SetParent(GameObject.Find("PRODUCING(Clone)/MAIN_PANEL/step_2").transform);
 		}
-		this.reopen = 1;
+		reopen = 1;
 		this._producing_text = GameObject.Find("PRODUCING(Clone)").GetComponent<producing_text>();
 		this._Producing_controll = GameObject.Find("PRODUCING(Clone)").GetComponent<Producing_controll>();
 		this._producing_text.Start_1();
