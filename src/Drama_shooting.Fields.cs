@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+/// <summary>
+/// The fields Drama_shooting's code and its readers use that no file of the first commit declares.
+/// </summary>
+public partial class Drama_shooting : MonoBehaviour
+{
+    public GameObject btn;
+    int profit_N_Drama_shooting;
+    int EXP_lv;
+    public Text profit_text;
+    public Text title_text;
+    public Text get_text;
+    public Text choice_text;
+}
