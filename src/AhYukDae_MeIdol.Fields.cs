@@ -11,7 +11,7 @@ public partial class AhYukDae_MeIdol : MonoBehaviour
     public static bool Idol_Running;
     public static bool SsireumPush_b;
     AhYukDae _AhYukDae;
-    public GameObject _Ah_Enemy_Idol;
+    Ah_Enemy_Idol _Ah_Enemy_Idol;
     bool IsJumped;
     Rigidbody rigidbody;
     public GameObject arm1;
@@ -23,7 +23,7 @@ public partial class AhYukDae_MeIdol : MonoBehaviour
     public Image SpHair;
     string SpCloID;
     public Image SpClo;
-    int CheckFalse_run;
+    float CheckFalse_run;
     public Image Leg1;
     public Image Leg2;
 }
