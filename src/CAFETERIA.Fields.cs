@@ -20,6 +20,8 @@ public partial class CAFETERIA : MonoBehaviour
     public bool[] Table0 = new bool[6];
     public Vector3[] Table0_P = new Vector3[6];   // seat positions: set in the inspector
     bool CheckBool;
+    public bool[] Table1 = new bool[6];        // read by Select_IdolInOffice
+    public Vector3[] Table1_P = new Vector3[6];   // seat positions: set in the inspector
     public bool[] Table2 = new bool[6];
     public Vector3[] Table2_P = new Vector3[6];   // seat positions: set in the inspector
     public GameObject Ven;
