@@ -8,7 +8,7 @@ public class event_x_mas : MonoBehaviour
 {
     public GameObject x_mas_obj;
 
-    public int x_mas_point;
+    public static int x_mas_point;
 
     // Start is called before the first frame update
     void Start()

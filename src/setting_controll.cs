@@ -30,7 +30,7 @@ public class setting_controll : MonoBehaviour
         // checks below therefore run against that serialized value, not the saved language.
         this.Caution_T.text = string.Format("!!!{0}!!!", (string)text_controll.data[1381][lang_int]);
 
-        if (this.lang_int == "1")
+        if (lang_int == "1")
         {
             this.cafe_btn.SetActive(true);
             this.ads_text.text = string.Format("사장님들!!\n>> 자취생키우기 <<\n다운받아 보세요!!");
@@ -44,7 +44,7 @@ public class setting_controll : MonoBehaviour
         // Codes "5" and "6" hide the Facebook, Instagram and Twitter buttons. Nothing in this
         // method shows them again, so they stay in whatever state the prefab gave them for the
         // other codes.
-        if (this.lang_int == "5" | this.lang_int == "6")
+        if (lang_int == "5" | lang_int == "6")
         {
             this.fac_btn.SetActive(false);
             this.ins_btn.SetActive(false);
@@ -60,7 +60,7 @@ public class setting_controll : MonoBehaviour
         string a = Application.systemLanguage.ToString();
         // From here on lang_int holds the saved code. If the key was never set, GetString returns
         // an empty string, and the label lookups depend on text_controll.data having that column.
-        this.lang_int = PlayerPrefs.GetString("lang_int");
+        lang_int = PlayerPrefs.GetString("lang_int");
         // This runs before the labels are filled, so the audio sources match the saved sound
         // setting as soon as the panel opens.
         this.sound_check();
@@ -92,12 +92,12 @@ public class setting_controll : MonoBehaviour
     /// </summary>
     public void sound_check()
     {
-        this.sound_int = PlayerPrefs.GetInt("sound_int");
-        if (this.sound_int == 0)
+        sound_int = PlayerPrefs.GetInt("sound_int");
+        if (sound_int == 0)
         {
             this.btn_Sound_on();
         }
-        if (this.sound_int == 1)
+        if (sound_int == 1)
         {
             this.btn_Sound_off();
         }
@@ -106,7 +106,7 @@ public class setting_controll : MonoBehaviour
     public void cooking()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        if (this.lang_int == "1")
+        if (lang_int == "1")
         {
             Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.app_kr");
         }
@@ -169,7 +169,7 @@ public class setting_controll : MonoBehaviour
         GameObject.Find("Extra_sound_2").GetComponent<AudioSource>().mute = false;
         // The in-memory value and the stored value are kept equal, so sound_check on the next open
         // gives the same state.
-        this.sound_int = 0;
+        sound_int = 0;
         PlayerPrefs.SetInt("sound_int", 0);
     }
 
@@ -189,7 +189,7 @@ public class setting_controll : MonoBehaviour
         GameObject.Find("Effect_sound").GetComponent<AudioSource>().volume = 0;
         GameObject.Find("Extra_sound").GetComponent<AudioSource>().volume = 0;
         GameObject.Find("Extra_sound_2").GetComponent<AudioSource>().volume = 0;
-        this.sound_int = 1;
+        sound_int = 1;
         PlayerPrefs.SetInt("sound_int", 1);
     }
 
@@ -343,8 +343,8 @@ public class setting_controll : MonoBehaviour
     {
         this.money_word_check();
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        this.lang_int = "1";
-        PlayerPrefs.SetString("lang_int", this.lang_int);
+        lang_int = "1";
+        PlayerPrefs.SetString("lang_int", lang_int);
         this.change_lang();
         canvas_controll.loop_check();
         text_controll.CustomProcess();
@@ -404,8 +404,8 @@ public class setting_controll : MonoBehaviour
     {
         this.money_word_check();
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        this.lang_int = "2";
-        PlayerPrefs.SetString("lang_int", this.lang_int);
+        lang_int = "2";
+        PlayerPrefs.SetString("lang_int", lang_int);
         this.change_lang();
         canvas_controll.loop_check();
         text_controll.CustomProcess();
@@ -437,8 +437,8 @@ public class setting_controll : MonoBehaviour
     {
         this.money_word_check();
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        this.lang_int = "3";
-        PlayerPrefs.SetString("lang_int", this.lang_int);
+        lang_int = "3";
+        PlayerPrefs.SetString("lang_int", lang_int);
         this.change_lang();
         canvas_controll.loop_check();
         text_controll.CustomProcess();
@@ -470,8 +470,8 @@ public class setting_controll : MonoBehaviour
     {
         this.money_word_check();
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        this.lang_int = "4";
-        PlayerPrefs.SetString("lang_int", this.lang_int);
+        lang_int = "4";
+        PlayerPrefs.SetString("lang_int", lang_int);
         this.change_lang();
         canvas_controll.loop_check();
         // Codes "4" to "7" refresh text through the CustomProcess_2 instance method on Text_cont.
@@ -511,8 +511,8 @@ public class setting_controll : MonoBehaviour
 
         this.money_word_check();
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        this.lang_int = "5";
-        PlayerPrefs.SetString("lang_int", this.lang_int);
+        lang_int = "5";
+        PlayerPrefs.SetString("lang_int", lang_int);
         this.change_lang();
         canvas_controll.loop_check();
         GameObject.Find("Text_cont").GetComponent<text_controll>().CustomProcess_2();
@@ -546,8 +546,8 @@ public class setting_controll : MonoBehaviour
 
         this.money_word_check();
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        this.lang_int = "6";
-        PlayerPrefs.SetString("lang_int", this.lang_int);
+        lang_int = "6";
+        PlayerPrefs.SetString("lang_int", lang_int);
         this.change_lang();
         canvas_controll.loop_check();
         GameObject.Find("Text_cont").GetComponent<text_controll>().CustomProcess_2();
@@ -580,8 +580,8 @@ public class setting_controll : MonoBehaviour
         this.twi_btn.SetActive(true);
         this.money_word_check();
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        this.lang_int = "7";
-        PlayerPrefs.SetString("lang_int", this.lang_int);
+        lang_int = "7";
+        PlayerPrefs.SetString("lang_int", lang_int);
         this.change_lang();
         canvas_controll.loop_check();
         GameObject.Find("Text_cont").GetComponent<text_controll>().CustomProcess_2();
@@ -613,7 +613,7 @@ public class setting_controll : MonoBehaviour
 
         this.ios_window.SetActive(true);
 
-        if (this.lang_int == "1")
+        if (lang_int == "1")
         {
             this.btn_korea_cafe.SetActive(true);
             this.korea_cafe_text.text = string.Format("{0}",
@@ -720,19 +720,19 @@ public class setting_controll : MonoBehaviour
     /// </summary>
     public void money_word_check()
     {
-        if (this.lang_int == "1")
+        if (lang_int == "1")
         {
             Money_controll.jo_s = "조";
             Money_controll.eok_s = "억";
             Money_controll.man_s = "만";
         }
-        if (this.lang_int == "4" | this.lang_int == "5" | this.lang_int == "6")
+        if (lang_int == "4" | lang_int == "5" | lang_int == "6")
         {
             Money_controll.jo_s = "兆";
             Money_controll.eok_s = "億";
             Money_controll.man_s = "萬";
         }
-        if (this.lang_int != "1" && this.lang_int != "4" && this.lang_int != "5" && this.lang_int != "6")
+        if (lang_int != "1" && lang_int != "4" && lang_int != "5" && lang_int != "6")
         {
             Money_controll.jo_s = "B";
             Money_controll.eok_s = "M";
@@ -1112,12 +1112,12 @@ public class setting_controll : MonoBehaviour
     public Text conten_Text;
     public Text go_text;
 
-    public int sound_int;
+    public static int sound_int;
     /// <summary>
     /// Despite its name this field holds a string language code, "1" to "7", which is also used as
     /// the column key into the text table.
     /// </summary>
-    public string lang_int;
+    public static string lang_int;
 
     public GameObject ios_window;
 
