@@ -8,7 +8,7 @@ using GooglePlayGames;
 /// and persisted under the PlayerPrefs key "lang_int"; that code is used directly as the column key
 /// into text_controll.data for every localized label.
 /// </summary>
-public class setting_controll : MonoBehaviour
+public partial class setting_controll : MonoBehaviour
 {
     public void Start()
     {

@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+/// <summary>
+/// The fields Cinematography's code and its readers use that no file of the first commit declares.
+/// </summary>
+public partial class Cinematography : MonoBehaviour
+{
+    int EXP_lv;
+    public GameObject btn;
+    public Text choice_text;
+    public Text get_text;
+    int profit_N_Cinematography;
+    public Text profit_text;
+    public Text title_text;
+}
