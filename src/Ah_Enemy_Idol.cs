@@ -12,7 +12,7 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 	{
 		this._AhYukDae = GameObject.Find("AkYukDae(Clone)").GetComponent<AhYukDae>();
 		this.rigidbody = base.GetComponent<Rigidbody>();
-		this.Idol_en_Running = false;
+		Idol_en_Running = false;
 		// Toggling the object off and on again restarts its components before the position is set.
 		if (AhYukDae_Select.Sports_N == 1)
 		{
@@ -130,18 +130,18 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 		// A Stage_Lv outside 1..3 leaves every per-stage field unchanged.
 		if (AhYukDae.Stage_Lv == 1)
 		{
-			this.Colorstage_1 = this.Color;
-			this.HairIDstage_1 = this.randomHairID;
+			Colorstage_1 = this.Color;
+			HairIDstage_1 = this.randomHairID;
 		}
 		if (AhYukDae.Stage_Lv == 2)
 		{
-			this.Colorstage_2 = this.Color;
-			this.HairIDstage_2 = this.randomHairID;
+			Colorstage_2 = this.Color;
+			HairIDstage_2 = this.randomHairID;
 		}
 		if (AhYukDae.Stage_Lv == 3)
 		{
-			this.Colorstage_3 = this.Color;
-			this.HairIDstage_3 = this.randomHairID;
+			Colorstage_3 = this.Color;
+			HairIDstage_3 = this.randomHairID;
 		}
 		// Constraints are cleared first so that each sport below starts from a known state before
 		// it applies its own mask.
@@ -198,7 +198,7 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 		{
 			base.transform.localPosition = new Vector3(base.transform.localPosition.x, base.transform.localPosition.y, 0f);
 		}
-		if (AhYukDae_Select.Sports_N == 0 && this.Idol_en_Running)
+		if (AhYukDae_Select.Sports_N == 0 && Idol_en_Running)
 		{
 			if (AhYukDae.Stage_Lv == 1)
 			{
@@ -220,7 +220,7 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 		{
 			base.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 		}
-		if (AhYukDae_Select.Sports_N == 2 && this.Idol_en_Running)
+		if (AhYukDae_Select.Sports_N == 2 && Idol_en_Running)
 		{
 			if (AhYukDae.Stage_Lv == 1)
 			{
@@ -366,7 +366,7 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 		}
 		if (col.gameObject.name == "Huddle_en(Clone)")
 		{
-			this.Idol_en_Running = false;
+			Idol_en_Running = false;
 			base.transform.localPosition = new Vector3(base.transform.localPosition.x, 105f, 0f);
 			base.gameObject.transform.localPosition = new Vector3(base.gameObject.transform.localPosition.x, 77f, base.gameObject.transform.localPosition.z);
 			base.GetComponent<Animator>().Play("Hurdle_Falldown");
@@ -461,7 +461,7 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 
 	public void Me_Stop()
 	{
-		this.Idol_en_Running = false;
+		Idol_en_Running = false;
 		AhYukDae_MeIdol.Idol_Running = false;
 		this._AhYukDae_MeIdol = GameObject.Find("Ah_Me_Idol(Clone)").GetComponent<AhYukDae_MeIdol>();
 		this._AhYukDae_MeIdol.SetFinalPose_Lose();
@@ -479,7 +479,7 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 
 	public void RunAgain()
 	{
-		this.Idol_en_Running = true;
+		Idol_en_Running = true;
 		base.GetComponent<Animator>().Play("Race_running");
 	}
 
@@ -519,8 +519,8 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 		this._AhYukDae.Enemy_Score[AhYukDae.ArcheryStageLv].text = string.Format("{0}", AhYukDae.Archery_EnemyScore[AhYukDae.ArcheryStageLv]);
 		// AllScore is never reset in this class, so it sums every shot for as long as this
 		// instance lives. For example, 5 then 7 shows 12.
-		this.AllScore += AhYukDae.Archery_EnemyScore[AhYukDae.ArcheryStageLv];
-		this._AhYukDae.EnemyResult_t.text = string.Format("{0}", this.AllScore);
+		AllScore += AhYukDae.Archery_EnemyScore[AhYukDae.ArcheryStageLv];
+		this._AhYukDae.EnemyResult_t.text = string.Format("{0}", AllScore);
 		// Control passes to the player's shot only after the enemy's score has been shown.
 		this._AhYukDae.MeShoot();
 	}

@@ -7,11 +7,11 @@ using System.Collections.Generic;
 /// </summary>
 public partial class BuyOrNot_controll : MonoBehaviour
 {
-    public static long Amount_alone;
+    public static int Amount_alone;
     public static long Amount_living;
     public Text Amount_t;
-    public static long BothAmount_alone;
-    public static long BothAmount_idol;
+    public static int BothAmount_alone;
+    public static int BothAmount_idol;
     public GameObject BothGem_Icon;
     public GameObject BothObj;
     public Text BothObj_GemAmount_t;

@@ -40,7 +40,7 @@ public partial class Main_controll : MonoBehaviour
     public static int Quest_Tq;
     public static string SelectHPIdol_N;
     public GameObject TipText;
-    Main_controll _Main_controll2;
+    static Main_controll _Main_controll2;
     public static GameObject _child;
     public static GameObject _child2;
     int bever_price;

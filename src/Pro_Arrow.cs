@@ -28,12 +28,12 @@ public partial class Pro_Arrow : MonoBehaviour
 		}
 		else
 		{
-			bool flag3 = this.Arrow_plusminus == 0;
+			bool flag3 = Arrow_plusminus == 0;
 			if (flag3)
 			{
 				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow");
 			}
-			bool flag4 = this.Arrow_plusminus == 1;
+			bool flag4 = Arrow_plusminus == 1;
 			if (flag4)
 			{
 				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow_down");

@@ -81,7 +81,7 @@ public partial class QUEST : MonoBehaviour
     public static float TQ_6_companyLv_max;
     public static float TQ_6_companyLv_pt;
     public static float TQ_7_companyIncome_max;
-    public static long TQ_7_companyIncome_pt;
+    public static float TQ_7_companyIncome_pt;
     public static float TQ_8_GameAcess_max;
     public static float TQ_8_GameAcess_pt;
     public static float TQ_9_adWatch_max;

@@ -85,8 +85,8 @@ public partial class training_controll : MonoBehaviour
     public static int Write_T_Lv;
     public GameObject Write_T_parent;
     public static float Write_T_pt;
-    public GameObject _Event_controller;
-    public GameObject _Main_controll;
+    Event_controller _Event_controller;
+    Main_controll _Main_controll;
     setIdolsinOffice _setIdolsinOffice;
     public static string act_Idol_N;
     public GameObject act_parent;

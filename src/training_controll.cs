@@ -14,18 +14,18 @@ public partial class training_controll : MonoBehaviour
         this._Main_controll = GameObject.Find("Main_panel").GetComponent<Main_controll>();
         this._Event_controller = GameObject.Find("Main_panel").GetComponent<Event_controller>();
         this._setIdolsinOffice = base.GetComponent<setIdolsinOffice>();
-        this.Reco_T_Lv = PlayerPrefs.GetInt("Reco_T_Lv", 1);
-        this.Prac_T_Lv = PlayerPrefs.GetInt("Prac_T_Lv", 1);
-        this.Vera_T_Lv = PlayerPrefs.GetInt("Vera_T_Lv", 1);
-        this.Act_T_Lv = PlayerPrefs.GetInt("Act_T_Lv", 1);
-        this.Write_T_Lv = PlayerPrefs.GetInt("Write_T_Lv", 1);
-        this.Comp_T_Lv = PlayerPrefs.GetInt("Comp_T_Lv", 1);
-        this.Reco_T_pt = PlayerPrefs.GetFloat("Reco_T_pt", 1f);
-        this.Prac_T_pt = PlayerPrefs.GetFloat("Prac_T_pt", 1f);
-        this.Vera_T_pt = PlayerPrefs.GetFloat("Vera_T_pt", 1f);
-        this.Act_T_pt = PlayerPrefs.GetFloat("Act_T_pt", 1f);
-        this.Write_T_pt = PlayerPrefs.GetFloat("Write_T_pt", 1f);
-        this.Comp_T_pt = PlayerPrefs.GetFloat("Comp_T_pt", 1f);
+        Reco_T_Lv = PlayerPrefs.GetInt("Reco_T_Lv", 1);
+        Prac_T_Lv = PlayerPrefs.GetInt("Prac_T_Lv", 1);
+        Vera_T_Lv = PlayerPrefs.GetInt("Vera_T_Lv", 1);
+        Act_T_Lv = PlayerPrefs.GetInt("Act_T_Lv", 1);
+        Write_T_Lv = PlayerPrefs.GetInt("Write_T_Lv", 1);
+        Comp_T_Lv = PlayerPrefs.GetInt("Comp_T_Lv", 1);
+        Reco_T_pt = PlayerPrefs.GetFloat("Reco_T_pt", 1f);
+        Prac_T_pt = PlayerPrefs.GetFloat("Prac_T_pt", 1f);
+        Vera_T_pt = PlayerPrefs.GetFloat("Vera_T_pt", 1f);
+        Act_T_pt = PlayerPrefs.GetFloat("Act_T_pt", 1f);
+        Write_T_pt = PlayerPrefs.GetFloat("Write_T_pt", 1f);
+        Comp_T_pt = PlayerPrefs.GetFloat("Comp_T_pt", 1f);
         shop_controll.vocalS_lv = PlayerPrefs.GetInt("vocalS_lv");
         shop_controll.danceS_lv = PlayerPrefs.GetInt("danceS_lv");
         shop_controll.enterS_lv = PlayerPrefs.GetInt("enterS_lv");
@@ -191,12 +191,12 @@ public partial class training_controll : MonoBehaviour
         // example, danceS_lv 20 gives speed 1.2.
         this.PlusDanceSpd = (float)shop_controll.danceS_lv;
         this.Prac_T_parent.GetComponent<Animator>().speed = 1f + this.PlusDanceSpd / 100f;
-        this.Prac_Idol = GameObject.Find("Me_Class_AI_Prac/" + this.prac_Idol_N);
-        this.PointText_Parent = this.Prac_Idol;
+        Prac_Idol = GameObject.Find("Me_Class_AI_Prac/" + prac_Idol_N);
+        this.PointText_Parent = Prac_Idol;
         // The idol's object name is split on sp, and the third token is the idol number used in
         // every PlayerPrefs key. The name must therefore contain at least two separators, or
         // indexing [2] throws.
-        this.Obj_name = this.Prac_Idol.name.Split(new char[]
+        this.Obj_name = Prac_Idol.name.Split(new char[]
         {
             this.sp
         });
@@ -260,13 +260,13 @@ public partial class training_controll : MonoBehaviour
         // rank bonus of 4 and a stat of 2000, the gain is 5/100 × 2000 = 100, or 200 for the
         // special idol. The stat goes through float, so very large values lose precision, and the
         // cast to long truncates toward zero.
-        if (this.Prac_Idol_N_sp == this.Train_SpecialIdol_N)
+        if (this.Prac_Idol_N_sp == Train_SpecialIdol_N)
         {
-            this.Plus_Prac_T_pt = (long)((this.Prac_T_pt + this.RankTrainingPoint_Prac) / 100f * (float)num * 2f);
+            Plus_Prac_T_pt = (long)((Prac_T_pt + this.RankTrainingPoint_Prac) / 100f * (float)num * 2f);
         }
         else
         {
-            this.Plus_Prac_T_pt = (long)((this.Prac_T_pt + this.RankTrainingPoint_Prac) / 100f * (float)num);
+            Plus_Prac_T_pt = (long)((Prac_T_pt + this.RankTrainingPoint_Prac) / 100f * (float)num);
         }
         // Icon_N 1 marks the popup as a dance gain. The other rooms use 2 to 6 in the order
         // recording, variety, acting, writing, composing.
@@ -277,19 +277,19 @@ public partial class training_controll : MonoBehaviour
         // its previous value. The same rule is applied to the saved HP in PracTrain_End.
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Prac_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Prac_T_Lv);
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Prac_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Prac_T_Lv) * 0.7f;
         }
-        global::PlusTrainPoint.HPTime_train = this.PracTrain_time;
+        global::PlusTrainPoint.HPTime_train = PracTrain_time;
         // SetHPText is delayed slightly so the point popup, which is built with Icon_N 1, is
         // spawned before Icon_N is reset to 0.
         base.Invoke("SetHPText", 0.01f);
         // Only one PracTrain_End is scheduled per session. ForceQuit_Prac cancels it by the same
         // method name.
-        base.Invoke("PracTrain_End", this.PracTrain_time);
+        base.Invoke("PracTrain_End", PracTrain_time);
     }
     /// <summary>
     /// Finishes a practice session. It applies the gain to the saved stat, fires the one-time
@@ -306,21 +306,21 @@ public partial class training_controll : MonoBehaviour
         long num = long.Parse(text);
         // A gain below 1 still adds 1, so an idol with stat 0 (gain 0) can grow at all. For
         // example, a stat of 0 becomes 1.
-        if (this.Plus_Prac_T_pt < 1L)
+        if (Plus_Prac_T_pt < 1L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Prac_Idol_N_sp + "_dance", (num + 1L).ToString());
         }
-        else if (num + this.Plus_Prac_T_pt > 900000000000000000L)
+        else if (num + Plus_Prac_T_pt > 900000000000000000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Prac_Idol_N_sp + "_dance", "900000000000000000");
         }
-        else if (num + this.Plus_Prac_T_pt < -1000L)
+        else if (num + Plus_Prac_T_pt < -1000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Prac_Idol_N_sp + "_dance", "900000000000000000");
         }
         else
         {
-            PlayerPrefs.SetString("Char_N_" + this.Prac_Idol_N_sp + "_dance", (num + this.Plus_Prac_T_pt).ToString());
+            PlayerPrefs.SetString("Char_N_" + this.Prac_Idol_N_sp + "_dance", (num + Plus_Prac_T_pt).ToString());
         }
         // prac1man_ and prac100man_ are per-idol one-shot flags, 0 until set.
         int @int = PlayerPrefs.GetInt("prac100man_" + this.Prac_Idol_N_sp, 0);
@@ -349,7 +349,7 @@ public partial class training_controll : MonoBehaviour
         }
         if (@int == 0)
         {
-            if (long.Parse(text) + (long)this.Prac_T_Lv >= 1000000L)
+            if (long.Parse(text) + (long)Prac_T_Lv >= 1000000L)
             {
                 global::Event.EventIdol_Number = int.Parse(this.Prac_Idol_N_sp);
                 if (!global::Event_controller.NowEvent)
@@ -366,11 +366,11 @@ public partial class training_controll : MonoBehaviour
         this.Me_Idol_HP = PlayerPrefs.GetFloat("Me_Idol_HP_" + this.Prac_Idol_N_sp);
         if (shop_controll.BUFF_HP == 0)
         {
-            this.Me_Idol_HP -= (float)this.Prac_T_Lv;
+            this.Me_Idol_HP -= (float)Prac_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            this.Me_Idol_HP -= (float)this.Prac_T_Lv * 0.7f;
+            this.Me_Idol_HP -= (float)Prac_T_Lv * 0.7f;
         }
         // HP never goes below 0.
         if (this.Me_Idol_HP <= 0f)
@@ -395,8 +395,8 @@ public partial class training_controll : MonoBehaviour
         // The index is cleared only after every key that uses it has been written.
         this.Prac_Idol_N_sp = null;
         // The time bar is a separate object, so it is destroyed explicitly along with the idol.
-        UnityEngine.Object.Destroy(this.Prac_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Prac_Idol);
+        UnityEngine.Object.Destroy(Prac_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Prac_Idol);
         // Clearing this lets the practice room accept a new idol.
         Train_Btn.Prac_Btn_b = false;
         // The office copy of the idol is found by the name "Me_Idol_AI_/" plus the idol's slot
@@ -404,7 +404,7 @@ public partial class training_controll : MonoBehaviour
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.prac_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + prac_Idol_N)
             {
                 if (transform.name != "PET")
                 {
@@ -435,13 +435,13 @@ public partial class training_controll : MonoBehaviour
         // Clears the request flag that led here.
         IdolGroup.ForceQuit_Prac = false;
         this.Prac_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Prac_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Prac_Idol);
+        UnityEngine.Object.Destroy(Prac_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Prac_Idol);
         Train_Btn.Prac_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.prac_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + prac_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.GetComponent<Me_Idol_controll>().SetDownAnim();
@@ -470,9 +470,9 @@ public partial class training_controll : MonoBehaviour
         this.Reco_T_parent.GetComponent<Animator>().Play("defalt_trainAnim");
         this.PlusVocalSpd = (float)shop_controll.vocalS_lv;
         this.Reco_T_parent.GetComponent<Animator>().speed = 1f + this.PlusVocalSpd / 100f;
-        this.Reco_Idol = GameObject.Find("Me_Class_AI_Reco/" + this.reco_Idol_N);
-        this.PointText_Parent = this.Reco_Idol;
-        this.Obj_name = this.Reco_Idol.name.Split(new char[]
+        Reco_Idol = GameObject.Find("Me_Class_AI_Reco/" + reco_Idol_N);
+        this.PointText_Parent = Reco_Idol;
+        this.Obj_name = Reco_Idol.name.Split(new char[]
         {
             this.sp
         });
@@ -525,27 +525,27 @@ public partial class training_controll : MonoBehaviour
             global::PlusTrainPoint.MAX_point = false;
         }
         // The special idol gets double the gain, as in practice.
-        if (this.Reco_Idol_N_sp == this.Train_SpecialIdol_N)
+        if (this.Reco_Idol_N_sp == Train_SpecialIdol_N)
         {
-            this.Plus_Reco_T_pt = (long)((this.Reco_T_pt + this.RankTrainingPoint_Reco) / 100f * (float)num * 2f);
+            Plus_Reco_T_pt = (long)((Reco_T_pt + this.RankTrainingPoint_Reco) / 100f * (float)num * 2f);
         }
         else
         {
-            this.Plus_Reco_T_pt = (long)((this.Reco_T_pt + this.RankTrainingPoint_Reco) / 100f * (float)num);
+            Plus_Reco_T_pt = (long)((Reco_T_pt + this.RankTrainingPoint_Reco) / 100f * (float)num);
         }
         global::PlusTrainPoint.Icon_N = 2;
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Reco_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Reco_T_Lv);
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Reco_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Reco_T_Lv) * 0.7f;
         }
-        global::PlusTrainPoint.HPTime_train = this.RecoTrain_time;
+        global::PlusTrainPoint.HPTime_train = RecoTrain_time;
         base.Invoke("SetHPText", 0.01f);
-        base.Invoke("RecoTrain_End", this.RecoTrain_time);
+        base.Invoke("RecoTrain_End", RecoTrain_time);
     }
     /// <summary>
     /// Recording session end. Unlike PracTrain_End, it re-derives the idol index from Reco_Idol's
@@ -558,7 +558,7 @@ public partial class training_controll : MonoBehaviour
 
         this.Reco_T_parent = GameObject.Find("Reco_teacher");
         this.Reco_T_parent.GetComponent<Animator>().Play("Standing");
-        this.Obj_name = this.Reco_Idol.name.Split(new char[]
+        this.Obj_name = Reco_Idol.name.Split(new char[]
         {
             this.sp
         });
@@ -567,21 +567,21 @@ public partial class training_controll : MonoBehaviour
         long num = long.Parse(text);
         // A gain below 1 becomes +1, and the result is capped at 900000000000000000, as in
         // practice.
-        if (this.Plus_Reco_T_pt < 1L)
+        if (Plus_Reco_T_pt < 1L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Reco_Idol_N_sp + "_sing", (num + 1L).ToString());
         }
-        else if (num + this.Plus_Reco_T_pt > 900000000000000000L)
+        else if (num + Plus_Reco_T_pt > 900000000000000000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Reco_Idol_N_sp + "_sing", "900000000000000000");
         }
-        else if (num + this.Plus_Reco_T_pt < -1000L)
+        else if (num + Plus_Reco_T_pt < -1000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Reco_Idol_N_sp + "_sing", "900000000000000000");
         }
         else
         {
-            PlayerPrefs.SetString("Char_N_" + this.Reco_Idol_N_sp + "_sing", (num + this.Plus_Reco_T_pt).ToString());
+            PlayerPrefs.SetString("Char_N_" + this.Reco_Idol_N_sp + "_sing", (num + Plus_Reco_T_pt).ToString());
         }
         int @int = PlayerPrefs.GetInt("reco100man_" + this.Reco_Idol_N_sp, 0);
         int int2 = PlayerPrefs.GetInt("reco1man_" + this.Reco_Idol_N_sp, 0);
@@ -604,7 +604,7 @@ public partial class training_controll : MonoBehaviour
         }
         if (@int == 0)
         {
-            if (long.Parse(text) + (long)this.Reco_T_Lv >= 1000000L)
+            if (long.Parse(text) + (long)Reco_T_Lv >= 1000000L)
             {
                 global::Event.EventIdol_Number = int.Parse(this.Reco_Idol_N_sp);
                 if (!global::Event_controller.NowEvent)
@@ -619,11 +619,11 @@ public partial class training_controll : MonoBehaviour
         this.Me_Idol_HP = PlayerPrefs.GetFloat("Me_Idol_HP_" + this.Reco_Idol_N_sp);
         if (shop_controll.BUFF_HP == 0)
         {
-            this.Me_Idol_HP -= (float)this.Reco_T_Lv;
+            this.Me_Idol_HP -= (float)Reco_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            this.Me_Idol_HP -= (float)this.Reco_T_Lv * 0.7f;
+            this.Me_Idol_HP -= (float)Reco_T_Lv * 0.7f;
         }
         if (this.Me_Idol_HP <= 0f)
         {
@@ -640,13 +640,13 @@ public partial class training_controll : MonoBehaviour
         }
         PlayerPrefs.SetFloat("Me_Idol_HP_" + this.Reco_Idol_N_sp, this.Me_Idol_HP);
         this.Reco_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Reco_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Reco_Idol);
+        UnityEngine.Object.Destroy(Reco_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Reco_Idol);
         Train_Btn.Reco_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.reco_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + reco_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.gameObject.GetComponent<Select_IdolInOffice>().SettingHPrefs();
@@ -667,13 +667,13 @@ public partial class training_controll : MonoBehaviour
         this.Reco_T_parent = GameObject.Find("Reco_teacher");
         this.Reco_T_parent.GetComponent<Animator>().Play("Standing");
         this.Reco_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Reco_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Reco_Idol);
+        UnityEngine.Object.Destroy(Reco_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Reco_Idol);
         Train_Btn.Reco_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.reco_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + reco_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.GetComponent<Me_Idol_controll>().SetDownAnim();
@@ -701,9 +701,9 @@ public partial class training_controll : MonoBehaviour
         this.Vera_T_parent.GetComponent<Animator>().Play("idol_teach");
         this.PlusVeraSpd = (float)shop_controll.enterS_lv + 10f;
         this.Vera_T_parent.GetComponent<Animator>().speed = 1f + this.PlusVeraSpd / 100f;
-        this.Vera_Idol = GameObject.Find("Me_Class_AI_Vera/" + this.vera_Idol_N);
-        this.PointText_Parent = this.Vera_Idol;
-        this.Obj_name = this.Vera_Idol.name.Split(new char[]
+        Vera_Idol = GameObject.Find("Me_Class_AI_Vera/" + vera_Idol_N);
+        this.PointText_Parent = Vera_Idol;
+        this.Obj_name = Vera_Idol.name.Split(new char[]
         {
             this.sp
         });
@@ -756,27 +756,27 @@ public partial class training_controll : MonoBehaviour
             global::PlusTrainPoint.MAX_point = false;
         }
         // Double gain for the special idol, as in the other rooms.
-        if (this.Vera_Idol_N_sp == this.Train_SpecialIdol_N)
+        if (this.Vera_Idol_N_sp == Train_SpecialIdol_N)
         {
-            this.Plus_Vera_T_pt = (long)((this.Vera_T_pt + this.RankTrainingPoint_Ent) / 100f * (float)num * 2f);
+            Plus_Vera_T_pt = (long)((Vera_T_pt + this.RankTrainingPoint_Ent) / 100f * (float)num * 2f);
         }
         else
         {
-            this.Plus_Vera_T_pt = (long)((this.Vera_T_pt + this.RankTrainingPoint_Ent) / 100f * (float)num);
+            Plus_Vera_T_pt = (long)((Vera_T_pt + this.RankTrainingPoint_Ent) / 100f * (float)num);
         }
         global::PlusTrainPoint.Icon_N = 3;
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Vera_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Vera_T_Lv);
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Vera_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Vera_T_Lv) * 0.7f;
         }
-        global::PlusTrainPoint.HPTime_train = this.VeraTrain_time;
+        global::PlusTrainPoint.HPTime_train = VeraTrain_time;
         base.Invoke("SetHPText", 0.01f);
-        base.Invoke("VeraTrain_End", this.VeraTrain_time);
+        base.Invoke("VeraTrain_End", VeraTrain_time);
     }
     /// <summary>
     /// Variety session end. It uses the _variety key, vera flags and Training_N 2, with the same
@@ -792,21 +792,21 @@ public partial class training_controll : MonoBehaviour
         string text = PlayerPrefs.GetString("Char_N_" + this.Vera_Idol_N_sp + "_variety");
         long num = long.Parse(text);
         // A gain below 1 still adds 1.
-        if (this.Plus_Vera_T_pt < 1L)
+        if (Plus_Vera_T_pt < 1L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Vera_Idol_N_sp + "_variety", (num + 1L).ToString());
         }
-        else if (num + this.Plus_Vera_T_pt > 900000000000000000L)
+        else if (num + Plus_Vera_T_pt > 900000000000000000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Vera_Idol_N_sp + "_variety", "900000000000000000");
         }
-        else if (num + this.Plus_Vera_T_pt < -1000L)
+        else if (num + Plus_Vera_T_pt < -1000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Vera_Idol_N_sp + "_variety", "900000000000000000");
         }
         else
         {
-            PlayerPrefs.SetString("Char_N_" + this.Vera_Idol_N_sp + "_variety", (num + this.Plus_Vera_T_pt).ToString());
+            PlayerPrefs.SetString("Char_N_" + this.Vera_Idol_N_sp + "_variety", (num + Plus_Vera_T_pt).ToString());
         }
         int @int = PlayerPrefs.GetInt("vera100man_" + this.Vera_Idol_N_sp, 0);
         int int2 = PlayerPrefs.GetInt("vera1man_" + this.Vera_Idol_N_sp, 0);
@@ -827,7 +827,7 @@ public partial class training_controll : MonoBehaviour
         }
         if (@int == 0)
         {
-            if (long.Parse(text) + (long)this.Vera_T_Lv >= 1000000L)
+            if (long.Parse(text) + (long)Vera_T_Lv >= 1000000L)
             {
                 global::Event.EventIdol_Number = int.Parse(this.Vera_Idol_N_sp);
                 if (!global::Event_controller.NowEvent)
@@ -842,11 +842,11 @@ public partial class training_controll : MonoBehaviour
         this.Me_Idol_HP = PlayerPrefs.GetFloat("Me_Idol_HP_" + this.Vera_Idol_N_sp);
         if (shop_controll.BUFF_HP == 0)
         {
-            this.Me_Idol_HP -= (float)this.Vera_T_Lv;
+            this.Me_Idol_HP -= (float)Vera_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            this.Me_Idol_HP -= (float)this.Vera_T_Lv * 0.7f;
+            this.Me_Idol_HP -= (float)Vera_T_Lv * 0.7f;
         }
         if (this.Me_Idol_HP <= 0f)
         {
@@ -861,13 +861,13 @@ public partial class training_controll : MonoBehaviour
         }
         PlayerPrefs.SetFloat("Me_Idol_HP_" + this.Vera_Idol_N_sp, this.Me_Idol_HP);
         this.Vera_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Vera_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Vera_Idol);
+        UnityEngine.Object.Destroy(Vera_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Vera_Idol);
         Train_Btn.Vera_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.vera_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + vera_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.gameObject.GetComponent<Select_IdolInOffice>().SettingHPrefs();
@@ -887,13 +887,13 @@ public partial class training_controll : MonoBehaviour
         this.Vera_T_parent = GameObject.Find("Vera_teacher");
         this.Vera_T_parent.GetComponent<Animator>().Play("Standing");
         this.Vera_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Vera_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Vera_Idol);
+        UnityEngine.Object.Destroy(Vera_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Vera_Idol);
         Train_Btn.Vera_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.vera_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + vera_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.GetComponent<Me_Idol_controll>().SetDownAnim();
@@ -921,9 +921,9 @@ public partial class training_controll : MonoBehaviour
         this.Act_T_parent.GetComponent<Animator>().Play("idol_teach");
         this.PlusActSpd = (float)shop_controll.actingS_lv + 20f;
         this.Act_T_parent.GetComponent<Animator>().speed = 1f + this.PlusActSpd / 100f;
-        this.Act_Idol = GameObject.Find("Me_Class_AI_Act/" + this.act_Idol_N);
-        this.PointText_Parent = this.Act_Idol;
-        this.Obj_name = this.Act_Idol.name.Split(new char[]
+        Act_Idol = GameObject.Find("Me_Class_AI_Act/" + act_Idol_N);
+        this.PointText_Parent = Act_Idol;
+        this.Obj_name = Act_Idol.name.Split(new char[]
         {
             this.sp
         });
@@ -975,27 +975,27 @@ public partial class training_controll : MonoBehaviour
         {
             global::PlusTrainPoint.MAX_point = false;
         }
-        if (this.Act_Idol_N_sp == this.Train_SpecialIdol_N)
+        if (this.Act_Idol_N_sp == Train_SpecialIdol_N)
         {
-            this.Plus_Act_T_pt = (long)((this.Act_T_pt + this.RankTrainingPoint_Act) / 100f * (float)num * 2f);
+            Plus_Act_T_pt = (long)((Act_T_pt + this.RankTrainingPoint_Act) / 100f * (float)num * 2f);
         }
         else
         {
-            this.Plus_Act_T_pt = (long)((this.Act_T_pt + this.RankTrainingPoint_Act) / 100f * (float)num);
+            Plus_Act_T_pt = (long)((Act_T_pt + this.RankTrainingPoint_Act) / 100f * (float)num);
         }
         global::PlusTrainPoint.Icon_N = 4;
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Act_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Act_T_Lv);
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Act_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Act_T_Lv) * 0.7f;
         }
-        global::PlusTrainPoint.HPTime_train = this.ActTrain_time;
+        global::PlusTrainPoint.HPTime_train = ActTrain_time;
         base.Invoke("SetHPText", 0.01f);
-        base.Invoke("ActTrain_End", this.ActTrain_time);
+        base.Invoke("ActTrain_End", ActTrain_time);
     }
     /// <summary>
     /// Acting session end. It uses the _act key, act flags and Training_N 3, otherwise matching the
@@ -1009,21 +1009,21 @@ public partial class training_controll : MonoBehaviour
         this.Act_T_parent.GetComponent<Animator>().Play("Standing");
         string text = PlayerPrefs.GetString("Char_N_" + this.Act_Idol_N_sp + "_act");
         long num = long.Parse(text);
-        if (this.Plus_Act_T_pt < 1L)
+        if (Plus_Act_T_pt < 1L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Act_Idol_N_sp + "_act", (num + 1L).ToString());
         }
-        else if (num + this.Plus_Act_T_pt > 900000000000000000L)
+        else if (num + Plus_Act_T_pt > 900000000000000000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Act_Idol_N_sp + "_act", "900000000000000000");
         }
-        else if (num + this.Plus_Act_T_pt < -1000L)
+        else if (num + Plus_Act_T_pt < -1000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Act_Idol_N_sp + "_act", "900000000000000000");
         }
         else
         {
-            PlayerPrefs.SetString("Char_N_" + this.Act_Idol_N_sp + "_act", (num + this.Plus_Act_T_pt).ToString());
+            PlayerPrefs.SetString("Char_N_" + this.Act_Idol_N_sp + "_act", (num + Plus_Act_T_pt).ToString());
         }
         int @int = PlayerPrefs.GetInt("act100man_" + this.Act_Idol_N_sp, 0);
         int int2 = PlayerPrefs.GetInt("act1man_" + this.Act_Idol_N_sp, 0);
@@ -1044,7 +1044,7 @@ public partial class training_controll : MonoBehaviour
         }
         if (@int == 0)
         {
-            if (long.Parse(text) + (long)this.Act_T_Lv >= 1000000L)
+            if (long.Parse(text) + (long)Act_T_Lv >= 1000000L)
             {
                 global::Event.EventIdol_Number = int.Parse(this.Act_Idol_N_sp);
                 if (!global::Event_controller.NowEvent)
@@ -1059,11 +1059,11 @@ public partial class training_controll : MonoBehaviour
         this.Me_Idol_HP = PlayerPrefs.GetFloat("Me_Idol_HP_" + this.Act_Idol_N_sp);
         if (shop_controll.BUFF_HP == 0)
         {
-            this.Me_Idol_HP -= (float)this.Act_T_Lv;
+            this.Me_Idol_HP -= (float)Act_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            this.Me_Idol_HP -= (float)this.Act_T_Lv * 0.7f;
+            this.Me_Idol_HP -= (float)Act_T_Lv * 0.7f;
         }
         if (this.Me_Idol_HP <= 0f)
         {
@@ -1078,13 +1078,13 @@ public partial class training_controll : MonoBehaviour
         }
         PlayerPrefs.SetFloat("Me_Idol_HP_" + this.Act_Idol_N_sp, this.Me_Idol_HP);
         this.Act_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Act_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Act_Idol);
+        UnityEngine.Object.Destroy(Act_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Act_Idol);
         Train_Btn.Act_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.act_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + act_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.gameObject.GetComponent<Select_IdolInOffice>().SettingHPrefs();
@@ -1104,13 +1104,13 @@ public partial class training_controll : MonoBehaviour
         this.Act_T_parent = GameObject.Find("Act_teacher");
         this.Act_T_parent.GetComponent<Animator>().Play("Standing");
         this.Act_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Act_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Act_Idol);
+        UnityEngine.Object.Destroy(Act_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Act_Idol);
         Train_Btn.Act_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.act_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + act_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.GetComponent<Me_Idol_controll>().SetDownAnim();
@@ -1138,9 +1138,9 @@ public partial class training_controll : MonoBehaviour
         this.Write_T_parent.GetComponent<Animator>().Play("idol_teach");
         this.PlusWriteSpd = (float)shop_controll.lyrS_lv + 30f;
         this.Write_T_parent.GetComponent<Animator>().speed = 1f + this.PlusWriteSpd / 100f;
-        this.Write_Idol = GameObject.Find("Me_Class_AI_Write/" + this.write_Idol_N);
-        this.PointText_Parent = this.Write_Idol;
-        this.Obj_name = this.Write_Idol.name.Split(new char[]
+        Write_Idol = GameObject.Find("Me_Class_AI_Write/" + write_Idol_N);
+        this.PointText_Parent = Write_Idol;
+        this.Obj_name = Write_Idol.name.Split(new char[]
         {
             this.sp
         });
@@ -1192,27 +1192,27 @@ public partial class training_controll : MonoBehaviour
         {
             global::PlusTrainPoint.MAX_point = false;
         }
-        if (this.Write_Idol_N_sp == this.Train_SpecialIdol_N)
+        if (this.Write_Idol_N_sp == Train_SpecialIdol_N)
         {
-            this.Plus_Write_T_pt = (long)((this.Write_T_pt + this.RankTrainingPoint_Lyric) / 100f * (float)num * 2f);
+            Plus_Write_T_pt = (long)((Write_T_pt + this.RankTrainingPoint_Lyric) / 100f * (float)num * 2f);
         }
         else
         {
-            this.Plus_Write_T_pt = (long)((this.Write_T_pt + this.RankTrainingPoint_Lyric) / 100f * (float)num);
+            Plus_Write_T_pt = (long)((Write_T_pt + this.RankTrainingPoint_Lyric) / 100f * (float)num);
         }
         global::PlusTrainPoint.Icon_N = 5;
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Write_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Write_T_Lv);
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Write_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Write_T_Lv) * 0.7f;
         }
-        global::PlusTrainPoint.HPTime_train = this.WriteTrain_time;
+        global::PlusTrainPoint.HPTime_train = WriteTrain_time;
         base.Invoke("SetHPText", 0.01f);
-        base.Invoke("WriteTrain_End", this.WriteTrain_time);
+        base.Invoke("WriteTrain_End", WriteTrain_time);
     }
     /// <summary>
     /// Writing session end. It uses the _write key, write flags and Training_N 4.
@@ -1225,21 +1225,21 @@ public partial class training_controll : MonoBehaviour
         this.Write_T_parent.GetComponent<Animator>().Play("Standing");
         string text = PlayerPrefs.GetString("Char_N_" + this.Write_Idol_N_sp + "_write");
         long num = long.Parse(text);
-        if (this.Plus_Write_T_pt < 1L)
+        if (Plus_Write_T_pt < 1L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Write_Idol_N_sp + "_write", (num + 1L).ToString());
         }
-        else if (num + this.Plus_Write_T_pt > 900000000000000000L)
+        else if (num + Plus_Write_T_pt > 900000000000000000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Write_Idol_N_sp + "_write", "900000000000000000");
         }
-        else if (num + this.Plus_Write_T_pt < -1000L)
+        else if (num + Plus_Write_T_pt < -1000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Write_Idol_N_sp + "_write", "900000000000000000");
         }
         else
         {
-            PlayerPrefs.SetString("Char_N_" + this.Write_Idol_N_sp + "_write", (num + this.Plus_Write_T_pt).ToString());
+            PlayerPrefs.SetString("Char_N_" + this.Write_Idol_N_sp + "_write", (num + Plus_Write_T_pt).ToString());
         }
         int @int = PlayerPrefs.GetInt("write100man_" + this.Write_Idol_N_sp, 0);
         int int2 = PlayerPrefs.GetInt("write1man_" + this.Write_Idol_N_sp, 0);
@@ -1260,7 +1260,7 @@ public partial class training_controll : MonoBehaviour
         }
         if (@int == 0)
         {
-            if (long.Parse(text) + (long)this.Write_T_Lv >= 1000000L)
+            if (long.Parse(text) + (long)Write_T_Lv >= 1000000L)
             {
                 global::Event.EventIdol_Number = int.Parse(this.Write_Idol_N_sp);
                 if (!global::Event_controller.NowEvent)
@@ -1275,11 +1275,11 @@ public partial class training_controll : MonoBehaviour
         this.Me_Idol_HP = PlayerPrefs.GetFloat("Me_Idol_HP_" + this.Write_Idol_N_sp);
         if (shop_controll.BUFF_HP == 0)
         {
-            this.Me_Idol_HP -= (float)this.Write_T_Lv;
+            this.Me_Idol_HP -= (float)Write_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            this.Me_Idol_HP -= (float)this.Write_T_Lv * 0.7f;
+            this.Me_Idol_HP -= (float)Write_T_Lv * 0.7f;
         }
         if (this.Me_Idol_HP <= 0f)
         {
@@ -1294,13 +1294,13 @@ public partial class training_controll : MonoBehaviour
         }
         PlayerPrefs.SetFloat("Me_Idol_HP_" + this.Write_Idol_N_sp, this.Me_Idol_HP);
         this.Write_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Write_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Write_Idol);
+        UnityEngine.Object.Destroy(Write_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Write_Idol);
         Train_Btn.Write_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.write_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + write_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.gameObject.GetComponent<Select_IdolInOffice>().SettingHPrefs();
@@ -1321,13 +1321,13 @@ public partial class training_controll : MonoBehaviour
         this.Write_T_parent = GameObject.Find("Write_teacher");
         this.Write_T_parent.GetComponent<Animator>().Play("Standing");
         this.Write_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Write_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Write_Idol);
+        UnityEngine.Object.Destroy(Write_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Write_Idol);
         Train_Btn.Write_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.write_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + write_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.GetComponent<Me_Idol_controll>().SetDownAnim();
@@ -1355,9 +1355,9 @@ public partial class training_controll : MonoBehaviour
         this.Comp_T_parent.GetComponent<Animator>().Play("idol_teach");
         this.PlusCompSpd = (float)shop_controll.comS_lv + 40f;
         this.Comp_T_parent.GetComponent<Animator>().speed = 1f + this.PlusCompSpd / 100f;
-        this.Comp_Idol = GameObject.Find("Me_Class_AI_Comp/" + this.comp_Idol_N);
-        this.PointText_Parent = this.Comp_Idol;
-        this.Obj_name = this.Comp_Idol.name.Split(new char[]
+        Comp_Idol = GameObject.Find("Me_Class_AI_Comp/" + comp_Idol_N);
+        this.PointText_Parent = Comp_Idol;
+        this.Obj_name = Comp_Idol.name.Split(new char[]
         {
             this.sp
         });
@@ -1409,27 +1409,27 @@ public partial class training_controll : MonoBehaviour
         {
             global::PlusTrainPoint.MAX_point = false;
         }
-        if (this.Comp_Idol_N_sp == this.Train_SpecialIdol_N)
+        if (this.Comp_Idol_N_sp == Train_SpecialIdol_N)
         {
-            this.Plus_Comp_T_pt = (long)((this.Comp_T_pt + this.RankTrainingPoint_Comp) / 100f * (float)num * 2f);
+            Plus_Comp_T_pt = (long)((Comp_T_pt + this.RankTrainingPoint_Comp) / 100f * (float)num * 2f);
         }
         else
         {
-            this.Plus_Comp_T_pt = (long)((this.Comp_T_pt + this.RankTrainingPoint_Comp) / 100f * (float)num);
+            Plus_Comp_T_pt = (long)((Comp_T_pt + this.RankTrainingPoint_Comp) / 100f * (float)num);
         }
         global::PlusTrainPoint.Icon_N = 6;
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Comp_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Comp_T_Lv);
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)this.Comp_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Comp_T_Lv) * 0.7f;
         }
-        global::PlusTrainPoint.HPTime_train = this.CompTrain_time;
+        global::PlusTrainPoint.HPTime_train = CompTrain_time;
         base.Invoke("SetHPText", 0.01f);
-        base.Invoke("CompTrain_End", this.CompTrain_time);
+        base.Invoke("CompTrain_End", CompTrain_time);
     }
     /// <summary>
     /// Composing session end. It uses the _comp key, comp flags and Training_N 5.
@@ -1442,21 +1442,21 @@ public partial class training_controll : MonoBehaviour
         this.Comp_T_parent.GetComponent<Animator>().Play("Standing");
         string text = PlayerPrefs.GetString("Char_N_" + this.Comp_Idol_N_sp + "_comp");
         long num = long.Parse(text);
-        if (this.Plus_Comp_T_pt < 1L)
+        if (Plus_Comp_T_pt < 1L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Comp_Idol_N_sp + "_comp", (num + 1L).ToString());
         }
-        else if (num + this.Plus_Comp_T_pt > 900000000000000000L)
+        else if (num + Plus_Comp_T_pt > 900000000000000000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Comp_Idol_N_sp + "_comp", "900000000000000000");
         }
-        else if (num + this.Plus_Comp_T_pt < -1000L)
+        else if (num + Plus_Comp_T_pt < -1000L)
         {
             PlayerPrefs.SetString("Char_N_" + this.Comp_Idol_N_sp + "_comp", "900000000000000000");
         }
         else
         {
-            PlayerPrefs.SetString("Char_N_" + this.Comp_Idol_N_sp + "_comp", (num + this.Plus_Comp_T_pt).ToString());
+            PlayerPrefs.SetString("Char_N_" + this.Comp_Idol_N_sp + "_comp", (num + Plus_Comp_T_pt).ToString());
         }
         int @int = PlayerPrefs.GetInt("comp100man_" + this.Comp_Idol_N_sp, 0);
         int int2 = PlayerPrefs.GetInt("comp1man_" + this.Comp_Idol_N_sp, 0);
@@ -1477,7 +1477,7 @@ public partial class training_controll : MonoBehaviour
         }
         if (@int == 0)
         {
-            if (long.Parse(text) + (long)this.Comp_T_Lv >= 1000000L)
+            if (long.Parse(text) + (long)Comp_T_Lv >= 1000000L)
             {
                 global::Event.EventIdol_Number = int.Parse(this.Comp_Idol_N_sp);
                 if (!global::Event_controller.NowEvent)
@@ -1492,11 +1492,11 @@ public partial class training_controll : MonoBehaviour
         this.Me_Idol_HP = PlayerPrefs.GetFloat("Me_Idol_HP_" + this.Comp_Idol_N_sp);
         if (shop_controll.BUFF_HP == 0)
         {
-            this.Me_Idol_HP -= (float)this.Comp_T_Lv;
+            this.Me_Idol_HP -= (float)Comp_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            this.Me_Idol_HP -= (float)this.Comp_T_Lv * 0.7f;
+            this.Me_Idol_HP -= (float)Comp_T_Lv * 0.7f;
         }
         if (this.Me_Idol_HP <= 0f)
         {
@@ -1511,13 +1511,13 @@ public partial class training_controll : MonoBehaviour
         }
         PlayerPrefs.SetFloat("Me_Idol_HP_" + this.Comp_Idol_N_sp, this.Me_Idol_HP);
         this.Comp_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Comp_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Comp_Idol);
+        UnityEngine.Object.Destroy(Comp_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Comp_Idol);
         Train_Btn.Comp_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.comp_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + comp_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.gameObject.GetComponent<Select_IdolInOffice>().SettingHPrefs();
@@ -1537,13 +1537,13 @@ public partial class training_controll : MonoBehaviour
         this.Comp_T_parent = GameObject.Find("Comp_teacher");
         this.Comp_T_parent.GetComponent<Animator>().Play("Standing");
         this.Comp_Idol_N_sp = null;
-        UnityEngine.Object.Destroy(this.Comp_Idol.GetComponent<TrainMeImage>().TimeBar);
-        UnityEngine.Object.Destroy(this.Comp_Idol);
+        UnityEngine.Object.Destroy(Comp_Idol.GetComponent<TrainMeImage>().TimeBar);
+        UnityEngine.Object.Destroy(Comp_Idol);
         Train_Btn.Comp_Btn_b = false;
         foreach (object obj in this.Idol_Parent.transform)
         {
             Transform transform = (Transform)obj;
-            if (transform.gameObject.name == "Me_Idol_AI_/" + this.comp_Idol_N)
+            if (transform.gameObject.name == "Me_Idol_AI_/" + comp_Idol_N)
             {
                 transform.gameObject.SetActive(true);
                 transform.GetComponent<Me_Idol_controll>().SetDownAnim();
