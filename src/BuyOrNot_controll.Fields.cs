@@ -7,7 +7,7 @@ using System.Collections.Generic;
 /// </summary>
 public partial class BuyOrNot_controll : MonoBehaviour
 {
-    public static int Amount_alone;
+    public static long Amount_alone;
     public static long Amount_living;
     public Text Amount_t;
     public static int BothAmount_alone;

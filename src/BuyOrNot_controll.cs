@@ -228,7 +228,7 @@ public partial class BuyOrNot_controll : MonoBehaviour {
             event_x_mas.x_mas_point = PlayerPrefs.GetInt("x_mas_point");
             if (event_x_mas.x_mas_point >= Amount_alone)
             {
-                event_x_mas.x_mas_point -= Amount_alone;
+                event_x_mas.x_mas_point -= (int)Amount_alone;
                 PlayerPrefs.SetInt("x_mas_point", event_x_mas.x_mas_point);
                 GiveReward();
                 GameObject.Find("BGM_cont").gameObject.GetComponent<audio_controll>().cha_ching();

@@ -14,5 +14,5 @@ public partial class pre_Autograph_session : MonoBehaviour
     public static int gift_sco;
     int member_N;
     float randomX;
-    int randomY;
+    float randomY;
 }
