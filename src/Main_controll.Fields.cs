@@ -17,7 +17,7 @@ public partial class Main_controll : MonoBehaviour
     bool GotoLiving_b;
     public GameObject HPBtn_obj;
     bool HPCheck;
-    public GameObject HpItemImg;
+    public Image HpItemImg;
     public Text HpPlus_t;
     float IdolHP;
     float Idol_HPmax;
