@@ -5,8 +5,7 @@ namespace Nas
     public class Plugin
     {
         public static Plugin Instance { get; } = new Plugin();
-        public string LastUserId { get; private set; }
-        public void open(string userId) => LastUserId = userId;
+        public void open(string userId) { }
     }
 }
 
