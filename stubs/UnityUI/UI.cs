@@ -38,8 +38,11 @@ namespace UnityEngine.UI
 
     public class Selectable : UIBehaviour, IPointerDownHandler
     {
+        Image m_Image;
         public bool interactable { get; set; } = true;
         public virtual bool IsInteractable() => interactable;
+        // As in Unity, the Image it shows: the one on its own object unless another was set.
+        public Image image { get => m_Image != null ? m_Image : GetComponent<Image>(); set => m_Image = value; }
 
         // As in Unity, pressing a selectable makes it the EventSystem's selected object.
         public virtual void OnPointerDown(PointerEventData eventData)
