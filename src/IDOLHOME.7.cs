@@ -62,7 +62,7 @@ public partial class IDOLHOME : MonoBehaviour
 		// Slot 0 is always filled before slot 1, and each press fills at most one slot.
 		if (!this.Room2_Use[0])
 		{
-			this.Room2_Idol[0] = this.SelectedIdol_Obj;
+			this.Room2_Idol[0] = SelectedIdol_Obj;
 			// The position is saved before the idol is moved into the room below, so the stored
 			// position is where the idol stood in the office.
 			this.PositionBeforeAct_x.Add(this.Room2_Idol[0].transform.localPosition.x);
@@ -82,26 +82,26 @@ public partial class IDOLHOME : MonoBehaviour
 			this.ActingNumber.Add(this.Room2_Idol[0].name);
 			// These calls are name-based Invoke calls. Renaming any target method silently stops
 			// its callback from running.
-			base.Invoke("SetBackNormal", this.ActTime);
-			base.Invoke("Room2_Plus_SEXY_0", this.ActTime);
+			base.Invoke("SetBackNormal", ActTime);
+			base.Invoke("Room2_Plus_SEXY_0", ActTime);
 			// The point text is shared by both slots of this room. A later press overwrites it,
 			// but both slots show the same level, so the text does not change.
 			this.PlusPoint_Room2_st = "+" + global::IDOLHOME.room3_lv.ToString();
 			// The gain is shown one second before it is applied at ActTime. If ActTime is under 1,
 			// the delay is negative and the display fires on the next frame.
-			base.Invoke("Room2_PlusPoint_0", this.ActTime - 1f);
+			base.Invoke("Room2_PlusPoint_0", ActTime - 1f);
 			// The slot is marked busy before the move and is freed by Room2_Use_0 at the same
 			// moment the stat is applied.
 			this.Room2_Use[0] = true;
 			this.Room2_Idol[0].transform.localPosition = new Vector3(1017f, -82f, 0f);
 			// SetBackNormal, the stat gain and the slot release all share one delay. Their order
 			// within the same frame is not set here.
-			base.Invoke("Room2_Use_0", this.ActTime);
+			base.Invoke("Room2_Use_0", ActTime);
 			return;
 		}
 		if (!this.Room2_Use[1])
 		{
-			this.Room2_Idol[1] = this.SelectedIdol_Obj;
+			this.Room2_Idol[1] = SelectedIdol_Obj;
 			this.PositionBeforeAct_x.Add(this.Room2_Idol[1].transform.localPosition.x);
 			this.PositionBeforeAct_y.Add(this.Room2_Idol[1].transform.localPosition.y);
 			this.Room2_Idol[1].GetComponent<Me_Idol_controll>().SetRoomAct();
@@ -115,13 +115,13 @@ public partial class IDOLHOME : MonoBehaviour
 			this.Room2_Idol[1].GetComponent<Select_IdolInOffice>().SetFunTalk_RoomT();
 			this.SetFalseIDOLHOMEBtns();
 			this.ActingNumber.Add(this.Room2_Idol[1].name);
-			base.Invoke("SetBackNormal", this.ActTime);
-			base.Invoke("Room2_Plus_SEXY_1", this.ActTime);
+			base.Invoke("SetBackNormal", ActTime);
+			base.Invoke("Room2_Plus_SEXY_1", ActTime);
 			this.PlusPoint_Room2_st = "+" + global::IDOLHOME.room3_lv.ToString();
-			base.Invoke("Room2_PlusPoint_1", this.ActTime - 1f);
+			base.Invoke("Room2_PlusPoint_1", ActTime - 1f);
 			this.Room2_Use[1] = true;
 			this.Room2_Idol[1].transform.localPosition = new Vector3(1170f, -82f, 0f);
-			base.Invoke("Room2_Use_1", this.ActTime);
+			base.Invoke("Room2_Use_1", ActTime);
 		}
 	}
 
@@ -287,7 +287,7 @@ public partial class IDOLHOME : MonoBehaviour
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().Increase_bell_1();
 		if (!this.Room3_Use[0])
 		{
-			this.Room3_Idol[0] = this.SelectedIdol_Obj;
+			this.Room3_Idol[0] = SelectedIdol_Obj;
 			this.PositionBeforeAct_x.Add(this.Room3_Idol[0].transform.localPosition.x);
 			this.PositionBeforeAct_y.Add(this.Room3_Idol[0].transform.localPosition.y);
 			this.Room3_Idol[0].GetComponent<Me_Idol_controll>().SetRoomAct();
@@ -301,20 +301,20 @@ public partial class IDOLHOME : MonoBehaviour
 			this.Room3_Idol[0].GetComponent<Select_IdolInOffice>().SetFunTalk_RoomT();
 			this.SetFalseIDOLHOMEBtns();
 			this.ActingNumber.Add(this.Room3_Idol[0].name);
-			base.Invoke("SetBackNormal", this.ActTime);
-			base.Invoke("Room3_Plus_SEXY_0", this.ActTime);
+			base.Invoke("SetBackNormal", ActTime);
+			base.Invoke("Room3_Plus_SEXY_0", ActTime);
 			// Room 3 reads room4_lv, one level name ahead of its own number, as room 2 does with
 			// room3_lv.
 			this.PlusPoint_Room3_st = "+" + global::IDOLHOME.room4_lv.ToString();
-			base.Invoke("Room3_PlusPoint_0", this.ActTime - 1f);
+			base.Invoke("Room3_PlusPoint_0", ActTime - 1f);
 			this.Room3_Use[0] = true;
 			this.Room3_Idol[0].transform.localPosition = new Vector3(1017f, 1118f, 0f);
-			base.Invoke("Room3_Use_0", this.ActTime);
+			base.Invoke("Room3_Use_0", ActTime);
 			return;
 		}
 		if (!this.Room3_Use[1])
 		{
-			this.Room3_Idol[1] = this.SelectedIdol_Obj;
+			this.Room3_Idol[1] = SelectedIdol_Obj;
 			this.PositionBeforeAct_x.Add(this.Room3_Idol[1].transform.localPosition.x);
 			this.PositionBeforeAct_y.Add(this.Room3_Idol[1].transform.localPosition.y);
 			this.Room3_Idol[1].GetComponent<Me_Idol_controll>().SetRoomAct();
@@ -328,13 +328,13 @@ public partial class IDOLHOME : MonoBehaviour
 			this.Room3_Idol[1].GetComponent<Select_IdolInOffice>().SetFunTalk_RoomT();
 			this.SetFalseIDOLHOMEBtns();
 			this.ActingNumber.Add(this.Room3_Idol[1].name);
-			base.Invoke("SetBackNormal", this.ActTime);
-			base.Invoke("Room3_Plus_SEXY_1", this.ActTime);
+			base.Invoke("SetBackNormal", ActTime);
+			base.Invoke("Room3_Plus_SEXY_1", ActTime);
 			this.PlusPoint_Room3_st = "+" + global::IDOLHOME.room4_lv.ToString();
-			base.Invoke("Room3_PlusPoint_1", this.ActTime - 1f);
+			base.Invoke("Room3_PlusPoint_1", ActTime - 1f);
 			this.Room3_Use[1] = true;
 			this.Room3_Idol[1].transform.localPosition = new Vector3(1170f, 1118f, 0f);
-			base.Invoke("Room3_Use_1", this.ActTime);
+			base.Invoke("Room3_Use_1", ActTime);
 		}
 	}
 
@@ -478,7 +478,7 @@ public partial class IDOLHOME : MonoBehaviour
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().Increase_bell_1();
 		if (!this.Room4_Use[0])
 		{
-			this.Room4_Idol[0] = this.SelectedIdol_Obj;
+			this.Room4_Idol[0] = SelectedIdol_Obj;
 			this.PositionBeforeAct_x.Add(this.Room4_Idol[0].transform.localPosition.x);
 			this.PositionBeforeAct_y.Add(this.Room4_Idol[0].transform.localPosition.y);
 			this.Room4_Idol[0].GetComponent<Me_Idol_controll>().SetRoomAct();
@@ -492,19 +492,19 @@ public partial class IDOLHOME : MonoBehaviour
 			this.Room4_Idol[0].GetComponent<Select_IdolInOffice>().SetFunTalk_RoomT();
 			this.SetFalseIDOLHOMEBtns();
 			this.ActingNumber.Add(this.Room4_Idol[0].name);
-			base.Invoke("SetBackNormal", this.ActTime);
-			base.Invoke("Room4_Plus_SEXY_0", this.ActTime);
+			base.Invoke("SetBackNormal", ActTime);
+			base.Invoke("Room4_Plus_SEXY_0", ActTime);
 			// Room 4 reads room5_lv for its gain and its cost.
 			this.PlusPoint_Room4_st = "+" + global::IDOLHOME.room5_lv.ToString();
-			base.Invoke("Room4_PlusPoint_0", this.ActTime - 1f);
+			base.Invoke("Room4_PlusPoint_0", ActTime - 1f);
 			this.Room4_Use[0] = true;
 			this.Room4_Idol[0].transform.localPosition = new Vector3(-1052f, 1116f, 0f);
-			base.Invoke("Room4_Use_0", this.ActTime);
+			base.Invoke("Room4_Use_0", ActTime);
 			return;
 		}
 		if (!this.Room4_Use[1])
 		{
-			this.Room4_Idol[1] = this.SelectedIdol_Obj;
+			this.Room4_Idol[1] = SelectedIdol_Obj;
 			this.PositionBeforeAct_x.Add(this.Room4_Idol[1].transform.localPosition.x);
 			this.PositionBeforeAct_y.Add(this.Room4_Idol[1].transform.localPosition.y);
 			this.Room4_Idol[1].GetComponent<Me_Idol_controll>().SetRoomAct();
@@ -518,13 +518,13 @@ public partial class IDOLHOME : MonoBehaviour
 			this.Room4_Idol[1].GetComponent<Select_IdolInOffice>().SetFunTalk_RoomT();
 			this.SetFalseIDOLHOMEBtns();
 			this.ActingNumber.Add(this.Room4_Idol[1].name);
-			base.Invoke("SetBackNormal", this.ActTime);
-			base.Invoke("Room4_Plus_SEXY_1", this.ActTime);
+			base.Invoke("SetBackNormal", ActTime);
+			base.Invoke("Room4_Plus_SEXY_1", ActTime);
 			this.PlusPoint_Room4_st = "+" + global::IDOLHOME.room5_lv.ToString();
-			base.Invoke("Room4_PlusPoint_1", this.ActTime - 1f);
+			base.Invoke("Room4_PlusPoint_1", ActTime - 1f);
 			this.Room4_Use[1] = true;
 			this.Room4_Idol[1].transform.localPosition = new Vector3(-900f, 1116f, 0f);
-			base.Invoke("Room4_Use_1", this.ActTime);
+			base.Invoke("Room4_Use_1", ActTime);
 		}
 	}
 

@@ -25,17 +25,17 @@ public partial class PlusTrainPoint : MonoBehaviour
 		this.gameObject.SetActive(false);
 		this.Compo_anim = base.GetComponent<Animator>();
 		// Inspector values are copied to the _pv fields because Delete clears those fields.
-		this.Icon_N_pv = this.Icon_N;
-		this.TrainingNow_pv = this.TrainingNow;
+		this.Icon_N_pv = Icon_N;
+		this.TrainingNow_pv = TrainingNow;
 		bool trainingNow_pv = this.TrainingNow_pv;
 		if (trainingNow_pv)
 		{
 			if (this.Icon_N_pv == 0L)
 			{
-				this.PlusPoint_HP_pv = this.PlusPoint_HP;
+				this.PlusPoint_HP_pv = PlusPoint_HP;
 				// Fires one second before the training ends; a training time under 1 makes the
 				// delay negative.
-				base.Invoke("SetData_HP", this.HPTime_train - 1f);
+				base.Invoke("SetData_HP", HPTime_train - 1f);
 			}
 			if (this.Icon_N_pv == 1L)
 			{
@@ -74,12 +74,12 @@ public partial class PlusTrainPoint : MonoBehaviour
 		{
 			if (this.Icon_N_pv == 0L)
 			{
-				this.PlusPoint_HP_pv = this.PlusPoint_HP;
+				this.PlusPoint_HP_pv = PlusPoint_HP;
 				this.SetData_HP();
 			}
 			else if (this.Icon_N_pv != 7L)
 			{
-				this.PlusPoint_pv = this.PlusPoint;
+				this.PlusPoint_pv = PlusPoint;
 				this.SetData();
 			}
 		}
@@ -95,7 +95,7 @@ public partial class PlusTrainPoint : MonoBehaviour
 		this.gameObject.SetActive(true);
 		// Icon_N_pv indexes TrainingIcon, so the array needs an entry for every value used.
 		this.Icon.sprite = this.TrainingIcon[this.Icon_N_pv];
-		bool flag = !this.MAX_point;
+		bool flag = !MAX_point;
 		if (flag)
 		{
 			// Values below 1, including zero and negatives, are shown as "1".
@@ -109,7 +109,7 @@ public partial class PlusTrainPoint : MonoBehaviour
 				this.PlusPoint_t.text = string.Format("1", new object[0]);
 			}
 		}
-		bool max_point = this.MAX_point;
+		bool max_point = MAX_point;
 		if (max_point)
 		{
 			this.PlusPoint_t.text = string.Format("MAX", new object[0]);

@@ -49,8 +49,8 @@ public class date_controll : MonoBehaviour
 	/// </summary>
 	public void weather_controll()
 	{
-		this.weather_on_off = PlayerPrefs.GetInt("weather_on_off", 0);
-		if (this.weather_on_off == 0)
+		weather_on_off = PlayerPrefs.GetInt("weather_on_off", 0);
+		if (weather_on_off == 0)
 		{
 			if (GameObject.Find("OFFICE(Clone)"))
 			{
@@ -91,7 +91,7 @@ public class date_controll : MonoBehaviour
 				GameObject.Find("weather_img").GetComponent<Image>().color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, 0);
 			}
 		}
-		if (this.weather_on_off == 0)
+		if (weather_on_off == 0)
 		{
 			if (date_controll.month == 12 | date_controll.month == 1 | date_controll.month == 2)
 			{
@@ -341,7 +341,7 @@ public class date_controll : MonoBehaviour
 
 	public Text date_text;
 
-	private int weather_on_off;
+	public static int weather_on_off;
 
 	public static Text date_text_2;
 

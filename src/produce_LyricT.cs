@@ -137,7 +137,7 @@ public class produce_LyricT : MonoBehaviour
 		{
 			this.ChckBox.sprite = this.check[1];
 			this.RedLine.SetActive(true);
-			this.Lyric_T_select = true;
+			Lyric_T_select = true;
 			// Adding here and subtracting the same table entry on deselect keeps totals balanced
 			// only while the table entry for this level stays unchanged between the two.
 			Producing_controll.budget_total += produce_LyricT.Budget_Lyric[this.produce_LyricT_N];
@@ -151,7 +151,7 @@ public class produce_LyricT : MonoBehaviour
 		{
 			this.ChckBox.sprite = this.check[0];
 			this.RedLine.SetActive(false);
-			this.Lyric_T_select = false;
+			Lyric_T_select = false;
 			Producing_controll.budget_total -= produce_LyricT.Budget_Lyric[this.produce_LyricT_N];
 			Producing_controll.lyr_Sco -= produce_LyricT.Plus_Lyric[this.produce_LyricT_N];
 			ProducingIdol_controll._Producing_controll.abilty_sco_Controll();
@@ -181,10 +181,10 @@ public class produce_LyricT : MonoBehaviour
 	private int produce_LyricT_N;
 
 	[SerializeField]
-	private static long[] Budget_Lyric = new long[10];
+	public static long[] Budget_Lyric = new long[10];
 
 	[SerializeField]
-	private static long[] Plus_Lyric = new long[10];
+	public static long[] Plus_Lyric = new long[10];
 
 	[SerializeField]
 	private Image t_head;
@@ -198,7 +198,7 @@ public class produce_LyricT : MonoBehaviour
 	[SerializeField]
 	private Image leg2;
 
-	public bool Lyric_T_select;
+	public static bool Lyric_T_select;
 
 	[SerializeField]
 	private Image ChckBox;

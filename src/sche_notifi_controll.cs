@@ -768,7 +768,7 @@ public class sche_notifi_controll : MonoBehaviour
 		{
 			GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
 		}
-		this.suc_fail_N = 0;
+		suc_fail_N = 0;
 		talk_box_controll.result_talk_N = 0;
 		this.btn_reset();
 		// The week only advances if it is still 1, so a second call after the switch cannot skip a
@@ -790,7 +790,7 @@ public class sche_notifi_controll : MonoBehaviour
 		{
 			GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
 		}
-		this.suc_fail_N = 0;
+		suc_fail_N = 0;
 		talk_box_controll.result_talk_N = 0;
 		this.btn_reset();
 		if (schedule_controll.what_week_int == 2)
@@ -810,7 +810,7 @@ public class sche_notifi_controll : MonoBehaviour
 		{
 			GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
 		}
-		this.suc_fail_N = 0;
+		suc_fail_N = 0;
 		talk_box_controll.result_talk_N = 0;
 		this.btn_reset();
 		if (schedule_controll.what_week_int == 3)
@@ -830,7 +830,7 @@ public class sche_notifi_controll : MonoBehaviour
 	{
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 		this.fan_plus();
-		this.suc_fail_N = 0;
+		suc_fail_N = 0;
 		talk_box_controll.result_talk_N = 0;
 		this.btn_reset();
 		if (schedule_controll.what_week_int == 4)
@@ -962,7 +962,7 @@ public class sche_notifi_controll : MonoBehaviour
 
 	public static int cat_love = 0;
 
-	public int suc_fail_N;
+	public static int suc_fail_N;
 
 	public int count_down;
 }

@@ -1,0 +1,52 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+public partial class ProducingIdol_controll : MonoBehaviour
+{
+    public static int NumofProduce;
+    public string[] ProduceIdolNumbers;
+    public static bool OpenProduce;
+    int a;
+    public GameObject Idol_obj;
+    public GameObject[] Idols;
+    string IdolNumbers;
+    string Fan_rate_str;
+    public static Producing_controll _Producing_controll;
+    int Fan_rate;
+    int NumofIdols;
+    int Position_x;
+    int Position_y;
+    public Image AllSelectBtn;
+    public Sprite[] checkImg;
+    string[] sing;
+    string[] dance;
+    string[] write;
+    string[] comp;
+    string[] cool;
+    string[] cute;
+    string[] pretty;
+    string[] sexy;
+    string[] fan;
+    public static List<long> BestVocal_list;
+    public static List<long> BestDancer_list;
+    public static List<long> BestWriter_list;
+    public static List<long> BestComposer_list;
+    public static string BestVocal_Number;
+    public static string BestDancer_Number;
+    public static string BestWriter_Number;
+    public static string BestComposer_Number;
+    public GameObject Teacher_r;
+    public GameObject Teacher;
+    public GameObject VocalT_p;
+    public GameObject DanceT_p;
+    public GameObject LyricT_p;
+    public GameObject CompT_p;
+    float Pst_x;
+    int ProducingFan;
+    public GameObject parent;
+    public GameObject pro_arrow_r;
+    public GameObject pro_arrow;
+    public GameObject Idol_obj_r;
+    public GameObject Idol_Parent;
+}

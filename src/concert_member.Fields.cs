@@ -1,0 +1,33 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+public partial class concert_member : MonoBehaviour
+{
+    public Image Check;
+    public GameObject RedLine;
+    public Image SpHair;
+    public Image SpClo;
+    int NumofIdols;
+    string Fan_rate_str;
+    string[] name_N;
+    int Fan_rate;
+    public Concert _Concert;
+    char[] sp = { '/' };
+    public Sprite[] Check_sp;
+    int plusminus;
+    string fan;
+    string sing;
+    string dance;
+    string vera;
+    string act;
+    public Text Name_t;
+    string BasicHairID;
+    string BasicCloID;
+    string NewHairID;
+    string NewCloID;
+    public Image Head;
+    public Image Clo;
+    public Image Leg1;
+    public Image Leg2;
+}
