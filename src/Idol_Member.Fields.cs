@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 public partial class Idol_Member : MonoBehaviour
 {
-    int Fan_rate;
+    long Fan_rate;
     public Image BackImg;
     manage_Group manage_outside;
     char[] sp = { '/' };

@@ -13,7 +13,7 @@ public partial class ProducingIdol_controll : MonoBehaviour
     string IdolNumbers;
     string Fan_rate_str;
     public static Producing_controll _Producing_controll;
-    int Fan_rate;
+    long Fan_rate;
     int NumofIdols;
     int Position_x;
     int Position_y;

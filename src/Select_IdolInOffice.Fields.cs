@@ -22,7 +22,7 @@ public partial class Select_IdolInOffice : MonoBehaviour
     public SNS_controll _SNS_controll;
     float Me_Idol_HPmax;
     int ArrayN;
-    bool NowUsingFun;
+    public bool NowUsingFun;
     public Image HomeTimeBar;
     bool NowEating;
     float PlusOfficeS_hp;
@@ -72,4 +72,9 @@ public partial class Select_IdolInOffice : MonoBehaviour
     int SNS_have_Insta;
     int SNS_have_Face;
     public GameObject SNS_obj;
+    public GameObject TalkObj;
+    public GameObject PlusPoint;
+    public Image ConceptImg;
+    public Text MinusHP_T;
+    public Text PlusPoint_T;
 }

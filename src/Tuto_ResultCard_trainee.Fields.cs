@@ -23,7 +23,7 @@ public partial class Tuto_ResultCard_trainee : MonoBehaviour
     public Image[] SpClo;
     public Text title_t;
     string Fan;
-    int Fan_rate;
+    long Fan_rate;
     string Rank;
     public Text[] Rank_t;
 }

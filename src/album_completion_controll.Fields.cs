@@ -7,7 +7,7 @@ public partial class album_completion_controll : MonoBehaviour
     int Vocal_p;
     int Point_rate;
     public Image Rank_plus_img;
-    public static int journal_long;
+    public static long journal_long;
     public Image Rank_img;
     public Text[] ability_Sco_T;
     public Text album_comple_text;

@@ -11,7 +11,7 @@ public partial class concert_member : MonoBehaviour
     int NumofIdols;
     string Fan_rate_str;
     string[] name_N;
-    int Fan_rate;
+    long Fan_rate;
     public Concert _Concert;
     char[] sp = { '/' };
     public Sprite[] Check_sp;
