@@ -43,7 +43,7 @@ public partial class ProducingIdol_controll : MonoBehaviour
     public GameObject LyricT_p;
     public GameObject CompT_p;
     float Pst_x;
-    int ProducingFan;
+    long ProducingFan;
     public GameObject parent;
     public GameObject pro_arrow_r;
     public GameObject pro_arrow;
