@@ -8,7 +8,7 @@ public partial class pre_first_pitch_s : MonoBehaviour
     float randomX;
     int randomY;
     int NumofIdols;
-    public GameObject motion_load;
+    public Animator motion_load;
     int member_N;
     public GameObject ball;
     int IdolNumbers;
