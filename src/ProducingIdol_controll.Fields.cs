@@ -49,4 +49,5 @@ public partial class ProducingIdol_controll : MonoBehaviour
     public GameObject pro_arrow;
     public GameObject Idol_obj_r;
     public GameObject Idol_Parent;
+    public GameObject _Inventroy;
 }
