@@ -30,4 +30,5 @@ public partial class concert_member : MonoBehaviour
     public Image Clo;
     public Image Leg1;
     public Image Leg2;
+    public concert_controll _concert_controll;   // needs concert_controll (src/concert_controll.cs, written in worktrees f1/f4)
 }
