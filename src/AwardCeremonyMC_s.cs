@@ -73,7 +73,7 @@ public partial class AwardCeremonyMC_s : MonoBehaviour {
 		// fan_buff is only read after fan_buff_controll has refreshed it. A value of 15 shows as
 		// "+15%".
 		schedule_controll.fan_buff_controll();
-		fan_result = schedule_controll.fan_buff;
+		fan_result = (int)schedule_controll.fan_buff;
 		fan_T_text.text = string.Format("+{0}%", fan_result);
 
 		title_text.text = string.Format("{0}", (string)text_controll.data[315][setting_controll.lang_int]);

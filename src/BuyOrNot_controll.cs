@@ -161,7 +161,7 @@ public partial class BuyOrNot_controll : MonoBehaviour {
         {
             if(Money_controll.alone >= Amount_alone)
             {
-                Money_controll.alone -= Amount_alone;
+                Money_controll.alone -= (int)Amount_alone;
                 Money_controll.G_controll();
                 GiveReward();
 

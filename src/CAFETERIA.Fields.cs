@@ -13,7 +13,7 @@ public partial class CAFETERIA : MonoBehaviour
     List<int> AllGroupMemberN = new List<int>();
     int NumofGroup;
     int NumofIdols;
-    List<int> NowEatingMemberN = new List<int>();
+    public List<int> NowEatingMemberN = new List<int>();
     int RanN;
     bool CheckSameN;
     public GameObject EAT_member;

@@ -1031,7 +1031,7 @@ public partial class Event : MonoBehaviour {
             // The HP write above must come before this loop, so each office idol reloads the
             // updated value. Children named "PET" are skipped. Every other child must have a
             // Select_IdolInOffice component, or GetComponent returns null and the call throws.
-            foreach (Transform child in setIdolsinOffice.Idol_obj_Parent.transform)
+            foreach (Transform child in FindObjectOfType<setIdolsinOffice>().Idol_obj_Parent.transform)
             {
                 if (child.name != "PET")
                 {

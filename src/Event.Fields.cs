@@ -48,7 +48,7 @@ public partial class Event : MonoBehaviour
     public GameObject BBADDA;
     public static int SNS_i;
     public GameObject BG_panl2;
-    public static string SNSname;
+    public static object SNSname;
     public GameObject mokbal_2;
     public GameObject Blanket;
     public GameObject gift_box;

@@ -16,7 +16,7 @@ public partial class Fan_meeting_s : MonoBehaviour
     public Image Idol_head;
     public GameObject btn;
     int profit_N_Fan_meeting_s;
-    int fan_result;
+    float fan_result;
     public Text profit_text;
     public Text fan_T_text;
     public Text title_text;

@@ -150,7 +150,7 @@ public class Kmask_satge : MonoBehaviour
         Name_t.text = string.Format(idolmask_name[0] + "&" + idolmask_name[1]);
         if (broadcasting.mask_static_int == 100)
         {
-            Em_Name_t.text = string.Format(text_controll.data[2167][setting_controll.lang_int]);
+            Em_Name_t.text = string.Format(text_controll.data[2167][setting_controll.lang_int].ToString());
             KingOBonchair[0].SetActive(false);
             KingOBonchair[1].SetActive(false);
         }

@@ -11,7 +11,7 @@ public partial class LuckyBox : MonoBehaviour
     GameObject Card;
     GameObject Card_r;
 
-    int ran;
+    public static int ran;
     float ran_f;
     List<int> randomSpHairNumber;
 

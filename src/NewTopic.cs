@@ -74,7 +74,7 @@ public class NewTopic : MonoBehaviour
 	public void SetTopicText()
 	{
 
-	NewTopic_t.text = text_controll.data[NewTopic_N+174][setting_controll.lang_int];
+	NewTopic_t.text = text_controll.data[NewTopic_N+174][setting_controll.lang_int].ToString();
 	
 	
 	PlayerPrefs.SetInt("Topic_"+NewTopic_N,1);

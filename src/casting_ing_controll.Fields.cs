@@ -12,6 +12,7 @@ public partial class casting_ing_controll : MonoBehaviour
     int Timer_i;
     public Text audition_text;
     public Text casting_ing_text;
+    public Text casting_text;
     public Transform trainee_head;
     public static bool street_N;
     public Transform trainee_head_1;

@@ -314,11 +314,11 @@ public partial class play_gift : MonoBehaviour
             {
                 // The result is "<name><label> <TYPE> +<points><unit>" on the first line, and a
                 // second line that names both StageName and Play_gift_Idol.SecondIdolStageName.
-                content_text.text = string.Format("{0} +{1}\n{2}", StageName + text_controll.data[549][setting_controll.lang_int] + " " + Type_st, SupportPoint + text_controll.data[727][setting_controll.lang_int], StageName + text_controll.data[1035][setting_controll.lang_int] + " " + Play_gift_Idol.SecondIdolStageName + text_controll.data[1032][setting_controll.lang_int] + " " + text_controll.data[1595][setting_controll.lang_int]);
+                content_text.text = string.Format("{0} +{1}\n{2}", StageName + text_controll.data[549][setting_controll.lang_int] + " " + Type_st, SupportPoint + text_controll.data[727][setting_controll.lang_int].ToString(), StageName + text_controll.data[1035][setting_controll.lang_int] + " " + Play_gift_Idol.SecondIdolStageName + text_controll.data[1032][setting_controll.lang_int] + " " + text_controll.data[1595][setting_controll.lang_int]);
             }
             else
             {
-                content_text.text = string.Format("{0} +{1}", StageName + text_controll.data[549][setting_controll.lang_int] + " " + Type_st, SupportPoint + text_controll.data[727][setting_controll.lang_int]);
+                content_text.text = string.Format("{0} +{1}", StageName + text_controll.data[549][setting_controll.lang_int] + " " + Type_st, SupportPoint + text_controll.data[727][setting_controll.lang_int].ToString());
             }
 
         

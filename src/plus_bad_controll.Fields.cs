@@ -9,3 +9,8 @@ public partial class plus_bad_controll : MonoBehaviour
 {
     public Text plus_text;
 }
+
+public partial class plus_money_controll : MonoBehaviour
+{
+    public Text plus_text;
+}
