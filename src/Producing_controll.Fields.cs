@@ -1,0 +1,86 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+/// <summary>
+/// The fields Producing_controll's code and its readers use that no file of the first commit declares.
+/// </summary>
+public partial class Producing_controll : MonoBehaviour
+{
+    public static int ProducingNow;
+    public static int Now_cool;
+    public static int COOL_Sco;
+    public static int Now_cute;
+    public static int CUTE_Sco;
+    public static int Now_pretty;
+    public static int PRETTY_Sco;
+    public static int Now_sexy;
+    public static int SEXY_Sco;
+    public static bool ConceptArrow;
+    public static long vocal_Sco;
+    public static long dance_Sco;
+    public static long lyr_Sco;
+    public static long com_Sco;
+    public static int Idol_T_major_N;
+    public static long budget_total;
+    public static int NumofVocalT;
+    public static int NumofDanceT;
+    public static int NumofLyricT;
+    public static int NumofCompT;
+    int NowAB_vocal;
+    int NewAB_vocal;
+    int NowAB_dance;
+    int NewAB_dance;
+    public GameObject Discount_obj;
+    bool SaleBudget_b;
+    int NowRank_lyr;
+    int NewRank_lyr;
+    ProducingIdol_controll _ProducingIdol_controll;
+    int NowRank_comp;
+    int NewRank_comp;
+    public static bool BudgetArrow;
+    long Now_Budget;
+    long New_Budget;
+    public Text lyr_Sco_text;
+    public Text vocal_Sco_text;
+    public Text com_Sco_text;
+    public Text dance_Sco_text;
+    public GameObject parent;
+    public GameObject pro_arrow_r;
+    public GameObject pro_arrow;
+    public static string concetp_string;
+    public static float pro_buff;
+    public GameObject panel_step1;
+    public GameObject panel_step2;
+    public GameObject panel_step3;
+    public GameObject panel_step4;
+    public GameObject[] concept_check;
+    int step_int;
+    public GameObject btn_undo;
+    public GameObject[] btn_concept;
+    public GameObject[] btn_concept2;
+    public static long vocal_Sco_av;
+    public static long Dance_p;
+    public static long Vera_p;
+    public static long com_Sco_av;
+    bool TeacherSelect_b_1;
+    bool TeacherSelect_b_2;
+    producing_text _producing_text;
+    Producing_controll _Producing_controll;
+    public GameObject btn_hair;
+    public GameObject btn_clo;
+    public GameObject[] AdsBtns;
+    float SaleBudget_f;
+    public Text budget_text;
+    public static string budget_total_string;
+    bool ProducingOpen;
+    int New_cool;
+    int New_cute;
+    int New_pretty;
+    int New_sexy;
+    public Text COOL_Sco_text;
+    public Text CUTE_Sco_text;
+    public Text PRETTY_Sco_text;
+    public Text SEXY_Sco_text;
+    public static int album_N;
+}
