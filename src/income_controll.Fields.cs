@@ -8,10 +8,10 @@ using System.Collections.Generic;
 public partial class income_controll : MonoBehaviour
 {
     public static long income_long;
-    public Text income_long_text;
+    public static Text income_long_text;   // static: written from static methods; set from income_long_text_P in Start
     public Text income_long_text_P;
     public Text fan_p_m_N_text_P;
-    public Text fan_p_m_N_text;
+    public static Text fan_p_m_N_text;   // static: written from static methods; set from fan_p_m_N_text_P in Start
     public Text income_text;
     public Text fan_text;
     public Text hp_of_idol_text;

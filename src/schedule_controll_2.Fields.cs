@@ -10,11 +10,11 @@ public partial class schedule_controll_2 : MonoBehaviour
     public static int award_check;
     public static int solo_check;
     public GameObject black_panel;
-    public GameObject black_panel2;
+    public static GameObject black_panel2;   // static: used from a static method; set in Start
     public GameObject main_panel;
-    public GameObject main_panel2;
+    public static GameObject main_panel2;   // static: used from a static method; set in Start
     public GameObject top_panel;
-    public GameObject top_panel2;
+    public static GameObject top_panel2;   // static: used from a static method; set in Start
     public GameObject sub_panel;
-    public GameObject sub_panel2;
+    public static GameObject sub_panel2;   // static: used from a static method; set in Start
 }
