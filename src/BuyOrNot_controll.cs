@@ -191,7 +191,7 @@ public partial class BuyOrNot_controll : MonoBehaviour {
         {
             if(Money_controll.idol >= Amount_alone)
             {
-                Money_controll.idol -= Amount_alone;
+                Money_controll.idol -= (int)Amount_alone;
                 Money_controll.G_controll();
                 GiveReward();
                 GameObject.Find("BGM_cont").gameObject.GetComponent<audio_controll>().cha_ching();

@@ -37,4 +37,5 @@ public partial class Me_Idol_controll : MonoBehaviour
     bool changeD;
     Vector3 moveDir;
     char sp = '/';
+    public GameObject Me_button;
 }

@@ -23,7 +23,7 @@ public partial class produ_result_controll : MonoBehaviour
     public Text prodution_cost_long_text;
     public Text prodution_cost_text;
     public static int rank_award_int;
-    int real_totla_profit;
+    long real_totla_profit;
     string real_totla_profit_string;
     public Text settlement_cost_long_text;
     public Text settlement_cost_text;

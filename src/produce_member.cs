@@ -411,7 +411,7 @@ public class produce_member : MonoBehaviour
 	private Text Name_t;
 
 	[SerializeField]
-	private GameObject RedLine;
+	public GameObject RedLine;
 
 	[SerializeField]
 	private Image Check;

@@ -21,4 +21,5 @@ public partial class setting_text : MonoBehaviour
     public Text soundoff_text;
     public Text soundon_text;
     public Text twitter_text;
+    public Text coupon_text;
 }

@@ -152,4 +152,5 @@ public partial class shop_controll : MonoBehaviour
     public static int vocalS_lv;
     public Text vocalS_lv_text;
     public static int vocalT_lv;
+    public GameObject gem_confirm_window;
 }
