@@ -16,25 +16,30 @@ public class Host
     /// <summary>Seconds of one frame.</summary>
     public const float FrameTime = 0.1f;
 
-    /// <summary>The first scene: "path: components", parents before children; "Object.Component.field = Object" links.</summary>
+    /// <summary>The first scene's objects with scripts: "parent/name: components", in Awake order, parents first;
+    /// "Object.Component.field = Object" sets a reference that the scene holds.</summary>
     static readonly string[] Scene =
     {
         "Main Camera: Camera",
         "EventSystem: EventSystem",
-        "Canvas: Canvas canvas_controll",
-        "Canvas/Main_panel: MainPlayerprefs xmlcont Main_controll Event_controller week_event_controll",
-        "Canvas/Text_cont: text_controll date_controll",
-        "Canvas/Money_panel: Money_controll SNS_controll",
-        "Canvas/INFO: Company_controll",
-        "Canvas/PlugInCONT: PlugIn_controller",
-        "Canvas/MAIN: logo_controll",
-        "Canvas/COMPANY_LOGO: company_logo_controll",
         "BGM_cont: AudioSource audio_controll",
         "Effect_sound: AudioSource",
         "Extra_sound: AudioSource",
         "Extra_sound_2: AudioSource",
+        "Canvas: Canvas canvas_controll",
+        "Canvas/Text_cont: text_controll date_controll",
+        "Canvas/Money_panel: Money_controll SNS_controll",
+        "Canvas/Main_panel: xmlcont MainPlayerprefs Main_controll Event_controller week_event_controll CallTime income_controll Tutorial_controll",
+        "Canvas/INFO: Company_controll",
+        "Canvas/PlugInCONT: PlugIn_controller",
+        "Canvas/MAIN: logo_controll",
+        "Canvas/COMPANY_LOGO: company_logo_controll",
         "COMPANY_LOGO.company_logo_controll.main = MAIN",
+        "Main_panel.Tutorial_controll.Money_penel = Money_panel",
     };
+
+    /// <summary>The scene's other objects that the scripts look up by name, under Canvas.</summary>
+    const string Objects = "Act_teacher AhYukDae_Select Ah_Enemy_Idol BG_panel Button_1 Button_again Button_ignore CAFETERIAIdols_grp CAFE_List Cancle_btn_EX Comp_teacher DJ_folder DJ_folder2 DJ_folder_2 Down_fan Down_fan2 Down_fan3 Down_fan4 Down_fan5 Down_fan6 Down_fan7 Down_fan_f Downtown FANCY_SHOP Fur_kitchen G_1 G_2 G_3 G_4 G_5 G_6 G_7 Gray_panel Group_list HOMEIdols_grp Home_List IdolGroup/0 IdolGroupPlus IdolParent IdolParent_2 Idol_folder Idol_folder_1 Idol_folder_2 Idol_folder_3 Idol_motion Idols_grp LuckyBox_parent MAIN_PANEL_3/window_2 MMoney_text Manage_Change_N Manager_lobby Menu_bottom Menu_top OK_btn_EX OfficeBtn Office_List Office_Parent PET Plus_member PointText_p Prac_teacher Product_1 Product_1_Clo Product_1_Hair Product_2 Product_2_Clo Product_2_Hair RESULT_folder Reco_teacher SNS_parent Scroll_Fancy SelectIdol_panel SelectLightStickWin Skin_BackImg Solo_list TTTrophy Train_Btns Tuto_arrow_t Up_fan Up_fan_f Vera_teacher Write_teacher _4_list _Album_sell _Concert_sell aBG award_Text award_icon award_icon_Image back_light backgroundImg bbtn_gam bbtn_money bbtn_pinkgam bodygaurd broad_box btn_exit_EX cBG camera_folder candidate candidate_2 chat_folder check_folder con_1 concert concert_img content contract_panel dontgo dress_room_panel drone dummy_folder dummy_idol_9 effect_fodler ending_box event_panel event_time_quest extra fan_back fan_box fan_drop fan_folder fan_folder_2 fan_folder_3 fan_front fire_sell food_shop_panel gitf_window goast_text idol_box idol_box_2 idol_box_3 idol_folder_0_0 idol_folder_0_0_0 idol_folder_0_1 idol_folder_0_1_0 idol_folder_0_3 idol_folder_0_4 img_talk img_talk_text inven_scroll lang_panel last_panel main_team mask_3 me_act_parent me_comp_parent me_prac_parent me_reco_parent me_vera_parent me_write_parent member_scroll no_money non pdu_dressroom pdu_stage2 pdu_stage3 people_1 people_2 people_3 proINVENTORY pro_Inven_SelectIdol_panel producing result_card rice_1 rice_2 sG_1 sG_2 sG_3 sG_4 sche_dj_2 sche_dj_3 sche_dj_4 sche_dj_5 sche_idol_4 sche_mask_panel sche_panel schedule schedule_img sell_man table table_folder talk_box tears top_bar_result upper_idol weather_img";
 
     readonly Action<string> output;
     public bool Quit { get; private set; }
@@ -66,12 +71,22 @@ public class Host
                 continue;
             }
             var parts = entry.Split(':');
-            var path = parts[0].Split('/');
-            var go = new GameObject(path[path.Length - 1]);
-            if (path.Length > 1) go.transform.SetParent(GameObject.Find(path[path.Length - 2]).transform, false);
+            var go = Place(parts[0]);
             foreach (var type in parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries)) go.AddComponent(TypeNamed(type));
         }
+        foreach (var name in Objects.Split(' '))
+            if (GameObject.Find(name) == null) Place("Canvas/" + name);
         Engine.EndLoading();
+    }
+
+    /// <summary>Makes the object at a path such as "Canvas/MAIN_PANEL_3/window_2", with the parents it lacks.</summary>
+    static GameObject Place(string path)
+    {
+        Transform parent = null;
+        foreach (var name in path.Split('/'))
+            parent = (parent == null ? Engine.AllObjects().FirstOrDefault(g => g.transform.parent == null && g.name == name)?.transform
+                : parent.Find(name)) ?? Engine.SceneObject(name, parent).transform;
+        return parent.gameObject;
     }
 
     static Type TypeNamed(string name) =>

@@ -39,19 +39,27 @@ namespace UnityEngine
                 foreach (var d in SelfAndDescendants(c.gameObject)) yield return d;
         }
 
+        // As in Unity, a name with '/' is a path: its last part is the object, the parts before are its parents
+        // (from the root when the path starts with '/').
+        // A path under a blank prefab's copy or a host's scene object finds the child that the prefab made for
+        // that code would hold: it is made on the first ask.
         internal static GameObject Find(string name)
         {
-            if (name.Contains("/"))
+            var parts = name.Split('/');
+            var found = objects.FirstOrDefault(g => g && g.activeInHierarchy && PathMatches(g.transform, parts));
+            if (found != null || parts.Length < 2 || parts[parts.Length - 1].Length == 0) return found;
+            var parent = Find(string.Join("/", parts, 0, parts.Length - 1));
+            return parent != null && parent.addsOnAsk ? SceneObject(parts[parts.Length - 1], parent.transform) : null;
+        }
+
+        static bool PathMatches(Transform t, string[] parts)
+        {
+            for (var i = parts.Length - 1; i >= 0; i--, t = t.parent)
             {
-                var parts = name.TrimStart('/').Split(new[] { '/' }, 2);
-                foreach (var r in objects.Where(g => g && g.transform.parent == null && g.name == parts[0] && g.activeInHierarchy))
-                {
-                    var t = r.transform.Find(parts[1]);
-                    if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-                }
-                return null;
+                if (parts[i].Length == 0 && i == 0) return t == null;
+                if (t == null || t.name != parts[i]) return false;
             }
-            return objects.FirstOrDefault(g => g && g.name == name && g.activeInHierarchy);
+            return true;
         }
 
         internal static Transform TransformOf(Object o) => o is GameObject g ? g.transform : (o as Component)?.transform;
@@ -102,6 +110,15 @@ namespace UnityEngine
         {
             var g = new GameObject(name) { isAsset = true, addsOnAsk = true };
             objects.Remove(g);
+            return g;
+        }
+
+        /// <summary>An object of the host's scene, made for the scripts' code: like a blank prefab's copy, it holds the
+        /// component that the code asks of it.</summary>
+        public static GameObject SceneObject(string name, Transform parent)
+        {
+            var g = new GameObject(name) { addsOnAsk = true };
+            if (parent != null) g.transform.SetParent(parent, false);
             return g;
         }
 

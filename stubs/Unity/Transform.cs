@@ -52,7 +52,10 @@ namespace UnityEngine
             Transform cur = this;
             foreach (var part in n.Split('/'))
             {
-                cur = cur.children.FirstOrDefault(c => c && c.name == part);
+                var next = cur.children.FirstOrDefault(c => c && c.name == part);
+                // Under a blank prefab's copy, the child that the prefab made for the code would hold is made on ask.
+                if (next == null && cur.gameObject.addsOnAsk) next = Engine.SceneObject(part, cur).transform;
+                cur = next;
                 if (cur == null) return null;
             }
             return cur;
