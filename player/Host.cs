@@ -11,7 +11,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Host
+public partial class Host
 {
     /// <summary>Seconds of one frame.</summary>
     public const float FrameTime = 0.1f;
@@ -53,6 +53,11 @@ public class Host
     /// <summary>Loads the first scene and runs its first frame; SceneManager.LoadScene loads it again.</summary>
     public void Start()
     {
+        foreach (var entry in Prefabs)
+        {
+            var parts = entry.Split(':');
+            Engine.PrefabScripts[parts[0]] = parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(TypeNamed).ToArray();
+        }
         Engine.SceneLoader = _ => Load();
         Load();
         Engine.Frame(FrameTime);

@@ -110,8 +110,12 @@ namespace UnityEngine
         {
             var g = new GameObject(name) { isAsset = true, addsOnAsk = true };
             objects.Remove(g);
+            if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
             return g;
         }
+
+        /// <summary>The game's scripts that a blank prefab of that name holds (the host's part: the prefabs are not written).</summary>
+        public static readonly Dictionary<string, Type[]> PrefabScripts = new Dictionary<string, Type[]>();
 
         /// <summary>An object of the host's scene, made for the scripts' code: like a blank prefab's copy, it holds the
         /// component that the code asks of it.</summary>
