@@ -1,9 +1,11 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The concert screen's values (the component on the CONCERT prefab that Concert and concert_member
 /// reach with GetComponent&lt;concert_controll&gt;()). No file of the first commit holds this class:
-/// these are the static values its readers use, declared as they read them.
+/// these are the static values its readers use, declared as they read them, and the methods its
+/// callers use, written from what those callers and the next screens expect.
 /// </summary>
 public partial class concert_controll : MonoBehaviour
 {
@@ -19,4 +21,97 @@ public partial class concert_controll : MonoBehaviour
     public static long spec_real_int;
     public static string spec_real_string;
     public static string goods_profit;
+
+    // Panel 1 (member selection): the ticket price label.
+    public Text ticket_price_t;
+    long ticket_price;
+    // Panel 2 (the running concert): the EXP and love gem counters.
+    public Text concert_exp_t;
+    public Text concert_love_gem_t;
+
+    /// <summary>
+    /// Back or exit on the concert screen closes it the way the other screens close
+    /// (casting_controll, inventory_controll): click sound, events back on, no current window,
+    /// the screen destroyed. During the tutorial the screen stays, as casting's does.
+    /// </summary>
+    public void btn_exit()
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        if (Tutorial_controll.Tutorial_N != 0)
+        {
+            Event_controller.NoEventFalse();
+            Main_controll.GameOBJ_name = string.Empty;
+            Destroy(GameObject.Find("CONCERT(Clone)"));
+        }
+    }
+
+    /// <summary>
+    /// Recomputes the ticket price from the selected members' totals that Concert keeps (vocal,
+    /// dance, variety, acting) and shows it. Called after every change of the selection.
+    /// </summary>
+    public void ticket_price_controll()
+    {
+        // The price is the average of the four ability totals per selected member; with nobody
+        // selected it is 0.
+        if (member_N > 0)
+        {
+            ticket_price = (Concert.Vocal_p + Concert.Dance_p + Concert.Vera_p + Concert.Act_p) / (4L * member_N);
+        }
+        else
+        {
+            ticket_price = 0;
+        }
+        if (ticket_price < 0) { ticket_price = 0; }
+        ticket_price_t.text = string.Format("{0:n0}{1}", ticket_price, text_controll.G_text);
+    }
+
+    /// <summary>
+    /// Goes on with the concert once the ratio warning (concert_notifi_2) is confirmed: fixes this
+    /// concert's buff, audience and ticket income, saves what Concert_sell and the result screen
+    /// read back from PlayerPrefs, and opens the CONCERT_NOTIFI dialog, whose go_2 saves the
+    /// members and starts Concert_sell.
+    /// </summary>
+    public void GoConcert()
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        ticket_price_controll();
+
+        // The buff CONCERT_NOTIFI shows (-0.5, 0.5 or 1.0) and Concert_sell reads back. The roll
+        // follows Producing's: 1 in 10 gives 0.5; here 1 in 10 gives -0.5 and the rest 1.0.
+        int r = Random.Range(0, 10);
+        if (r == 0) { concert_buff_check = 0.5f; }
+        else if (r == 1) { concert_buff_check = -0.5f; }
+        else { concert_buff_check = 1.0f; }
+        PlayerPrefs.SetFloat("concert_buff_check", concert_buff_check);
+
+        // The audience is the spectator figure the screen shows (one tenth of the fans, as in
+        // Concert.money_text_2), and the ticket income is that audience times the ticket price.
+        concert_spectator = (int)(Concert.Fan_p / 10);
+        concert_income = concert_spectator * ticket_price;
+
+        // The result screen reloads the venue step and its capacity from these keys.
+        PlayerPrefs.SetInt("avenu_check", avenu_check);
+        spec_real_string = spec_real_int.ToString();
+        PlayerPrefs.SetString("spec_real_string", spec_real_string);
+        PlayerPrefs.SetInt("spec_real_int", (int)spec_real_int);
+        PlayerPrefs.SetInt("ticket_price_int", (int)ticket_price);
+
+        Main_controll._child2 = (GameObject)Resources.Load("Prefab/CONCERT_NOTIFI");
+        Main_controll._child = (GameObject)Instantiate(Resources.Load("Prefab/CONCERT_NOTIFI"));
+        Main_controll._child.transform.SetParent(GameObject.Find("Main_panel").transform);
+        Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;
+        Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
+    }
+
+    /// <summary>
+    /// Refreshes panel 2's EXP and love gem counters after a love gem or EXP bubble was collected,
+    /// and saves them under the keys the result screen reads.
+    /// </summary>
+    public void concert_panel_2_data_2()
+    {
+        PlayerPrefs.SetInt("concert_exp", concert_exp);
+        PlayerPrefs.SetInt("concert_love_gem", concert_love_gem);
+        concert_exp_t.text = string.Format("{0:n0}", concert_exp);
+        concert_love_gem_t.text = string.Format("{0:n0}", concert_love_gem);
+    }
 }
