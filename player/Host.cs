@@ -58,6 +58,9 @@ public partial class Host
             var parts = entry.Split(':');
             Engine.PrefabScripts[parts[0]] = parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(TypeNamed).ToArray();
         }
+        // Settings: the network time and news feed servers (this machine unless set; see README).
+        CallTime.TIME_SERVER_URL = Environment.GetEnvironmentVariable("GAME_TIME_SERVER") ?? "127.0.0.1";
+        CallTime.FEED_URL = Environment.GetEnvironmentVariable("GAME_FEED_URL") ?? "http://127.0.0.1:8123/feed.xml";
         Engine.SceneLoader = _ => Load();
         Load();
         Engine.Frame(FrameTime);

@@ -1,0 +1,30 @@
+using Xunit;
+
+public class StartTests
+{
+    // Issue 7: a fresh save starts, passes the logos, fills the loading bar, shows the title, and the tap to
+    // start reaches the main screen with its money and gem texts set.
+    [Fact]
+    public void FreshStartReachesTheMainScreen()
+    {
+        using var play = new Play();
+        var output = play.Run(
+            "show COMPANY_LOGO",
+            "wait 4",
+            "show COMPANY_LOGO",
+            "show Main_panel",
+            "show MAIN",
+            "MAIN.logo_controll.btn_tap_to_the_start",
+            "wait 1",
+            "show MAIN",
+            "show Money_panel");
+        Assert.Contains("loading_t: 100%", output);
+        Assert.Contains("no active object COMPANY_LOGO", output);   // the logo is gone after 3.2 s
+        Assert.Contains("Plz_t: t1374_2", output);                   // the title's text, row 1374 in English (2)
+        Assert.Contains("no active object MAIN", output);            // the tap leaves the title
+        Assert.Contains("living_p2: 0G", output);                    // money, with the currency sign
+        Assert.Contains("alone_P2: 0", output);                      // gems
+        Assert.Equal(1, play.GetInt("DontEncry"));
+        Assert.Equal("2", play.GetString("lang_int"));               // from the system language (English)
+    }
+}
