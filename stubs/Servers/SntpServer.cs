@@ -11,10 +11,13 @@ namespace StandIn.Servers
     {
         static readonly DateTime Epoch = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         readonly UdpClient udp;
+        readonly Func<DateTime> clock;
 
-        /// <summary>Listens on 127.0.0.1 at the given port (SNTP's own is 123) until disposed.</summary>
-        public SntpServer(int port = 123)
+        /// <summary>Listens on 127.0.0.1 at the given port (SNTP's own is 123) until disposed, answering with the
+        /// machine's clock (or the given one).</summary>
+        public SntpServer(int port = 123, Func<DateTime> clock = null)
         {
+            this.clock = clock ?? (() => DateTime.UtcNow);
             udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
             Task.Run(Serve);
         }
@@ -32,7 +35,7 @@ namespace StandIn.Servers
                 reply[0] = 0x1C;                       // no leap warning, version 3, server mode
                 reply[1] = 1;                          // stratum 1
                 Array.Copy(request.Buffer, 40, reply, 24, 8);   // originate time: the client's transmit time
-                var now = Timestamp(DateTime.UtcNow);
+                var now = Timestamp(clock());
                 Array.Copy(now, 0, reply, 32, 8);      // receive time
                 Array.Copy(now, 0, reply, 40, 8);      // transmit time
                 try { await udp.SendAsync(reply, reply.Length, request.RemoteEndPoint); }

@@ -1,0 +1,34 @@
+using System;
+using StandIn.Servers;
+using Xunit;
+
+public class NetworkTests
+{
+    // Issue 20: offline, CallTime shows notification 32 (no time check, no feed).
+    [Fact]
+    public void OfflineStartShowsTheOfflineNotice()
+    {
+        using var play = new Play();
+        var output = play.Run("wait 1", "show NOTIFICATION(Clone)");
+        Assert.Contains("notifi_T: t808_2", output);
+        Assert.Equal("", play.GetString("SavedTime"));
+    }
+
+    // Issue 20: online, the time comes from the SNTP stand-in and the news feed from the feed stand-in: its newer
+    // version with the update flag makes the title ask for the update.
+    [Fact]
+    public void OnlineStartTakesTheTimeAndTheFeedFromTheStandInServers()
+    {
+        var served = new DateTime(2030, 1, 2, 12, 0, 0, DateTimeKind.Utc);
+        using var sntp = new SntpServer(123, () => served);
+        using var feed = new FeedServer(FeedServer.Rss(("Notice1_k", "9.9/1"), ("other", "placeholder")));
+        using var play = new Play();
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Settings["GAME_TIME_SERVER"] = "127.0.0.1";
+        play.Settings["GAME_FEED_URL"] = feed.Url;
+        var output = play.Run("wait 4", "show MAIN");
+        Assert.Equal(served.ToLocalTime().Date, Convert.ToDateTime(play.GetString("SavedTime")).Date);
+        Assert.DoesNotContain("t808_2", output);
+        Assert.Contains("content_t: t1282_2", output);   // the update window under the title
+    }
+}
