@@ -267,9 +267,8 @@ public class xmlcont : MonoBehaviour
 
     // The two methods below write, element by element, what GPGS_controll.Save_GD_Xml and
     // CreateAndSave_Change read back, from the PlayerPrefs keys they restore. Elements those read
-    // only when present are always written (their test for a present element stands as
-    // if (true), for a missing one as if (false)); values they set only for saves without the
-    // element have nothing to write ({ }).
+    // only when present are always written; values they set only for saves without the element
+    // have nothing to write.
 
     void Save_GD_File()
     {
@@ -285,16 +284,11 @@ public class xmlcont : MonoBehaviour
             Put(node, "living", PlayerPrefs.GetString("living_text"));
             Put(node, "alone", PlayerPrefs.GetInt("alone"));
             Put(node, "idol", PlayerPrefs.GetInt("idol"));
-            if (false) { }
-            else Put(node, "all_sell_check", PlayerPrefs.GetInt("all_sell_check"));
-            if (false) { }
-            else Put(node, "CompanyTotalRS", PlayerPrefs.GetString("CompanyTotalRS"));
-            if (false) { }
-            else Put(node, "DontEncry", PlayerPrefs.GetInt("DontEncry"));
-            if (false) { }
-            else Put(node, "PlusTimes", PlayerPrefs.GetInt("PlusTimes"));
-            if (false) { }
-            else Put(node, "TraineeMaxint", PlayerPrefs.GetInt("TraineeMaxint"));
+            Put(node, "all_sell_check", PlayerPrefs.GetInt("all_sell_check"));
+            Put(node, "CompanyTotalRS", PlayerPrefs.GetString("CompanyTotalRS"));
+            Put(node, "DontEncry", PlayerPrefs.GetInt("DontEncry"));
+            Put(node, "PlusTimes", PlayerPrefs.GetInt("PlusTimes"));
+            Put(node, "TraineeMaxint", PlayerPrefs.GetInt("TraineeMaxint"));
             Put(node, "google_security", PlayerPrefs.GetString("Goolgle_SecuritySystem.01.2018"));
             Put(node, "ios_security", PlayerPrefs.GetString("IOS_SecuritySystem.06.2018"));
             Put(node, "window_security", PlayerPrefs.GetString("WINDOW_SecuritySystem.01.0.2015"));
@@ -313,27 +307,18 @@ public class xmlcont : MonoBehaviour
             Put(node, "GroupName0", PlayerPrefs.GetString("GroupName_0"));
             Put(node, "GroupName1", PlayerPrefs.GetString("GroupName_1"));
             Put(node, "GroupName2", PlayerPrefs.GetString("GroupName_2"));
-            if (true)
-            {
-                Put(node, "GroupName3", PlayerPrefs.GetString("GroupName_3"));
-                Put(node, "GroupName4", PlayerPrefs.GetString("GroupName_4"));
-            }
+            Put(node, "GroupName3", PlayerPrefs.GetString("GroupName_3"));
+            Put(node, "GroupName4", PlayerPrefs.GetString("GroupName_4"));
             Put(node, "FanClubName0", PlayerPrefs.GetString("FanClubName_0"));
             Put(node, "FanClubName1", PlayerPrefs.GetString("FanClubName_1"));
             Put(node, "FanClubName2", PlayerPrefs.GetString("FanClubName_2"));
-            if (true)
-            {
-                Put(node, "FanClubName3", PlayerPrefs.GetString("FanClubName_3"));
-                Put(node, "FanClubName4", PlayerPrefs.GetString("FanClubName_4"));
-            }
+            Put(node, "FanClubName3", PlayerPrefs.GetString("FanClubName_3"));
+            Put(node, "FanClubName4", PlayerPrefs.GetString("FanClubName_4"));
             Put(node, "Group_Gender_0", PlayerPrefs.GetString("Group_Gender_0"));
             Put(node, "Group_Gender_1", PlayerPrefs.GetString("Group_Gender_1"));
             Put(node, "Group_Gender_2", PlayerPrefs.GetString("Group_Gender_2"));
-            if (true)
-            {
-                Put(node, "Group_Gender_3", PlayerPrefs.GetString("Group_Gender_3"));
-                Put(node, "Group_Gender_4", PlayerPrefs.GetString("Group_Gender_4"));
-            }
+            Put(node, "Group_Gender_3", PlayerPrefs.GetString("Group_Gender_3"));
+            Put(node, "Group_Gender_4", PlayerPrefs.GetString("Group_Gender_4"));
             Put(node, "CompanyHistory_st", PlayerPrefs.GetString("CompanyHistory_st"));
             Put(node, "Office_N", PlayerPrefs.GetInt("Office_N"));
             Put(node, "Off_N", PlayerPrefs.GetInt("Off_N"));
@@ -344,16 +329,7 @@ public class xmlcont : MonoBehaviour
             Put(node, "Write_N", PlayerPrefs.GetInt("Write_N"));
             Put(node, "Comp_N", PlayerPrefs.GetInt("Comp_N"));
             Put(node, "Ven_N", PlayerPrefs.GetInt("Ven_N"));
-            #region 그룹수
-            if (false) { GroupInt = 3; }
-            if (true)
-            {
-                if (true)
-                { GroupInt = 5; }
-                else
-                { GroupInt = 3; }
-            }
-            #endregion
+            GroupInt = 5;
             for (int i = 0; i < GroupInt; i++)
             {
                 Put(node, "NumofIdols_" + i, PlayerPrefs.GetInt("NumofIdols_" + i));
@@ -385,81 +361,40 @@ public class xmlcont : MonoBehaviour
                 Put(node, "new_all_MS_" + i, PlayerPrefs.GetFloat("new_all_MS_" + i));
                 Put(node, "new_all_YV_" + i, PlayerPrefs.GetFloat("new_all_YV_" + i));
                 Put(node, "Group_TotalProfit_" + i, PlayerPrefs.GetString("Group_TotalProfit_" + i));
-                if (true) Put(node, "ConcertTimes_" + i, PlayerPrefs.GetInt("ConcertTimes_" + i));
-                if (true)
+                Put(node, "ConcertTimes_" + i, PlayerPrefs.GetInt("ConcertTimes_" + i));
+                Put(node, "Living_Wall_N"+i, PlayerPrefs.GetInt("Living_Wall_N"+i));
+                Put(node, "Toilet_Wall_N" + i, PlayerPrefs.GetInt("Toilet_Wall_N" + i));
+                Put(node, "Room0_Wall_N" + i, PlayerPrefs.GetInt("Room0_Wall_N" + i));
+                Put(node, "Room1_Wall_N" + i, PlayerPrefs.GetInt("Room1_Wall_N" + i));
+                Put(node, "Room2_Wall_N" + i, PlayerPrefs.GetInt("Room2_Wall_N" + i));
+                Put(node, "Room3_Wall_N" + i, PlayerPrefs.GetInt("Room3_Wall_N" + i));
+                Put(node, "Room4_Wall_N" + i, PlayerPrefs.GetInt("Room4_Wall_N" + i));
+                Put(node, "Kitchen_Fur_N" + i, PlayerPrefs.GetInt("Kitchen_Fur_N" + i));
+                Put(node, "TV_Fur_N"+ i, PlayerPrefs.GetInt("TV_Fur_N"+ i));
+                Put(node, "Toilet_Fur_N"+i, PlayerPrefs.GetInt("Toilet_Fur_N"+i));
+                Put(node, "Room0_Fur_N"+i, PlayerPrefs.GetInt("Room0_Fur_N"+i));
+                Put(node, "Room1_Fur_N"+i, PlayerPrefs.GetInt("Room1_Fur_N"+i));
+                Put(node, "Room2_Fur_N"+i, PlayerPrefs.GetInt("Room2_Fur_N"+i));
+                Put(node, "Room3_Fur_N"+i, PlayerPrefs.GetInt("Room3_Fur_N"+i));
+                Put(node, "Room4_Fur_N"+i, PlayerPrefs.GetInt("Room4_Fur_N"+i));
+                Put(node, "Fur_living_Select"+i, PlayerPrefs.GetInt("Fur_living_Select"+i));
+                Put(node, "Fur_Toilet_Select"+i, PlayerPrefs.GetInt("Fur_Toilet_Select"+i));
+                Put(node, "Fur_Room0_Select"+i, PlayerPrefs.GetInt("Fur_Room0_Select"+i));
+                Put(node, "Fur_Room1_Select"+i, PlayerPrefs.GetInt("Fur_Room1_Select"+i));
+                Put(node, "Fur_Room2_Select"+i, PlayerPrefs.GetInt("Fur_Room2_Select"+i));
+                Put(node, "Fur_Room3_Select"+i, PlayerPrefs.GetInt("Fur_Room3_Select"+i));
+                Put(node, "Fur_Room4_Select"+i, PlayerPrefs.GetInt("Fur_Room4_Select"+i));
+                Put(node, "Room0_Sup"+i, PlayerPrefs.GetString("Room0_Sup"+i));
+                Put(node, "Room1_Sup"+i, PlayerPrefs.GetString("Room1_Sup"+i));
+                Put(node, "Room2_Sup"+i, PlayerPrefs.GetString("Room2_Sup"+i));
+                Put(node, "Room3_Sup"+i, PlayerPrefs.GetString("Room3_Sup"+i));
+                Put(node, "Room4_Sup"+i, PlayerPrefs.GetString("Room4_Sup"+i));
+                Put(node, "HOME_N" + i, PlayerPrefs.GetInt("HOME_N"+i));
+                for (int roomCount = 2; roomCount < 7; roomCount++)
                 {
-                    Put(node, "Living_Wall_N"+i, PlayerPrefs.GetInt("Living_Wall_N"+i));
-                    Put(node, "Toilet_Wall_N" + i, PlayerPrefs.GetInt("Toilet_Wall_N" + i));
-                    Put(node, "Room0_Wall_N" + i, PlayerPrefs.GetInt("Room0_Wall_N" + i));
-                    Put(node, "Room1_Wall_N" + i, PlayerPrefs.GetInt("Room1_Wall_N" + i));
-                    Put(node, "Room2_Wall_N" + i, PlayerPrefs.GetInt("Room2_Wall_N" + i));
-                    Put(node, "Room3_Wall_N" + i, PlayerPrefs.GetInt("Room3_Wall_N" + i));
-                    Put(node, "Room4_Wall_N" + i, PlayerPrefs.GetInt("Room4_Wall_N" + i));
-                    Put(node, "Kitchen_Fur_N" + i, PlayerPrefs.GetInt("Kitchen_Fur_N" + i));
-                    Put(node, "TV_Fur_N"+ i, PlayerPrefs.GetInt("TV_Fur_N"+ i));
-                    Put(node, "Toilet_Fur_N"+i, PlayerPrefs.GetInt("Toilet_Fur_N"+i));
-                    Put(node, "Room0_Fur_N"+i, PlayerPrefs.GetInt("Room0_Fur_N"+i));
-                    Put(node, "Room1_Fur_N"+i, PlayerPrefs.GetInt("Room1_Fur_N"+i));
-                    Put(node, "Room2_Fur_N"+i, PlayerPrefs.GetInt("Room2_Fur_N"+i));
-                    Put(node, "Room3_Fur_N"+i, PlayerPrefs.GetInt("Room3_Fur_N"+i));
-                    Put(node, "Room4_Fur_N"+i, PlayerPrefs.GetInt("Room4_Fur_N"+i));
-                    Put(node, "Fur_living_Select"+i, PlayerPrefs.GetInt("Fur_living_Select"+i));
-                    Put(node, "Fur_Toilet_Select"+i, PlayerPrefs.GetInt("Fur_Toilet_Select"+i));
-                    Put(node, "Fur_Room0_Select"+i, PlayerPrefs.GetInt("Fur_Room0_Select"+i));
-                    Put(node, "Fur_Room1_Select"+i, PlayerPrefs.GetInt("Fur_Room1_Select"+i));
-                    Put(node, "Fur_Room2_Select"+i, PlayerPrefs.GetInt("Fur_Room2_Select"+i));
-                    Put(node, "Fur_Room3_Select"+i, PlayerPrefs.GetInt("Fur_Room3_Select"+i));
-                    Put(node, "Fur_Room4_Select"+i, PlayerPrefs.GetInt("Fur_Room4_Select"+i));
-                    Put(node, "Room0_Sup"+i, PlayerPrefs.GetString("Room0_Sup"+i));
-                    Put(node, "Room1_Sup"+i, PlayerPrefs.GetString("Room1_Sup"+i));
-                    Put(node, "Room2_Sup"+i, PlayerPrefs.GetString("Room2_Sup"+i));
-                    Put(node, "Room3_Sup"+i, PlayerPrefs.GetString("Room3_Sup"+i));
-                    Put(node, "Room4_Sup"+i, PlayerPrefs.GetString("Room4_Sup"+i));
-                    Put(node, "HOME_N" + i, PlayerPrefs.GetInt("HOME_N"+i));
-                    for (int roomCount = 2; roomCount < 7; roomCount++)
+                    for (int j = 0; j < 2; j++)
                     {
-                        for (int j = 0; j < 2; j++)
-                        {
-                            Put(node, "RoomMate" + i + roomCount + "_" + j, PlayerPrefs.GetInt("RoomMate" + i + roomCount + "_" + j));
-                        }
-                    }
-                }
-                if (false)
-                {
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    { }
-                    for (int roomCount = 2; roomCount < 7; roomCount++)
-                    {
-                        for (int j = 0; j < 2; j++)
-                        {
-                            { }
-                        }
+                        Put(node, "RoomMate" + i + roomCount + "_" + j, PlayerPrefs.GetInt("RoomMate" + i + roomCount + "_" + j));
                     }
                 }
             }
@@ -476,11 +411,8 @@ public class xmlcont : MonoBehaviour
             Put(node, "AkYukDaeApear_0", PlayerPrefs.GetInt("AkYukDaeApear_0"));
             Put(node, "AkYukDaeApear_1", PlayerPrefs.GetInt("AkYukDaeApear_1"));
             Put(node, "AkYukDaeApear_2", PlayerPrefs.GetInt("AkYukDaeApear_2"));
-            if (true)
-            {
-                Put(node, "AkYukDaeApear_3", PlayerPrefs.GetInt("AkYukDaeApear_3"));
-                Put(node, "AkYukDaeApear_4", PlayerPrefs.GetInt("AkYukDaeApear_4"));
-            }
+            Put(node, "AkYukDaeApear_3", PlayerPrefs.GetInt("AkYukDaeApear_3"));
+            Put(node, "AkYukDaeApear_4", PlayerPrefs.GetInt("AkYukDaeApear_4"));
 
             Put(node, "NumofTrophy", PlayerPrefs.GetInt("NumofTrophy"));
             Put(node, "concept_count", PlayerPrefs.GetInt("concept_count"));
@@ -494,11 +426,8 @@ public class xmlcont : MonoBehaviour
             Put(node, "album_N0", PlayerPrefs.GetInt("album_N0"));
             Put(node, "album_N1", PlayerPrefs.GetInt("album_N1"));
             Put(node, "album_N2", PlayerPrefs.GetInt("album_N2"));
-            if (true)
-            {
-                Put(node, "album_N3", PlayerPrefs.GetInt("album_N3"));
-                Put(node, "album_N4", PlayerPrefs.GetInt("album_N4"));
-            }
+            Put(node, "album_N3", PlayerPrefs.GetInt("album_N3"));
+            Put(node, "album_N4", PlayerPrefs.GetInt("album_N4"));
 
             Put(node, "AttendanceCheck_N", PlayerPrefs.GetInt("AttendanceCheck_N"));
 
@@ -694,316 +623,165 @@ public class xmlcont : MonoBehaviour
             Put(node, "actingT_lv", PlayerPrefs.GetInt("actingT_lv"));
             Put(node, "lyrT_lv", PlayerPrefs.GetInt("lyrT_lv"));
             Put(node, "comT_lv", PlayerPrefs.GetInt("comT_lv"));
-            if (true)
+            Put(node, "FirstOnce", PlayerPrefs.GetInt("FirstOnce"));
+            Put(node, "F100event", PlayerPrefs.GetInt("F100event"));
+            Put(node, "SHAP1000GEM", PlayerPrefs.GetInt("SHAP1000GEM"));
+            Put(node, "buff_body", PlayerPrefs.GetInt("buff_body"));
+            Put(node, "buff_speed", PlayerPrefs.GetInt("buff_speed"));
+            Put(node, "buff_auto", PlayerPrefs.GetInt("buff_auto"));
+            Put(node, "buff_exp", PlayerPrefs.GetInt("buff_exp"));
+            Put(node, "buff_income", PlayerPrefs.GetInt("buff_income"));
+            Put(node, "buff_ads", PlayerPrefs.GetInt("buff_ads"));
+            Put(node, "buff_pack_1", PlayerPrefs.GetInt("buff_pack_1"));
+            Put(node, "LIV51", PlayerPrefs.GetInt("LIV51"));
+            Put(node, "LIV251", PlayerPrefs.GetInt("LIV251"));
+            Put(node, "LIV1251", PlayerPrefs.GetInt("LIV1251"));
+            Put(node, "ALONE51", PlayerPrefs.GetInt("ALONE51"));
+            Put(node, "ALONE251", PlayerPrefs.GetInt("ALONE251"));
+            Put(node, "ALONE1251", PlayerPrefs.GetInt("ALONE1251"));
+            Put(node, "ALONE7251", PlayerPrefs.GetInt("ALONE7251"));
+            Put(node, "ALONE9251", PlayerPrefs.GetInt("ALONE9251"));
+            Put(node, "ALONE19251", PlayerPrefs.GetInt("ALONE19251"));
+            Put(node, "ALONE75251", PlayerPrefs.GetInt("ALONE75251"));
+            Put(node, "ALONE95251", PlayerPrefs.GetInt("ALONE95251"));
+            Put(node, "bethebest", PlayerPrefs.GetInt("bethebest"));
+            Put(node, "NewItemPackage", PlayerPrefs.GetInt("NewItemPackage"));
+            Put(node, "PMLOUNSEY", PlayerPrefs.GetInt("PMLOUNSEY"));
+            Put(node, "GSSETSIX", PlayerPrefs.GetInt("GSSETSIX"));
+            Put(node, "LANVERA_7", PlayerPrefs.GetInt("LANVERA_7"));
+            Put(node, "GSSETRA", PlayerPrefs.GetInt("GSSETRA"));
+            Put(node, "GSSETRBA", PlayerPrefs.GetInt("GSSETRBA"));
+            Put(node, "GSSETRSsS", PlayerPrefs.GetInt("GSSETRSsS"));
+            Put(node, "aa", PlayerPrefs.GetInt("aa"));
+            Put(node, "GSSETRSsS3", PlayerPrefs.GetInt("GSSETRSsS3"));
+            Put(node, "CONGRATSDD", PlayerPrefs.GetInt("CONGRATSDD"));
+            Put(node, "GSSETRSsSPP", PlayerPrefs.GetInt("GSSETRSsSPP"));
+            Put(node, "THANKTARA", PlayerPrefs.GetInt("THANKTARA"));
+            Put(node, "asDestroy", PlayerPrefs.GetInt("asDestroy"));
+            Put(node, "csDestroy", PlayerPrefs.GetInt("csDestroy"));
+            Put(node, "sDestroy", PlayerPrefs.GetInt("sDestroy"));
+            Put(node, "checkintreset", PlayerPrefs.GetInt("checkintreset"));
+            Put(node, "asDestroyAG", PlayerPrefs.GetInt("asDestroyAG"));
+            Put(node, "csDestroyAG", PlayerPrefs.GetInt("csDestroyAG"));
+            Put(node, "sDestroyAG", PlayerPrefs.GetInt("sDestroyAG"));
+            Put(node, "checkintresetAG", PlayerPrefs.GetInt("checkintresetAG"));
+            Put(node, "CONGRATSDD0", PlayerPrefs.GetInt("CONGRATSDD0"));
+            for (int ser = 0; ser < 25; ser++)
             {
-                Put(node, "FirstOnce", PlayerPrefs.GetInt("FirstOnce"));
-                Put(node, "F100event", PlayerPrefs.GetInt("F100event"));
-                Put(node, "SHAP1000GEM", PlayerPrefs.GetInt("SHAP1000GEM"));
-                Put(node, "buff_body", PlayerPrefs.GetInt("buff_body"));
-                Put(node, "buff_speed", PlayerPrefs.GetInt("buff_speed"));
-                Put(node, "buff_auto", PlayerPrefs.GetInt("buff_auto"));
-                Put(node, "buff_exp", PlayerPrefs.GetInt("buff_exp"));
-                Put(node, "buff_income", PlayerPrefs.GetInt("buff_income"));
-                Put(node, "buff_ads", PlayerPrefs.GetInt("buff_ads"));
-                Put(node, "buff_pack_1", PlayerPrefs.GetInt("buff_pack_1"));
-                Put(node, "LIV51", PlayerPrefs.GetInt("LIV51"));
-                Put(node, "LIV251", PlayerPrefs.GetInt("LIV251"));
-                Put(node, "LIV1251", PlayerPrefs.GetInt("LIV1251"));
-                Put(node, "ALONE51", PlayerPrefs.GetInt("ALONE51"));
-                Put(node, "ALONE251", PlayerPrefs.GetInt("ALONE251"));
-                Put(node, "ALONE1251", PlayerPrefs.GetInt("ALONE1251"));
-                Put(node, "ALONE7251", PlayerPrefs.GetInt("ALONE7251"));
-                Put(node, "ALONE9251", PlayerPrefs.GetInt("ALONE9251"));
-                Put(node, "ALONE19251", PlayerPrefs.GetInt("ALONE19251"));
-                Put(node, "ALONE75251", PlayerPrefs.GetInt("ALONE75251"));
-                Put(node, "ALONE95251", PlayerPrefs.GetInt("ALONE95251"));
-                Put(node, "bethebest", PlayerPrefs.GetInt("bethebest"));
-                Put(node, "NewItemPackage", PlayerPrefs.GetInt("NewItemPackage"));
-                Put(node, "PMLOUNSEY", PlayerPrefs.GetInt("PMLOUNSEY"));
-                Put(node, "GSSETSIX", PlayerPrefs.GetInt("GSSETSIX"));
-                Put(node, "LANVERA_7", PlayerPrefs.GetInt("LANVERA_7"));
-                Put(node, "GSSETRA", PlayerPrefs.GetInt("GSSETRA"));
-                Put(node, "GSSETRBA", PlayerPrefs.GetInt("GSSETRBA"));
-                Put(node, "GSSETRSsS", PlayerPrefs.GetInt("GSSETRSsS"));
-                Put(node, "aa", PlayerPrefs.GetInt("aa"));
-                Put(node, "GSSETRSsS3", PlayerPrefs.GetInt("GSSETRSsS3"));
-                Put(node, "CONGRATSDD", PlayerPrefs.GetInt("CONGRATSDD"));
-                Put(node, "GSSETRSsSPP", PlayerPrefs.GetInt("GSSETRSsSPP"));
-                Put(node, "THANKTARA", PlayerPrefs.GetInt("THANKTARA"));
-                Put(node, "asDestroy", PlayerPrefs.GetInt("asDestroy"));
-                Put(node, "csDestroy", PlayerPrefs.GetInt("csDestroy"));
-                Put(node, "sDestroy", PlayerPrefs.GetInt("sDestroy"));
-                Put(node, "checkintreset", PlayerPrefs.GetInt("checkintreset"));
-                Put(node, "asDestroyAG", PlayerPrefs.GetInt("asDestroyAG"));
-                Put(node, "csDestroyAG", PlayerPrefs.GetInt("csDestroyAG"));
-                Put(node, "sDestroyAG", PlayerPrefs.GetInt("sDestroyAG"));
-                Put(node, "checkintresetAG", PlayerPrefs.GetInt("checkintresetAG"));
+                Put(node, "W_HAIR_COOL" + ser, PlayerPrefs.GetInt("W_HAIR_COOL" + ser));
+                Put(node, "W_HAIR_CUTE" + ser, PlayerPrefs.GetInt("W_HAIR_CUTE" + ser));
+                Put(node, "W_HAIR_PRETTY" + ser, PlayerPrefs.GetInt("W_HAIR_PRETTY" + ser));
+                Put(node, "W_HAIR_SEXY" + ser, PlayerPrefs.GetInt("W_HAIR_SEXY" + ser));
+                Put(node, "M_HAIR_COOL" + ser, PlayerPrefs.GetInt("M_HAIR_COOL" + ser));
+                Put(node, "M_HAIR_CUTE" + ser, PlayerPrefs.GetInt("M_HAIR_CUTE" + ser));
+                Put(node, "M_HAIR_PRETTY" + ser, PlayerPrefs.GetInt("M_HAIR_PRETTY" + ser));
+                Put(node, "M_HAIR_SEXY" + ser, PlayerPrefs.GetInt("M_HAIR_SEXY" + ser));
+                Put(node, "W_CLO_COOL" + ser, PlayerPrefs.GetInt("W_CLO_COOL" + ser));
+                Put(node, "W_CLO_CUTE" + ser, PlayerPrefs.GetInt("W_CLO_CUTE" + ser));
+                Put(node, "W_CLO_PRETTY" + ser, PlayerPrefs.GetInt("W_CLO_PRETTY" + ser));
+                Put(node, "W_CLO_SEXY" + ser, PlayerPrefs.GetInt("W_CLO_SEXY" + ser));
+                Put(node, "M_CLO_COOL" + ser, PlayerPrefs.GetInt("M_CLO_COOL" + ser));
+                Put(node, "M_CLO_CUTE" + ser, PlayerPrefs.GetInt("M_CLO_CUTE" + ser));
+                Put(node, "M_CLO_PRETTY" + ser, PlayerPrefs.GetInt("M_CLO_PRETTY" + ser));
+                Put(node, "M_CLO_SEXY" + ser, PlayerPrefs.GetInt("M_CLO_SEXY" + ser));
             }
-            if (true) Put(node, "CONGRATSDD0", PlayerPrefs.GetInt("CONGRATSDD0"));
-            if (true)
-            {
-                for (int ser = 0; ser < 25; ser++)
-                {
-                    Put(node, "W_HAIR_COOL" + ser, PlayerPrefs.GetInt("W_HAIR_COOL" + ser));
-                    Put(node, "W_HAIR_CUTE" + ser, PlayerPrefs.GetInt("W_HAIR_CUTE" + ser));
-                    Put(node, "W_HAIR_PRETTY" + ser, PlayerPrefs.GetInt("W_HAIR_PRETTY" + ser));
-                    Put(node, "W_HAIR_SEXY" + ser, PlayerPrefs.GetInt("W_HAIR_SEXY" + ser));
-                    Put(node, "M_HAIR_COOL" + ser, PlayerPrefs.GetInt("M_HAIR_COOL" + ser));
-                    Put(node, "M_HAIR_CUTE" + ser, PlayerPrefs.GetInt("M_HAIR_CUTE" + ser));
-                    Put(node, "M_HAIR_PRETTY" + ser, PlayerPrefs.GetInt("M_HAIR_PRETTY" + ser));
-                    Put(node, "M_HAIR_SEXY" + ser, PlayerPrefs.GetInt("M_HAIR_SEXY" + ser));
-                    Put(node, "W_CLO_COOL" + ser, PlayerPrefs.GetInt("W_CLO_COOL" + ser));
-                    Put(node, "W_CLO_CUTE" + ser, PlayerPrefs.GetInt("W_CLO_CUTE" + ser));
-                    Put(node, "W_CLO_PRETTY" + ser, PlayerPrefs.GetInt("W_CLO_PRETTY" + ser));
-                    Put(node, "W_CLO_SEXY" + ser, PlayerPrefs.GetInt("W_CLO_SEXY" + ser));
-                    Put(node, "M_CLO_COOL" + ser, PlayerPrefs.GetInt("M_CLO_COOL" + ser));
-                    Put(node, "M_CLO_CUTE" + ser, PlayerPrefs.GetInt("M_CLO_CUTE" + ser));
-                    Put(node, "M_CLO_PRETTY" + ser, PlayerPrefs.GetInt("M_CLO_PRETTY" + ser));
-                    Put(node, "M_CLO_SEXY" + ser, PlayerPrefs.GetInt("M_CLO_SEXY" + ser));
-                }
-            }
-            if (true) Put(node, "hairband_i", PlayerPrefs.GetInt("hairband_i"));
-            if (true)
-            {
-                for (int ser = 11; ser < 31; ser++)
+            Put(node, "hairband_i", PlayerPrefs.GetInt("hairband_i"));
+            for (int ser = 11; ser < 31; ser++)
                     Put(node, "Mail_" + ser, PlayerPrefs.GetInt("Mail_" + ser));
-            }
-            if (true) Put(node, "_how_num", PlayerPrefs.GetInt("_how_num"));
-            if (true)
+            Put(node, "_how_num", PlayerPrefs.GetInt("_how_num"));
+            Put(node, "home_lv", PlayerPrefs.GetInt("home_lv"));
+            Put(node, "living_lv", PlayerPrefs.GetInt("living_lv"));
+            Put(node, "kitchen_lv", PlayerPrefs.GetInt("kitchen_lv"));
+            Put(node, "bathroom_lv", PlayerPrefs.GetInt("bathroom_lv"));
+            Put(node, "room1_lv", PlayerPrefs.GetInt("room1_lv"));
+            Put(node, "room2_lv", PlayerPrefs.GetInt("room2_lv"));
+            Put(node, "room3_lv", PlayerPrefs.GetInt("room3_lv"));
+            Put(node, "room4_lv", PlayerPrefs.GetInt("room4_lv"));
+            Put(node, "room5_lv", PlayerPrefs.GetInt("room5_lv"));
+            Put(node, "Skin_Living_20", PlayerPrefs.GetInt("Skin_Living_20"));
+            Put(node, "Skin_Toilet_20", PlayerPrefs.GetInt("Skin_Toilet_20"));
+            Put(node, "Skin_Room_20", PlayerPrefs.GetInt("Skin_Room_20"));
+            Put(node, "Skin_Living_21", PlayerPrefs.GetInt("Skin_Living_21"));
+            Put(node, "Skin_Toilet_21", PlayerPrefs.GetInt("Skin_Toilet_21"));
+            Put(node, "Skin_Room_21", PlayerPrefs.GetInt("Skin_Room_21"));
+            Put(node, "BoughtSkin_20", PlayerPrefs.GetInt("BoughtSkin_20"));
+            Put(node, "BoughtSkin_21", PlayerPrefs.GetInt("BoughtSkin_21"));
+            Put(node, "NumofSupport", PlayerPrefs.GetInt("NumofSupport"));
+            Put(node, "sup_co_0", PlayerPrefs.GetInt("sup_co_0"));
+            Put(node, "sup_co_1", PlayerPrefs.GetInt("sup_co_1"));
+            Put(node, "sup_co_2", PlayerPrefs.GetInt("sup_co_2"));
+            Put(node, "sup_co_3", PlayerPrefs.GetInt("sup_co_3"));
+            Put(node, "sup_co_4", PlayerPrefs.GetInt("sup_co_4"));
+            Put(node, "sup_co_5", PlayerPrefs.GetInt("sup_co_5"));
+            Put(node, "sup_cu_0", PlayerPrefs.GetInt("sup_cu_0"));
+            Put(node, "sup_cu_1", PlayerPrefs.GetInt("sup_cu_1"));
+            Put(node, "sup_cu_2", PlayerPrefs.GetInt("sup_cu_2"));
+            Put(node, "sup_cu_3", PlayerPrefs.GetInt("sup_cu_3"));
+            Put(node, "sup_cu_4", PlayerPrefs.GetInt("sup_cu_4"));
+            Put(node, "sup_cu_5", PlayerPrefs.GetInt("sup_cu_5"));
+            Put(node, "sup_pt_0", PlayerPrefs.GetInt("sup_pt_0"));
+            Put(node, "sup_pt_1", PlayerPrefs.GetInt("sup_pt_1"));
+            Put(node, "sup_pt_2", PlayerPrefs.GetInt("sup_pt_2"));
+            Put(node, "sup_pt_3", PlayerPrefs.GetInt("sup_pt_3"));
+            Put(node, "sup_pt_4", PlayerPrefs.GetInt("sup_pt_4"));
+            Put(node, "sup_pt_5", PlayerPrefs.GetInt("sup_pt_5"));
+            Put(node, "sup_s_0", PlayerPrefs.GetInt("sup_s_0"));
+            Put(node, "sup_s_1", PlayerPrefs.GetInt("sup_s_1"));
+            Put(node, "sup_s_2", PlayerPrefs.GetInt("sup_s_2"));
+            Put(node, "sup_s_3", PlayerPrefs.GetInt("sup_s_3"));
+            Put(node, "sup_s_4", PlayerPrefs.GetInt("sup_s_4"));
+            Put(node, "sup_s_5", PlayerPrefs.GetInt("sup_s_5"));
+            Put(node, "PetPoint_1", PlayerPrefs.GetInt("PetPoint_1"));
+            Put(node, "PetPoint_2", PlayerPrefs.GetInt("PetPoint_2"));
+            Put(node, "PetPoint_3", PlayerPrefs.GetInt("PetPoint_3"));
+            Put(node, "PetPoint_4", PlayerPrefs.GetInt("PetPoint_4"));
+            Put(node, "PetPoint_5", PlayerPrefs.GetInt("PetPoint_5"));
+            Put(node, "PetPoint_6", PlayerPrefs.GetInt("PetPoint_6"));
+            Put(node, "PetPoint_8", PlayerPrefs.GetInt("PetPoint_8"));
+            Put(node, "PetPoint_9", PlayerPrefs.GetInt("PetPoint_9"));
+            Put(node, "Skin_Wallpaper_living_20", PlayerPrefs.GetInt("Skin_Wallpaper_living_20"));
+            Put(node, "Skin_Wallpaper_toilet_20", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_20"));
+            Put(node, "Skin_Wallpaper_room_20", PlayerPrefs.GetInt("Skin_Wallpaper_room_20"));
+            Put(node, "Skin_Wallpaper_living_21", PlayerPrefs.GetInt("Skin_Wallpaper_living_21"));
+            Put(node, "Skin_Wallpaper_toilet_21", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_21"));
+            Put(node, "Skin_Wallpaper_room_21", PlayerPrefs.GetInt("Skin_Wallpaper_room_21"));
+            Put(node, "goodwinter", PlayerPrefs.GetInt("goodwinter"));
+            Put(node, "lastmonth", PlayerPrefs.GetInt("lastmonth"));
+            for (int ser = 0; ser < 10; ser++)
             {
-                Put(node, "home_lv", PlayerPrefs.GetInt("home_lv"));
-                Put(node, "living_lv", PlayerPrefs.GetInt("living_lv"));
-                Put(node, "kitchen_lv", PlayerPrefs.GetInt("kitchen_lv"));
-                Put(node, "bathroom_lv", PlayerPrefs.GetInt("bathroom_lv"));
-                Put(node, "room1_lv", PlayerPrefs.GetInt("room1_lv"));
-                Put(node, "room2_lv", PlayerPrefs.GetInt("room2_lv"));
-                Put(node, "room3_lv", PlayerPrefs.GetInt("room3_lv"));
-                Put(node, "room4_lv", PlayerPrefs.GetInt("room4_lv"));
-                Put(node, "room5_lv", PlayerPrefs.GetInt("room5_lv"));
-
-                Put(node, "Skin_Living_20", PlayerPrefs.GetInt("Skin_Living_20"));
-                Put(node, "Skin_Toilet_20", PlayerPrefs.GetInt("Skin_Toilet_20"));
-                Put(node, "Skin_Room_20", PlayerPrefs.GetInt("Skin_Room_20"));
-                Put(node, "Skin_Living_21", PlayerPrefs.GetInt("Skin_Living_21"));
-                Put(node, "Skin_Toilet_21", PlayerPrefs.GetInt("Skin_Toilet_21"));
-                Put(node, "Skin_Room_21", PlayerPrefs.GetInt("Skin_Room_21"));
-                Put(node, "BoughtSkin_20", PlayerPrefs.GetInt("BoughtSkin_20"));
-                Put(node, "BoughtSkin_21", PlayerPrefs.GetInt("BoughtSkin_21"));
-                Put(node, "NumofSupport", PlayerPrefs.GetInt("NumofSupport"));
-                Put(node, "sup_co_0", PlayerPrefs.GetInt("sup_co_0"));
-                Put(node, "sup_co_1", PlayerPrefs.GetInt("sup_co_1"));
-                Put(node, "sup_co_2", PlayerPrefs.GetInt("sup_co_2"));
-                Put(node, "sup_co_3", PlayerPrefs.GetInt("sup_co_3"));
-                Put(node, "sup_co_4", PlayerPrefs.GetInt("sup_co_4"));
-                Put(node, "sup_co_5", PlayerPrefs.GetInt("sup_co_5"));
-                Put(node, "sup_cu_0", PlayerPrefs.GetInt("sup_cu_0"));
-                Put(node, "sup_cu_1", PlayerPrefs.GetInt("sup_cu_1"));
-                Put(node, "sup_cu_2", PlayerPrefs.GetInt("sup_cu_2"));
-                Put(node, "sup_cu_3", PlayerPrefs.GetInt("sup_cu_3"));
-                Put(node, "sup_cu_4", PlayerPrefs.GetInt("sup_cu_4"));
-                Put(node, "sup_cu_5", PlayerPrefs.GetInt("sup_cu_5"));
-                Put(node, "sup_pt_0", PlayerPrefs.GetInt("sup_pt_0"));
-                Put(node, "sup_pt_1", PlayerPrefs.GetInt("sup_pt_1"));
-                Put(node, "sup_pt_2", PlayerPrefs.GetInt("sup_pt_2"));
-                Put(node, "sup_pt_3", PlayerPrefs.GetInt("sup_pt_3"));
-                Put(node, "sup_pt_4", PlayerPrefs.GetInt("sup_pt_4"));
-                Put(node, "sup_pt_5", PlayerPrefs.GetInt("sup_pt_5"));
-                Put(node, "sup_s_0", PlayerPrefs.GetInt("sup_s_0"));
-                Put(node, "sup_s_1", PlayerPrefs.GetInt("sup_s_1"));
-                Put(node, "sup_s_2", PlayerPrefs.GetInt("sup_s_2"));
-                Put(node, "sup_s_3", PlayerPrefs.GetInt("sup_s_3"));
-                Put(node, "sup_s_4", PlayerPrefs.GetInt("sup_s_4"));
-                Put(node, "sup_s_5", PlayerPrefs.GetInt("sup_s_5"));
+                Put(node, "f_" + ser, PlayerPrefs.GetInt("f_" + ser));
+                Put(node, "m_" + ser, PlayerPrefs.GetInt("m_" + ser));
             }
-            if (false)
-            {
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-            }
-            if (true)
-            {
-                Put(node, "PetPoint_1", PlayerPrefs.GetInt("PetPoint_1"));
-                Put(node, "PetPoint_2", PlayerPrefs.GetInt("PetPoint_2"));
-                Put(node, "PetPoint_3", PlayerPrefs.GetInt("PetPoint_3"));
-                Put(node, "PetPoint_4", PlayerPrefs.GetInt("PetPoint_4"));
-                Put(node, "PetPoint_5", PlayerPrefs.GetInt("PetPoint_5"));
-                Put(node, "PetPoint_6", PlayerPrefs.GetInt("PetPoint_6"));
-                Put(node, "PetPoint_8", PlayerPrefs.GetInt("PetPoint_8"));
-                Put(node, "PetPoint_9", PlayerPrefs.GetInt("PetPoint_9"));
-            }
-            if (false)
-            {
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-            }
-            if (true)
-            {
-                Put(node, "Skin_Wallpaper_living_20", PlayerPrefs.GetInt("Skin_Wallpaper_living_20"));
-                Put(node, "Skin_Wallpaper_toilet_20", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_20"));
-                Put(node, "Skin_Wallpaper_room_20", PlayerPrefs.GetInt("Skin_Wallpaper_room_20"));
-                Put(node, "Skin_Wallpaper_living_21", PlayerPrefs.GetInt("Skin_Wallpaper_living_21"));
-                Put(node, "Skin_Wallpaper_toilet_21", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_21"));
-                Put(node, "Skin_Wallpaper_room_21", PlayerPrefs.GetInt("Skin_Wallpaper_room_21"));
-            }
-            if (false)
-            {
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-            }
-            if (true)
-            {
-                Put(node, "goodwinter", PlayerPrefs.GetInt("goodwinter"));
-            }
-            if (true)
-            { Put(node, "lastmonth", PlayerPrefs.GetInt("lastmonth")); }
-            else
-            { { } }
-            for (int roomCount = 2; roomCount < 7; roomCount++)
-            {
-                for (int j = 0; j < 2; j++)
-                {
-                    { }
-                }
-            }
-            if (true)
-            {
-                for (int ser = 0; ser < 10; ser++)
-                {
-                    Put(node, "f_" + ser, PlayerPrefs.GetInt("f_" + ser));
-                    Put(node, "m_" + ser, PlayerPrefs.GetInt("m_" + ser));
-                }
-            }
-            if (true)
-            {
-                Put(node, "Skin_Wallpaper_living_22", PlayerPrefs.GetInt("Skin_Wallpaper_living_22"));
-                Put(node, "Skin_Wallpaper_living_23", PlayerPrefs.GetInt("Skin_Wallpaper_living_23"));
-                Put(node, "Skin_Wallpaper_living_24", PlayerPrefs.GetInt("Skin_Wallpaper_living_24"));
-                Put(node, "Skin_Wallpaper_living_25", PlayerPrefs.GetInt("Skin_Wallpaper_living_25"));
-                Put(node, "Skin_Wallpaper_living_26", PlayerPrefs.GetInt("Skin_Wallpaper_living_26"));
-                Put(node, "Skin_Wallpaper_toilet_22", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_22"));
-                Put(node, "Skin_Wallpaper_toilet_23", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_23"));
-                Put(node, "Skin_Wallpaper_toilet_24", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_24"));
-                Put(node, "Skin_Wallpaper_toilet_25", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_25"));
-                Put(node, "Skin_Wallpaper_toilet_26", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_26"));
-                Put(node, "Skin_Wallpaper_room_22", PlayerPrefs.GetInt("Skin_Wallpaper_room_22"));
-                Put(node, "Skin_Wallpaper_room_23", PlayerPrefs.GetInt("Skin_Wallpaper_room_23"));
-                Put(node, "Skin_Wallpaper_room_24", PlayerPrefs.GetInt("Skin_Wallpaper_room_24"));
-                Put(node, "Skin_Wallpaper_room_25", PlayerPrefs.GetInt("Skin_Wallpaper_room_25"));
-                Put(node, "Skin_Wallpaper_room_26", PlayerPrefs.GetInt("Skin_Wallpaper_room_26"));
-            }
-            if (false)
-            {
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-            }
-            if (true)
-            {
-                Put(node, "BoughtSkin_22", PlayerPrefs.GetInt("BoughtSkin_22"));
-                Put(node, "Skin_Living_22", PlayerPrefs.GetInt("Skin_Living_22"));
-                Put(node, "Skin_Toilet_22", PlayerPrefs.GetInt("Skin_Toilet_22"));
-                Put(node, "Skin_Room_22", PlayerPrefs.GetInt("Skin_Room_22"));
-                Put(node, "Skin_Wallpaper_living_27", PlayerPrefs.GetInt("Skin_Wallpaper_living_27"));
-                Put(node, "Skin_Wallpaper_toilet_27", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_27"));
-                Put(node, "Skin_Wallpaper_room_27", PlayerPrefs.GetInt("Skin_Wallpaper_room_27"));
-            }
-            if (false)
-            {
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-            }
-            if (true)
-            {
-                Put(node, "FP_I", PlayerPrefs.GetInt("FP_I"));
-            }
-            if (true)
-            {
-                Put(node, "Skin_Wallpaper_living_28", PlayerPrefs.GetInt("Skin_Wallpaper_living_28"));
-                Put(node, "Skin_Wallpaper_toilet_28", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_28"));
-                Put(node, "Skin_Wallpaper_room_28", PlayerPrefs.GetInt("Skin_Wallpaper_room_28"));
-                Put(node, "BoughtSkin_23", PlayerPrefs.GetInt("BoughtSkin_23"));
-                Put(node, "Skin_Living_23", PlayerPrefs.GetInt("Skin_Living_23"));
-                Put(node, "Skin_Toilet_23", PlayerPrefs.GetInt("Skin_Toilet_23"));
-                Put(node, "Skin_Room_23", PlayerPrefs.GetInt("Skin_Room_23"));
-            }
-            else
-            {
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-                { }
-            }
+            Put(node, "Skin_Wallpaper_living_22", PlayerPrefs.GetInt("Skin_Wallpaper_living_22"));
+            Put(node, "Skin_Wallpaper_living_23", PlayerPrefs.GetInt("Skin_Wallpaper_living_23"));
+            Put(node, "Skin_Wallpaper_living_24", PlayerPrefs.GetInt("Skin_Wallpaper_living_24"));
+            Put(node, "Skin_Wallpaper_living_25", PlayerPrefs.GetInt("Skin_Wallpaper_living_25"));
+            Put(node, "Skin_Wallpaper_living_26", PlayerPrefs.GetInt("Skin_Wallpaper_living_26"));
+            Put(node, "Skin_Wallpaper_toilet_22", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_22"));
+            Put(node, "Skin_Wallpaper_toilet_23", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_23"));
+            Put(node, "Skin_Wallpaper_toilet_24", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_24"));
+            Put(node, "Skin_Wallpaper_toilet_25", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_25"));
+            Put(node, "Skin_Wallpaper_toilet_26", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_26"));
+            Put(node, "Skin_Wallpaper_room_22", PlayerPrefs.GetInt("Skin_Wallpaper_room_22"));
+            Put(node, "Skin_Wallpaper_room_23", PlayerPrefs.GetInt("Skin_Wallpaper_room_23"));
+            Put(node, "Skin_Wallpaper_room_24", PlayerPrefs.GetInt("Skin_Wallpaper_room_24"));
+            Put(node, "Skin_Wallpaper_room_25", PlayerPrefs.GetInt("Skin_Wallpaper_room_25"));
+            Put(node, "Skin_Wallpaper_room_26", PlayerPrefs.GetInt("Skin_Wallpaper_room_26"));
+            Put(node, "BoughtSkin_22", PlayerPrefs.GetInt("BoughtSkin_22"));
+            Put(node, "Skin_Living_22", PlayerPrefs.GetInt("Skin_Living_22"));
+            Put(node, "Skin_Toilet_22", PlayerPrefs.GetInt("Skin_Toilet_22"));
+            Put(node, "Skin_Room_22", PlayerPrefs.GetInt("Skin_Room_22"));
+            Put(node, "Skin_Wallpaper_living_27", PlayerPrefs.GetInt("Skin_Wallpaper_living_27"));
+            Put(node, "Skin_Wallpaper_toilet_27", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_27"));
+            Put(node, "Skin_Wallpaper_room_27", PlayerPrefs.GetInt("Skin_Wallpaper_room_27"));
+            Put(node, "FP_I", PlayerPrefs.GetInt("FP_I"));
+            Put(node, "Skin_Wallpaper_living_28", PlayerPrefs.GetInt("Skin_Wallpaper_living_28"));
+            Put(node, "Skin_Wallpaper_toilet_28", PlayerPrefs.GetInt("Skin_Wallpaper_toilet_28"));
+            Put(node, "Skin_Wallpaper_room_28", PlayerPrefs.GetInt("Skin_Wallpaper_room_28"));
+            Put(node, "BoughtSkin_23", PlayerPrefs.GetInt("BoughtSkin_23"));
+            Put(node, "Skin_Living_23", PlayerPrefs.GetInt("Skin_Living_23"));
+            Put(node, "Skin_Toilet_23", PlayerPrefs.GetInt("Skin_Toilet_23"));
+            Put(node, "Skin_Room_23", PlayerPrefs.GetInt("Skin_Room_23"));
         }
 
 
@@ -1045,15 +823,8 @@ public class xmlcont : MonoBehaviour
                     Put(node, "write1man_" + numbers, PlayerPrefs.GetInt("write1man_" + numbers));
                     Put(node, "comp100man_" + numbers, PlayerPrefs.GetInt("comp100man_" + numbers));
                     Put(node, "comp1man_" + numbers, PlayerPrefs.GetInt("comp1man_" + numbers));
-                    if (true)
-                    {
-                        Put(node, "FriendPoint" + numbers, PlayerPrefs.GetFloat("FriendPoint" + numbers));
-                    }
-                    if (true)
-                    {
-
-                        Put(node, "ImNew" + numbers, PlayerPrefs.GetFloat("ImNew" + numbers));
-                    }
+                    Put(node, "FriendPoint" + numbers, PlayerPrefs.GetFloat("FriendPoint" + numbers));
+                    Put(node, "ImNew" + numbers, PlayerPrefs.GetFloat("ImNew" + numbers));
 
 
                 }
@@ -1089,189 +860,37 @@ public class xmlcont : MonoBehaviour
             {
                 Put(node, "MySClo_" + j, PlayerPrefs.GetInt("MySClo_" + j));
             }
-            if (true)
+            for (int j = 0; j < PlayerPrefs.GetInt("NumofSupport", 0); j++)
             {
-                for (int j = 0; j < PlayerPrefs.GetInt("NumofSupport", 0); j++)
-                {
-                    Put(node, "Support_ID" + j, PlayerPrefs.GetString("SupportID" + j));
-                }
+                Put(node, "Support_ID" + j, PlayerPrefs.GetString("SupportID" + j));
             }
-
-            if (true)
-            { Put(node, "NorvenoHead_i", PlayerPrefs.GetInt("NorvenoHead_i")); }
-            else { }
-            if(true)
-            { Put(node, "angelband_i", PlayerPrefs.GetInt("angelband_i"));}
-            else
-            { }
-            if (true)
-            { Put(node, "AllMaxP", PlayerPrefs.GetInt("AllMaxP")); }
-            else
-            { }
-            if(true)
-            {Put(node, "geTAranK", PlayerPrefs.GetInt("geTAranK"));}
-            else
-            { }
-            if(true)
-            {Put(node, "geTBranK", PlayerPrefs.GetInt("geTBranK"));}
-            else
-            { }
-            if(true)
-            {Put(node, "geTCranK", PlayerPrefs.GetInt("geTCranK"));}
-            else
-            { }
-            if (true)
-            { Put(node, "SpCouponWG", PlayerPrefs.GetInt("SpCouponWG"));}
-            else
-            { }
-            if(true)
-            {Put(node, "GETTOPICEWG1", PlayerPrefs.GetInt("GETTOPICEWG1"));}
-            else
-            { }
-            if (true)
-            {
-                Put(node, "BM_0", PlayerPrefs.GetInt("BM_0"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "BM_1", PlayerPrefs.GetInt("BM_1"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "BM_2", PlayerPrefs.GetInt("BM_2"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "BM_3", PlayerPrefs.GetInt("BM_3"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "BM_1_0", PlayerPrefs.GetInt("BM_1_0"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "BM_1_1", PlayerPrefs.GetInt("BM_1_1"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "BM_1_2", PlayerPrefs.GetInt("BM_1_2"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "BM_1_3", PlayerPrefs.GetInt("BM_1_3"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "Skin_0", PlayerPrefs.GetInt("Skin_0"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "Skin_1", PlayerPrefs.GetInt("Skin_1"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "Skin_2", PlayerPrefs.GetInt("Skin_2"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "Skin_3", PlayerPrefs.GetInt("Skin_3"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "iron_int", PlayerPrefs.GetInt("iron_int"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "brick_int", PlayerPrefs.GetInt("brick_int"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "apple_int", PlayerPrefs.GetInt("apple_int"));
-            }
-            else
-            {
-                { }
-            }
-            if (true) { Put(node, "up_step", PlayerPrefs.GetInt("up_step")); }
-            else
-            {
-                { }
-            }
-            if (true)
-            {
-                Put(node, "manager_N", PlayerPrefs.GetInt("manager_N"));
-            }
-            else
-            { { } }
-
-            if (true)
-            {
-                Put(node, "x_mas_point", PlayerPrefs.GetInt("x_mas_point"));
-            }
-            else
-            {
-                { }
-            }
-            if (true)
-            { Put(node, "newyear2019", PlayerPrefs.GetInt("newyear2019")); }
-            else
-            { { } }
+            Put(node, "NorvenoHead_i", PlayerPrefs.GetInt("NorvenoHead_i"));
+            Put(node, "angelband_i", PlayerPrefs.GetInt("angelband_i"));
+            Put(node, "AllMaxP", PlayerPrefs.GetInt("AllMaxP"));
+            Put(node, "geTAranK", PlayerPrefs.GetInt("geTAranK"));
+            Put(node, "geTBranK", PlayerPrefs.GetInt("geTBranK"));
+            Put(node, "geTCranK", PlayerPrefs.GetInt("geTCranK"));
+            Put(node, "SpCouponWG", PlayerPrefs.GetInt("SpCouponWG"));
+            Put(node, "GETTOPICEWG1", PlayerPrefs.GetInt("GETTOPICEWG1"));
+            Put(node, "BM_0", PlayerPrefs.GetInt("BM_0"));
+            Put(node, "BM_1", PlayerPrefs.GetInt("BM_1"));
+            Put(node, "BM_2", PlayerPrefs.GetInt("BM_2"));
+            Put(node, "BM_3", PlayerPrefs.GetInt("BM_3"));
+            Put(node, "BM_1_0", PlayerPrefs.GetInt("BM_1_0"));
+            Put(node, "BM_1_1", PlayerPrefs.GetInt("BM_1_1"));
+            Put(node, "BM_1_2", PlayerPrefs.GetInt("BM_1_2"));
+            Put(node, "BM_1_3", PlayerPrefs.GetInt("BM_1_3"));
+            Put(node, "Skin_0", PlayerPrefs.GetInt("Skin_0"));
+            Put(node, "Skin_1", PlayerPrefs.GetInt("Skin_1"));
+            Put(node, "Skin_2", PlayerPrefs.GetInt("Skin_2"));
+            Put(node, "Skin_3", PlayerPrefs.GetInt("Skin_3"));
+            Put(node, "iron_int", PlayerPrefs.GetInt("iron_int"));
+            Put(node, "brick_int", PlayerPrefs.GetInt("brick_int"));
+            Put(node, "apple_int", PlayerPrefs.GetInt("apple_int"));
+            Put(node, "up_step", PlayerPrefs.GetInt("up_step"));
+            Put(node, "manager_N", PlayerPrefs.GetInt("manager_N"));
+            Put(node, "x_mas_point", PlayerPrefs.GetInt("x_mas_point"));
+            Put(node, "newyear2019", PlayerPrefs.GetInt("newyear2019"));
         }
     }
 
