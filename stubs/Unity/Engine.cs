@@ -166,10 +166,14 @@ namespace UnityEngine
         static Object SceneScript(Type type, Component script) =>
             objects.Where(g => g && !g.isAsset).SelectMany(g => g.components).FirstOrDefault(c => c && c != script && type.IsInstanceOfType(c));
 
+        static Component Above(Transform t, Type type, Component script) => t == null ? null
+            : t.gameObject.components.FirstOrDefault(c => c && c != script && type.IsInstanceOfType(c)) ?? Above(t.parent, type, script);
+
         static Object Blank(Type type, string name, Component script)
         {
             // A script being filled up the chain is what the scene links back to (a cycle of references).
-            var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) : null;
+            // So is a script of that type on the object or above it (a prefab's field set to a script of its own tree).
+            var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) ?? Above(script.transform, type, script) : null;
             if (outer != null) return outer;
             if (type.IsAbstract || type.IsInterface) return null;
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
