@@ -46,20 +46,20 @@ namespace UnityEngine
         internal static GameObject Find(string name)
         {
             var parts = name.Split('/');
-            var found = objects.FirstOrDefault(g => g && g.activeInHierarchy && PathMatches(g.transform, parts));
+            var found = objects.FirstOrDefault(g => g && g.activeInHierarchy && PathMatches(g.transform, name));
             if (found != null || parts.Length < 2 || parts[parts.Length - 1].Length == 0) return found;
             var parent = Find(string.Join("/", parts, 0, parts.Length - 1));
             return parent != null && parent.addsOnAsk ? SceneObject(parts[parts.Length - 1], parent.transform) : null;
         }
 
-        static bool PathMatches(Transform t, string[] parts)
+        // The path is matched from its end against the names up the tree, so a name may hold '/' (as Unity matches).
+        static bool PathMatches(Transform t, string path)
         {
-            for (var i = parts.Length - 1; i >= 0; i--, t = t.parent)
-            {
-                if (parts[i].Length == 0 && i == 0) return t == null;
-                if (t == null || t.name != parts[i]) return false;
-            }
-            return true;
+            if (t == null) return false;
+            if (path == t.name) return true;
+            if (!path.EndsWith("/" + t.name, StringComparison.Ordinal)) return false;
+            var rest = path.Substring(0, path.Length - t.name.Length - 1);
+            return rest.Length == 0 ? t.parent == null : PathMatches(t.parent, rest);
         }
 
         internal static Transform TransformOf(Object o) => o is GameObject g ? g.transform : (o as Component)?.transform;
