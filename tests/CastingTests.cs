@@ -1,0 +1,108 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Issue 10: casting trainees and managing them, from the program's start (the random seed is Play's 7).
+public class CastingTests
+{
+    // A fresh start: the tutorial's first page pays 10,000,000, then the player skips the tutorial.
+    static readonly string[] Start =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
+        "TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
+        "Main_panel.Main_controll.open_casting", "wait 1",
+    };
+
+    // A saved game after the tutorial, with 1,000,000,000,000 in money, reopened at the casting screen.
+    static readonly string[] RichGame =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
+        "Main_panel.Main_controll.open_casting", "wait 1",
+    };
+
+    static void SaveMoney(Play play)
+    {
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1");
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "s\tliving_text\t1000000000000\n");
+    }
+
+    static string[] Lines(string[] first, params string[] then) => first.Concat(then).ToArray();
+
+    [Fact]
+    public void InternetCastingPaysAndAddsTheTraineeWithAbilities()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, "CASTING(Clone).casting_controll.InternetCasting", "wait 10",
+            "show ResultCard_trainee(Clone)", "show Money_panel"));
+        Assert.Equal("5000000", play.GetString("living_text"));
+        Assert.Contains("living_p2: 5MG", output);
+        Assert.Equal(1, play.GetInt("NumofTrainees"));
+        var n = play.GetString("Trainee_Numbers_0");
+        Assert.Contains("Name_t: " + play.GetString("BCD_N_" + n + "_name_eng"), output);
+        foreach (var ability in new[] { "sing", "dance", "variety", "act", "write", "comp", "fan" })
+            Assert.Equal(play.GetString("BCD_N_" + n + "_" + ability), play.GetString("Char_N_" + n + "_" + ability));
+        Assert.Equal(100f, play.GetFloat("Me_Idol_HP_" + n));
+    }
+
+    [Fact]
+    public void NotEnoughMoneyTakesTheNoticeAndSpendsNothing()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, "CASTING(Clone).casting_controll.StreetCasitng", "wait 1",
+            "show NOTIFICATION(Clone)", "wait 10"));
+        Assert.Contains("notifi_T: t100_2", output);            // row 100: not enough money
+        Assert.Equal("10000000", play.GetString("living_text"));
+        Assert.Equal(0, play.GetInt("NumofTrainees"));
+    }
+
+    [Fact]
+    public void SixInARowCostsSixSinglesAndAddsSixCards()
+    {
+        using var play = new Play();
+        SaveMoney(play);
+        var output = play.Run(Lines(RichGame, "CASTING(Clone).casting_controll._10_times_on",
+            "CASTING(Clone).casting_controll.StreetCasitng", "wait 55", "show Tuto_ResultCard_trainee(Clone)"));
+        Assert.Equal((1000000000000 - 600000000).ToString(), play.GetString("living_text"));
+        Assert.Contains("Rank_t_5: ", output);
+        Assert.Equal(6, play.GetInt("NumofTrainees"));
+    }
+
+    [Fact]
+    public void TraineeLimitTakesTheNoticeAndSpendsNothing()
+    {
+        using var play = new Play();
+        SaveMoney(play);
+        var lines = new List<string>(RichGame) { "CASTING(Clone).casting_controll._10_times_on" };
+        for (var i = 0; i < 6; i++)
+            lines.AddRange(new[] { "show Money_panel", "CASTING(Clone).casting_controll.InternetCasting", "wait 1", "show NOTIFICATION(Clone)", "wait 55" });
+        lines.Add("show Money_panel");
+        var output = play.Run(lines.ToArray());
+        Assert.Contains("notifi_T: t418_2", output);            // row 418: the trainee limit
+        Assert.InRange(play.GetInt("NumofTrainees"), 25, 30);   // a batch of six no longer fits in 30
+        var spent = 1000000000000 - long.Parse(play.GetString("living_text"));
+        Assert.Equal(0, spent % 30000000);
+        var money = Regex.Matches(output, "living_p2: (.*)");
+        Assert.Equal(money[money.Count - 2].Value, money[money.Count - 1].Value);   // the refused tap spent nothing
+    }
+
+    [Fact]
+    public void ManageListsShowsAndExpelsTheTrainee()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, "CASTING(Clone).casting_controll.InternetCasting", "wait 10",
+            "ResultCard_trainee(Clone).resultcard_trainee.btn_exit", "CASTING(Clone).casting_controll.btn_exit", "wait 1",
+            "Main_panel.Main_controll.open_manage", "wait 1", "MANAGE(Clone).manage_controll.btn_trainee_P", "wait 1",
+            "show NumofTrainee_t", "show TraineeBox_parent",
+            "TraineeBox/0/4.TraineeBox.SelectBtn", "wait 1", "show Trainee_window(Clone)",
+            "Trainee_window(Clone).Trainee_window.Expulsion_Notice", "wait 1",
+            "ReallyExpulsion(Clone).ReallyExpulsion.OK_Btn", "wait 4", "show NumofTrainee_t", "show TraineeBox_parent"));
+        Assert.Contains("NumofTrainee_t: 1/30", output);                                        // the list: one box
+        Assert.Contains("Name_t: eng_Name_4", output);
+        Assert.Contains("National_t: hometown_eng_4", output);                                  // the trainee's window
+        Assert.Contains("NumofTrainee_t: 0/30", output);
+        Assert.Equal(0, play.GetInt("NumofTrainees"));
+        Assert.Equal("", play.GetString("Trainee_Numbers_0"));
+    }
+}
