@@ -40,8 +40,7 @@ namespace UnityEngine
         }
 
         // As in Unity, a name with '/' is a path: its last part is the object, the parts before are its parents
-        // (from the root when the path starts with '/').
-        // A path under a blank prefab's copy or a host's scene object finds the child that the prefab made for
+        // (from the root when the path starts with '/'). A path under a blank prefab's copy or a host's scene object finds the child that the prefab made for
         // that code would hold: it is made on the first ask.
         internal static GameObject Find(string name)
         {
