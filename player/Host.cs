@@ -31,7 +31,7 @@ public partial class Host
         "Canvas/Money_panel: Money_controll SNS_controll",
         "Canvas/Main_panel: xmlcont MainPlayerprefs Main_controll Event_controller week_event_controll CallTime income_controll Tutorial_controll",
         "Canvas/INFO: Company_controll",
-        "Canvas/PlugInCONT: PlugIn_controller",
+        "Canvas/PlugInCONT: PlugIn_controller UnityAds_controller VungleScript",
         "Canvas/MAIN: logo_controll",
         "Canvas/COMPANY_LOGO: company_logo_controll",
         "COMPANY_LOGO.company_logo_controll.main = MAIN",

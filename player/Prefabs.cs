@@ -29,7 +29,7 @@ public partial class Host
         "Broadcast_selectTrainee: Broadcast_selectTrainee",
         "CAFETERIA: CAFETERIA setIdolsinOffice",
         "CAFE_eat_idol: CAFE_eat_idol",
-        "CASH_SHOP: cashshop_controll",
+        "CASH_SHOP: cashshop_controll cashshop_text InApp_controller",
         "CASTING: casting_controll casting_text",
         "CASTING_ING: casting_ing_controll",
         "CASTING_btn: Casting_btn",
