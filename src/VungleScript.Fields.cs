@@ -8,8 +8,8 @@ using System.Collections.Generic;
 public partial class VungleScript : MonoBehaviour
 {
     List<string> placementIdList;
-    Dictionary<string, bool> placements = new Dictionary<string, bool> { { "YOUR_VUNGLE_PLACEMENT_ID", false } };   // the ad placement ids: unknown (set in the original)
-    string androidAppID = "YOUR_VUNGLE_APP_ID";                  // the app id: unknown (set in the original)
+    Dictionary<string, bool> placements = new Dictionary<string, bool> { { "YOUR_VUNGLE_PLACEMENT_ID", false } };   // the ad placement ids: a placeholder (the real ones are unknown)
+    string androidAppID = "YOUR_VUNGLE_APP_ID";                  // the app id: a placeholder (the real one is unknown)
     string appID;
     bool adInited;
 }
