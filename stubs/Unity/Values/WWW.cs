@@ -5,6 +5,7 @@ namespace UnityEngine
 {
     public class WWW
     {
-        public static string EscapeURL(string s) => Uri.EscapeDataString(s).Replace("%20", "+");
+        /// <summary>As Unity's: a null string escapes to null.</summary>
+        public static string EscapeURL(string s) => s == null ? null : Uri.EscapeDataString(s).Replace("%20", "+");
     }
 }
