@@ -14,8 +14,8 @@ public class CashShopTests
         "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
     }.Concat(lines).ToArray();
 
-    // Issues 16 and 4: the cash shop shows its products; a gem and a pink gem purchase go to the billing stand-in,
-    // which answers unpaid, and nothing is granted.
+    // Issues 16 and 4: the cash shop shows its products; a gem, a pink gem and the main screen's package offer
+    // (cash_sell) go to the billing stand-in, which answers unpaid, and nothing is granted.
     [Fact]
     public void CashShopShowsItsProductsAndAnUnpaidPurchaseGrantsNothing()
     {
@@ -25,7 +25,10 @@ public class CashShopTests
             "show CASH_SHOP(Clone)",
             "CASH_SHOP(Clone).InApp_controller.BuyConsumable1",
             "CASH_SHOP(Clone).InApp_controller.BuyConsumable8",
-            "show Money_panel"));
+            "show Money_panel",
+            "cash_sell(Clone).cash_sell_controll.open",
+            "cash_sell(Clone).InApp_controller.BuyNonConsumable0", "wait 1",
+            "show cash_sell(Clone)"));
         Assert.Contains("gamstaone_1: t21_2", output);                 // the gem packages, rows 21-25
         Assert.Contains("pinkstone_5: t768_2 20000", output);          // the pink gem packages
         Assert.Contains("money_price_text_0: t12_2 5MG", output);      // the money packages
@@ -35,6 +38,9 @@ public class CashShopTests
         Assert.Contains("idol_P2: 0", output);
         Assert.Equal(0, play.GetInt("alone"));
         Assert.Equal(0, play.GetInt("idol"));
+        Assert.Contains("OnPurchaseFailed: FAIL. Product: 'mi_packageitem_1', PurchaseFailureReason: PaymentDeclined", output);
+        Assert.Contains("text_1: t1262_2", output.Substring(output.LastIndexOf("OnPurchaseFailed")));   // the offer stays
+        Assert.Equal(0, play.GetInt("BUFF_AUTO"));
     }
 
     // A money package is paid in gems through the confirmation: with too few gems, the code's notice (2) and
@@ -88,7 +94,7 @@ public class CashShopTests
     {
         using var play = new Play();
         var output = play.Run(FromStart(
-            "Main_panel.Main_controll.open_cashshop_gamstone", "wait 1",
+            "Main_panel.Main_controll.open_cashshop_pinkgamstone_2", "wait 1",
             "show Gem_Ad_1_t",
             "CASH_SHOP(Clone).cashshop_controll.Gem_Ad_1_btn", "wait 1",
             "show NOTIFICATION(Clone)",
@@ -170,6 +176,15 @@ public class CashShopTests
                 Assert.Equal(100, Money_controll.alone);
                 Assert.Equal("100", money.alone_P2.text);
                 Assert.Equal(100, PlayerPrefs.GetInt("alone"));
+
+                var offer = Engine.SceneObject("cash_sell(Clone)", null);
+                offer.AddComponent<cash_sell_controll>();
+                StoreStandIn.PayNextPurchase = true;
+                store.BuyNonConsumable0();               // mi_packageitem_1: the three buffs, and the offer goes
+                Engine.Frame(0.1f);
+                Assert.Equal(1, PlayerPrefs.GetInt("BUFF_AUTO"));
+                Assert.Equal(1, PlayerPrefs.GetInt("BUFF_PROFIT"));
+                Assert.Null(GameObject.Find("cash_sell(Clone)"));
             }
             finally
             {
