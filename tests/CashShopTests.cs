@@ -62,6 +62,29 @@ public class CashShopTests
         Assert.Equal(0, play.GetInt("alone"));
     }
 
+    // A money package paid in gems: the three ad slots and the first one again after its wait give 60 gems; package 1
+    // costs 50 of them and gives 5,000,000.
+    [Fact]
+    public void MoneyPackagePaidInGemsGivesItsMoney()
+    {
+        using var play = new Play();
+        play.Settings["UNITY_INTERNET"] = "online";
+        var output = play.Run(FromStart(
+            "Main_panel.Main_controll.open_cashshop_money_2", "wait 1",
+            "CASH_SHOP(Clone).cashshop_controll.Gem_Ad_1_btn",
+            "CASH_SHOP(Clone).cashshop_controll.Gem_Ad_2_btn",
+            "CASH_SHOP(Clone).cashshop_controll.Gem_Ad_3_btn",
+            "wait 181",
+            "CASH_SHOP(Clone).cashshop_controll.Gem_Ad_1_btn",
+            "CASH_SHOP(Clone).cashshop_controll.btn_money_1", "wait 1",
+            "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1",
+            "show Money_panel"));
+        Assert.Contains("alone_P2: 10", output);
+        Assert.Contains("living_p2: 5MG", output);
+        Assert.Equal(10, play.GetInt("alone"));
+        Assert.Equal("5000000", play.GetString("living_text"));
+    }
+
     // Issues 16 and 4: a rewarded ad watched to the end gives its 15 gems and starts the slot's 3-minute wait; the
     // shop closed and opened again inside the wait keeps the slot locked and counting (Main_controll counts while it
     // is closed); when the wait ends the slot is ready again.
