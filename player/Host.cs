@@ -2,7 +2,9 @@
 // It builds the objects that the first scene holds, as the scripts look them up, runs frames
 // (Awake, Start, Update, Invoke timers and coroutines on the stand-in's clock) and takes typed lines:
 //   Object.Component.method [argument]   calls that public handler, as a button wired to it would
-//   show Object                           prints the texts under that object
+//   show Object                           prints the texts under that object (and its sound sources: on/muted)
+//   type Object text                      types the text into the Text field under that object (a coupon code)
+//   key Escape                            presses the device's back key for one frame
 //   wait N                                runs N seconds of frames
 //   quit                                  ends
 using System;
@@ -36,6 +38,10 @@ public partial class Host
         "Canvas/COMPANY_LOGO: company_logo_controll",
         "COMPANY_LOGO.company_logo_controll.main = MAIN",
         "Main_panel.Tutorial_controll.Money_penel = Money_panel",
+        "BGM_cont.audio_controll.main_sound = BGM_cont",
+        "BGM_cont.audio_controll.effect_sound = Effect_sound",
+        "BGM_cont.audio_controll.extra_sound = Extra_sound",
+        "BGM_cont.audio_controll.extra_sound_2 = Extra_sound_2",
     };
 
     /// <summary>The scene's other objects that the scripts look up by name, under Canvas.</summary>
@@ -121,6 +127,8 @@ public partial class Host
             if (line == "quit") Quit = true;
             else if (line.StartsWith("wait ")) Wait(float.Parse(line.Substring(5)));
             else if (line.StartsWith("show ")) Show(line.Substring(5));
+            else if (line.StartsWith("type ")) TypeText(line.Substring(5));
+            else if (line.StartsWith("key ")) Key(line.Substring(4));
             else if (tap.Success) Tap(tap.Groups[1].Value, tap.Groups[2].Value, tap.Groups[3].Value, tap.Groups[4].Success ? tap.Groups[4].Value : null);
             else output("? " + line);
         }
@@ -141,5 +149,24 @@ public partial class Host
         var go = GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
         foreach (var text in go.GetComponentsInChildren<Text>())
             if (!string.IsNullOrEmpty(text.text)) output(text.gameObject.name + ": " + text.text);
+        foreach (var sound in go.GetComponentsInChildren<AudioSource>())
+            output(sound.gameObject.name + ": sound " + (sound.mute ? "muted" : "on") + ", volume " + sound.volume);
+    }
+
+    /// <summary>"Object text": the player types the text into the Text field under the object (an input box).</summary>
+    void TypeText(string objectAndText)
+    {
+        var parts = objectAndText.Split(' ', 2);
+        var go = GameObject.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
+        var field = go.GetComponentsInChildren<Text>().FirstOrDefault() ?? throw new ArgumentException(parts[0] + " has no text field");
+        field.text = parts.Length > 1 ? parts[1] : string.Empty;
+        Engine.Frame(FrameTime);
+    }
+
+    /// <summary>Holds the key (a KeyCode name, e.g. Escape: the back key) down for one frame.</summary>
+    void Key(string name)
+    {
+        Input.Pressed = (KeyCode)Enum.Parse(typeof(KeyCode), name);
+        try { Engine.Frame(FrameTime); } finally { Input.Pressed = KeyCode.None; }
     }
 }

@@ -123,7 +123,7 @@ public partial class Host
         "SCHEDULE: schedule_controll",
         "SCHE_NOTIFI: sche_notifi_controll",
         "SCHE_RESULT: sche_result_controll",
-        "SETTING: setting_controll setting_text",
+        "SETTING: setting_controll setting_text GPGS_controll CheckCoupon",
         "SHOP: InApp_controller shop_controll shop_text",
         "SNS_notice: SNS_notice",
         "SNS_obj: SNS_obj",

@@ -141,6 +141,7 @@ public partial class CallTime : MonoBehaviour
             PlayerPrefs.SetInt("TodayReview", 0);
 
             Main_controll.ResetDqQuest();
+            Main_controll.Attendance_open();
 
             
          

@@ -54,6 +54,7 @@ public partial class setting_controll : MonoBehaviour
         // Main_controll.GameOBJ_name records this panel's object name while it is open; btn_exit
         // sets it back to an empty string.
         Main_controll.GameOBJ_name = this.gameObject.name;
+        this._parent = this.gameObject;
         this._MainPlayerprefs = GameObject.Find("Main_panel").GetComponent<MainPlayerprefs>();
         this._xmlcont = GameObject.Find("Main_panel").GetComponent<xmlcont>();
         this.obj_lang.SetActive(false);
@@ -265,6 +266,17 @@ public partial class setting_controll : MonoBehaviour
         gameObject2.transform.SetParent(this._parent.transform);
         gameObject2.transform.localPosition = gameObject.transform.localPosition;
         gameObject2.transform.localScale = gameObject.transform.localScale;
+    }
+
+    public void btn_Attendance()
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        Attend_Setting = true;
+        this._child2 = (GameObject)Resources.Load("Prefab/ATTENDANCE");
+        this._child = (GameObject)Instantiate(Resources.Load("Prefab/ATTENDANCE"));
+        this._child.transform.SetParent(this._parent.transform);
+        this._child.transform.localPosition = this._child2.transform.localPosition;
+        this._child.transform.localScale = this._child2.transform.localScale;
     }
 
     public void btn_Notice()
@@ -711,6 +723,7 @@ public partial class setting_controll : MonoBehaviour
             (string)text_controll.data[30][lang_int]);
         this.howtoclioud_text.text = string.Format("{0}",
             (string)text_controll.data[1445][lang_int]);
+        base.GetComponent<setting_text>().change_lang();
     }
 
     /// <summary>

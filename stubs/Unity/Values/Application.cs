@@ -110,10 +110,13 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>No keyboard or touch here: no key is ever down.</summary>
+    /// <summary>No keyboard or touch here: a key is down only while the host presses it (the device's back key).</summary>
     public static class Input
     {
-        public static bool GetKeyDown(KeyCode key) => false;
+        /// <summary>The key the host holds down for the current frame; None when no key is down.</summary>
+        public static KeyCode Pressed { get; set; }
+
+        public static bool GetKeyDown(KeyCode key) => key != KeyCode.None && key == Pressed;
     }
 
     public enum KeyCode { None = 0, Escape = 27 }
