@@ -1,0 +1,213 @@
+using System.IO;
+using System.Linq;
+using StandIn.Servers;
+using Xunit;
+
+// Issue 9: the SETTING screen (Main_controll.open_setting): language, sound, cloud save/load, attendance,
+// coupon, quitting.
+public class SettingsTests
+{
+    static readonly string[] Start =
+    {
+        "wait 4",
+        "MAIN.logo_controll.btn_tap_to_the_start",
+        "wait 1",
+    };
+
+    static readonly string[] StartAndSkipTutorial = Start.Concat(new[]
+    {
+        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting",
+        "wait 1",
+    }).ToArray();
+
+    static string[] Lines(string[] first, params string[] then) => first.Concat(then).ToArray();
+
+    /// <summary>Online, with the news feed served on this machine (CallTime reads it at the start).</summary>
+    static FeedServer Online(Play play)
+    {
+        var feed = new FeedServer(FeedServer.Rss());
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Settings["GAME_FEED_URL"] = feed.Url;
+        return feed;
+    }
+
+    [Fact]
+    public void ChangingTheLanguageRereadsTheTextsAndIsSaved()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).setting_controll.btn_Language_on",
+            "SETTING(Clone).setting_controll.btn_lang_japaness",
+            "show SETTING(Clone)",
+            "show Money_panel"));
+        Assert.Contains("setting_text1: t26_4", output);              // rows of langua1 in column 4 (Japanese)
+        Assert.Contains("coupon_text: t35_4", output);
+        Assert.Contains("weather_on_t: t1722_4 ON", output);
+        Assert.DoesNotContain("setting_text1: t26_2", output);       // none left in English
+        Assert.Contains("living_p2: 0円", output);                    // the money sign of the new language
+        Assert.Equal("4", play.GetString("lang_int"));
+
+        var restart = play.Run("wait 4", "show MAIN");
+        Assert.Contains("Plz_t: t1374_4", restart);
+    }
+
+    [Fact]
+    public void SoundOffMutesTheSourcesAndSurvivesARestart()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).setting_controll.btn_Sound_off",
+            "show BGM_cont", "show Effect_sound", "show Extra_sound"));
+        Assert.Contains("BGM_cont: sound muted, volume 0", output);
+        Assert.Contains("Effect_sound: sound muted, volume 0", output);
+        Assert.Contains("Extra_sound: sound muted, volume 0", output);
+        Assert.Equal(1, play.GetInt("sound_int"));
+
+        var restart = play.Run(Lines(Start,
+            "show BGM_cont",
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "show Extra_sound",
+            "SETTING(Clone).setting_controll.btn_Sound_on",
+            "show BGM_cont", "show Effect_sound"));
+        Assert.Equal(2, CountOf(restart, "sound muted"));             // the logo and the screen read the setting
+        Assert.Contains("BGM_cont: sound on, volume 1", restart);
+        Assert.Contains("Effect_sound: sound on, volume 1", restart);
+        Assert.Equal(0, play.GetInt("sound_int"));
+    }
+
+    [Fact]
+    public void CloudLoadBringsBackTheCloudSave()
+    {
+        using var play = new Play();
+        using var feed = Online(play);
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).GPGS_controll.Btn_CloudSave",
+            "show SETTING(Clone)",
+            "wait 4",
+            "SETTING(Clone).setting_controll.btn_Counpon",
+            "type COUPON(Clone)/Coupon_Number CJ_COUPON_1",
+            "COUPON(Clone).coupon_controll.btn_okey",
+            "show Money_panel",
+            "wait 4",
+            "SETTING(Clone).GPGS_controll.Btn_CloudLoad",
+            "wait 4",
+            "MAIN.logo_controll.btn_tap_to_the_start",
+            "wait 1",
+            "show Money_panel"));
+        Assert.Contains("notifi_T: t1375_2", output);                  // notice 35: saved
+        Assert.Single(Directory.GetFiles(Path.Combine(play.StateDir, "SavedGames")));
+        Assert.Contains("alone_P2: 300", output);                      // the coupon's gems, after the save
+        Assert.Equal("alone_P2: 0", output.Split('\n').Select(l => l.Trim()).Last(l => l.StartsWith("alone_P2")));
+        Assert.Equal(0, play.GetInt("alone"));                         // the saved gems are back
+    }
+
+    [Fact]
+    public void CloudSaveOfflineGivesItsNoticeAndSavesNothing()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).GPGS_controll.Btn_CloudSave",
+            "show SETTING(Clone)"));
+        Assert.Contains("notifi_T: t808_2", output);                   // notice 32: no network
+        Assert.False(Directory.Exists(Path.Combine(play.StateDir, "SavedGames")));
+    }
+
+    [Fact]
+    public void AttendanceGivesTheDaysRewardOnceADay()
+    {
+        using var play = new Play();
+        play.Run(StartAndSkipTutorial);                                // offline: no day is counted yet
+        using var feed = Online(play);
+        var firstToday = play.Run(Lines(Start,
+            "show ATTENDANCE(Clone)",
+            "ATTENDANCE(Clone).ATTENDANCE.GetBtn",
+            "show Money_panel",
+            "wait 4",
+            "show ATTENDANCE(Clone)"));
+        Assert.Contains("attendance_text: t1210_2", firstToday);
+        Assert.Contains("notifi_T: t787_2 : 10t542_2", firstToday);    // notice 22: 10 gems on day 1
+        Assert.Contains("alone_P2: 10", firstToday);
+        Assert.Contains("no active object ATTENDANCE(Clone)", firstToday); // closed with its notice
+        Assert.Equal(1, play.GetInt("AttendanceCheck_N"));
+
+        var againToday = play.Run(Lines(Start,
+            "show ATTENDANCE(Clone)",
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).setting_controll.btn_Attendance",
+            "show ATTENDANCE(Clone)"));
+        Assert.Contains("no active object ATTENDANCE(Clone)", againToday); // not offered again the same day
+        Assert.Contains("LastTime: t1378_2 : " + play.GetString("LastTime"), againToday); // seen from settings
+        Assert.Equal(10, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("AttendanceCheck_N"));
+    }
+
+    [Fact]
+    public void ACouponGrantsItsGemsOnce()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).setting_controll.btn_Counpon",
+            "type COUPON(Clone)/Coupon_Number CJ_COUPON_0",
+            "COUPON(Clone).coupon_controll.btn_okey",
+            "show Money_panel",
+            "wait 4",
+            "SETTING(Clone).setting_controll.btn_Counpon",
+            "type COUPON(Clone)/Coupon_Number CJ_COUPON_0",
+            "COUPON(Clone).coupon_controll.btn_okey",
+            "show Money_panel"));
+        Assert.Contains("notifi_T: t107_2", output);                   // notice 5: granted
+        Assert.Contains("notifi_T: t105_2", output);                   // notice 3: already used
+        Assert.Equal(300, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("CJ_CJ_COUPON_0"));
+    }
+
+    [Fact]
+    public void AWrongOrEmptyCouponGetsTheNoticeAndNothing()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).setting_controll.btn_Counpon",
+            "COUPON(Clone).coupon_controll.btn_okey",
+            "show Money_panel",
+            "wait 4",
+            "type COUPON(Clone)/Coupon_Number CJ_COUPON_9",
+            "COUPON(Clone).coupon_controll.btn_okey",
+            "show Money_panel"));
+        Assert.Equal(2, CountOf(output, "notifi_T: t106_2"));          // notice 4: no such coupon
+        Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    [Fact]
+    public void TheBackKeyAsksBeforeQuittingAndOkCloses()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "key Escape",                                              // closes the news notice
+            "key Escape",                                              // nothing open: asks to quit
+            "show GameQuit(Clone)",
+            "key Escape",                                              // back again: the question closes
+            "show GameQuit(Clone)",
+            "key Escape",
+            "GameQuit(Clone).GameQuit.Ok_Btn",
+            "show Money_panel"));
+        Assert.Equal(1, CountOf(output, "no active object GameQuit(Clone)"));
+        Assert.Contains("Application.Quit", output);
+        Assert.DoesNotContain("alone_P2", output);                     // the program ended there
+    }
+
+    static int CountOf(string output, string text) => output.Split(text).Length - 1;
+}
