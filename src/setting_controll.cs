@@ -217,8 +217,8 @@ public partial class setting_controll : MonoBehaviour
         // placed wrongly under _parent.
         this._child2 = (GameObject)Resources.Load("Prefab/NOTIFICATION");
         this._child = (GameObject)Instantiate(Resources.Load("Prefab/NOTIFICATION"));
-        // _parent is private and never assigned in this class, so the popups created with it
-        // depend on that field having a value.
+        // _parent is this settings object (set in Start), so the popups created with it sit under
+        // SETTING(Clone) and close with it.
         this._child.transform.SetParent(this._parent.transform);
         this._child.transform.localPosition = this._child2.transform.localPosition;
         this._child.transform.localScale = this._child2.transform.localScale;

@@ -197,6 +197,10 @@ public class SettingsTests
         using var play = new Play();
         var output = play.Run(Lines(StartAndSkipTutorial,
             "key Escape",                                              // closes the news notice
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "key Escape",                                              // closes the settings screen
+            "show SETTING(Clone)",
             "key Escape",                                              // nothing open: asks to quit
             "show GameQuit(Clone)",
             "key Escape",                                              // back again: the question closes
@@ -204,6 +208,7 @@ public class SettingsTests
             "key Escape",
             "GameQuit(Clone).GameQuit.Ok_Btn",
             "show Money_panel"));
+        Assert.Contains("no active object SETTING(Clone)", output);
         Assert.Equal(1, CountOf(output, "no active object GameQuit(Clone)"));
         Assert.Contains("Application.Quit", output);
         Assert.DoesNotContain("alone_P2", output);                     // the program ended there
