@@ -78,10 +78,6 @@ public partial class TUTORIAL : MonoBehaviour
         NewGroup_N = 0;
         // Sets the member limit of the first group to 5 before the tutorial is closed.
         manage_Group.Memeber_N_limit_0 = 5;
-        PlayerPrefs.SetString("GroupName_" + NewGroup_N, NewGroupName);
-        PlayerPrefs.SetString("Group_Gender_" + NewGroup_N, GroupGender);
-        PlayerPrefs.SetInt("Memeber_N_limit_" + NewGroup_N, manage_Group.Memeber_N_limit_0);
-        PlayerPrefs.SetInt("NumOfGroups", 1);
         PlayerPrefs.SetInt("Group_N_limit", 1);
         PlayerPrefs.SetInt("MadeFirstGroup", 1);
         TutorialQuitBtn();

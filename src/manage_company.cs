@@ -1089,7 +1089,7 @@ public partial class manage_company : MonoBehaviour
 
 
 
-        if (NumOfGroups > 0)
+        if (Group_N_limit > 0)
         {
             for (int i = 0; i < NumOfGroups; i++)
             {

@@ -171,9 +171,10 @@ namespace UnityEngine
             // A script being filled up the chain is what the scene links back to (a cycle of references).
             var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) : null;
             if (outer != null) return outer;
-            // A script that the object or one of its parents holds is what the prefab links (its own scripts).
+            // A script that the object or one of its parents holds (the prefab's own), else the scene's, is what it links.
             for (var t = script.transform; t != null && IsGameScript(type); t = t.parent)
                 if (t.gameObject.components.FirstOrDefault(c => c && c != script && type.IsInstanceOfType(c)) is Object own) return own;
+            if (IsGameScript(type) && SceneScript(type, script) is Object live) return live;
             if (type.IsAbstract || type.IsInterface) return null;
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
