@@ -71,4 +71,60 @@ public class GroupTests
         Assert.Equal(0, play.GetInt("NumOfGroups"));
         Assert.Equal(3, play.GetInt("NumofTrainees"));
     }
+
+    static readonly string[] DebutStars =
+    {
+        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
+        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
+        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
+        "Trainees1.Member.Btn_Selected",
+        "Trainees2.Member.Btn_Selected",
+        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
+        "MANAGE(Clone).manage_controll.ExitNameWin",
+    };
+
+    // A second group slot costs gems (300 for the second); with none, the purchase window gives notice 2 and the
+    // slot limit stays.
+    [Fact]
+    public void AGroupSlotWithoutGemsTakesTheNotice()
+    {
+        using var play = Online();
+        var output = play.Run(CastThree.Concat(DebutStars).Concat(new[]
+        {
+            "IdolGroupPlus.IdolGroupPlus.BuyOrNowGroupPlus", "wait 1",
+            "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn",
+            "show NOTIFICATION(Clone)",
+        }).ToArray());
+        Assert.Contains("notifi_T: t101_2", output);
+        Assert.Equal(1, play.GetInt("Group_N_limit"));
+        Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    // The company: the group's idols stay in the office and train there as time passes (a skill every 20-59 s).
+    [Fact]
+    public void IdolsInTheOfficeTrainOverTime()
+    {
+        using var play = Online();
+        play.Run(CastThree.Concat(DebutStars).Concat(new[] { "MANAGE(Clone).manage_controll.btn_exit", "wait 65" }).ToArray());
+        long sum = 0;
+        foreach (var slot in new[] { "0", "1" })
+            foreach (var skill in new[] { "sing", "dance", "variety", "act", "write", "comp" })
+                sum += long.Parse(play.GetString("Char_N_" + play.GetString("Idol_Member_Numbers_0_" + slot) + "_" + skill));
+        Assert.True(sum > 0);
+    }
+
+    // The clock's events: 10 s after the start a dish appears (week_event_controll, then every 40 s); a tap pays
+    // 2 gems once, shown and saved.
+    [Fact]
+    public void TheClocksEventPaysGems()
+    {
+        using var play = new Play();
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 5",
+            "click_goast(Clone).click_goast._click", "show Money_panel", "wait 3",
+            "click_goast(Clone).click_goast._click");
+        Assert.Contains("alone_P2: 2", output);
+        Assert.Contains("no active object click_goast(Clone)", output);
+        Assert.Equal(2, play.GetInt("alone"));
+    }
 }
