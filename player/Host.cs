@@ -34,6 +34,7 @@ public partial class Host
         "Canvas/PlugInCONT: PlugIn_controller",
         "Canvas/MAIN: logo_controll",
         "Canvas/COMPANY_LOGO: company_logo_controll",
+        "Canvas/Manager_lobby: OfficeManager",
         "COMPANY_LOGO.company_logo_controll.main = MAIN",
         "Main_panel.Tutorial_controll.Money_penel = Money_panel",
     };

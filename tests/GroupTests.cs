@@ -114,7 +114,7 @@ public class GroupTests
     }
 
     // The clock's events: 10 s after the start a dish appears (week_event_controll, then every 40 s); a tap pays
-    // 2 gems once, shown and saved.
+    // 2 gems once, shown and saved. The office's manager says one of its lines (rows 1670-1674) 5-14 s in.
     [Fact]
     public void TheClocksEventPaysGems()
     {
@@ -122,9 +122,10 @@ public class GroupTests
         var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
             "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 5",
             "click_goast(Clone).click_goast._click", "show Money_panel", "wait 3",
-            "click_goast(Clone).click_goast._click");
+            "click_goast(Clone).click_goast._click", "show Manager_lobby");
         Assert.Contains("alone_P2: 2", output);
         Assert.Contains("no active object click_goast(Clone)", output);
         Assert.Equal(2, play.GetInt("alone"));
+        Assert.Contains("TalkT: t167", output);
     }
 }
