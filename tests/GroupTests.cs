@@ -83,6 +83,18 @@ public class GroupTests
         "MANAGE(Clone).manage_controll.ExitNameWin",
     };
 
+    // A solo debut: one pick makes a group of one, saved as its own leader without the title comparison.
+    [Fact]
+    public void OneTraineeDebutsSoloAsItsLeader()
+    {
+        using var play = Online();
+        play.Run(CastThree.Concat(DebutStars.Where(l => l != "Trainees2.Member.Btn_Selected")).ToArray());
+        Assert.Equal(1, play.GetInt("NumofIdols_0"));
+        Assert.Equal(2, play.GetInt("NumofTrainees"));
+        Assert.NotEqual("", play.GetString("Leader_N0"));
+        Assert.Equal(play.GetString("Idol_Member_Numbers_0_0"), play.GetString("Leader_N0"));
+    }
+
     // A second group slot costs gems (300 for the second); with none, the purchase window gives notice 2 and the
     // slot limit stays.
     [Fact]
