@@ -78,6 +78,7 @@ public partial class TUTORIAL : MonoBehaviour
         NewGroup_N = 0;
         // Sets the member limit of the first group to 5 before the tutorial is closed.
         manage_Group.Memeber_N_limit_0 = 5;
+        // The skip passes the first-group step: one group slot, which the group panel then offers.
         PlayerPrefs.SetInt("Group_N_limit", 1);
         PlayerPrefs.SetInt("MadeFirstGroup", 1);
         TutorialQuitBtn();
