@@ -36,6 +36,7 @@ public partial class Host
         "Canvas/PlugInCONT: PlugIn_controller UnityAds_controller VungleScript",
         "Canvas/MAIN: logo_controll",
         "Canvas/COMPANY_LOGO: company_logo_controll",
+        "Canvas/Manager_lobby: OfficeManager",
         "COMPANY_LOGO.company_logo_controll.main = MAIN",
         "Main_panel.Tutorial_controll.Money_penel = Money_panel",
         "BGM_cont.audio_controll.main_sound = BGM_cont",

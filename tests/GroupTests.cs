@@ -1,0 +1,143 @@
+using System.Linq;
+using Xunit;
+
+public class GroupTests
+{
+    // After the tutorial skip, three trainees are cast by ad (online: the ad is watched); seed 7 gives m, f, f.
+    static readonly string[] CastThree =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
+        "Main_panel.Main_controll.open_casting", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.btn_exit", "wait 1",
+        "Main_panel.Main_controll.open_manage", "wait 1",
+        "MANAGE(Clone).manage_controll.btn_group_P",
+        "MANAGE(Clone).manage_company.GroupBtn", "wait 1",
+        "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
+    };
+
+    static Play Online() { var play = new Play(); play.Settings["UNITY_INTERNET"] = "online"; return play; }
+
+    // Issue 11: the two girls debut as the group STARS; they leave the trainee list and the group is saved.
+    [Fact]
+    public void TraineesDebutAsANamedGroup()
+    {
+        using var play = Online();
+        var output = play.Run(CastThree.Concat(new[]
+        {
+            "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
+            "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
+            "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
+            "Trainees1.Member.Btn_Selected",
+            "Trainees2.Member.Btn_Selected",
+            "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
+            "show MANAGE(Clone)",
+        }).ToArray());
+        Assert.Contains("IdolGroupName_t: STARS", output);
+        Assert.Contains("NumofTrainee_t: 1/30", output);
+        Assert.Equal(1, play.GetInt("NumOfGroups"));
+        Assert.Equal("STARS", play.GetString("GroupName_0"));
+        Assert.Equal("f", play.GetString("Group_Gender_0"));
+        Assert.Equal(2, play.GetInt("NumofIdols_0"));
+        Assert.Equal(1, play.GetInt("NumofTrainees"));
+        Assert.NotEqual("", play.GetString("Idol_Member_Numbers_0_1"));
+    }
+
+    // The window's checks: no gender or name -> notice 7; a name with '_' -> notice 29; no trainee picked -> the
+    // select screen's alert (row 431); nothing is saved.
+    [Fact]
+    public void MissingChoicesTakeTheNoticesAndSaveNothing()
+    {
+        using var play = Online();
+        var output = play.Run(CastThree.Concat(new[]
+        {
+            "MAKE_GROUP(Clone).MakeGroup.OK_Btn",
+            "show NOTIFICATION(Clone)", "wait 6",
+            "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
+            "MAKE_GROUP(Clone)/GroupName_t.Text.set_text A_B",
+            "MAKE_GROUP(Clone).MakeGroup.OK_Btn",
+            "show NOTIFICATION(Clone)",
+            "MAKE_GROUP(Clone)/GroupName_t.Text.set_text AB",
+            "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
+            "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn",
+            "show TRAINEE_SELECT(Clone)",
+        }).ToArray());
+        Assert.Contains("notifi_T: t220_2", output);
+        Assert.Contains("notifi_T: t1361_2", output);
+        Assert.Contains("Alert_t: t431_2", output);
+        Assert.Equal(0, play.GetInt("NumOfGroups"));
+        Assert.Equal(3, play.GetInt("NumofTrainees"));
+    }
+
+    static readonly string[] DebutStars =
+    {
+        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
+        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
+        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
+        "Trainees1.Member.Btn_Selected",
+        "Trainees2.Member.Btn_Selected",
+        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
+        "MANAGE(Clone).manage_controll.ExitNameWin",
+    };
+
+    // A solo debut: one pick makes a group of one, saved as its own leader without the title comparison.
+    [Fact]
+    public void OneTraineeDebutsSoloAsItsLeader()
+    {
+        using var play = Online();
+        play.Run(CastThree.Concat(DebutStars.Where(l => l != "Trainees2.Member.Btn_Selected")).ToArray());
+        Assert.Equal(1, play.GetInt("NumofIdols_0"));
+        Assert.Equal(2, play.GetInt("NumofTrainees"));
+        Assert.NotEqual("", play.GetString("Leader_N0"));
+        Assert.Equal(play.GetString("Idol_Member_Numbers_0_0"), play.GetString("Leader_N0"));
+    }
+
+    // A second group slot costs gems (300 for the second); with none, the purchase window gives notice 2 and the
+    // slot limit stays.
+    [Fact]
+    public void AGroupSlotWithoutGemsTakesTheNotice()
+    {
+        using var play = Online();
+        var output = play.Run(CastThree.Concat(DebutStars).Concat(new[]
+        {
+            "IdolGroupPlus.IdolGroupPlus.BuyOrNowGroupPlus", "wait 1",
+            "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn",
+            "show NOTIFICATION(Clone)",
+        }).ToArray());
+        Assert.Contains("notifi_T: t101_2", output);
+        Assert.Equal(1, play.GetInt("Group_N_limit"));
+        Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    // The company: the group's idols stay in the office and train there as time passes (a skill every 20-59 s).
+    [Fact]
+    public void IdolsInTheOfficeTrainOverTime()
+    {
+        using var play = Online();
+        play.Run(CastThree.Concat(DebutStars).Concat(new[] { "MANAGE(Clone).manage_controll.btn_exit", "wait 65" }).ToArray());
+        long sum = 0;
+        foreach (var slot in new[] { "0", "1" })
+            foreach (var skill in new[] { "sing", "dance", "variety", "act", "write", "comp" })
+                sum += long.Parse(play.GetString("Char_N_" + play.GetString("Idol_Member_Numbers_0_" + slot) + "_" + skill));
+        Assert.True(sum > 0);
+    }
+
+    // The clock's events: 10 s after the start a dish appears (week_event_controll, then every 40 s); a tap pays
+    // 2 gems once, shown and saved. The office's manager says one of its lines (rows 1670-1674) 5-14 s in.
+    [Fact]
+    public void TheClocksEventPaysGems()
+    {
+        using var play = new Play();
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 5",
+            "click_goast(Clone).click_goast._click", "show Money_panel", "wait 3",
+            "click_goast(Clone).click_goast._click", "show Manager_lobby");
+        Assert.Contains("alone_P2: 2", output);
+        Assert.Contains("no active object click_goast(Clone)", output);
+        Assert.Equal(2, play.GetInt("alone"));
+        Assert.Contains("TalkT: t167", output);
+    }
+}
