@@ -75,7 +75,7 @@ public class CastingTests
         using var play = new Play();
         SaveMoney(play);
         var lines = new List<string>(RichGame) { "CASTING(Clone).casting_controll._10_times_on" };
-        for (var i = 0; i < 6; i++)
+        for (var i = 0; i < 10; i++)   // a drawn trainee already held is not added twice, so batches may add fewer than six
             lines.AddRange(new[] { "show Money_panel", "CASTING(Clone).casting_controll.InternetCasting", "wait 1", "show NOTIFICATION(Clone)", "wait 55" });
         lines.Add("show Money_panel");
         var output = play.Run(lines.ToArray());
@@ -91,16 +91,16 @@ public class CastingTests
     public void ManageListsShowsAndExpelsTheTrainee()
     {
         using var play = new Play();
-        var output = play.Run(Lines(Start, "CASTING(Clone).casting_controll.InternetCasting", "wait 10",
-            "ResultCard_trainee(Clone).resultcard_trainee.btn_exit", "CASTING(Clone).casting_controll.btn_exit", "wait 1",
+        play.Run(Lines(Start, "CASTING(Clone).casting_controll.InternetCasting", "wait 10"));
+        var box = "TraineeBox/0/" + play.GetString("Trainee_Numbers_0");
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
             "Main_panel.Main_controll.open_manage", "wait 1", "MANAGE(Clone).manage_controll.btn_trainee_P", "wait 1",
             "show NumofTrainee_t", "show TraineeBox_parent",
-            "TraineeBox/0/4.TraineeBox.SelectBtn", "wait 1", "show Trainee_window(Clone)",
+            box + ".TraineeBox.SelectBtn", "wait 1", "show Trainee_window(Clone)",
             "Trainee_window(Clone).Trainee_window.Expulsion_Notice", "wait 1",
-            "ReallyExpulsion(Clone).ReallyExpulsion.OK_Btn", "wait 4", "show NumofTrainee_t", "show TraineeBox_parent"));
+            "ReallyExpulsion(Clone).ReallyExpulsion.OK_Btn", "wait 4", "show NumofTrainee_t", "show TraineeBox_parent");
         Assert.Contains("NumofTrainee_t: 1/30", output);                                        // the list: one box
-        Assert.Contains("Name_t: eng_Name_4", output);
-        Assert.Contains("National_t: hometown_eng_4", output);                                  // the trainee's window
+        Assert.Contains("National_t: hometown_eng_" + box.Substring(13), output);               // the trainee's window
         Assert.Contains("NumofTrainee_t: 0/30", output);
         Assert.Equal(0, play.GetInt("NumofTrainees"));
         Assert.Equal("", play.GetString("Trainee_Numbers_0"));

@@ -74,7 +74,7 @@ namespace UnityEngine
         public static void EndLoading()
         {
             var scripts = loading; loading = null;
-            foreach (var c in scripts) FillSceneFields(c, true);
+            foreach (var c in scripts) FillSceneFields(c);
             foreach (var c in scripts) if (c is MonoBehaviour mb && c && c.gameObject.activeInHierarchy) Awaken(mb);
         }
 
@@ -132,7 +132,7 @@ namespace UnityEngine
         /// <summary>Gives each null public or [SerializeField] field of a Unity object type of the game's script a blank
         /// object (what the scene would have set), and arrays of them <see cref="BlankArrayLength"/> blank elements. A blank
         /// GameObject or component sits on a new active child of the script's object named after the field.</summary>
-        static void FillSceneFields(Component script, bool inScene = false)
+        static void FillSceneFields(Component script)
         {
             if (!IsGameScript(script.GetType()) || filling.Contains(script)) return;
             filling.Add(script);
@@ -147,7 +147,7 @@ namespace UnityEngine
                         if (typeof(Object).IsAssignableFrom(ft))
                         {
                             if ((f.GetValue(script) as Object) == null)
-                                f.SetValue(script, (inScene && IsGameScript(ft) ? SceneScript(ft, script) : null) ?? Blank(ft, f.Name, script));
+                                f.SetValue(script, Blank(ft, f.Name, script));
                         }
                         else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
                         {
@@ -174,9 +174,7 @@ namespace UnityEngine
             // So is a script of that type on the object or above it (a prefab's field set to a script of its own tree).
             var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) ?? Above(script.transform, type, script) : null;
             if (outer != null) return outer;
-            // A script that the object or one of its parents holds (the prefab's own), else the scene's, is what it links.
-            for (var t = script.transform; t != null && IsGameScript(type); t = t.parent)
-                if (t.gameObject.components.FirstOrDefault(c => c && c != script && type.IsInstanceOfType(c)) is Object own) return own;
+            // Else the scene's live script of that type.
             if (IsGameScript(type) && SceneScript(type, script) is Object live) return live;
             if (type.IsAbstract || type.IsInterface) return null;
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
