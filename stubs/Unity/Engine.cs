@@ -111,10 +111,18 @@ namespace UnityEngine
             var g = new GameObject(name) { isAsset = true, addsOnAsk = true };
             objects.Remove(g);
             if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
+            foreach (var child in PrefabScripts.Where(e => e.Key.StartsWith(name + "/")).ToList())
+            {
+                var c = new GameObject(child.Key.Substring(name.Length + 1)) { addsOnAsk = true };
+                objects.Remove(c);
+                c.transform.SetParent(g.transform, false);
+                foreach (var t in child.Value) c.AddComponent(t);
+            }
             return g;
         }
 
-        /// <summary>The game's scripts that a blank prefab of that name holds (the host's part: the prefabs are not written).</summary>
+        /// <summary>The game's scripts that a blank prefab of that name holds (the host's part: the prefabs are not written);
+        /// "prefab/child" names a child of the prefab; "script.field_i" the blank object made for that field of that script.</summary>
         public static readonly Dictionary<string, Type[]> PrefabScripts = new Dictionary<string, Type[]>();
 
         /// <summary>An object of the host's scene, made for the scripts' code: like a blank prefab's copy, it holds the
@@ -177,6 +185,7 @@ namespace UnityEngine
                 // It stands in for a scene object made for this code: like a blank prefab, it holds what is asked of it.
                 var g = new GameObject(name) { addsOnAsk = true };
                 g.transform.SetParent(script.transform, false);
+                if (PrefabScripts.TryGetValue(script.GetType().Name + "." + name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
                 if (type == typeof(GameObject)) return g;
                 return g.GetComponent(type) ?? g.AddComponent(type);
             }
