@@ -17,7 +17,7 @@ public partial class Host
     public const float FrameTime = 0.1f;
 
     /// <summary>The first scene's objects with scripts: "parent/name: components", in Awake order, parents first;
-    /// "Object.Component.field = Object" sets a reference that the scene holds.</summary>
+    /// "Object.Component.field = Object" sets a reference that the scene holds (to the object, or to its component of the field's type).</summary>
     static readonly string[] Scene =
     {
         "Main Camera: Camera",
@@ -36,6 +36,9 @@ public partial class Host
         "Canvas/COMPANY_LOGO: company_logo_controll",
         "COMPANY_LOGO.company_logo_controll.main = MAIN",
         "Main_panel.Tutorial_controll.Money_penel = Money_panel",
+        "Canvas/Money_panel/dont_have_money_obj/dont_have_money_text: Text",
+        "Money_panel.Money_controll.dont_have_money_obj = dont_have_money_obj",
+        "Money_panel.Money_controll.dont_have_money_text = dont_have_money_text",
     };
 
     /// <summary>The scene's other objects that the scripts look up by name, under Canvas.</summary>
@@ -75,7 +78,9 @@ public partial class Host
             if (link.Success)
             {
                 var script = Component(GameObject.Find(link.Groups[1].Value), link.Groups[2].Value);
-                script.GetType().GetField(link.Groups[3].Value).SetValue(script, GameObject.Find(link.Groups[4].Value));
+                var field = script.GetType().GetField(link.Groups[3].Value);
+                var target = GameObject.Find(link.Groups[4].Value);
+                field.SetValue(script, typeof(Component).IsAssignableFrom(field.FieldType) ? target.GetComponent(field.FieldType) : target);
                 continue;
             }
             var parts = entry.Split(':');
