@@ -19,7 +19,7 @@ public partial class Host
     public const float FrameTime = 0.1f;
 
     /// <summary>The first scene's objects with scripts: "parent/name: components", in Awake order, parents first;
-    /// "Object.Component.field = Object" sets a reference that the scene holds.</summary>
+    /// "Object.Component.field = Object" sets a reference that the scene holds (to the object, or to its component of the field's type).</summary>
     static readonly string[] Scene =
     {
         "Main Camera: Camera",
@@ -43,6 +43,9 @@ public partial class Host
         "BGM_cont.audio_controll.effect_sound = Effect_sound",
         "BGM_cont.audio_controll.extra_sound = Extra_sound",
         "BGM_cont.audio_controll.extra_sound_2 = Extra_sound_2",
+        "Canvas/Money_panel/dont_have_money_obj/dont_have_money_text: Text",
+        "Money_panel.Money_controll.dont_have_money_obj = dont_have_money_obj",
+        "Money_panel.Money_controll.dont_have_money_text = dont_have_money_text",
     };
 
     /// <summary>The scene's other objects that the scripts look up by name, under Canvas.</summary>
@@ -82,7 +85,9 @@ public partial class Host
             if (link.Success)
             {
                 var script = Component(GameObject.Find(link.Groups[1].Value), link.Groups[2].Value);
-                script.GetType().GetField(link.Groups[3].Value).SetValue(script, GameObject.Find(link.Groups[4].Value));
+                var field = script.GetType().GetField(link.Groups[3].Value);
+                var target = GameObject.Find(link.Groups[4].Value);
+                field.SetValue(script, typeof(Component).IsAssignableFrom(field.FieldType) ? target.GetComponent(field.FieldType) : target);
                 continue;
             }
             var parts = entry.Split(':');
