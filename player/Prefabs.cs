@@ -56,7 +56,7 @@ public partial class Host
         "Festival_M: Festival_M",
         "Festival_S: Festival_S",
         "FoodshopMember: foodshopMember",
-        "GACHA: gacha_controll",
+        "GACHA: FancyGacha_controll",
         "GameQuit: GameQuit",
         "GotoLiving: GotoLiving",
         "HAIR_CLO_PAC: HAIR_CLO_PAC cash_sell_itempackage",
