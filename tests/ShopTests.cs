@@ -1,0 +1,85 @@
+using System.IO;
+using Xunit;
+
+public class ShopTests
+{
+    static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" };
+    static readonly string[] Skip = { "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2" };
+
+    static string[] Lines(params string[][] parts)
+    {
+        var all = new System.Collections.Generic.List<string>();
+        foreach (var p in parts) all.AddRange(p);
+        return all.ToArray();
+    }
+
+    // A player who skipped the tutorial and has since earned money and gems (group of girls): the save of a
+    // first run, with those values written into it the way the stand-in's PlayerPrefs file keeps them.
+    static void ReturningPlayer(Play play, string money, int gems)
+    {
+        play.Run(Lines(Start, Skip));
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"),
+            $"s\tliving_text\t{money}\ni\talone\t{gems}\ns\tGroup_Gender_0\tf\n");
+    }
+
+    // Issue 15: the shop's office upgrade bought with money (the tutorial's first step gives 10,000,000 G).
+    [Fact]
+    public void OfficeUpgradeIsBoughtWithMoney()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start,
+            new[] { "TUTORIAL(Clone).TUTORIAL.NextBtn", "wait 1" }, Skip,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_officeR_upgade", "wait 1",
+                    "show Money_panel", "show job_offer_text_label_7" }));
+        Assert.Contains("living_p2: 9M 500KG", output);                 // 10,000,000 - 1 * 1 * 500,000
+        Assert.Contains("job_offer_text_label_7: 2MG", output);          // next level: 2 * 2 * 500,000
+        Assert.Equal("9500000", play.GetString("living_text"));
+        Assert.Equal(2, play.GetInt("officeS_lv"));
+    }
+
+    // Not enough money: the code's notice (row 100), nothing spent, no level.
+    [Fact]
+    public void OfficeUpgradeWithoutMoneyTakesTheNotice()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, Skip,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_officeR_upgade", "wait 1",
+                    "show NOTIFICATION(Clone)" }));
+        Assert.Contains("notifi_T: t100_2", output);
+        Assert.Equal("0", play.GetString("living_text"));
+        Assert.Equal(0, play.GetInt("officeS_lv"));
+    }
+
+    // The fancy shop's 150-gem hair draw: gems spent, the drawn hair (girls' band) kept in the save, the card shown.
+    [Fact]
+    public void FancyShopHairDrawGoesIntoTheSave()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 1000);
+        var output = play.Run(Lines(Start,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
+                    "SHOP(Clone).shop_controll.pre_btn_Hair_2", "SHOP(Clone).shop_controll.pre_btn_Hair_2_yes", "wait 7",
+                    "show GACHA(Clone)", "show Money_panel" }));
+        Assert.Contains("tilte_text: t351_2", output);                   // the result card
+        Assert.Contains("alone_P2: 850", output);
+        Assert.Equal(850, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("NumOfHair"));
+        int hair = play.GetInt("MyHair_0");
+        Assert.True(hair >= 100 && hair < 200 || hair >= 208 && hair < 216 || hair >= 221 && hair < 226
+            || hair >= 241 && hair < 246 || hair >= 261 && hair < 266 || hair >= 271 && hair < 276, "girls' hair: " + hair);
+    }
+
+    // Not enough gems: the code's notice (row 101), no draw.
+    [Fact]
+    public void FancyShopDrawWithoutGemsTakesTheNotice()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, Skip,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
+                    "SHOP(Clone).shop_controll.pre_btn_Hair_2", "SHOP(Clone).shop_controll.pre_btn_Hair_2_yes", "wait 1",
+                    "show NOTIFICATION(Clone)" }));
+        Assert.Contains("notifi_T: t101_2", output);
+        Assert.Equal(0, play.GetInt("NumOfHair"));
+        Assert.Equal(0, play.GetInt("alone"));
+    }
+}
