@@ -11,6 +11,17 @@ public partial class shop_controll : MonoBehaviour
     /// </summary>
     public void job_offer_controll()
     {
+        // As real_property_controll does for the rooms (and food_shop_controll for the drink), a
+        // level of 0 is lifted to 1, so a trainer costs its level-1 price before the first hire;
+        // the cap of 101 is then 100 hires.
+        if (vocalT_lv == 0) vocalT_lv += 1;
+        if (danceT_lv == 0) danceT_lv += 1;
+        if (enterT_lv == 0) enterT_lv += 1;
+        if (actingT_lv == 0) actingT_lv += 1;
+        if (lyrT_lv == 0) lyrT_lv += 1;
+        if (comT_lv == 0) comT_lv += 1;
+        if (venT_lv == 0) venT_lv += 1;
+
         // The price follows the room formula: the square of the effective level times the room's
         // base, with the same offsets of 10, 20, 30 and 40 for the trainers that unlock one office
         // step later each (Vera_T_lock .. Comp_T_lock). The van trainer uses the base of the

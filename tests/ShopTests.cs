@@ -37,17 +37,37 @@ public class ShopTests
         Assert.Equal(2, play.GetInt("officeS_lv"));
     }
 
-    // Not enough money: the code's notice (row 100), nothing spent, no level.
+    // Not enough money: the code's notice (row 100), nothing spent, no level (office, and a trainer's first hire,
+    // which costs its level-1 price).
     [Fact]
-    public void OfficeUpgradeWithoutMoneyTakesTheNotice()
+    public void UpgradesWithoutMoneyTakeTheNotice()
     {
         using var play = new Play();
         var output = play.Run(Lines(Start, Skip,
             new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_officeR_upgade", "wait 1",
-                    "show NOTIFICATION(Clone)" }));
+                    "show NOTIFICATION(Clone)", "SHOP(Clone).shop_controll.btn_job_offer", "SHOP(Clone).shop_controll.btn_vocl_upgade",
+                    "wait 1", "show Money_panel" }));
         Assert.Contains("notifi_T: t100_2", output);
+        Assert.Contains("living_p2: 0G", output);
         Assert.Equal("0", play.GetString("living_text"));
         Assert.Equal(0, play.GetInt("officeS_lv"));
+        Assert.Equal(0, play.GetInt("vocalT_lv"));
+    }
+
+    // A trainer hired with money: the level and the training bonus rise; the code charges the price it recomputes
+    // after the hire (level 2: 2 * 2 * 500,000).
+    [Fact]
+    public void VocalTrainerIsHiredWithMoney()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "10000000", 0);
+        var output = play.Run(Lines(Start,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_job_offer",
+                    "show job_offer_text_label_0", "SHOP(Clone).shop_controll.btn_vocl_upgade", "wait 1", "show Money_panel" }));
+        Assert.Contains("job_offer_text_label_0: 500KG", output);
+        Assert.Contains("living_p2: 8MG", output);
+        Assert.Equal(2, play.GetInt("vocalT_lv"));
+        Assert.Equal(1.05f, play.GetFloat("Reco_T_pt"), 3);
     }
 
     // The fancy shop's 150-gem hair draw: gems spent, the drawn hair (girls' band) kept in the save, the card shown.
