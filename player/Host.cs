@@ -102,6 +102,9 @@ public partial class Host
             .SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.Name == name && typeof(Component).IsAssignableFrom(t))
         ?? throw new ArgumentException("no component named " + name);
 
+    // Objects the scripts name with '/' inside (e.g. "Idol_obj/0/3") are not paths: an active object of that very name.
+    static GameObject Named(string name) => Engine.AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.name == name);
+
     static Component Component(GameObject go, string type) => go == null ? null : go.GetComponent(TypeNamed(type));
 
     /// <summary>Runs frames for the given seconds of the stand-in's clock.</summary>
@@ -130,7 +133,7 @@ public partial class Host
 
     void Tap(string objectName, string component, string method, string argument)
     {
-        var go = GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
+        var go = GameObject.Find(objectName) ?? Named(objectName) ?? throw new ArgumentException("no active object " + objectName);
         var script = Component(go, component) ?? throw new ArgumentException(objectName + " has no " + component);
         Engine.CallByName(script, method, argument, argument != null);
         Engine.Frame(FrameTime);
@@ -138,7 +141,7 @@ public partial class Host
 
     void Show(string objectName)
     {
-        var go = GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
+        var go = GameObject.Find(objectName) ?? Named(objectName) ?? throw new ArgumentException("no active object " + objectName);
         foreach (var text in go.GetComponentsInChildren<Text>())
             if (!string.IsNullOrEmpty(text.text)) output(text.gameObject.name + ": " + text.text);
     }

@@ -19,7 +19,7 @@ public partial class INVENTORY_Idol : MonoBehaviour
     public Text Name_t;
     int NumofIdols;
     string StageName;
-    public ProducingIdol_controll _ProducingIdol_controll;
+    ProducingIdol_controll _ProducingIdol_controll;
     string cool;
     public Text cool_t;
     string cute;

@@ -63,8 +63,10 @@ namespace UnityEngine
         public static float GetFloat(string key, float defaultValue) =>
             Values().TryGetValue(key, out var v) && v is float f ? f : defaultValue;
         public static string GetString(string key) => GetString(key, "");
+        // Unity hands strings to its engine and back, so a null default comes back as "" (the scripts call
+        // GetString(key, null).Length).
         public static string GetString(string key, string defaultValue) =>
-            Values().TryGetValue(key, out var v) && v is string s ? s : defaultValue;
+            Values().TryGetValue(key, out var v) && v is string s ? s : defaultValue ?? "";
         public static bool HasKey(string key) => Values().ContainsKey(key);
 
         public static void SetInt(string key, int value) => Set(key, value, "i", value.ToString(CultureInfo.InvariantCulture));
