@@ -15,12 +15,17 @@ public class ShopTests
 
     // A player who skipped the tutorial and has since earned money and gems (group of girls): the save of a
     // first run, with those values written into it the way the stand-in's PlayerPrefs file keeps them.
-    static void ReturningPlayer(Play play, string money, int gems)
+    // With idols: trainee 3 is the group's one member.
+    static void ReturningPlayer(Play play, string money, int gems, bool idols = false)
     {
         play.Run(Lines(Start, Skip));
         File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"),
-            $"s\tliving_text\t{money}\ni\talone\t{gems}\ns\tGroup_Gender_0\tf\n");
+            $"s\tliving_text\t{money}\ni\talone\t{gems}\ns\tGroup_Gender_0\tf\n"
+            + (idols ? "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t3\n" : ""));
     }
+
+    static readonly string[] HairDraw = { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
+        "SHOP(Clone).shop_controll.pre_btn_Hair_2", "SHOP(Clone).shop_controll.pre_btn_Hair_2_yes", "wait 7" };
 
     // Issue 15: the shop's office upgrade bought with money (the tutorial's first step gives 10,000,000 G).
     [Fact]
@@ -76,10 +81,7 @@ public class ShopTests
     {
         using var play = new Play();
         ReturningPlayer(play, "0", 1000);
-        var output = play.Run(Lines(Start,
-            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
-                    "SHOP(Clone).shop_controll.pre_btn_Hair_2", "SHOP(Clone).shop_controll.pre_btn_Hair_2_yes", "wait 7",
-                    "show GACHA(Clone)", "show Money_panel" }));
+        var output = play.Run(Lines(Start, HairDraw, new[] { "show GACHA(Clone)", "show Money_panel" }));
         Assert.Contains("tilte_text: t351_2", output);                   // the result card
         Assert.Contains("alone_P2: 850", output);
         Assert.Equal(850, play.GetInt("alone"));
@@ -101,5 +103,28 @@ public class ShopTests
         Assert.Contains("notifi_T: t101_2", output);
         Assert.Equal(0, play.GetInt("NumOfHair"));
         Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    // The inventory shows the drawn hair; the idol is dressed in it (hair tab of its style, the hair, the member,
+    // OK) and keeps it in the save.
+    [Fact]
+    public void DrawnHairIsWornByAnIdol()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 1000, idols: true);
+        play.Run(Lines(Start, HairDraw));
+        int hair = play.GetInt("MyHair_0");
+        string id = play.GetString("Hair_N_" + hair + "_HairID");                 // e.g. fh_co_222
+        string tab = id.Split('_')[1] switch { "ct" => "CuteBtn", "p" => "PrettyBtn", "s" => "SexyBtn", _ => "CoolBtn" };
+        var output = play.Run(Lines(Start,
+            new[] { "Main_panel.Main_controll.open_inventory", "wait 2", "show INVENTORY(Clone)",
+                    "INVENTORY(Clone).Inventory.HairBtn", "INVENTORY(Clone).Inventory." + tab, "wait 1",
+                    $"MyHair/0/{hair}.MyHair.SelectHair", "wait 1",
+                    "Idol_obj/0/3.Inventory_member.SelectIdol", "INVENTORY(Clone).Inventory.OKBtn", "wait 1" }));
+        Assert.Contains("Hair_Text: 1", output);                                  // one hair owned
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(id, play.GetString("IdolHair3"));
+        Assert.Equal(id, play.GetString("NewHair3"));
+        Assert.Equal(hair.ToString(), play.GetString("IdolHair_Number3"));
     }
 }
