@@ -43,6 +43,7 @@ public partial class Host
         "Cinematography_s: Cinematography_s",
         "Concert_member: concert_member",
         "Concert_sell: concert_sell",
+        "DRESSROOM: Dress_room",
         "Downtown: Downtown_controll",
         "Drama_shooting: Drama_shooting",
         "Drama_shooting_s: Drama_shooting_s",

@@ -100,8 +100,8 @@ namespace UnityEngine
 
         // ---- The scene and prefabs are not written: blank objects take their place. ----
 
-        /// <summary>How many blank elements an array field of Unity objects gets (the scripts index up to 34).</summary>
-        public const int BlankArrayLength = 60;
+        /// <summary>How many blank elements an array field of Unity objects gets (the scripts index up to 99: Dress_room.Basic_part).</summary>
+        public const int BlankArrayLength = 100;
         static readonly List<Component> filling = new List<Component>();
 
         /// <summary>A blank prefab asset named <paramref name="name"/>: not in the scene; its copies answer
