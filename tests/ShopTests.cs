@@ -91,6 +91,21 @@ public class ShopTests
             || hair >= 241 && hair < 246 || hair >= 261 && hair < 266 || hair >= 271 && hair < 276, "girls' hair: " + hair);
     }
 
+    // The fancy shop's clothes draw with money: company level 1 * 50,000,000 G; the outfit (girls') kept in the save.
+    [Fact]
+    public void FancyShopClothesDrawWithMoney()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "1000000000", 0);
+        var output = play.Run(Lines(Start,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
+                    "SHOP(Clone).shop_controll.btn_Clo_1", "wait 7", "show Money_panel" }));
+        Assert.Contains("living_p2: 950MG", output);
+        Assert.Equal("950000000", play.GetString("living_text"));
+        Assert.Equal(1, play.GetInt("NumOfClo"));
+        Assert.StartsWith("fc_", play.GetString("Clo_N_" + play.GetInt("MyClo_0") + "_CloID"));
+    }
+
     // Not enough gems: the code's notice (row 101), no draw.
     [Fact]
     public void FancyShopDrawWithoutGemsTakesTheNotice()
