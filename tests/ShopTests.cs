@@ -1,0 +1,145 @@
+using System.IO;
+using Xunit;
+
+public class ShopTests
+{
+    static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" };
+    static readonly string[] Skip = { "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2" };
+
+    static string[] Lines(params string[][] parts)
+    {
+        var all = new System.Collections.Generic.List<string>();
+        foreach (var p in parts) all.AddRange(p);
+        return all.ToArray();
+    }
+
+    // A player who skipped the tutorial and has since earned money and gems (group of girls): the save of a
+    // first run, with those values written into it the way the stand-in's PlayerPrefs file keeps them.
+    // With idols: trainee 3 is the group's one member.
+    static void ReturningPlayer(Play play, string money, int gems, bool idols = false)
+    {
+        play.Run(Lines(Start, Skip));
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"),
+            $"s\tliving_text\t{money}\ni\talone\t{gems}\ns\tGroup_Gender_0\tf\n"
+            + (idols ? "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t3\n" : ""));
+    }
+
+    static readonly string[] HairDraw = { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
+        "SHOP(Clone).shop_controll.pre_btn_Hair_2", "SHOP(Clone).shop_controll.pre_btn_Hair_2_yes", "wait 7" };
+
+    // Issue 15: the shop's office upgrade bought with money (the tutorial's first step gives 10,000,000 G).
+    [Fact]
+    public void OfficeUpgradeIsBoughtWithMoney()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start,
+            new[] { "TUTORIAL(Clone).TUTORIAL.NextBtn", "wait 1" }, Skip,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_officeR_upgade", "wait 1",
+                    "show Money_panel", "show job_offer_text_label_7" }));
+        Assert.Contains("living_p2: 9M 500KG", output);                 // 10,000,000 - 1 * 1 * 500,000
+        Assert.Contains("job_offer_text_label_7: 2MG", output);          // next level: 2 * 2 * 500,000
+        Assert.Equal("9500000", play.GetString("living_text"));
+        Assert.Equal(2, play.GetInt("officeS_lv"));
+    }
+
+    // Not enough money: the code's notice (row 100), nothing spent, no level (office, and a trainer's first hire,
+    // which costs its level-1 price).
+    [Fact]
+    public void UpgradesWithoutMoneyTakeTheNotice()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, Skip,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_officeR_upgade", "wait 1",
+                    "show NOTIFICATION(Clone)", "SHOP(Clone).shop_controll.btn_job_offer", "SHOP(Clone).shop_controll.btn_vocl_upgade",
+                    "wait 1", "show Money_panel" }));
+        Assert.Contains("notifi_T: t100_2", output);
+        Assert.Contains("living_p2: 0G", output);
+        Assert.Equal("0", play.GetString("living_text"));
+        Assert.Equal(0, play.GetInt("officeS_lv"));
+        Assert.Equal(0, play.GetInt("vocalT_lv"));
+    }
+
+    // A trainer hired with money: the level and the training bonus rise; the code charges the price it recomputes
+    // after the hire (level 2: 2 * 2 * 500,000).
+    [Fact]
+    public void VocalTrainerIsHiredWithMoney()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "10000000", 0);
+        var output = play.Run(Lines(Start,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_job_offer",
+                    "show job_offer_text_label_0", "SHOP(Clone).shop_controll.btn_vocl_upgade", "wait 1", "show Money_panel" }));
+        Assert.Contains("job_offer_text_label_0: 500KG", output);
+        Assert.Contains("living_p2: 8MG", output);
+        Assert.Equal(2, play.GetInt("vocalT_lv"));
+        Assert.Equal(1.05f, play.GetFloat("Reco_T_pt"), 3);
+    }
+
+    // The fancy shop's 150-gem hair draw: gems spent, the drawn hair (girls' band) kept in the save, the card shown.
+    [Fact]
+    public void FancyShopHairDrawGoesIntoTheSave()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 1000);
+        var output = play.Run(Lines(Start, HairDraw, new[] { "show GACHA(Clone)", "show Money_panel" }));
+        Assert.Contains("tilte_text: t351_2", output);                   // the result card
+        Assert.Contains("alone_P2: 850", output);
+        Assert.Equal(850, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("NumOfHair"));
+        int hair = play.GetInt("MyHair_0");
+        Assert.True(hair >= 100 && hair < 200 || hair >= 208 && hair < 216 || hair >= 221 && hair < 226
+            || hair >= 241 && hair < 246 || hair >= 261 && hair < 266 || hair >= 271 && hair < 276, "girls' hair: " + hair);
+    }
+
+    // The fancy shop's clothes draw with money: company level 1 * 50,000,000 G; the outfit (girls') kept in the save.
+    [Fact]
+    public void FancyShopClothesDrawWithMoney()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "1000000000", 0);
+        var output = play.Run(Lines(Start,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
+                    "SHOP(Clone).shop_controll.btn_Clo_1", "wait 7", "show Money_panel" }));
+        Assert.Contains("living_p2: 950MG", output);
+        Assert.Equal("950000000", play.GetString("living_text"));
+        Assert.Equal(1, play.GetInt("NumOfClo"));
+        Assert.StartsWith("fc_", play.GetString("Clo_N_" + play.GetInt("MyClo_0") + "_CloID"));
+    }
+
+    // Not enough gems: the code's notice (row 101), no draw.
+    [Fact]
+    public void FancyShopDrawWithoutGemsTakesTheNotice()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, Skip,
+            new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
+                    "SHOP(Clone).shop_controll.pre_btn_Hair_2", "SHOP(Clone).shop_controll.pre_btn_Hair_2_yes", "wait 1",
+                    "show NOTIFICATION(Clone)" }));
+        Assert.Contains("notifi_T: t101_2", output);
+        Assert.Equal(0, play.GetInt("NumOfHair"));
+        Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    // The inventory shows the drawn hair; the idol is dressed in it (hair tab of its style, the hair, the member,
+    // OK) and keeps it in the save.
+    [Fact]
+    public void DrawnHairIsWornByAnIdol()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 1000, idols: true);
+        play.Run(Lines(Start, HairDraw));
+        int hair = play.GetInt("MyHair_0");
+        string id = play.GetString("Hair_N_" + hair + "_HairID");                 // e.g. fh_co_222
+        string tab = id.Split('_')[1] switch { "ct" => "CuteBtn", "p" => "PrettyBtn", "s" => "SexyBtn", _ => "CoolBtn" };
+        var output = play.Run(Lines(Start,
+            new[] { "Main_panel.Main_controll.open_inventory", "wait 2", "show INVENTORY(Clone)",
+                    "INVENTORY(Clone).Inventory.HairBtn", "INVENTORY(Clone).Inventory." + tab, "wait 1",
+                    $"MyHair/0/{hair}.MyHair.SelectHair", "wait 1",
+                    "Idol_obj/0/3.Inventory_member.SelectIdol", "INVENTORY(Clone).Inventory.OKBtn", "wait 1" }));
+        Assert.Contains("Hair_Text: 1", output);                                  // one hair owned
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(id, play.GetString("IdolHair3"));
+        Assert.Equal(id, play.GetString("NewHair3"));
+        Assert.Equal(hair.ToString(), play.GetString("IdolHair_Number3"));
+    }
+}
