@@ -309,8 +309,8 @@ public class CITY_controll : MonoBehaviour
         iron_int = PlayerPrefs.GetInt("iron_int");
         brick_int = PlayerPrefs.GetInt("brick_int");
         apple_int = PlayerPrefs.GetInt("apple_int");
-        brick_t.text = string.Format("{0}", iron_int);
-        iron_t.text = string.Format("{0}", brick_int);
+        brick_t.text = string.Format("{0}", brick_int);
+        iron_t.text = string.Format("{0}", iron_int);
         apple_t.text = string.Format("{0}", apple_int);
 
     }
@@ -1153,6 +1153,7 @@ public class CITY_controll : MonoBehaviour
             // The new stage is saved after step_1_art has redrawn the panel. start_check reads
             // this key, so skipping the save would show the land as unbought on the next load.
             PlayerPrefs.SetInt("up_step_art", 1);
+            up_step_art = 1;
             talk_box_t.GetComponent<Text>().text = string.Format("{0}", text_controll.data[1627][setting_controll.lang_int]);
             Invoke("talk_1", 3f);
         }
@@ -1273,6 +1274,7 @@ public class CITY_controll : MonoBehaviour
             Money_controll.G_controll();
             step_1();
             PlayerPrefs.SetInt("up_step", 1);
+            up_step = 1;
             talk_box_t.GetComponent<Text>().text = string.Format("{0}", text_controll.data[1627][setting_controll.lang_int]);
             Invoke("talk_1", 3f);
         }

@@ -1,0 +1,81 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Issue 18: the city (Main_controll.move_btn, Move_notifi.btn_city): land bought with money, the office built up with
+// iron and brick, iron and brick exchanged for apples (the random seed is Play's 7).
+public class CityTests
+{
+    // A saved game after the tutorial skip (the tutorial's first page paid 10,000,000), reopened and taken to the city.
+    static readonly string[] ToCity =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
+        "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
+    };
+
+    // The levels that unlock the office land (CITY_controll.start_check / btn_land_buy).
+    const string Unlocked = "i\tOffice_N\t4\ni\tofficeS_lv\t50\ni\tdanceS_lv\t50\ni\tvocalS_lv\t50\ni\tenterS_lv\t40\n"
+        + "i\tactingS_lv\t30\ni\tlyrS_lv\t20\ni\tCompany_Lv\t40\n";
+
+    static void Save(Play play, string prefs)
+    {
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1");
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+    }
+
+    static string[] Lines(params string[] then) => ToCity.Concat(then).ToArray();
+
+    [Fact]
+    public void LandBoughtWithMoneyThenTheOfficeBuiltWithIronAndBrick()
+    {
+        using var play = new Play();
+        Save(play, Unlocked + "s\tliving_text\t100000000000000000\ni\tiron_int\t650\ni\tbrick_int\t600\n");
+        var output = play.Run(Lines("show CITY(Clone)", "CITY(Clone).CITY_controll.btn_land_buy",
+            "CITY(Clone).CITY_controll.btn_land_buy_yes", "CITY(Clone).CITY_controll.step_1_up", "wait 1", "show CITY(Clone)"));
+        Assert.Contains("iron_t: 650", output);
+        Assert.Contains("brick_t: 600", output);
+        Assert.Contains("window_office_lv_text: t1620_2", output);   // unlocked
+        Assert.Equal(2, play.GetInt("up_step"));
+        Assert.Equal((100000000000000000 - 10000000000000000 - 20000000000000000).ToString(), play.GetString("living_text"));
+        Assert.Equal(150, play.GetInt("iron_int"));
+        Assert.Equal(100, play.GetInt("brick_int"));
+        Assert.Contains("iron_text: 150/600", output);                 // the next tier's needs
+    }
+
+    [Fact]
+    public void NotEnoughMoneyForTheLandTakesTheNoticeAndSpendsNothing()
+    {
+        using var play = new Play();
+        Save(play, Unlocked);
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_land_buy", "CITY(Clone).CITY_controll.btn_land_buy_yes",
+            "show CITY(Clone)"));
+        Assert.Contains("talk_box_t: t100_2", output);                // row 100: not enough money
+        Assert.Equal("10000000", play.GetString("living_text"));
+        Assert.Equal(0, play.GetInt("up_step"));
+    }
+
+    [Fact]
+    public void LockedLandOffersNoPurchase()
+    {
+        using var play = new Play();
+        Save(play, "");
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_land_buy", "show CITY(Clone)"));
+        Assert.Contains("window_office_lv_text: t1619_2", output);   // the requirements
+        Assert.Contains("talk_box_t: t1656_2", output);               // the hints go on, no offer
+        Assert.Equal("10000000", play.GetString("living_text"));
+    }
+
+    [Fact]
+    public void IronAndBrickExchangeForApplesAThousandAtATime()
+    {
+        using var play = new Play();
+        Save(play, "i\tiron_int\t1500\ni\tbrick_int\t999\n");
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_ex_on", "CITY(Clone).CITY_controll.btn_ex_iron",
+            "CITY(Clone).CITY_controll.btn_ex_iron", "CITY(Clone).CITY_controll.btn_ex_brick", "show CITY(Clone)"));
+        Assert.Equal(500, play.GetInt("iron_int"));
+        Assert.Equal(999, play.GetInt("brick_int"));
+        Assert.Equal(100, play.GetInt("apple_int"));
+        Assert.Contains("apple_t: 100", output);
+    }
+}
