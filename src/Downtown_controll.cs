@@ -64,22 +64,22 @@ public class Downtown_controll : MonoBehaviour
     public List<int> NPC_Number = new List<int>();
     private int Random_NPC;
 
-    public Vector3[] Load_Position;
-    public Vector3[] Park_Position;
-    public Vector3[] Dunkin_Position;
-    public Vector3[] Sbuck_Position;
-    public Vector3[] Bera_Position;
-    public Vector3[] Seven_Position;
-    public Vector3[] Emart_Position;
+    public Vector3[] Load_Position = new Vector3[3];
+    public Vector3[] Park_Position = new Vector3[5];
+    public Vector3[] Dunkin_Position = new Vector3[2];
+    public Vector3[] Sbuck_Position = new Vector3[2];
+    public Vector3[] Bera_Position = new Vector3[2];
+    public Vector3[] Seven_Position = new Vector3[2];
+    public Vector3[] Emart_Position = new Vector3[3];
 
 
-    public bool[] Load_Position_b;
-    public bool[] Park_Position_b;
-    public bool[] Dunkin_Position_b;
-    public bool[] Sbuck_Position_b;
-    public bool[] Bera_Position_b;
-    public bool[] Seven_Position_b;
-    public bool[] Emart_Position_b;
+    public bool[] Load_Position_b = new bool[3];
+    public bool[] Park_Position_b = new bool[5];
+    public bool[] Dunkin_Position_b = new bool[2];
+    public bool[] Sbuck_Position_b = new bool[2];
+    public bool[] Bera_Position_b = new bool[2];
+    public bool[] Seven_Position_b = new bool[2];
+    public bool[] Emart_Position_b = new bool[3];
 
     private int load_i;
     private int rp;

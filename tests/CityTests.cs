@@ -78,4 +78,28 @@ public class CityTests
         Assert.Equal(100, play.GetInt("apple_int"));
         Assert.Contains("apple_t: 100", output);
     }
+
+    [Fact]
+    public void DowntownOpensForFiftyPointsAndItsVisitEndsAfterThirtySeconds()
+    {
+        using var play = new Play();
+        Save(play, "i\tx_mas_point\t120\n");
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_downtown_window_open", "show CITY(Clone)",
+            "CITY(Clone).CITY_controll.Btn_DowntownOpen", "wait 3", "show Downtown", "wait 30", "show Downtown"));
+        Assert.Contains("xmas_point_text: 120", output);
+        Assert.Equal(70, play.GetInt("x_mas_point"));
+        Assert.Contains("Timer_t: 0:28", output);
+        Assert.Contains("EndWindowContent_t: t2241_2", output);       // the visit's time is up
+    }
+
+    [Fact]
+    public void TooFewPointsOpenNoDowntownAndSpendNothing()
+    {
+        using var play = new Play();
+        Save(play, "i\tx_mas_point\t49\n");
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_downtown_window_open",
+            "CITY(Clone).CITY_controll.Btn_DowntownOpen", "wait 3", "show Downtown"));
+        Assert.Equal(49, play.GetInt("x_mas_point"));
+        Assert.DoesNotContain("Timer_t:", output);
+    }
 }
