@@ -487,7 +487,7 @@ public partial class MainPlayerprefs : MonoBehaviour
         SettingLoadingBAR();      //로딩바 초기화 
 
         //모든 인물 집어 넣기 
-        NumOfAllCharacter = 146;
+        NumOfAllCharacter = 152;
 
         // Fresh start: the profile data and the training timers are copied from XML and the
         // defaults, then read back. A continuing game only reads what is already saved.
@@ -856,7 +856,7 @@ public partial class MainPlayerprefs : MonoBehaviour
         }
 
 
-        // This reads indexes 0 to 145 whatever the XML contains. Missing keys yield empty strings.
+        // This reads indexes 0 to 151 whatever the XML contains. Missing keys yield empty strings.
         for (int i = 0; i < NumOfAllCharacter; i++)
         {
             BCD_name_kr_str[i] = PlayerPrefs.GetString("BCD_N_" + i + "_name_kr"); //캐릭터 정보에 있던 이름 

@@ -89,6 +89,7 @@ public class CityTests
         Assert.Contains("xmas_point_text: 120", output);
         Assert.Equal(70, play.GetInt("x_mas_point"));
         Assert.Contains("Timer_t: 0:28", output);
+        Assert.DoesNotContain("at TR_0.", output);                    // a street trainee (146-151) walks in it
         Assert.Contains("EndWindowContent_t: t2241_2", output);       // the visit's time is up
     }
 
@@ -101,5 +102,16 @@ public class CityTests
             "CITY(Clone).CITY_controll.Btn_DowntownOpen", "wait 3", "show Downtown"));
         Assert.Equal(49, play.GetInt("x_mas_point"));
         Assert.DoesNotContain("Timer_t:", output);
+    }
+
+    [Fact]
+    public void StreetTraineeProfileShowsWhatThePlayerLearned()
+    {
+        using var play = new Play();
+        Save(play, "i\tGetTR_Info_Type_0_146\t1\ni\tGetTR_Info_Type_4_146\t1\n");
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_trainee_1", "show CITY(Clone)"));
+        Assert.Contains("profile_text_0: t51_2 : stage_eng_146", output);       // the name learned
+        Assert.Contains("profile_text_5: t2237_2 : hometown_eng_146", output);  // the hometown learned
+        Assert.Contains("profile_text_3: t2235_2 : ???", output);               // the hobby not yet
     }
 }
