@@ -174,6 +174,8 @@ namespace UnityEngine
             // So is a script of that type on the object or above it (a prefab's field set to a script of its own tree).
             var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) ?? Above(script.transform, type, script) : null;
             if (outer != null) return outer;
+            // A prefab holds no link to a scene's script of another tree: the code finds that script itself.
+            if (IsGameScript(type) && script.gameObject.isAsset) return null;
             if (type.IsAbstract || type.IsInterface) return null;
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
