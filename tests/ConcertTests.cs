@@ -1,0 +1,40 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Issue 14: the concert, from the program's start (the random seed is Play's 7).
+public class ConcertTests
+{
+    // A saved game after the tutorial's first page (10,000,000) and the skip, with one trainee cast on the internet
+    // (5,000,000) and made the group's member with these abilities and fans (the group making is another job).
+    static string SaveGroup(Play play)
+    {
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
+            "Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10");
+        var n = play.GetString("Trainee_Numbers_0");
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"),
+            "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\n" +
+            string.Concat(new[] { "sing 1000", "dance 2000", "variety 3000", "act 4000", "fan 5000" }
+                .Select(a => "s\tChar_N_" + n + "_" + a.Split(' ')[0] + "\t" + a.Split(' ')[1] + "\n")));
+        return n;
+    }
+
+    [Fact]
+    public void ConcertSellsTicketsForTheSelectedMembersAndStarts()
+    {
+        using var play = new Play();
+        var n = SaveGroup(play);
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
+            "Main_panel.Main_controll.concert_open", "wait 1", "CONCERT(Clone).Concert.AllBtn", "wait 1",
+            "CONCERT(Clone).concert_controll.GoConcert", "wait 1",
+            "CONCERT_NOTIFI(Clone).concert_notifi.go_1", "CONCERT_NOTIFI(Clone).concert_notifi.go_2", "wait 22",
+            "show Concert_sell(Clone)", "Concert_sell(Clone).concert_sell.concert_go", "wait 1", "show Concert_sell(Clone)");
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(1, play.GetInt("member_N"));
+        Assert.Equal(n, play.GetString("ConcertMemberNumber0"));
+        Assert.Equal("5000", play.GetString("AllFanAverage_0"));     // the sale screen's fan average of the members
+        Assert.Contains("time_text: 00:00", output);                   // the 20-second sale ran out
+        Assert.Contains("error: no active object Concert_sell(Clone)", output);  // the concert started: the sale closed
+    }
+}
