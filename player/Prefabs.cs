@@ -36,6 +36,8 @@ public partial class Host
         "CASTING_internetbtn: CASTING_internetbtn",
         "CITY: CITY_controll",
         "CONCERT: Concert concert_controll",
+        "CONCERT_NOTIFI: concert_notifi",
+        "CONCERT_RESULT: concert_result_cont",
         "CONCERT_RATIO: CONCERT_RATIO",
         "COUPON: coupon_controll coupon_text",
         "Casting_window: Casting_window",

@@ -28,11 +28,13 @@ public class ConcertTests
         var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
             "Main_panel.Main_controll.concert_open", "wait 1", "CONCERT(Clone).Concert.AllBtn", "wait 1",
             "CONCERT(Clone).concert_controll.GoConcert", "wait 1",
-            "CONCERT_NOTIFI(Clone).concert_notifi.go_1", "CONCERT_NOTIFI(Clone).concert_notifi.go_2", "wait 22",
+            "CONCERT_NOTIFI(Clone).concert_notifi.go_1", "show CONCERT_NOTIFI(Clone)", "CONCERT_NOTIFI(Clone).concert_notifi.go_2", "wait 22",
             "show Concert_sell(Clone)", "Concert_sell(Clone).concert_sell.concert_go", "wait 1", "show Concert_sell(Clone)");
         Assert.DoesNotContain("Exception", output);
         Assert.Equal(1, play.GetInt("member_N"));
         Assert.Equal(n, play.GetString("ConcertMemberNumber0"));
+        var buff = play.GetFloat("concert_buff_check");              // the dialog tells this concert's buff
+        Assert.Contains("content_texxt: t" + (buff == -0.5f ? 758 : buff == 0.5f ? 759 : 760) + "_2", output);
         Assert.Equal("5000", play.GetString("AllFanAverage_0"));     // the sale screen's fan average of the members
         Assert.Contains("time_text: 00:00", output);                   // the 20-second sale ran out
         Assert.Contains("error: no active object Concert_sell(Clone)", output);  // the concert started: the sale closed
