@@ -182,6 +182,8 @@ namespace UnityEngine
             // So is a script of that type on the object or above it (a prefab's field set to a script of its own tree).
             var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) ?? Above(script.transform, type, script) : null;
             if (outer != null) return outer;
+            // A prefab holds no link to a scene's script of another tree: the code finds that script itself.
+            if (IsGameScript(type) && script.gameObject.isAsset) return null;
             // Else the scene's live script of that type.
             if (IsGameScript(type) && SceneScript(type, script) is Object live) return live;
             if (type.IsAbstract || type.IsInterface) return null;
