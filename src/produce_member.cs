@@ -372,7 +372,7 @@ public class produce_member : MonoBehaviour
 	}
 
 	[SerializeField]
-	private char sp = '_';
+	private char sp = '/';
 
 	[SerializeField]
 	private string[] name_N;

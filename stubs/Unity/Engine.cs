@@ -132,7 +132,8 @@ namespace UnityEngine
 
         /// <summary>Gives each null public or [SerializeField] field of a Unity object type of the game's script a blank
         /// object (what the scene would have set), and arrays of them <see cref="BlankArrayLength"/> blank elements. A blank
-        /// GameObject or component sits on a new active child of the script's object named after the field.</summary>
+        /// GameObject or component sits on a new active child of the script's object named after the field. A script-typed
+        /// field links to the live script of that type, if any (what its code then looks up).</summary>
         static void FillSceneFields(Component script, bool inScene = false)
         {
             if (!IsGameScript(script.GetType()) || filling.Contains(script)) return;
@@ -148,7 +149,7 @@ namespace UnityEngine
                         if (typeof(Object).IsAssignableFrom(ft))
                         {
                             if ((f.GetValue(script) as Object) == null)
-                                f.SetValue(script, (inScene && IsGameScript(ft) ? SceneScript(ft, script) : null) ?? Blank(ft, f.Name, script));
+                                f.SetValue(script, (IsGameScript(ft) ? SceneScript(ft, script) : null) ?? Blank(ft, f.Name, script));
                         }
                         else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
                         {

@@ -64,7 +64,7 @@ namespace UnityEngine
             Values().TryGetValue(key, out var v) && v is float f ? f : defaultValue;
         public static string GetString(string key) => GetString(key, "");
         public static string GetString(string key, string defaultValue) =>
-            Values().TryGetValue(key, out var v) && v is string s ? s : defaultValue;
+            Values().TryGetValue(key, out var v) && v is string s ? s : defaultValue ?? "";   // Unity gives "" for a null default
         public static bool HasKey(string key) => Values().ContainsKey(key);
 
         public static void SetInt(string key, int value) => Set(key, value, "i", value.ToString(CultureInfo.InvariantCulture));
