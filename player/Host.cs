@@ -130,7 +130,9 @@ public partial class Host
 
     void Tap(string objectName, string component, string method, string argument)
     {
-        var go = GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
+        // An object whose own name holds '/' (cards named "VocalT/1") is taken by that name before a path.
+        var go = Engine.AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.name == objectName) ?? GameObject.Find(objectName)
+            ?? throw new ArgumentException("no active object " + objectName);
         var script = Component(go, component) ?? throw new ArgumentException(objectName + " has no " + component);
         Engine.CallByName(script, method, argument, argument != null);
         Engine.Frame(FrameTime);

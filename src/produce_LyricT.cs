@@ -163,7 +163,7 @@ public class produce_LyricT : MonoBehaviour
 	}
 
 	[SerializeField]
-	private char sp = '_';
+	private char sp = '/';
 
 	[SerializeField]
 	private string[] Name_N;

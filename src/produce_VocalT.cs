@@ -156,7 +156,7 @@ public class produce_VocalT : MonoBehaviour
 	}
 
 	[SerializeField]
-	private char sp = '_';
+	private char sp = '/';
 
 	[SerializeField]
 	private string[] Name_N;
