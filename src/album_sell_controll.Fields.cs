@@ -44,9 +44,9 @@ public partial class album_sell_controll : MonoBehaviour
     public GameObject btn_to_finish_ads;
     public GameObject btn_to_finish_time;
     public GameObject[] btn_up_down;
-    int fill_max_MS;
-    int fill_max_RS;
-    int fill_max_YV;
+    float fill_max_MS;
+    float fill_max_RS;
+    float fill_max_YV;
     public GameObject notice_sell;
     public GameObject panel;
     public Image pre_RS_img;

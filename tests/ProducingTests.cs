@@ -1,0 +1,99 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Issue 13: producing an album. The tutorial is skipped, then the save gets a debuted group of three (what casting
+// and the debut leave: the group's member numbers and their abilities) and money; the album is made from there.
+public class ProducingTests
+{
+    static readonly string[] Skip =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
+    };
+
+    static readonly string[] Open = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_Producing2", "wait 1" };
+
+    // Title, topic, concept, two idols, then the idol teachers of step 2.
+    static readonly string[] Choose =
+    {
+        "PRODUCING(Clone).Producing_controll.open_title",
+        "ALBUM_TITLE(Clone).album_title_controll.btn_okey",
+        "PRODUCING(Clone).Producing_controll.open_topic",
+        "TOPIC(Clone).topic_pick_controll.topic_select_0",
+        "PRODUCING(Clone).Producing_controll.btn_concept_PRETTY",
+        "IdolMember/0/3.produce_member.CheckIdol",
+        "IdolMember/1/4.produce_member.CheckIdol",
+        "PRODUCING(Clone).Producing_controll.btn_next1_controll", "wait 1",
+        "Idol_T/0.produce_Idol_T.SelectBtn",
+        "Idol_T/1.produce_Idol_T.SelectBtn",
+        "PRODUCING(Clone).Producing_controll.btn_next2_controll", "wait 1",
+    };
+
+    static Play WithGroup(long money)
+    {
+        var play = new Play();
+        play.Run(Skip);
+        var lines = new System.Collections.Generic.List<string> { "i\tNumofIdols_0\t3" };
+        for (var k = 0; k < 3; k++)
+        {
+            var n = k + 3;
+            lines.Add($"s\tIdol_Member_Numbers_0_{k}\t{n}");
+            foreach (var a in new[] { "sing", "dance", "write", "comp" }) lines.Add($"s\tChar_N_{n}_{a}\t{100 * n}");
+            foreach (var a in new[] { "cool", "cute", "pretty", "sexy" }) lines.Add($"s\tChar_N_{n}_{a}\t{10 * n}");
+            lines.Add($"s\tChar_N_{n}_fan\t{1000 * n}");
+        }
+        lines.Add($"s\tliving_text\t{money}");
+        File.AppendAllLines(Path.Combine(play.StateDir, "playerprefs.txt"), lines);
+        return play;
+    }
+
+    [Fact]
+    public void AnAlbumIsMadeFromTheChoicesAndRunsOnTheClock()
+    {
+        using var play = WithGroup(100000000);
+        var output = play.Run(Open.Concat(Choose).Concat(new[]
+        {
+            "Idol_T/2.produce_Idol_T.SelectBtn",
+            "Idol_T/3.produce_Idol_T.SelectBtn",
+            "PRODUCING(Clone).Producing_controll.btn_next3_controll", "wait 1",
+            "PRODU_CONCEPT(Clone).produ_concept_cotroll.btn_okey",
+            "PRODUCING(Clone).Producing_controll.btn_next4_controll",
+            "wait 3",
+            "show Main_panel",
+        }).ToArray());
+        Assert.Equal(1, play.GetInt("ProducingNow"));
+        Assert.Equal(2, play.GetInt("NumofProduce"));
+        Assert.Equal("3", play.GetString("ProduceIdolNumbers_0"));
+        Assert.Equal("4", play.GetString("ProduceIdolNumbers_1"));
+        Assert.Equal("810", play.GetString("vocal_Sco"));        // idols 300 + 400, the best vocal idol as teacher +110
+        Assert.Equal(70, play.GetInt("PRETTY_Sco"));             // 30 + 40
+        Assert.Equal("720000", play.GetString("budget_total_string"));
+        Assert.Equal("PRETTY", play.GetString("concetp_string"));
+        Assert.Contains("ProducingTime_t: 00:5", output);         // the 60 s clock runs
+        Assert.DoesNotContain("Exception", output);
+    }
+
+    [Fact]
+    public void NoIdolChosenTakesTheNoticeAndStaysOnStepOne()
+    {
+        using var play = WithGroup(100000000);
+        var output = play.Run(Open.Concat(Choose.Take(5)).Concat(new[]
+        {
+            "PRODUCING(Clone).Producing_controll.btn_next1_controll", "wait 1",
+            "show NOTIFICATION(Clone)",
+        }).ToArray());
+        Assert.DoesNotContain("no active object NOTIFICATION(Clone)", output);
+        Assert.Equal(0, play.GetInt("ProducingNow"));
+    }
+
+    [Fact]
+    public void NotEnoughMoneyForTheTeachersTakesTheNoticeAndNothingStarts()
+    {
+        using var play = WithGroup(1000);
+        var output = play.Run(Open.Concat(Choose).Concat(new[] { "show NOTIFICATION(Clone)" }).ToArray());
+        Assert.DoesNotContain("no active object NOTIFICATION(Clone)", output);
+        Assert.Equal(0, play.GetInt("ProducingNow"));
+        Assert.Equal("1000", play.GetString("living_text"));
+    }
+}
