@@ -74,6 +74,37 @@ public class ProducingTests
         Assert.DoesNotContain("Exception", output);
     }
 
+    // The finished album is collected, titled and graded, then sells over time: streams, views and profit rise.
+    [Fact]
+    public void TheFinishedAlbumSellsOverTime()
+    {
+        using var play = WithGroup(100000000);
+        var output = play.Run(Open.Concat(Choose).Concat(new[]
+        {
+            "Idol_T/2.produce_Idol_T.SelectBtn",
+            "Idol_T/3.produce_Idol_T.SelectBtn",
+            "PRODUCING(Clone).Producing_controll.btn_next3_controll", "wait 1",
+            "PRODU_CONCEPT(Clone).produ_concept_cotroll.btn_okey",
+            "PRODUCING(Clone).Producing_controll.btn_next4_controll",
+            "wait 70",
+            "Main_panel.Main_controll.open_Producing2", "wait 1",
+            "show PRODUCING_DONE(Clone)",
+            "PRODUCING_DONE(Clone).album_completion_controll.btn_exit", "wait 1",
+            "NOTIFICATION(Clone).notification_controll.notifi_exit", "wait 70",
+            "Album_sell(Clone).album_sell_controll.album_sell_go", "wait 60",
+            "show Album_sell(Clone)",
+        }).ToArray());
+        Assert.Contains("concept_select_text: PRETTY", output);
+        Assert.Contains("ability_T_0: 810", output);
+        Assert.Equal(3, play.GetInt("ProducingNow"));
+        Assert.Equal(2, play.GetInt("album_set"));
+        Assert.Equal(2, play.GetInt("album_N0"));                                     // the next album's number
+        Assert.Contains("/1/<", play.GetString("CompanyHistory_st"));                 // album 1 in the history
+        Assert.Contains("sale_ing_text: 09:", output);                                 // the 10-minute sale runs
+        Assert.Matches(@"Music_sales_text_T: [1-9][0-9,]*t463", output);
+        Assert.Matches(@"total_profit_T: [1-9]", output);
+    }
+
     [Fact]
     public void NoIdolChosenTakesTheNoticeAndStaysOnStepOne()
     {
