@@ -93,16 +93,26 @@ public class ProducingTests
             "NOTIFICATION(Clone).notification_controll.notifi_exit", "wait 70",
             "Album_sell(Clone).album_sell_controll.album_sell_go", "wait 60",
             "show Album_sell(Clone)",
+            "wait 700",                                                       // the 600 ticks of the sale
+            "Album_sell(Clone).album_sell_controll.sell_end", "wait 2",
+            "show PRODU_RESULT(Clone)",
+            "PRODU_RESULT(Clone).produ_result_controll.exit", "wait 2",
+            "show Money_panel",
         }).ToArray());
         Assert.Contains("concept_select_text: PRETTY", output);
         Assert.Contains("ability_T_0: 810", output);
-        Assert.Equal(3, play.GetInt("ProducingNow"));
-        Assert.Equal(2, play.GetInt("album_set"));
         Assert.Equal(2, play.GetInt("album_N0"));                                     // the next album's number
         Assert.Contains("/1/<", play.GetString("CompanyHistory_st"));                 // album 1 in the history
         Assert.Contains("sale_ing_text: 09:", output);                                 // the 10-minute sale runs
         Assert.Matches(@"Music_sales_text_T: [1-9][0-9,]*t463", output);
         Assert.Matches(@"total_profit_T: [1-9]", output);
+        // The result pays the income less the production budget and the settlement; the album is closed.
+        var result = System.Text.RegularExpressions.Regex.Match(output, @"total_profit_long_text: ([\dMKG ]+)G").Groups[1].Value;
+        Assert.Contains("prodution_cost_long_text: -720,000G", output);
+        Assert.NotEqual("", result);
+        Assert.True(long.Parse(play.GetString("living_text")) > 100000000);
+        Assert.Equal(0, play.GetInt("ProducingNow"));
+        Assert.DoesNotContain("Exception", output);
     }
 
     [Fact]
