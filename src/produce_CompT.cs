@@ -18,6 +18,7 @@ public partial class produce_CompT : MonoBehaviour
     void Start()
     {
         set_item.SetActive(false);
+        ChckBox.sprite = check[0];
         // The object name must carry the slot number after the first separator character, or
         // int.Parse throws; a slot outside 1 to 5 leaves the level at its default.
         Name_N = gameObject.name.Split(sp);

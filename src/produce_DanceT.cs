@@ -18,6 +18,7 @@ public partial class produce_DanceT : MonoBehaviour
     {
 
         set_item.SetActive(false);
+        ChckBox.sprite = check[0];
         // The slot number is read from the text after the first separator in the object name; a
         // name without it makes Name_N[1] or int.Parse throw.
         Name_N = gameObject.name.Split(sp);

@@ -11,6 +11,7 @@ public class produce_VocalT : MonoBehaviour
 	private void Start()
 	{
 		this.set_item.SetActive(false);
+		this.ChckBox.sprite = this.check[0];
 		// The second '_'-separated part of the name is the slot; slots 1..5 map to level pairs 0-1
 		// through 8-9 since the upper bound is excluded.
 		this.Name_N = base.gameObject.name.Split(this.sp);
