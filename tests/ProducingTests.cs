@@ -14,7 +14,7 @@ public class ProducingTests
 
     static readonly string[] Open = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_Producing2", "wait 1" };
 
-    // Title, topic, concept, two idols, then the idol teachers of step 2.
+    // Title, topic, concept, two idols, then the teachers of step 2.
     static readonly string[] Choose =
     {
         "PRODUCING(Clone).Producing_controll.open_title",
@@ -27,6 +27,7 @@ public class ProducingTests
         "PRODUCING(Clone).Producing_controll.btn_next1_controll", "wait 1",
         "Idol_T/0.produce_Idol_T.SelectBtn",
         "Idol_T/1.produce_Idol_T.SelectBtn",
+        "VocalT/1.produce_VocalT.SelectVocalT",                   // a hired vocal teacher too (level 1 or 2)
         "PRODUCING(Clone).Producing_controll.btn_next2_controll", "wait 1",
     };
 
@@ -66,9 +67,9 @@ public class ProducingTests
         Assert.Equal(2, play.GetInt("NumofProduce"));
         Assert.Equal("3", play.GetString("ProduceIdolNumbers_0"));
         Assert.Equal("4", play.GetString("ProduceIdolNumbers_1"));
-        Assert.Equal("810", play.GetString("vocal_Sco"));        // idols 300 + 400, the best vocal idol as teacher +110
+        Assert.Equal("1310", play.GetString("vocal_Sco"));       // idols 300 + 400, the best vocal idol as teacher +110, the LV.2 teacher +500
         Assert.Equal(70, play.GetInt("PRETTY_Sco"));             // 30 + 40
-        Assert.Equal("720000", play.GetString("budget_total_string"));
+        Assert.Equal("3720000", play.GetString("budget_total_string"));  // the idol teachers 4 x 180,000 and the LV.2 teacher 3,000,000
         Assert.Equal("PRETTY", play.GetString("concetp_string"));
         Assert.Contains("ProducingTime_t: 00:5", output);         // the 60 s clock runs
         Assert.DoesNotContain("Exception", output);
@@ -100,7 +101,7 @@ public class ProducingTests
             "show Money_panel",
         }).ToArray());
         Assert.Contains("concept_select_text: PRETTY", output);
-        Assert.Contains("ability_T_0: 810", output);
+        Assert.Contains("ability_T_2: 1,310", output);                // the vocal score on the completion screen
         Assert.Equal(2, play.GetInt("album_N0"));                                     // the next album's number
         Assert.Contains("/1/<", play.GetString("CompanyHistory_st"));                 // album 1 in the history
         Assert.Contains("sale_ing_text: 09:", output);                                 // the 10-minute sale runs
@@ -108,7 +109,7 @@ public class ProducingTests
         Assert.Matches(@"total_profit_T: [1-9]", output);
         // The result pays the income less the production budget and the settlement; the album is closed.
         var result = System.Text.RegularExpressions.Regex.Match(output, @"total_profit_long_text: ([\dMKG ]+)G").Groups[1].Value;
-        Assert.Contains("prodution_cost_long_text: -720,000G", output);
+        Assert.Contains("prodution_cost_long_text: -3,720,000G", output);
         Assert.NotEqual("", result);
         Assert.True(long.Parse(play.GetString("living_text")) > 100000000);
         Assert.Equal(0, play.GetInt("ProducingNow"));
