@@ -66,7 +66,7 @@ namespace UnityEngine
         // Unity hands strings to its engine and back, so a null default comes back as "" (the scripts call
         // GetString(key, null).Length).
         public static string GetString(string key, string defaultValue) =>
-            Values().TryGetValue(key, out var v) && v is string s ? s : defaultValue ?? "";
+            Values().TryGetValue(key, out var v) && v is string s ? s : defaultValue ?? "";   // Unity gives "" for a null default
         public static bool HasKey(string key) => Values().ContainsKey(key);
 
         public static void SetInt(string key, int value) => Set(key, value, "i", value.ToString(CultureInfo.InvariantCulture));
