@@ -147,7 +147,7 @@ public partial class Host
 
     void Tap(string objectName, string component, string method, string argument)
     {
-        var go = GameObject.Find(objectName) ?? Named(objectName) ?? throw new ArgumentException("no active object " + objectName);
+        var go = Named(objectName) ?? GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
         var script = Component(go, component) ?? throw new ArgumentException(objectName + " has no " + component);
         Engine.CallByName(script, method, argument, argument != null);
         Engine.Frame(FrameTime);
@@ -155,7 +155,7 @@ public partial class Host
 
     void Show(string objectName)
     {
-        var go = GameObject.Find(objectName) ?? Named(objectName) ?? throw new ArgumentException("no active object " + objectName);
+        var go = Named(objectName) ?? GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
         foreach (var text in go.GetComponentsInChildren<Text>())
             if (!string.IsNullOrEmpty(text.text)) output(text.gameObject.name + ": " + text.text);
         foreach (var sound in go.GetComponentsInChildren<AudioSource>())

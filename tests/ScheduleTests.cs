@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 public class ScheduleTests
@@ -19,31 +20,37 @@ public class ScheduleTests
         return play;
     }
 
+    // The schedule cards a month may offer (Prefab/SCHEDULE), by their scripts' names.
+    static readonly string[] Cards =
+    {
+        "Radio", "Festival_S", "Festival_M", "Autograph_session", "Knowing_sis", "Knowing_sis_s", "Fan_meeting", "visible_radio",
+        "Audiostar", "Beverage_CF", "Cinematography", "Drama_shooting", "WApp", "Running_woman_s", "first_pitch_s",
+    };
+
+    // The month's offers are drawn at random: an identical twin (same save, same seed) shows which cards are there.
+    static string[] Offered()
+    {
+        using var twin = GroupOfTwo();
+        var probe = twin.Run(Concat(OpenSchedule, Cards.Select(c => "show " + c + "(Clone)").ToArray()));
+        return Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
+    }
+
+    static string Choice(string card) => card + "(Clone)." + card + ".btn_choice";
+
     static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
 
     // Issue 12: the radio and three other shows picked for the month run week by week on the clock (each show,
     // its notice, the next week), the month's result adds up, and its exit pays the profit into the save.
     [Fact]
-    public void RadioMonthRunsAndPaysTheResultIntoTheSave()
+    public void MonthOfShowsRunsAndPaysTheResultIntoTheSave()
     {
+        var cards = Offered();
+        Assert.Equal(4, cards.Length);
         using var play = GroupOfTwo();
-        var output = play.Run(Concat(OpenSchedule,
-            "show Radio(Clone)",
-            "Radio(Clone).Radio.btn_choice",
-            "Festival_S(Clone).Festival_S.btn_choice",
-            "Autograph_session(Clone).Autograph_session.btn_choice",
-            "Knowing_sis_s(Clone).Knowing_sis_s.btn_choice",
-            "SCHEDULE(Clone).schedule_controll.btn_go",
-            "wait 1",
-            "pre_radio(Clone).pre_radio.fan_position",
-            "wait 200",
-            "show SCHE_RESULT(Clone)",
-            "SCHE_RESULT(Clone).sche_result_controll.btn_exit",
-            "wait 1",
-            "show Money_panel"));
-        Assert.Contains("profit_text: 200,000G", output);            // the radio's pay, shown on its card
-        Assert.DoesNotContain("no active object pre_radio(Clone)", output);  // week 1 is the radio show
+        var output = play.Run(Concat(OpenSchedule, cards.Select(Choice)
+            .Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "show SCHE_RESULT(Clone)",
+                "SCHE_RESULT(Clone).sche_result_controll.btn_exit", "wait 1", "show Money_panel" }).ToArray()));
         Assert.DoesNotContain("Exception", output);
         long Shown(string name) => long.Parse(System.Text.RegularExpressions.Regex.Match(output, name + ": ([0-9,]+)G").Groups[1].Value.Replace(",", ""));
         var profit = Shown("incomeT_text") - Shown("spendingT_text");   // the month's result: income less spending
@@ -51,7 +58,6 @@ public class ScheduleTests
         Assert.Equal(profit.ToString(), play.GetString("living_text"));  // paid into the save (from 0G)
         Assert.Equal(profit.ToString(), play.GetString("TotalProfit"));
         Assert.True(long.Parse(play.GetString("Char_N_1_fan")) > 50000);
-        Assert.Equal(1, play.GetInt("sche_exp[9]"));
         Assert.True(play.GetFloat("Me_Idol_HP_1") < 100);
         Assert.Equal(0, play.GetInt("choice_N[0]"));
     }
@@ -60,9 +66,10 @@ public class ScheduleTests
     [Fact]
     public void MonthWithAnEmptyWeekTakesTheNotice()
     {
+        var card = Offered()[0];
         using var play = GroupOfTwo();
         var output = play.Run(Concat(OpenSchedule,
-            "Radio(Clone).Radio.btn_choice",
+            Choice(card),
             "SCHEDULE(Clone).schedule_controll.btn_go",
             "wait 1",
             "show NOTIFICATION(Clone)",
