@@ -1,0 +1,98 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Issue 17: quests and mail, from the program's start (the random seed is Play's 7).
+public class QuestTests
+{
+    static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1" };
+
+    static string[] Lines(params string[] then) => Start.Concat(then).ToArray();
+
+    // A fresh start with the tutorial skipped; the quest screen opened once (its first opening starts the day).
+    static void SkipTutorial(Play play) =>
+        play.Run(Lines("TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1", "Main_panel.Main_controll.open_quest", "wait 1"));
+
+    static void Save(Play play, string lines) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), lines);
+
+    [Fact]
+    public void DailyAccessQuestMetAfterThreeLaunchesPaysOnce()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        for (var i = 0; i < 3; i++) play.Run(Start);
+        Assert.Equal(1, play.GetInt("Quest_Dq"));              // met: the quest notice is on
+        var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.DailyQuest_Btn",
+            "QUEST(Clone).QUEST.Btn_Dq_3", "wait 2", "show QUEST(Clone)", "show Money_panel"));
+        Assert.Contains("Dq_Bar_t_3: 3/3", output);
+        Assert.Contains("Dq_money_t_3: t520_2", output);       // row 520: received
+        Assert.Contains("alone_P2: 10", output);
+        Assert.Equal(10, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("DQ_3_acess_i"));
+        Assert.Equal(1f, play.GetFloat("DQ_0_main_pt"));
+        Assert.Equal(0, play.GetInt("Quest_Dq"));
+
+        // The next launch the same day: the quest stays received, nothing more is counted or paid.
+        output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.DailyQuest_Btn", "show QUEST(Clone)"));
+        Assert.Contains("Dq_money_t_3: t520_2", output);
+        Assert.Equal(0, play.GetInt("Quest_Dq"));
+        Assert.Equal(10, play.GetInt("alone"));
+    }
+
+    [Fact]
+    public void LifetimeQuestMetPaysOnceAndCountsTowardTheMainQuest()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "f\tTQ_8_GameAcess_pt\t5\nf\tTQ_0_main_pt\t9\n");   // five days of attendance, nine lifetime quests done
+        var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "show QUEST(Clone)",
+            "QUEST(Clone).QUEST.Btn_Tq_8", "wait 1", "show QUEST(Clone)", "show Money_panel"));
+        Assert.Contains("Tq_Bar_t_8: 5/5", output);
+        Assert.Contains("Tq_Bar_t_8: 5/10", output);            // the next target
+        Assert.Contains("Tq_main_bar_t: 10/10", output);
+        Assert.Equal(10, play.GetInt("alone"));
+        Assert.Equal(10f, play.GetFloat("TQ_8_GameAcess_max"));
+        Assert.Equal(1, play.GetInt("Quest_Tq"));               // the main quest is met now
+
+        output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.Btn_Tq_main", "wait 1",
+            "show QUEST(Clone)"));
+        Assert.Equal(110, play.GetInt("alone"));                // 100 gems for the first main claim
+        Assert.Equal(30f, play.GetFloat("TQ_0_main_max"));
+        Assert.Equal(2, play.GetInt("Tq_main_reward_Times"));
+        Assert.Contains("Tq_main_reward_text: 200", output);    // the next claim pays 200
+        Assert.Equal(0, play.GetInt("Quest_Tq"));
+    }
+
+    [Fact]
+    public void LifetimeQuestNotMetLeavesItsNoticeOffAndPaysNothing()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "f\tTQ_8_GameAcess_pt\t4\ni\tQuest_Tq\t1\n");
+        var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "show QUEST(Clone)"));
+        Assert.Contains("Tq_Bar_t_8: 4/5", output);
+        Assert.Equal(0, play.GetInt("Quest_Tq"));
+        Assert.Equal(0, play.GetInt("alone"));
+        Assert.Equal(0f, play.GetFloat("TQ_0_main_pt"));
+    }
+
+    [Fact]
+    public void MailGiftPaysOnce()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        var output = play.Run(Lines("Main_panel.Main_controll.open_mail2", "wait 1", "show MAIL(Clone)",
+            "Mail_0.mails.mails_Btn", "MAIL(Clone).mail_text.GetAwards", "wait 2", "show MAIL(Clone)",
+            "MAIL(Clone).mail_text.GetAwards", "wait 2", "show Money_panel"));
+        Assert.Contains("Title_t: t1223_2", output);
+        Assert.Contains("Gem_t: 200", output);
+        Assert.Contains("info_t: t1224_2", output);             // row 1224: no mail left
+        Assert.Contains("alone_P2: 200", output);
+        Assert.Equal(200, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("Mail_14"));
+
+        output = play.Run(Lines("Main_panel.Main_controll.open_mail2", "wait 1", "show MAIL(Clone)"));
+        Assert.DoesNotContain("Title_t:", output);              // the received mail is not listed again
+        Assert.Contains("Gem_t: -", output);
+    }
+}
