@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// Issue 17: quests and mail, from the program's start (the random seed is Play's 7).
+// Issue 17: quests, mail, interior and pets, from the program's start (the random seed is Play's 7).
 public class QuestTests
 {
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1" };
@@ -94,5 +94,40 @@ public class QuestTests
         output = play.Run(Lines("Main_panel.Main_controll.open_mail2", "wait 1", "show MAIL(Clone)"));
         Assert.DoesNotContain("Title_t:", output);              // the received mail is not listed again
         Assert.Contains("Gem_t: -", output);
+    }
+
+    // The furniture screen opens at company level 10; furniture 20 costs 5,000 gems.
+    static readonly string[] BuyFurniture20 =
+    {
+        "Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_furniture",
+        "INVENTORY_FURNI(Clone).Interior.btn_Fur_20", "INVENTORY_FURNI(Clone).Interior.Btn_SkinBuy", "wait 1",
+        "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1", "show NOTIFICATION(Clone)", "show Money_panel",
+    };
+
+    [Fact]
+    public void FurnitureBoughtWithGemsIsPlacedInTheLivingRoom()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "i\tCompany_Lv\t10\ni\talone\t6000\n");
+        var output = play.Run(Lines(BuyFurniture20));
+        Assert.Contains("alone_P2: 1,000", output);
+        Assert.Equal(1000, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("Skin_Living_20"));
+        Assert.Equal(20, play.GetInt("Kitchen_Fur_N0"));        // placed in group 0's living room
+        Assert.Equal(1, play.GetInt("Fur_living_Select0"));
+    }
+
+    [Fact]
+    public void FurnitureWithoutEnoughGemsTakesTheNoticeAndSpendsNothing()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "i\tCompany_Lv\t10\ni\talone\t4999\n");
+        var output = play.Run(Lines(BuyFurniture20));
+        Assert.Contains("notifi_T: t101_2", output);            // row 101: not enough gems
+        Assert.Equal(4999, play.GetInt("alone"));
+        Assert.Equal(0, play.GetInt("Skin_Living_20"));
+        Assert.Equal(0, play.GetInt("Kitchen_Fur_N0"));
     }
 }
