@@ -65,7 +65,7 @@ public partial class Host
         "History_img: History_img",
         "IDOLHOME: IDOLHOME setIdolsinOffice",
         "INVENTORY: Inventory INVENTORY_Idol inventory_controll",
-        "INVENTORY_FURNI: Interior_Support Interior",
+        "INVENTORY_FURNI: Interior_Support Interior Interior_pet",
         "IdolGroup: IdolGroup",
         "Idol_Member: Idol_Member",
         "Idol_Member_empty: Idol_Member_empty",

@@ -130,4 +130,19 @@ public class QuestTests
         Assert.Equal(0, play.GetInt("Skin_Living_20"));
         Assert.Equal(0, play.GetInt("Kitchen_Fur_N0"));
     }
+
+    [Fact]
+    public void PetChosenInTheInteriorPaysItsBuffEveryThreeMinutes()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "i\tCompany_Lv\t10\ni\tcat_love\t100\n");  // the cat's love is full: pet 0 is had
+        var output = play.Run(Lines("Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_pet",
+            "INVENTORY_FURNI(Clone).Interior_pet.btn_pet_0", "wait 170", "show Money_panel", "wait 15", "show Money_panel"));
+        Assert.Equal(1, play.GetInt("HavePet"));
+        Assert.Equal(0, play.GetInt("PET_N"));
+        Assert.Contains("alone_P2: 0", output);                 // not before 180 seconds
+        Assert.Contains("alone_P2: 10", output);                // pet 0: 10 gems
+        Assert.Equal(10, play.GetInt("alone"));
+    }
 }
