@@ -145,4 +145,16 @@ public class QuestTests
         Assert.Contains("alone_P2: 10", output);                // pet 0: 10 gems
         Assert.Equal(10, play.GetInt("alone"));
     }
+
+    [Fact]
+    public void NoticeGiftGivesItsHairOnce()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        play.Run(Lines("Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).setting_controll.btn_Notice", "wait 1",
+            "NOTICE(Clone).notice_controll.Get10ManHairBand", "wait 2", "NOTICE(Clone).notice_controll.Get10ManHairBand", "wait 1"));
+        Assert.Equal(1, play.GetInt("NumOfSHair"));             // the second tap adds nothing
+        Assert.Equal(13, play.GetInt("MySHair_0"));
+        Assert.Equal(1, play.GetInt("angelband_i"));
+    }
 }
