@@ -79,6 +79,7 @@ public partial class Host
         "MANAGE: manage_Group manage_Trainee manage_company manage_controll Manage_text",
         "MANAGE_btn: MANAGE_btn",
         "MOVE_NOTIFI: Move_notifi",
+        "Me_Idol_AI: Me_Idol_controll Select_IdolInOffice",
         "Member: Member",
         "Member_AhYukDae: Member_AhYukDae",
         "MyClo: MyClo",

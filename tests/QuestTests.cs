@@ -157,4 +157,30 @@ public class QuestTests
         Assert.Equal(13, play.GetInt("MySHair_0"));
         Assert.Equal(1, play.GetInt("angelband_i"));
     }
+
+    // The tutorial's money casts one trainee; the saved game then has it as group 0's member (the group's making is the
+    // managing screen's job).
+    static string CastMember(Play play)
+    {
+        play.Run(Lines("TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
+            "Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10"));
+        var n = play.GetString("Trainee_Numbers_0");
+        Save(play, "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\n");
+        return n;
+    }
+
+    [Fact]
+    public void IdolSentHomeRestsInTheBedAndGainsSexy()
+    {
+        using var play = new Play();
+        var n = CastMember(play);
+        var sexy = long.Parse(play.GetString("Char_N_" + n + "_sexy"));
+        var output = play.Run(Lines("Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.GotoIdolHome", "wait 3",
+            "Me_Idol_AI_/0/" + n + ".Select_IdolInOffice.RealSelectBtn_IdolHome", "wait 1", "IDOLHOME(Clone).IDOLHOME.btn_Room0", "wait 10.5"));
+        Assert.DoesNotContain("error", output);
+        Assert.Equal((sexy + 1).ToString(), play.GetString("Char_N_" + n + "_sexy"));   // room 1's level: +1
+        Assert.Equal(99f, play.GetFloat("Me_Idol_HP_" + n));                            // and 1 HP spent
+        play.Run(Lines("Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.GotoIdolHome", "wait 12.5"));
+        Assert.Equal(100f, play.GetFloat("Me_Idol_HP_" + n));                           // resting at home: +1 HP in 12 s
+    }
 }

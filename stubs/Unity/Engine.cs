@@ -147,7 +147,7 @@ namespace UnityEngine
                         if (typeof(Object).IsAssignableFrom(ft))
                         {
                             if ((f.GetValue(script) as Object) == null)
-                                f.SetValue(script, (inScene && IsGameScript(ft) ? SceneScript(ft, script) : null) ?? Blank(ft, f.Name, script));
+                                f.SetValue(script, (inScene && IsGameScript(ft) ? SceneScript(ft, script) : null) ?? Blank(ft, f.Name, script, !inScene));
                         }
                         else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
                         {
@@ -168,12 +168,15 @@ namespace UnityEngine
         static Component Above(Transform t, Type type, Component script) => t == null ? null
             : t.gameObject.components.FirstOrDefault(c => c && c != script && type.IsInstanceOfType(c)) ?? Above(t.parent, type, script);
 
-        static Object Blank(Type type, string name, Component script)
+        static Object Blank(Type type, string name, Component script, bool inPrefab = false)
         {
             // A script being filled up the chain is what the scene links back to (a cycle of references).
             // So is a script of that type on the object or above it (a prefab's field set to a script of its own tree).
             var outer = IsGameScript(type) ? filling.LastOrDefault(c => type.IsInstanceOfType(c)) ?? Above(script.transform, type, script) : null;
             if (outer != null) return outer;
+            // A prefab cannot link to the scene: its code looks the scene's script up itself (Find(...).GetComponent),
+            // so the field is the scene's script; a new blank one would run as a second copy (its own Start).
+            if (inPrefab && IsGameScript(type) && SceneScript(type, script) is Object found) return found;
             if (type.IsAbstract || type.IsInterface) return null;
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
