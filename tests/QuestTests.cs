@@ -199,4 +199,22 @@ public class QuestTests
         Assert.Equal("sup_co_1", play.GetString("Room0_Sup0"));                      // placed in group 0's room 1
         Assert.Equal((cool + 1).ToString(), play.GetString("Char_N_" + n + "_cool"));  // its gift: cool +1
     }
+
+    // Trainee quest 0: trainees 3, 6, 9 and 11 collected (casting marks Quest_Idol_N_<number>).
+    [Theory]
+    [InlineData("3 6 9 11", 100, 2)]
+    [InlineData("3 6 9", 0, 0)]
+    public void TraineeSetQuestPaysOnlyWhenTheSetIsComplete(string collected, int gems, int state)
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, string.Concat(collected.Split(' ').Select(n => "i\tQuest_Idol_N_" + n + "\t1\n")));
+        play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1"));
+        Assert.Equal(state == 2 ? 1 : 0, play.GetInt("Complete_0_i"));     // 1: ready to claim
+        Assert.Equal(state == 2 ? 1 : 0, play.GetInt("Quest_Rq"));
+        if (state == 2) play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST_Trainee.Btn_Quest_0", "wait 2",
+            "QUEST(Clone).QUEST.ExitBtn", "wait 1", "Main_panel.Main_controll.open_quest", "wait 1"));   // reopened: claimed stays
+        Assert.Equal(gems, play.GetInt("alone"));
+        Assert.Equal(state, play.GetInt("Complete_0_i"));                  // 2: claimed
+    }
 }
