@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// Issue 17: quests, mail, interior and pets, from the program's start (the random seed is Play's 7).
+// Issue 17: quests, mail and the notice's gift, interior and pets, the idols' home; from the program's start (seed 7).
 public class QuestTests
 {
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1" };
