@@ -176,7 +176,7 @@ namespace UnityEngine
         static Component Above(Transform t, Type type, Component script) => t == null ? null
             : t.gameObject.components.FirstOrDefault(c => c && c != script && type.IsInstanceOfType(c)) ?? Above(t.parent, type, script);
 
-        static Object Blank(Type type, string name, Component script)
+        static Object Blank(Type type, string name, Component script, bool inPrefab = false)
         {
             // A script being filled up the chain is what the scene links back to (a cycle of references).
             // So is a script of that type on the object or above it (a prefab's field set to a script of its own tree).

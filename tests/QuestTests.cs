@@ -1,0 +1,220 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Issue 17: quests, mail and the notice's gift, interior and pets, the idols' home; from the program's start (seed 7).
+public class QuestTests
+{
+    static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1" };
+
+    static string[] Lines(params string[] then) => Start.Concat(then).ToArray();
+
+    // A fresh start with the tutorial skipped; the quest screen opened once (its first opening starts the day).
+    static void SkipTutorial(Play play) =>
+        play.Run(Lines("TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1", "Main_panel.Main_controll.open_quest", "wait 1"));
+
+    static void Save(Play play, string lines) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), lines);
+
+    [Fact]
+    public void DailyAccessQuestMetAfterThreeLaunchesPaysOnce()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        for (var i = 0; i < 3; i++) play.Run(Start);
+        Assert.Equal(1, play.GetInt("Quest_Dq"));              // met: the quest notice is on
+        var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.DailyQuest_Btn",
+            "QUEST(Clone).QUEST.Btn_Dq_3", "wait 2", "show QUEST(Clone)", "show Money_panel"));
+        Assert.Contains("Dq_Bar_t_3: 3/3", output);
+        Assert.Contains("Dq_money_t_3: t520_2", output);       // row 520: received
+        Assert.Contains("alone_P2: 10", output);
+        Assert.Equal(10, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("DQ_3_acess_i"));
+        Assert.Equal(1f, play.GetFloat("DQ_0_main_pt"));
+        Assert.Equal(0, play.GetInt("Quest_Dq"));
+
+        // The next launch the same day: the quest stays received, nothing more is counted or paid.
+        output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.DailyQuest_Btn", "show QUEST(Clone)"));
+        Assert.Contains("Dq_money_t_3: t520_2", output);
+        Assert.Equal(0, play.GetInt("Quest_Dq"));
+        Assert.Equal(10, play.GetInt("alone"));
+    }
+
+    [Fact]
+    public void LifetimeQuestMetPaysOnceAndCountsTowardTheMainQuest()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "f\tTQ_8_GameAcess_pt\t5\nf\tTQ_0_main_pt\t9\n");   // five days of attendance, nine lifetime quests done
+        var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "show QUEST(Clone)",
+            "QUEST(Clone).QUEST.Btn_Tq_8", "wait 1", "show QUEST(Clone)", "show Money_panel"));
+        Assert.Contains("Tq_Bar_t_8: 5/5", output);
+        Assert.Contains("Tq_Bar_t_8: 5/10", output);            // the next target
+        Assert.Contains("Tq_main_bar_t: 10/10", output);
+        Assert.Equal(10, play.GetInt("alone"));
+        Assert.Equal(10f, play.GetFloat("TQ_8_GameAcess_max"));
+        Assert.Equal(1, play.GetInt("Quest_Tq"));               // the main quest is met now
+
+        output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.Btn_Tq_main", "wait 1",
+            "show QUEST(Clone)"));
+        Assert.Equal(110, play.GetInt("alone"));                // 100 gems for the first main claim
+        Assert.Equal(30f, play.GetFloat("TQ_0_main_max"));
+        Assert.Equal(2, play.GetInt("Tq_main_reward_Times"));
+        Assert.Contains("Tq_main_reward_text: 200", output);    // the next claim pays 200
+        Assert.Equal(0, play.GetInt("Quest_Tq"));
+    }
+
+    [Fact]
+    public void LifetimeQuestNotMetLeavesItsNoticeOffAndPaysNothing()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "f\tTQ_8_GameAcess_pt\t4\ni\tQuest_Tq\t1\n");
+        var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "show QUEST(Clone)"));
+        Assert.Contains("Tq_Bar_t_8: 4/5", output);
+        Assert.Equal(0, play.GetInt("Quest_Tq"));
+        Assert.Equal(0, play.GetInt("alone"));
+        Assert.Equal(0f, play.GetFloat("TQ_0_main_pt"));
+    }
+
+    [Fact]
+    public void MailGiftPaysOnce()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        var output = play.Run(Lines("Main_panel.Main_controll.open_mail2", "wait 1", "show MAIL(Clone)",
+            "Mail_0.mails.mails_Btn", "MAIL(Clone).mail_text.GetAwards", "wait 2", "show MAIL(Clone)",
+            "MAIL(Clone).mail_text.GetAwards", "wait 2", "show Money_panel"));
+        Assert.Contains("Title_t: t1223_2", output);
+        Assert.Contains("Gem_t: 200", output);
+        Assert.Contains("info_t: t1224_2", output);             // row 1224: no mail left
+        Assert.Contains("alone_P2: 200", output);
+        Assert.Equal(200, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("Mail_14"));
+
+        output = play.Run(Lines("Main_panel.Main_controll.open_mail2", "wait 1", "show MAIL(Clone)"));
+        Assert.DoesNotContain("Title_t:", output);              // the received mail is not listed again
+        Assert.Contains("Gem_t: -", output);
+    }
+
+    // The furniture screen opens at company level 10; furniture 20 costs 5,000 gems.
+    static readonly string[] BuyFurniture20 =
+    {
+        "Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_furniture",
+        "INVENTORY_FURNI(Clone).Interior.btn_Fur_20", "INVENTORY_FURNI(Clone).Interior.Btn_SkinBuy", "wait 1",
+        "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1", "show NOTIFICATION(Clone)", "show Money_panel",
+    };
+
+    [Fact]
+    public void FurnitureBoughtWithGemsIsPlacedInTheLivingRoom()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "i\tCompany_Lv\t10\ni\talone\t6000\n");
+        var output = play.Run(Lines(BuyFurniture20));
+        Assert.Contains("alone_P2: 1,000", output);
+        Assert.Equal(1000, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("Skin_Living_20"));
+        Assert.Equal(20, play.GetInt("Kitchen_Fur_N0"));        // placed in group 0's living room
+        Assert.Equal(1, play.GetInt("Fur_living_Select0"));
+    }
+
+    [Fact]
+    public void FurnitureWithoutEnoughGemsTakesTheNoticeAndSpendsNothing()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "i\tCompany_Lv\t10\ni\talone\t4999\n");
+        var output = play.Run(Lines(BuyFurniture20));
+        Assert.Contains("notifi_T: t101_2", output);            // row 101: not enough gems
+        Assert.Equal(4999, play.GetInt("alone"));
+        Assert.Equal(0, play.GetInt("Skin_Living_20"));
+        Assert.Equal(0, play.GetInt("Kitchen_Fur_N0"));
+    }
+
+    [Fact]
+    public void PetChosenInTheInteriorPaysItsBuffEveryThreeMinutes()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "i\tCompany_Lv\t10\ni\tcat_love\t100\n");  // the cat's love is full: pet 0 is had
+        var output = play.Run(Lines("Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_pet",
+            "INVENTORY_FURNI(Clone).Interior_pet.btn_pet_0", "wait 170", "show Money_panel", "wait 15", "show Money_panel"));
+        Assert.Equal(1, play.GetInt("HavePet"));
+        Assert.Equal(0, play.GetInt("PET_N"));
+        Assert.Contains("alone_P2: 0", output);                 // not before 180 seconds
+        Assert.Contains("alone_P2: 10", output);                // pet 0: 10 gems
+        Assert.Equal(10, play.GetInt("alone"));
+    }
+
+    [Fact]
+    public void NoticeGiftGivesItsHairOnce()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        play.Run(Lines("Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).setting_controll.btn_Notice", "wait 1",
+            "NOTICE(Clone).notice_controll.Get10ManHairBand", "wait 2", "NOTICE(Clone).notice_controll.Get10ManHairBand", "wait 1"));
+        Assert.Equal(1, play.GetInt("NumOfSHair"));             // the second tap adds nothing
+        Assert.Equal(13, play.GetInt("MySHair_0"));
+        Assert.Equal(1, play.GetInt("angelband_i"));
+    }
+
+    // The tutorial's money casts one trainee; the saved game then has it as group 0's member (the group's making is the
+    // managing screen's job).
+    static string CastMember(Play play)
+    {
+        play.Run(Lines("TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
+            "Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10"));
+        var n = play.GetString("Trainee_Numbers_0");
+        Save(play, "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\n");
+        return n;
+    }
+
+    [Fact]
+    public void IdolSentHomeRestsInTheBedAndGainsSexy()
+    {
+        using var play = new Play();
+        var n = CastMember(play);
+        var sexy = long.Parse(play.GetString("Char_N_" + n + "_sexy"));
+        var output = play.Run(Lines("Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.GotoIdolHome", "wait 3",
+            "Me_Idol_AI_/0/" + n + ".Select_IdolInOffice.RealSelectBtn_IdolHome", "wait 1", "IDOLHOME(Clone).IDOLHOME.btn_Room0", "wait 10.5"));
+        Assert.DoesNotContain("error", output);
+        Assert.Equal((sexy + 1).ToString(), play.GetString("Char_N_" + n + "_sexy"));   // room 1's level: +1
+        Assert.Equal(99f, play.GetFloat("Me_Idol_HP_" + n));                            // and 1 HP spent
+        play.Run(Lines("Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.GotoIdolHome", "wait 12.5"));
+        Assert.Equal(100f, play.GetFloat("Me_Idol_HP_" + n));                           // resting at home: +1 HP in 12 s
+    }
+
+    [Fact]
+    public void SupportPlacedInARoomGivesTheIdolAtHomeItsGift()
+    {
+        using var play = new Play();
+        var n = CastMember(play);
+        Save(play, "i\tCompany_Lv\t10\ni\tNumofSupport\t1\ns\tSupportID0\tsup_co_1\n");   // one support had (a coupon's)
+        var cool = long.Parse(play.GetString("Char_N_" + n + "_cool"));
+        var output = play.Run(Lines("Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_deplo", "wait 1",
+            "sup_co_1.Support.btn_Select", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_exit", "wait 1",
+            "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.GotoIdolHome", "wait 3",
+            "Me_Idol_AI_/0/" + n + ".Select_IdolInOffice.RealSelectBtn_IdolHome", "wait 1", "IDOLHOME(Clone).IDOLHOME.btn_Room0_sup", "wait 2"));
+        Assert.DoesNotContain("error", output);
+        Assert.Equal("sup_co_1", play.GetString("Room0_Sup0"));                      // placed in group 0's room 1
+        Assert.Equal((cool + 1).ToString(), play.GetString("Char_N_" + n + "_cool"));  // its gift: cool +1
+    }
+
+    // Trainee quest 0: trainees 3, 6, 9 and 11 collected (casting marks Quest_Idol_N_<number>).
+    [Theory]
+    [InlineData("3 6 9 11", 100, 2)]
+    [InlineData("3 6 9", 0, 0)]
+    public void TraineeSetQuestPaysOnlyWhenTheSetIsComplete(string collected, int gems, int state)
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, string.Concat(collected.Split(' ').Select(n => "i\tQuest_Idol_N_" + n + "\t1\n")));
+        play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1"));
+        Assert.Equal(state == 2 ? 1 : 0, play.GetInt("Complete_0_i"));     // 1: ready to claim
+        Assert.Equal(state == 2 ? 1 : 0, play.GetInt("Quest_Rq"));
+        if (state == 2) play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST_Trainee.Btn_Quest_0", "wait 2",
+            "QUEST(Clone).QUEST.ExitBtn", "wait 1", "Main_panel.Main_controll.open_quest", "wait 1"));   // reopened: claimed stays
+        Assert.Equal(gems, play.GetInt("alone"));
+        Assert.Equal(state, play.GetInt("Complete_0_i"));                  // 2: claimed
+    }
+}
