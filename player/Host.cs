@@ -3,6 +3,7 @@
 // (Awake, Start, Update, Invoke timers and coroutines on the stand-in's clock) and takes typed lines:
 //   Object.Component.method [argument]   calls that public handler, as a button wired to it would
 //   show Object                           prints the texts under that object
+//   type Object words                     types the words into the text field on that object
 //   wait N                                runs N seconds of frames
 //   quit                                  ends
 using System;
@@ -121,10 +122,11 @@ public partial class Host
             if (line == "quit") Quit = true;
             else if (line.StartsWith("wait ")) Wait(float.Parse(line.Substring(5)));
             else if (line.StartsWith("show ")) Show(line.Substring(5));
+            else if (line.StartsWith("type ")) Type(line.Substring(5));
             else if (tap.Success) Tap(tap.Groups[1].Value, tap.Groups[2].Value, tap.Groups[3].Value, tap.Groups[4].Success ? tap.Groups[4].Value : null);
             else output("? " + line);
         }
-        catch (Exception e) { output("error: " + (e.InnerException ?? e).Message); }
+        catch (Exception e) { output("error: " + (e.InnerException ?? e).Message); if (Environment.GetEnvironmentVariable("J8DBG") != null) output((e.InnerException ?? e).ToString()); }
         if (Application.QuitRequested) Quit = true;
     }
 
@@ -134,6 +136,14 @@ public partial class Host
         var script = Component(go, component) ?? throw new ArgumentException(objectName + " has no " + component);
         Engine.CallByName(script, method, argument, argument != null);
         Engine.Frame(FrameTime);
+    }
+
+    /// <summary>The keyboard's part: the typed words go into the input field's text.</summary>
+    void Type(string rest)
+    {
+        var parts = rest.Split(' ', 2);
+        var go = GameObject.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
+        go.GetComponent<Text>().text = parts.Length > 1 ? parts[1] : "";
     }
 
     void Show(string objectName)

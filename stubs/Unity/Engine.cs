@@ -110,7 +110,11 @@ namespace UnityEngine
         {
             var g = new GameObject(name) { isAsset = true, addsOnAsk = true };
             objects.Remove(g);
+            // All its scripts are on it before their fields are filled: a prefab's script links the others it holds.
+            var outer = loading; loading = new List<Component>();
             if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
+            var added = loading; loading = outer;
+            foreach (var c in added) FillSceneFields(c);
             return g;
         }
 
@@ -148,7 +152,7 @@ namespace UnityEngine
                         if (typeof(Object).IsAssignableFrom(ft))
                         {
                             if ((f.GetValue(script) as Object) == null)
-                                f.SetValue(script, (inScene && IsGameScript(ft) ? SceneScript(ft, script) : null) ?? Blank(ft, f.Name, script));
+                                f.SetValue(script, (IsGameScript(ft) ? (inScene ? SceneScript(ft, script) : OwnScript(ft, script)) : null) ?? Blank(ft, f.Name, script));
                         }
                         else if (ft.IsArray && ft.GetArrayRank() == 1 && typeof(Object).IsAssignableFrom(ft.GetElementType()))
                         {
@@ -161,6 +165,17 @@ namespace UnityEngine
                     }
             }
             finally { filling.Remove(script); }
+        }
+
+        // Outside the scene, a script's link to another game script is to the one on its own object or a parent (its prefab).
+        static Object OwnScript(Type type, Component script)
+        {
+            for (var t = script.transform; t != null; t = t.parent)
+            {
+                var c = t.gameObject.components.FirstOrDefault(o => o && o != script && type.IsInstanceOfType(o));
+                if (c != null) return c;
+            }
+            return null;
         }
 
         static Object SceneScript(Type type, Component script) =>
