@@ -4,6 +4,7 @@
 //   Object.Component.method [argument]   calls that public handler, as a button wired to it would
 //   show Object                           prints the texts under that object
 //   type Object words                     types the words into the text field on that object
+//   drag Object dx dy                     drags that object (a scroll list's content) by dx, dy
 //   wait N                                runs N seconds of frames
 //   quit                                  ends
 using System;
@@ -123,6 +124,7 @@ public partial class Host
             else if (line.StartsWith("wait ")) Wait(float.Parse(line.Substring(5)));
             else if (line.StartsWith("show ")) Show(line.Substring(5));
             else if (line.StartsWith("type ")) Type(line.Substring(5));
+            else if (line.StartsWith("drag ")) Drag(line.Substring(5));
             else if (tap.Success) Tap(tap.Groups[1].Value, tap.Groups[2].Value, tap.Groups[3].Value, tap.Groups[4].Success ? tap.Groups[4].Value : null);
             else output("? " + line);
         }
@@ -144,6 +146,15 @@ public partial class Host
         var parts = rest.Split(' ', 2);
         var go = GameObject.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
         go.GetComponent<Text>().text = parts.Length > 1 ? parts[1] : "";
+    }
+
+    /// <summary>The finger's part: the dragged object (a scroll list's content) moves by dx, dy; frames run.</summary>
+    void Drag(string rest)
+    {
+        var parts = rest.Split(' ');
+        var go = GameObject.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
+        go.transform.localPosition += new Vector3(float.Parse(parts[1]), float.Parse(parts[2]), 0);
+        Engine.Frame(FrameTime);
     }
 
     void Show(string objectName)

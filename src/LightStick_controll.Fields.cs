@@ -7,7 +7,8 @@ using System.Collections.Generic;
 /// </summary>
 public partial class LightStick_controll : MonoBehaviour
 {
-    public Image[] CheckBox;
+    // The ticks that OKbtn reads are the slot checks that BtnReset sets (the same images).
+    Image[] CheckBox => check;
     bool Checked;
     public Text Lightstick_t;
     string ResultStick_ID;
