@@ -46,20 +46,22 @@ namespace UnityEngine
         internal static GameObject Find(string name)
         {
             var parts = name.Split('/');
-            var found = objects.FirstOrDefault(g => g && g.activeInHierarchy && PathMatches(g.transform, parts));
+            var found = objects.FirstOrDefault(g => g && g.activeInHierarchy && PathMatches(g.transform, name));
             if (found != null || parts.Length < 2 || parts[parts.Length - 1].Length == 0) return found;
             var parent = Find(string.Join("/", parts, 0, parts.Length - 1));
             return parent != null && parent.addsOnAsk ? SceneObject(parts[parts.Length - 1], parent.transform) : null;
         }
 
-        static bool PathMatches(Transform t, string[] parts)
+        // Matched from the end, name by name; a name may itself hold '/' (e.g. "TraineeBox/1/0").
+        static bool PathMatches(Transform t, string path)
         {
-            for (var i = parts.Length - 1; i >= 0; i--, t = t.parent)
+            for (; t != null; t = t.parent)
             {
-                if (parts[i].Length == 0 && i == 0) return t == null;
-                if (t == null || t.name != parts[i]) return false;
+                if (path == t.name || path == "/" + t.name && t.parent == null) return true;
+                if (!path.EndsWith("/" + t.name)) return false;
+                path = path.Substring(0, path.Length - t.name.Length - 1);
             }
-            return true;
+            return false;
         }
 
         internal static Transform TransformOf(Object o) => o is GameObject g ? g.transform : (o as Component)?.transform;
