@@ -1,6 +1,8 @@
 // The host example's part of the prefabs: the prefabs are not written, so each blank prefab holds the game's
 // scripts that its code asks of it ("name: scripts"): the script named like the prefab, those that the code
-// gets from "name(Clone)", and the screen's own <name>_controll and <name>_text.
+// gets from "name(Clone)", and the screen's own <name>_controll and <name>_text; "name/child: scripts" is a
+// child that it holds, which its code finds by name; "name.Script.field = child" a field of its script that
+// holds that child.
 public partial class Host
 {
     static readonly string[] Prefabs =
@@ -79,6 +81,8 @@ public partial class Host
         "MAIL: mail_text",
         "MAKE_GROUP: MakeGroup",
         "MANAGE: manage_Group manage_Trainee manage_company manage_controll Manage_text",
+        "MANAGE/SelectLightStickWin: LightStick_controll",
+        "MANAGE.manage_controll.SelectLightStickObj = SelectLightStickWin",
         "MANAGE_btn: MANAGE_btn",
         "MOVE_NOTIFI: Move_notifi",
         "Member: Member",
@@ -117,6 +121,9 @@ public partial class Host
         "Radio_s: Radio_s",
         "RandomShop: RandomShop",
         "ReallyExpulsion: ReallyExpulsion",
+        "ReallyExpulsion/Cancle_btn_EX: ",
+        "ReallyExpulsion/OK_btn_EX: ",
+        "ReallyExpulsion/btn_exit_EX: ",
         "ResultCard: ResultCard",
         "ResultCard_trainee: resultcard_trainee",
         "Review: Review",
@@ -127,6 +134,8 @@ public partial class Host
         "SCHE_RESULT: sche_result_controll",
         "SETTING: setting_controll setting_text",
         "SHOP: InApp_controller shop_controll shop_text",
+        "SHOP/food_shop_panel: FoodShop_controll",
+        "SHOP.shop_controll.food_shop_panel = food_shop_panel",
         "SNS_notice: SNS_notice",
         "SNS_obj: SNS_obj",
         "SanginResultCard: SanginResultCard",

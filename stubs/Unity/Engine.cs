@@ -112,13 +112,30 @@ namespace UnityEngine
         {
             var g = new GameObject(name) { isAsset = true, addsOnAsk = true };
             objects.Remove(g);
-            // All its scripts are on it before their fields are filled: a prefab's script links the others it holds.
+            // Its named children ("name/child" entries) and its scripts are all on it before their fields are
+            // filled: a prefab's script links the others it holds, and the links given for it.
             var outer = loading; loading = new List<Component>();
+            foreach (var child in PrefabScripts.Where(p => p.Key.StartsWith(name + "/")).ToList())
+            {
+                var cg = SceneObject(child.Key.Substring(name.Length + 1), g.transform);
+                foreach (var t in child.Value) cg.AddComponent(t);
+            }
             if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
             var added = loading; loading = outer;
+            foreach (var link in PrefabLinks.Where(l => l.prefab == name))
+            {
+                var script = g.components.First(c => c.GetType().Name == link.script);
+                var f = script.GetType().GetField(link.field);
+                var target = g.transform.Find(link.child).gameObject;
+                f.SetValue(script, f.FieldType == typeof(GameObject) ? target : (object)target.GetComponent(f.FieldType));
+            }
             foreach (var c in added) FillSceneFields(c);
             return g;
         }
+
+        /// <summary>The references that a blank prefab's scripts hold to its children: (prefab, script, field, child).</summary>
+        public static readonly List<(string prefab, string script, string field, string child)> PrefabLinks =
+            new List<(string prefab, string script, string field, string child)>();
 
         /// <summary>The game's scripts that a blank prefab of that name holds (the host's part: the prefabs are not written).</summary>
         public static readonly Dictionary<string, Type[]> PrefabScripts = new Dictionary<string, Type[]>();
