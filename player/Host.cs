@@ -134,7 +134,7 @@ public partial class Host
             else if (tap.Success) Tap(tap.Groups[1].Value, tap.Groups[2].Value, tap.Groups[3].Value, tap.Groups[4].Success ? tap.Groups[4].Value : null);
             else output("? " + line);
         }
-        catch (Exception e) { output("error: " + (e.InnerException ?? e).Message); if (Environment.GetEnvironmentVariable("J8DBG") != null) output((e.InnerException ?? e).ToString()); }
+        catch (Exception e) { output("error: " + (e.InnerException ?? e).Message); }
         if (Application.QuitRequested) Quit = true;
     }
 

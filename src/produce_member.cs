@@ -372,7 +372,7 @@ public class produce_member : MonoBehaviour
 	}
 
 	[SerializeField]
-	private char sp = '_';
+	private char sp = '/'; // the rows are named "IdolMember/<slot>/<idol>" (ProducingIdol_controll)
 
 	[SerializeField]
 	private string[] name_N;

@@ -4,8 +4,9 @@ public class TutorialTests
 {
     // Issue 8: a fresh save walks the tutorial on its own taps: the company named, six trainees cast, the first
     // group made from one of them, its fan club and light stick, a trainee let go, one giving its skills, a
-    // favourite marked, then the shop's hair and clothes draws and the trainer, food-shop tabs (step 40).
-    static readonly string[] ToTheFoodShop =
+    // favourite marked, the shop's free draws, trainers, food, drink, buff, property and office tabs, and the
+    // producing screen opened (step 51).
+    static readonly string[] ToTheProducing =
     {
             "wait 4",
             "MAIN.logo_controll.btn_tap_to_the_start",
@@ -77,16 +78,37 @@ public class TutorialTests
             "SHOP(Clone).shop_controll.btn_ven_upgade",
             "SHOP(Clone).shop_controll.btn_food_shop",
             "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "SHOP(Clone).shop_controll.btn_COOL",
+            "FoodMember/0/0.foodshopMember.SelectMember",
+            "food_shop_panel.FoodShop_controll.OK_btn",
+            "NOTIFICATION_foodshop(Clone).NOTIFICATION_foodshop.Exitbtn",
+            "show TUTORIAL(Clone)",
+            "SHOP(Clone).shop_controll.bever_upgrade",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "SHOP(Clone).shop_controll.btn_buff_shop",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "SHOP(Clone).shop_controll.btn_real_propertyp",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "SHOP(Clone).shop_controll.btn_officeR_upgade",
+            "SHOP(Clone).shop_controll.btn_voclR_upgade",
+            "SHOP(Clone).shop_controll.btn_danceR_upgade",
+            "SHOP(Clone).shop_controll.btn_exit",
+            "Main_panel.Main_controll.open_Producing2",
+            "wait 1",
     };
 
     [Fact]
-    public void FreshSaveWalksTheTutorialFromTheCompanyToTheShop()
+    public void FreshSaveWalksTheTutorialFromTheCompanyToTheProducingScreen()
     {
         using var play = new Play();
-        var output = play.Run(Concat(ToTheFoodShop, "show TUTORIAL(Clone)", "show Money_panel"));
+        var output = play.Run(Concat(ToTheProducing, "show TUTORIAL(Clone)", "show Money_panel"));
         Assert.Contains("Info_t: Star..t1098_2", output);          // step 3: the typed company name
         Assert.Contains("Info_t: Starst1107_2", output);           // step 12: the group's name
-        Assert.Contains("Info_t: t1135_2", output);                // step 40: the food shop
+        Assert.Contains("Info_t: t1136_2", output);                // step 41: food given to the idol
+        Assert.Contains("Info_t: t1146_2", output);                // step 51: the producing screen
+        Assert.DoesNotContain("error:", output);
+        Assert.DoesNotContain("Exception", output);
         Assert.Equal("Star", play.GetString("CompanyName"));
         Assert.Equal("Stars", play.GetString("GroupName_0"));
         Assert.Equal("m", play.GetString("Group_Gender_0"));
@@ -117,8 +139,8 @@ public class TutorialTests
     public void GroupWithoutAGenderIsNotMade()
     {
         using var play = new Play();
-        var upToTheGroup = System.Array.IndexOf(ToTheFoodShop, "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup");
-        var lines = new System.Collections.Generic.List<string>(ToTheFoodShop[..upToTheGroup]);
+        var upToTheGroup = System.Array.IndexOf(ToTheProducing, "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup");
+        var lines = new System.Collections.Generic.List<string>(ToTheProducing[..upToTheGroup]);
         lines.AddRange(new[] { "type MAKE_GROUP(Clone)/GroupName_t Stars", "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "show TUTORIAL(Clone)" });
         var output = play.Run(lines.ToArray());
         Assert.Contains("Info_t: t1105_2", output);                // still step 10
