@@ -146,6 +146,8 @@ public partial class Host
         "TRAINEE_SELECT: Trainee_select",
         "TR_0: TR_0",
         "TUTORIAL: TUTORIAL",
+        "TUTORIAL/Gray_panel: ",
+        "TUTORIAL.TUTORIAL.Gray_panel = Gray_panel",
         "TeacherIconImg_parent: TeacherIconImg_parent",
         "TraineeBox: TraineeBox",
         "Trainee_window: Trainee_window trainee_window_text",
