@@ -5,6 +5,7 @@
 //   show Object                           prints the texts under that object (and its sound sources: on/muted)
 //   type Object text                      types the text into the Text field under that object (a coupon code)
 //   key Escape                            presses the device's back key for one frame
+//   drag Object dx dy                     drags that object (a scroll list's content) by dx, dy
 //   wait N                                runs N seconds of frames
 //   quit                                  ends
 using System;
@@ -49,7 +50,7 @@ public partial class Host
     };
 
     /// <summary>The scene's other objects that the scripts look up by name, under Canvas.</summary>
-    const string Objects = "Act_teacher AhYukDae_Select Ah_Enemy_Idol BG_panel Button_1 Button_again Button_ignore CAFETERIAIdols_grp CAFE_List Cancle_btn_EX Comp_teacher DJ_folder DJ_folder2 DJ_folder_2 Down_fan Down_fan2 Down_fan3 Down_fan4 Down_fan5 Down_fan6 Down_fan7 Down_fan_f FANCY_SHOP Fur_kitchen G_1 G_2 G_3 G_4 G_5 G_6 G_7 Gray_panel Group_list HOMEIdols_grp Home_List IdolGroup/0 IdolGroupPlus IdolParent IdolParent_2 Idol_folder Idol_folder_1 Idol_folder_2 Idol_folder_3 Idol_motion Idols_grp LuckyBox_parent MAIN_PANEL_3/window_2 MMoney_text Manage_Change_N Manager_lobby Menu_bottom Menu_top OK_btn_EX OfficeBtn Office_List Office_Parent PET Plus_member PointText_p Prac_teacher Product_1 Product_1_Clo Product_1_Hair Product_2 Product_2_Clo Product_2_Hair RESULT_folder Reco_teacher SNS_parent Scroll_Fancy SelectIdol_panel SelectLightStickWin Skin_BackImg Solo_list TTTrophy Train_Btns Tuto_arrow_t Up_fan Up_fan_f Vera_teacher Write_teacher _4_list _Album_sell _Concert_sell aBG award_Text award_icon award_icon_Image back_light backgroundImg bbtn_gam bbtn_money bbtn_pinkgam bodygaurd broad_box btn_exit_EX cBG camera_folder candidate candidate_2 chat_folder check_folder con_1 concert concert_img content contract_panel dontgo dress_room_panel drone dummy_folder dummy_idol_9 effect_fodler ending_box event_panel event_time_quest extra fan_back fan_box fan_drop fan_folder fan_folder_2 fan_folder_3 fan_front fire_sell food_shop_panel gitf_window goast_text idol_box idol_box_2 idol_box_3 idol_folder_0_0 idol_folder_0_0_0 idol_folder_0_1 idol_folder_0_1_0 idol_folder_0_3 idol_folder_0_4 img_talk img_talk_text inven_scroll lang_panel last_panel main_team mask_3 me_act_parent me_comp_parent me_prac_parent me_reco_parent me_vera_parent me_write_parent member_scroll no_money non pdu_dressroom pdu_stage2 pdu_stage3 people_1 people_2 people_3 proINVENTORY pro_Inven_SelectIdol_panel producing result_card rice_1 rice_2 sG_1 sG_2 sG_3 sG_4 sche_dj_2 sche_dj_3 sche_dj_4 sche_dj_5 sche_idol_4 sche_mask_panel sche_panel schedule schedule_img sell_man table table_folder talk_box tears top_bar_result upper_idol weather_img";
+    const string Objects = "Act_teacher AhYukDae_Select Ah_Enemy_Idol BG_panel Button_1 Button_again Button_ignore CAFETERIAIdols_grp CAFE_List Comp_teacher DJ_folder DJ_folder2 DJ_folder_2 Down_fan Down_fan2 Down_fan3 Down_fan4 Down_fan5 Down_fan6 Down_fan7 Down_fan_f FANCY_SHOP Fur_kitchen G_1 G_2 G_3 G_4 G_5 G_6 G_7 Group_list HOMEIdols_grp Home_List IdolGroup/0 IdolGroupPlus IdolParent IdolParent_2 Idol_folder Idol_folder_1 Idol_folder_2 Idol_folder_3 Idol_motion Idols_grp LuckyBox_parent MAIN_PANEL_3/window_2 MMoney_text Manage_Change_N Manager_lobby Menu_bottom Menu_top OfficeBtn Office_List Office_Parent PET Plus_member PointText_p Prac_teacher Product_1 Product_1_Clo Product_1_Hair Product_2 Product_2_Clo Product_2_Hair RESULT_folder Reco_teacher SNS_parent Scroll_Fancy SelectIdol_panel Skin_BackImg Solo_list TTTrophy Train_Btns Tuto_arrow_t Up_fan Up_fan_f Vera_teacher Write_teacher _4_list _Album_sell _Concert_sell aBG award_Text award_icon award_icon_Image back_light backgroundImg bbtn_gam bbtn_money bbtn_pinkgam bodygaurd broad_box cBG camera_folder candidate candidate_2 chat_folder check_folder con_1 concert concert_img content contract_panel dontgo dress_room_panel drone dummy_folder dummy_idol_9 effect_fodler ending_box event_panel event_time_quest extra fan_back fan_box fan_drop fan_folder fan_folder_2 fan_folder_3 fan_front fire_sell gitf_window goast_text idol_box idol_box_2 idol_box_3 idol_folder_0_0 idol_folder_0_0_0 idol_folder_0_1 idol_folder_0_1_0 idol_folder_0_3 idol_folder_0_4 img_talk img_talk_text inven_scroll lang_panel last_panel main_team mask_3 me_act_parent me_comp_parent me_prac_parent me_reco_parent me_vera_parent me_write_parent member_scroll no_money non pdu_dressroom pdu_stage2 pdu_stage3 people_1 people_2 people_3 proINVENTORY pro_Inven_SelectIdol_panel producing result_card rice_1 rice_2 sG_1 sG_2 sG_3 sG_4 sche_dj_2 sche_dj_3 sche_dj_4 sche_dj_5 sche_idol_4 sche_mask_panel sche_panel schedule schedule_img sell_man table table_folder talk_box tears top_bar_result upper_idol weather_img";
 
     readonly Action<string> output;
     public bool Quit { get; private set; }
@@ -65,6 +66,12 @@ public partial class Host
     {
         foreach (var entry in Prefabs)
         {
+            var link = Regex.Match(entry, @"^(\w+)\.(\w+)\.(\w+) = (.+)$");
+            if (link.Success)
+            {
+                Engine.PrefabLinks.Add((link.Groups[1].Value, link.Groups[2].Value, link.Groups[3].Value, link.Groups[4].Value));
+                continue;
+            }
             var parts = entry.Split(':');
             Engine.PrefabScripts[parts[0]] = parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(TypeNamed).ToArray();
         }
@@ -138,6 +145,7 @@ public partial class Host
             else if (line.StartsWith("show ")) Show(line.Substring(5));
             else if (line.StartsWith("type ")) TypeText(line.Substring(5));
             else if (line.StartsWith("key ")) Key(line.Substring(4));
+            else if (line.StartsWith("drag ")) Drag(line.Substring(5));
             else if (tap.Success) Tap(tap.Groups[1].Value, tap.Groups[2].Value, tap.Groups[3].Value, tap.Groups[4].Success ? tap.Groups[4].Value : null);
             else output("? " + line);
         }
@@ -150,6 +158,15 @@ public partial class Host
         var go = Named(objectName) ?? GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
         var script = Component(go, component) ?? throw new ArgumentException(objectName + " has no " + component);
         Engine.CallByName(script, method, argument, argument != null);
+        Engine.Frame(FrameTime);
+    }
+
+    /// <summary>The finger's part: the dragged object (a scroll list's content) moves by dx, dy; frames run.</summary>
+    void Drag(string rest)
+    {
+        var parts = rest.Split(' ');
+        var go = GameObject.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
+        go.transform.localPosition += new Vector3(float.Parse(parts[1]), float.Parse(parts[2]), 0);
         Engine.Frame(FrameTime);
     }
 

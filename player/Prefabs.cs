@@ -1,6 +1,8 @@
 // The host example's part of the prefabs: the prefabs are not written, so each blank prefab holds the game's
 // scripts that its code asks of it ("name: scripts"): the script named like the prefab, those that the code
-// gets from "name(Clone)", and the screen's own <name>_controll and <name>_text.
+// gets from "name(Clone)", and the screen's own <name>_controll and <name>_text; "name/child: scripts" is a
+// child that it holds, which its code finds by name; "name.Script.field = child" a field of its script that
+// holds that child.
 public partial class Host
 {
     static readonly string[] Prefabs =
@@ -65,6 +67,7 @@ public partial class Host
         "first_pitch : first_pitch",
         "Festival_M: Festival_M",
         "Festival_S: Festival_S",
+        "FirstMake_btn: FirstMakeBtn",
         "FoodshopMember: foodshopMember",
         "GACHA: FancyGacha_controll",
         "GameQuit: GameQuit",
@@ -90,6 +93,8 @@ public partial class Host
         "MAIL: mail_text",
         "MAKE_GROUP: MakeGroup",
         "MANAGE: manage_Group manage_Trainee manage_company manage_controll Manage_text",
+        "MANAGE/SelectLightStickWin: LightStick_controll",
+        "MANAGE.manage_controll.SelectLightStickObj = SelectLightStickWin",
         "MANAGE_btn: MANAGE_btn",
         "MOVE_NOTIFI: Move_notifi",
         "Me_Idol_AI: Me_Idol_controll Select_IdolInOffice",
@@ -131,6 +136,9 @@ public partial class Host
         "Radio_s: Radio_s",
         "RandomShop: RandomShop",
         "ReallyExpulsion: ReallyExpulsion",
+        "ReallyExpulsion/Cancle_btn_EX: ",
+        "ReallyExpulsion/OK_btn_EX: ",
+        "ReallyExpulsion/btn_exit_EX: ",
         "ResultCard: ResultCard",
         "ResultCard_trainee: resultcard_trainee",
         "Review: Review",
@@ -142,6 +150,8 @@ public partial class Host
         "SCHE_RESULT: sche_result_controll",
         "SETTING: setting_controll setting_text GPGS_controll UIManager CheckCoupon",
         "SHOP: InApp_controller shop_controll shop_text",
+        "SHOP/food_shop_panel: FoodShop_controll",
+        "SHOP.shop_controll.food_shop_panel = food_shop_panel",
         "SNS_notice: SNS_notice",
         "SNS_obj: SNS_obj",
         "SanginResultCard: SanginResultCard",
@@ -153,6 +163,8 @@ public partial class Host
         "TR_0: TR_0",
         "TOPIC: topic_pick_controll",
         "TUTORIAL: TUTORIAL",
+        "TUTORIAL/Gray_panel: ",
+        "TUTORIAL.TUTORIAL.Gray_panel = Gray_panel",
         "TeacherIconImg_parent: TeacherIconImg_parent",
         "TraineeBox: TraineeBox",
         "Trainee_window: Trainee_window trainee_window_text",

@@ -109,16 +109,30 @@ namespace UnityEngine
         {
             var g = new GameObject(name) { isAsset = true, addsOnAsk = true };
             objects.Remove(g);
-            if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
-            foreach (var child in PrefabScripts.Where(e => e.Key.StartsWith(name + "/")).ToList())
+            // Its named children ("name/child" entries) and its scripts are all on it before their fields are
+            // filled: a prefab's script links the others it holds, and the links given for it.
+            var outer = loading; loading = new List<Component>();
+            foreach (var child in PrefabScripts.Where(p => p.Key.StartsWith(name + "/")).ToList())
             {
-                var c = new GameObject(child.Key.Substring(name.Length + 1)) { addsOnAsk = true };
-                objects.Remove(c);
-                c.transform.SetParent(g.transform, false);
-                foreach (var t in child.Value) c.AddComponent(t);
+                var cg = SceneObject(child.Key.Substring(name.Length + 1), g.transform);
+                foreach (var t in child.Value) cg.AddComponent(t);
             }
+            if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
+            var added = loading; loading = outer;
+            foreach (var link in PrefabLinks.Where(l => l.prefab == name))
+            {
+                var script = g.components.First(c => c.GetType().Name == link.script);
+                var f = script.GetType().GetField(link.field);
+                var target = g.transform.Find(link.child).gameObject;
+                f.SetValue(script, f.FieldType == typeof(GameObject) ? target : (object)target.GetComponent(f.FieldType));
+            }
+            foreach (var c in added) FillSceneFields(c);
             return g;
         }
+
+        /// <summary>The references that a blank prefab's scripts hold to its children: (prefab, script, field, child).</summary>
+        public static readonly List<(string prefab, string script, string field, string child)> PrefabLinks =
+            new List<(string prefab, string script, string field, string child)>();
 
         /// <summary>The game's scripts that a blank prefab of that name holds (the host's part: the prefabs are not written);
         /// "prefab/child" names a child of the prefab; "script.field_i" the blank object made for that field of that script.</summary>
@@ -170,6 +184,7 @@ namespace UnityEngine
             finally { filling.Remove(script); }
         }
 
+        // Outside the scene, a script's link to another game script is to the one on its own object or a parent (its prefab).
         static Object SceneScript(Type type, Component script) =>
             objects.Where(g => g && !g.isAsset).SelectMany(g => g.components).FirstOrDefault(c => c && c != script && type.IsInstanceOfType(c));
 
