@@ -1,0 +1,87 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Issue 19, idol chat: an idol's SNS accounts (manage_Group.Btn_nonSNS, SNS_obj) and their posts popping up over the
+// office (Select_IdolInOffice, SNS_controll on Money_panel, SNS_notice); from the program's start (seed 7).
+public class SnsTests
+{
+    // After the tutorial skip, three trainees cast by ad (online); the two girls debut as STARS (as GroupTests does).
+    static readonly string[] Debut =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
+        "Main_panel.Main_controll.open_casting", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.btn_exit", "wait 1",
+        "Main_panel.Main_controll.open_manage", "wait 1",
+        "MANAGE(Clone).manage_controll.btn_group_P",
+        "MANAGE(Clone).manage_company.GroupBtn", "wait 1",
+        "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
+        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
+        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
+        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
+        "Trainees1.Member.Btn_Selected",
+        "Trainees2.Member.Btn_Selected",
+        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
+        "MANAGE(Clone).manage_controll.ExitNameWin", "wait 1",
+    };
+
+    static readonly string[] BuyAccount =
+        { "MANAGE(Clone).manage_Group.Btn_nonSNS", "wait 1", "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1" };
+
+    static readonly string[] Accounts = { "Insta", "Face", "Twi", "You" };
+
+    static Play Online() { var play = new Play(); play.Settings["UNITY_INTERNET"] = "online"; return play; }
+
+    static void Save(Play play, string prefs) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+
+    static int AccountsOf(Play play, string idol) => Accounts.Sum(a => play.GetInt("SNS_have_" + a + idol));
+
+    // An account costs 300 gems: bought, the idol's page shows it at Lv.1 and the gems are spent.
+    [Fact]
+    public void AnAccountBoughtWithGemsShowsOnTheIdolsPage()
+    {
+        using var play = Online();
+        play.Run(Debut);
+        Save(play, "i\talone\t300\n");
+        var output = play.Run(new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+            "Main_panel.Main_controll.open_manage", "wait 1" }.Concat(BuyAccount)
+            .Concat(new[] { "show MANAGE(Clone)", "show Money_panel" }).ToArray());
+        Assert.Contains("SNS_Lv_t: Lv.1", output);
+        Assert.Contains("SNS_Title_t: t142_2", output);         // seed 7 draws the third kind (rows 140-143)
+        Assert.Contains("alone_P2: 0", output);
+        Assert.Equal(0, play.GetInt("alone"));
+        Assert.Equal(1, AccountsOf(play, play.GetString("Idol_Member_Numbers_0_0")));
+    }
+
+    // Without 300 gems: the not-enough-gems notice (row 101), no account.
+    [Fact]
+    public void WithoutGemsTheNoticeAndNoAccount()
+    {
+        using var play = Online();
+        var output = play.Run(Debut.Concat(BuyAccount).Concat(new[] { "show NOTIFICATION(Clone)" }).ToArray());
+        Assert.Contains("notifi_T: t101_2", output);
+        Assert.DoesNotContain("SNS_Lv_t:", output);
+        Assert.Equal(0, AccountsOf(play, play.GetString("Idol_Member_Numbers_0_0")));
+    }
+
+    // An idol in the office with a video account (kind 3, saved at its top level 10) posts now and then: each post
+    // pays one gem and pops up over the office (SNS_parent) with its text (seed 7: one post in 300 s).
+    [Fact]
+    public void AVideoAccountPostsInTheOfficeAndPaysGems()
+    {
+        using var play = Online();
+        play.Run(Debut);
+        var idol = play.GetString("Idol_Member_Numbers_0_0");
+        Save(play, "i\tSNS_have_You" + idol + "\t1\ni\tSNS_You_Lv" + idol + "\t10\n");
+        var lines = new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" }.ToList();
+        for (var i = 0; i < 150; i++) lines.AddRange(new[] { "wait 2", "show SNS_parent" });
+        var output = play.Run(lines.ToArray());
+        Assert.Contains("content_t: stage_eng_" + idol, output);
+        Assert.Contains("t541_2 : 1t542_2", output);            // the reward line: 1 gem
+        Assert.True(play.GetInt("alone") > 0);
+    }
+}
