@@ -40,21 +40,25 @@ public class SnsTests
 
     static int AccountsOf(Play play, string idol) => Accounts.Sum(a => play.GetInt("SNS_have_" + a + idol));
 
-    // An account costs 300 gems: bought, the idol's page shows it at Lv.1 and the gems are spent.
+    // An account costs 300 gems: bought, the idol's page shows it at Lv.1; a level for 300 more shows Lv.2.
     [Fact]
-    public void AnAccountBoughtWithGemsShowsOnTheIdolsPage()
+    public void AnAccountBoughtWithGemsShowsOnTheIdolsPageAndLevelsUp()
     {
         using var play = Online();
         play.Run(Debut);
-        Save(play, "i\talone\t300\n");
+        Save(play, "i\talone\t600\n");
         var output = play.Run(new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
             "Main_panel.Main_controll.open_manage", "wait 1" }.Concat(BuyAccount)
-            .Concat(new[] { "show MANAGE(Clone)", "show Money_panel" }).ToArray());
+            .Concat(new[] { "show MANAGE(Clone)", "MANAGE(Clone).manage_Group.Btn_SNSLv_UP", "wait 1",
+                "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1", "show MANAGE(Clone)", "show Money_panel" }).ToArray());
         Assert.Contains("SNS_Lv_t: Lv.1", output);
+        Assert.Contains("SNS_Lv_t: Lv.2", output);
         Assert.Contains("SNS_Title_t: t142_2", output);         // seed 7 draws the third kind (rows 140-143)
         Assert.Contains("alone_P2: 0", output);
         Assert.Equal(0, play.GetInt("alone"));
-        Assert.Equal(1, AccountsOf(play, play.GetString("Idol_Member_Numbers_0_0")));
+        var idol = play.GetString("Idol_Member_Numbers_0_0");
+        Assert.Equal(1, AccountsOf(play, idol));
+        Assert.Equal(2, play.GetInt("SNS_Twi_Lv" + idol));
     }
 
     // Without 300 gems: the not-enough-gems notice (row 101), no account.
