@@ -44,10 +44,10 @@ public partial class produce_Idol_T : MonoBehaviour
     int Plus_Idol_comp_T;
     public Sprite[] Major_sp;
     public Image Major_Icon;
-    bool Tutorial_vocal;
-    bool Tutorial_dance;
-    bool Tutorial_lyric;
-    bool Tutorial_comp;
+    static bool Tutorial_vocal;
+    static bool Tutorial_dance;
+    static bool Tutorial_lyric;
+    static bool Tutorial_comp;
     public Text Budget_t;
     public Text Point_t;
 }
