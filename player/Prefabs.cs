@@ -2,7 +2,7 @@
 // scripts that its code asks of it ("name: scripts"): the script named like the prefab, those that the code
 // gets from "name(Clone)", and the screen's own <name>_controll and <name>_text; "name/child: scripts" is a
 // child that it holds, which its code finds by name; "name.Script.field = child" a field of its script that
-// holds that child.
+// holds that child ("name/child.Script.field = child" for a script on that child).
 public partial class Host
 {
     static readonly string[] Prefabs =
@@ -112,6 +112,10 @@ public partial class Host
         "OFFICE: office_controll setIdolsinOffice",
         "PET: PET",
         "PRODUCING: producing_text ProducingIdol_controll Producing_controll",
+        "PRODUCING/proINVENTORY: Inventory INVENTORY_Idol",
+        "PRODUCING.ProducingIdol_controll._Inventroy = proINVENTORY",
+        "PRODUCING/proParent: ",
+        "PRODUCING/proINVENTORY.Inventory.Parent = proParent",
         "PRODUCING_DONE: producedone_controll album_completion_controll",
         "PRODU_CONCEPT: produ_concept_cotroll",
         "PRODU_NOTIFI: produ_notifi_controll",

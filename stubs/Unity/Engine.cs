@@ -119,9 +119,10 @@ namespace UnityEngine
             }
             if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
             var added = loading; loading = outer;
-            foreach (var link in PrefabLinks.Where(l => l.prefab == name))
+            foreach (var link in PrefabLinks.Where(l => l.prefab == name || l.prefab.StartsWith(name + "/")))
             {
-                var script = g.components.First(c => c.GetType().Name == link.script);
+                var holder = link.prefab == name ? g : g.transform.Find(link.prefab.Substring(name.Length + 1)).gameObject;
+                var script = holder.components.First(c => c.GetType().Name == link.script);
                 var f = script.GetType().GetField(link.field);
                 var target = g.transform.Find(link.child).gameObject;
                 f.SetValue(script, f.FieldType == typeof(GameObject) ? target : (object)target.GetComponent(f.FieldType));
