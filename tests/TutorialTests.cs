@@ -5,7 +5,7 @@ public class TutorialTests
     // Issue 8: a fresh save walks the tutorial on its own taps: the company named, six trainees cast, the first
     // group made from one of them, its fan club and light stick, a trainee let go, one giving its skills, a
     // favourite marked, the shop's free draws, trainers, food, drink, buff, property and office tabs, and the
-    // producing screen opened (step 51).
+    // producing screen opened (step 51); then on to the first album's sale (step 77).
     static readonly string[] ToTheProducing =
     {
             "wait 4",
@@ -98,15 +98,82 @@ public class TutorialTests
             "wait 1",
     };
 
+    // From step 51: the first album made (title, topic, concept, the idol, four teachers, the sub-concept, the hair and
+    // clothes worn), a month of group and solo shows run and its result taken, the finished album collected and its
+    // notice closed: the album's sale opens (step 77).
+    static readonly string[] ToTheAlbumSale =
+    {
+            "PRODUCING(Clone).Producing_controll.open_title",
+            "ALBUM_TITLE(Clone).album_title_controll.btn_okey",
+            "PRODUCING(Clone).Producing_controll.open_topic",
+            "TOPIC(Clone).topic_pick_controll.topic_select_0",
+            "PRODUCING(Clone).Producing_controll.btn_concept_COOL",
+            "IdolMember/0/0.produce_member.CheckIdol",
+            "PRODUCING(Clone).Producing_controll.btn_next1_controll",
+            "wait 1",
+            "PRODU_NOTIFI(Clone).produ_notifi_controll.ignore",
+            "wait 3",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "Idol_T/0.produce_Idol_T.SelectBtn",
+            "Idol_T/1.produce_Idol_T.SelectBtn",
+            "PRODUCING(Clone).Producing_controll.btn_next2_controll",
+            "Idol_T/2.produce_Idol_T.SelectBtn",
+            "Idol_T/3.produce_Idol_T.SelectBtn",
+            "PRODUCING(Clone).Producing_controll.btn_next3_controll",
+            "wait 1",
+            "PRODU_CONCEPT(Clone).produ_concept_cotroll.btn_okey",
+            "wait 1",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "wait 1",
+            "MyHair/0/203.MyHair.SelectHair",
+            "Idol_obj/0/0.Inventory_member.SelectIdol",
+            "proINVENTORY.Inventory.OKBtn",
+            "proINVENTORY.Inventory.CloBtn",
+            "wait 1",
+            "MyClo/0/4.MyClo.SelectClo",
+            "Idol_obj/0/0.Inventory_member.SelectIdol",
+            "proINVENTORY.Inventory.OKBtn",
+            "wait 1",
+            "PRODUCING(Clone).Producing_controll.btn_next4_controll",
+            "wait 1",
+            "Main_panel.Main_controll.open_schedule2",
+            "wait 1",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "Festival_S(Clone).Festival_S.btn_choice",
+            "Fan_meeting(Clone).Fan_meeting.btn_choice",
+            "SCHEDULE(Clone).schedule_controll.btn_solo_controll",
+            "wait 1",
+            "visible_radio_s(Clone).visible_radio_s.btn_choice",
+            "Fan_meeting_s(Clone).Fan_meeting_s.btn_choice",
+            "SCHEDULE(Clone).schedule_controll.btn_go",
+            "wait 200",
+            "SCHE_RESULT(Clone).sche_result_controll.btn_exit",
+            "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "wait 60",
+            "Main_panel.Main_controll.open_Producing2",
+            "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "PRODUCING_DONE(Clone).album_completion_controll.btn_exit",
+            "wait 1",
+            "NOTIFICATION(Clone).notification_controll.notifi_exit",
+            "wait 2",
+    };
+
     [Fact]
-    public void FreshSaveWalksTheTutorialFromTheCompanyToTheProducingScreen()
+    public void FreshSaveWalksTheTutorialFromTheCompanyToTheAlbumSale()
     {
         using var play = new Play();
-        var output = play.Run(Concat(ToTheProducing, "show TUTORIAL(Clone)", "show Money_panel"));
+        var output = play.Run(Concat(Concat(ToTheProducing, "show TUTORIAL(Clone)"), Concat(ToTheAlbumSale, "show TUTORIAL(Clone)")));
         Assert.Contains("Info_t: Star..t1098_2", output);          // step 3: the typed company name
         Assert.Contains("Info_t: Starst1107_2", output);           // step 12: the group's name
         Assert.Contains("Info_t: t1136_2", output);                // step 41: food given to the idol
         Assert.Contains("Info_t: t1146_2", output);                // step 51: the producing screen
+        Assert.Contains("Info_t: t1172_2", output);                // step 77: the album's sale
         Assert.DoesNotContain("error:", output);
         Assert.DoesNotContain("Exception", output);
         Assert.Equal("Star", play.GetString("CompanyName"));
@@ -117,6 +184,14 @@ public class TutorialTests
         Assert.Equal(1, play.GetInt("NumofIdols_0"));
         Assert.Equal(3, play.GetInt("NumofTrainees"));             // six cast, one in the group, one let go, one gave its skills
         Assert.Equal(2, play.GetInt("MadeFirstGroup"));
+        Assert.Equal("t221_2", play.GetString("title_text"));       // the album: the default title, COOL, one idol
+        Assert.Equal("COOL", play.GetString("concetp_string"));
+        Assert.Equal(1, play.GetInt("NumofProduce"));
+        Assert.Equal("203", play.GetString("IdolHair_Number0"));   // the hair and clothes from the free draws, worn
+        Assert.Equal("4", play.GetString("IdolClo_Number0"));
+        Assert.Equal("1510000", play.GetString("TotalProfit"));    // the month's result
+        Assert.Equal(3, play.GetInt("ProducingNow"));              // the album collected, on sale
+        Assert.Equal(1f, play.GetFloat("TQ_3_Album_pt"));
         Assert.Equal(0, play.GetInt("Tutorial_N"));                // still in the tutorial
     }
 
