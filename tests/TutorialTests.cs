@@ -5,7 +5,7 @@ public class TutorialTests
     // Issue 8: a fresh save walks the tutorial on its own taps: the company named, six trainees cast, the first
     // group made from one of them, its fan club and light stick, a trainee let go, one giving its skills, a
     // favourite marked, the shop's free draws, trainers, food, drink, buff, property and office tabs, and the
-    // producing screen opened (step 51); then on to the first album's sale (step 77).
+    // producing screen opened (step 51); then on to the first album's sale (step 77) and its concert (step 104).
     static readonly string[] ToTheProducing =
     {
             "wait 4",
@@ -164,16 +164,56 @@ public class TutorialTests
             "wait 2",
     };
 
+    // From step 77: the album put on sale and its panel raised, a concert of the group opened, its members and
+    // notice, its ticket sale run to the start and the concert begun, its talk read (step 104).
+    static readonly string[] ToTheConcert =
+    {
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "wait 30",
+            "Album_sell(Clone).album_sell_controll.album_sell_go",
+            "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "Album_sell(Clone).album_sell_controll.btn_2",
+            "wait 1",
+            "Main_panel.Main_controll.concert_open",
+            "wait 1",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "CONCERT(Clone).Concert.AllBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "CONCERT(Clone).concert_controll.GoConcert",
+            "wait 1",
+            "CONCERT_NOTIFI(Clone).concert_notifi.go_1",
+            "CONCERT_NOTIFI(Clone).concert_notifi.go_2",
+            "wait 32",
+            "Concert_sell(Clone).concert_sell.concert_go",
+            "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+    };
+
     [Fact]
-    public void FreshSaveWalksTheTutorialFromTheCompanyToTheAlbumSale()
+    public void FreshSaveWalksTheTutorialFromTheCompanyToTheConcert()
     {
         using var play = new Play();
-        var output = play.Run(Concat(Concat(ToTheProducing, "show TUTORIAL(Clone)"), Concat(ToTheAlbumSale, "show TUTORIAL(Clone)")));
+        var output = play.Run(Concat(Concat(Concat(ToTheProducing, "show TUTORIAL(Clone)"), Concat(ToTheAlbumSale, "show TUTORIAL(Clone)")),
+            Concat(ToTheConcert, "show TUTORIAL(Clone)")));
         Assert.Contains("Info_t: Star..t1098_2", output);          // step 3: the typed company name
         Assert.Contains("Info_t: Starst1107_2", output);           // step 12: the group's name
         Assert.Contains("Info_t: t1136_2", output);                // step 41: food given to the idol
         Assert.Contains("Info_t: t1146_2", output);                // step 51: the producing screen
         Assert.Contains("Info_t: t1172_2", output);                // step 77: the album's sale
+        Assert.Contains("Info_t: t1199_2", output);                // step 104: the concert begun
         Assert.DoesNotContain("error:", output);
         Assert.DoesNotContain("Exception", output);
         Assert.Equal("Star", play.GetString("CompanyName"));
@@ -192,6 +232,8 @@ public class TutorialTests
         Assert.Equal("1510000", play.GetString("TotalProfit"));    // the month's result
         Assert.Equal(3, play.GetInt("ProducingNow"));              // the album collected, on sale
         Assert.Equal(1f, play.GetFloat("TQ_3_Album_pt"));
+        Assert.Equal(1, play.GetInt("member_N"));                  // the concert: the group's one idol
+        Assert.Equal("0", play.GetString("ConcertMemberNumber0"));
         Assert.Equal(0, play.GetInt("Tutorial_N"));                // still in the tutorial
     }
 
