@@ -1,15 +1,12 @@
-// Stand-in for Unity (Sprite, Texture, Texture2D, AudioClip, Font, Material, RuntimeAnimatorController, TextAsset):
+// Stand-in for Unity (Sprite, AudioClip, Font, RuntimeAnimatorController, TextAsset):
 // plain asset objects; art, sounds and fonts are blank placeholders named after their asset, a TextAsset holds its text.
 using System.Text;
 
 namespace UnityEngine
 {
     public class Sprite : Object { }
-    public class Texture : Object { }
-    public class Texture2D : Texture { }
     public class AudioClip : Object { }
     public class Font : Object { }
-    public class Material : Object { }
     public class RuntimeAnimatorController : Object { }
 
     public class TextAsset : Object
