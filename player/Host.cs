@@ -116,10 +116,14 @@ public partial class Host
         return parent.gameObject;
     }
 
+    // The component types by name, the game's before the stand-in's, read once.
+    static readonly System.Collections.Generic.Dictionary<string, Type> components =
+        new[] { typeof(Host).Assembly, typeof(Main_controll).Assembly, typeof(Engine).Assembly }
+            .SelectMany(a => a.GetTypes()).Where(t => typeof(Component).IsAssignableFrom(t))
+            .GroupBy(t => t.Name).ToDictionary(g => g.Key, g => g.First());
+
     static Type TypeNamed(string name) =>
-        new[] { typeof(Host).Assembly, typeof(Main_controll).Assembly, typeof(Engine).Assembly, typeof(Text).Assembly }
-            .SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.Name == name && typeof(Component).IsAssignableFrom(t))
-        ?? throw new ArgumentException("no component named " + name);
+        components.TryGetValue(name, out var type) ? type : throw new ArgumentException("no component named " + name);
 
     // Objects the scripts name with '/' inside (e.g. "Idol_obj/0/3") are not paths: an active object of that very name.
     static GameObject Named(string name) => Engine.AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.name == name);
