@@ -122,6 +122,8 @@ public partial class Host
         "PRODU_RESULT: produ_result_controll",
         "Pdu_OrderChart: Pdu_OrderChart",
         "Play_gift: play_gift",
+        "Play_gift/sche_idol_1: Play_gift_Idol",
+        "Play_gift/sche_idol_1 (1): Play_gift_Idol",
         "PlusSNS: PlusSNS",
         "PlusTrainPoint: PlusTrainPoint",
         "Plus_member: Plus_member",
