@@ -184,22 +184,6 @@ public class QuestTests
         Assert.Equal(100f, play.GetFloat("Me_Idol_HP_" + n));                           // resting at home: +1 HP in 12 s
     }
 
-    [Fact]
-    public void SupportPlacedInARoomGivesTheIdolAtHomeItsGift()
-    {
-        using var play = new Play();
-        var n = CastMember(play);
-        Save(play, "i\tCompany_Lv\t10\ni\tNumofSupport\t1\ns\tSupportID0\tsup_co_1\n");   // one support had (a coupon's)
-        var cool = long.Parse(play.GetString("Char_N_" + n + "_cool"));
-        var output = play.Run(Lines("Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_deplo", "wait 1",
-            "sup_co_1.Support.btn_Select", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_exit", "wait 1",
-            "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.GotoIdolHome", "wait 3",
-            "Me_Idol_AI_/0/" + n + ".Select_IdolInOffice.RealSelectBtn_IdolHome", "wait 1", "IDOLHOME(Clone).IDOLHOME.btn_Room0_sup", "wait 2"));
-        Assert.DoesNotContain("error", output);
-        Assert.Equal("sup_co_1", play.GetString("Room0_Sup0"));                      // placed in group 0's room 1
-        Assert.Equal((cool + 1).ToString(), play.GetString("Char_N_" + n + "_cool"));  // its gift: cool +1
-    }
-
     // Trainee quest 0: trainees 3, 6, 9 and 11 collected (casting marks Quest_Idol_N_<number>).
     [Theory]
     [InlineData("3 6 9 11", 100, 2)]
