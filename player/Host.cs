@@ -66,6 +66,13 @@ public partial class Host
     {
         foreach (var entry in Prefabs)
         {
+            var art = Regex.Match(entry, @"^(\w+\.\w+)\[i\]\.sprite = (\S*)\{i\+(\d+)\}$");
+            if (art.Success)
+            {
+                var (name, from) = (art.Groups[2].Value, int.Parse(art.Groups[3].Value));
+                Engine.BlankArt[art.Groups[1].Value] = i => name + (i + from);
+                continue;
+            }
             var link = Regex.Match(entry, @"^([\w/]+)\.(\w+)\.(\w+) = (.+)$");
             if (link.Success)
             {

@@ -3,6 +3,7 @@
 // gets from "name(Clone)", and the screen's own <name>_controll and <name>_text; "name/child: scripts" is a
 // child that it holds, which its code finds by name; "name.Script.field = child" a field of its script that
 // holds that child ("name/child.Script.field = child" for a script on that child).
+// "Script.field[i].sprite = name{i+N}": element i of that script's array of images shows the picture name<i+N>.
 public partial class Host
 {
     static readonly string[] Prefabs =
@@ -136,6 +137,22 @@ public partial class Host
         "Product_SpClo: Product_SpClo",
         "Product_SpHair: Product_SpHair",
         "QUEST: QUEST QUEST_ITEM",
+        "QUEST_ITEM.W_HAIR_COOL[i].sprite = fh_co_{i+100}",
+        "QUEST_ITEM.W_HAIR_CUTE[i].sprite = fh_co_{i+125}",
+        "QUEST_ITEM.W_HAIR_PRETTY[i].sprite = fh_co_{i+150}",
+        "QUEST_ITEM.W_HAIR_SEXY[i].sprite = fh_co_{i+175}",
+        "QUEST_ITEM.M_HAIR_COOL[i].sprite = mh_co_{i+0}",
+        "QUEST_ITEM.M_HAIR_CUTE[i].sprite = mh_co_{i+25}",
+        "QUEST_ITEM.M_HAIR_PRETTY[i].sprite = mh_co_{i+50}",
+        "QUEST_ITEM.M_HAIR_SEXY[i].sprite = mh_co_{i+75}",
+        "QUEST_ITEM.W_CLO_COOL[i].sprite = fc_co_{i+100}",
+        "QUEST_ITEM.W_CLO_CUTE[i].sprite = fc_co_{i+125}",
+        "QUEST_ITEM.W_CLO_PRETTY[i].sprite = fc_co_{i+150}",
+        "QUEST_ITEM.W_CLO_SEXY[i].sprite = fc_co_{i+175}",
+        "QUEST_ITEM.M_CLO_COOL[i].sprite = mc_co_{i+0}",
+        "QUEST_ITEM.M_CLO_CUTE[i].sprite = mc_co_{i+25}",
+        "QUEST_ITEM.M_CLO_PRETTY[i].sprite = mc_co_{i+50}",
+        "QUEST_ITEM.M_CLO_SEXY[i].sprite = mc_co_{i+75}",
         "QUESTGEM: QUESTGEM",
         "Quest_ResultCard: Quest_ResultCard",
         "Radio: Radio",

@@ -399,6 +399,7 @@ public partial class QUEST_ITEM : MonoBehaviour
     // 퀘스트 알림
     public void CheckNotice_WH()
     {
+        CheckRQNotice();
     }
     public void CheckNotice_MH()
     {

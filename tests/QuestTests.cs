@@ -2,7 +2,8 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-// Issue 17: quests, mail and the notice's gift, interior and pets, the idols' home; from the program's start (seed 7).
+// Issue 17: quests (and the trainee book's item gems), mail and the notice's gift, interior and pets, the idols' home; from the
+// program's start (seed 7).
 public class QuestTests
 {
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1" };
@@ -200,5 +201,25 @@ public class QuestTests
             "QUEST(Clone).QUEST.ExitBtn", "wait 1", "Main_panel.Main_controll.open_quest", "wait 1"));   // reopened: claimed stays
         Assert.Equal(gems, play.GetInt("alone"));
         Assert.Equal(state, play.GetInt("Complete_0_i"));                  // 2: claimed
+    }
+
+    // The trainee book's item pages: an item had (hair 103, fh_co_103: the women's cool hair 3 in the host's book) lights
+    // its cell with a gem of 5, taken once; an item not had has no gem.
+    [Fact]
+    public void ItemBookGemForAnItemHadPaysOnce()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        Save(play, "i\tNumOfHair\t1\ni\tMyHair_0\t103\n");
+        var book = new[] { "Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.TraineeBook_Btn", "wait 1" };
+        var output = play.Run(Lines(book.Concat(new[] { "QUESTGEM/W_HAIR_COOL/4.QUESTGEM.GetGem", "QUESTGEM/W_HAIR_COOL/3.QUESTGEM.GetGem",
+            "wait 1", "show Money_panel" }).ToArray()));
+        Assert.Contains("error: no active object QUESTGEM/W_HAIR_COOL/4", output);
+        Assert.Contains("alone_P2: 5", output);
+        Assert.Equal(1, play.GetInt("W_HAIR_COOL3"));
+
+        output = play.Run(Lines(book.Concat(new[] { "QUESTGEM/W_HAIR_COOL/3.QUESTGEM.GetGem", "wait 1" }).ToArray()));
+        Assert.Contains("error: no active object QUESTGEM/W_HAIR_COOL/3", output);
+        Assert.Equal(5, play.GetInt("alone"));
     }
 }

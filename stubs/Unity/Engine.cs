@@ -131,6 +131,9 @@ namespace UnityEngine
             return g;
         }
 
+        /// <summary>The pictures that the elements of a script's array of images show ("Script.field"): element i's sprite.</summary>
+        public static readonly Dictionary<string, Func<int, string>> BlankArt = new Dictionary<string, Func<int, string>>();
+
         /// <summary>The references that a blank prefab's scripts hold to its children: (prefab, script, field, child).</summary>
         public static readonly List<(string prefab, string script, string field, string child)> PrefabLinks =
             new List<(string prefab, string script, string field, string child)>();
@@ -178,6 +181,8 @@ namespace UnityEngine
                             var arr = f.GetValue(script) as Array ?? Array.CreateInstance(et, BlankArrayLength);
                             for (var i = 0; i < arr.Length; i++)
                                 if ((arr.GetValue(i) as Object) == null) arr.SetValue(Blank(et, f.Name + "_" + i, script), i);
+                            if (BlankArt.TryGetValue(t.Name + "." + f.Name, out var art))
+                                for (var i = 0; i < arr.Length; i++) et.GetProperty("sprite")?.SetValue(arr.GetValue(i), Resources.Load<Sprite>(art(i)));
                             f.SetValue(script, arr);
                         }
                     }
