@@ -3,7 +3,7 @@ using System.Linq;
 using Xunit;
 
 // Issue 17, the idols' home (IDOLHOME): its table, TV and bath, the bedrooms' roommates (RoomMate_member) and the
-// scenes and gifts the home opens (play_gift, Play_gift_Idol); from the program's start (seed 7).
+// scenes and gifts the home opens (play_gift, Play_gift_Idol), the cat's visit (GotoLiving); from the program's start (seed 7).
 public class HomeTests
 {
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1" };
@@ -102,5 +102,22 @@ public class HomeTests
         Assert.Equal(0.1f, play.GetFloat("FriendPoint" + b), 3);
         Assert.Equal(1, play.GetInt("PetPoint_6"));
         Assert.Contains("stage_eng_" + b + "t1032_2", output);              // the second idol named in the gift's text
+    }
+
+    // The cat visiting the office (GotoLiving, every 100 to 300 s while its love is under 100): tapped, its notice's
+    // gift gives a gem and a point of love; each visit is tapped as it comes. At 100 love it comes no more.
+    [Theory]
+    [InlineData(0)]
+    [InlineData(100)]
+    public void TheCatsVisitGivesAGemAndLove(int love)
+    {
+        using var play = new Play();
+        play.Run(Lines("TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1"));
+        Save(play, "i\tcat_love\t" + love + "\n");
+        play.Run(Lines(new[] { "wait 99" }.Concat(Enumerable.Repeat(new[] { "GotoLiving(Clone).GotoLiving.Btn",
+            "SCHE_NOTIFI(Clone).sche_notifi_controll.Go_To_living", "wait 1" }, 202).SelectMany(t => t)).ToArray()));
+        var gifts = play.GetInt("cat_love") - love;
+        Assert.True(love == 0 ? gifts >= 1 : gifts == 0);
+        Assert.Equal(gifts, play.GetInt("alone"));
     }
 }

@@ -222,4 +222,22 @@ public class QuestTests
         Assert.Contains("error: no active object QUESTGEM/W_HAIR_COOL/3", output);
         Assert.Equal(5, play.GetInt("alone"));
     }
+
+    // The help (from the producing screen: Producing_controll.InstantHelp) and the credits (setting_controll.btn_ThnaksTo)
+    // open and close.
+    [Fact]
+    public void HelpAndCreditsOpenAndClose()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        var output = play.Run(Lines("Main_panel.Main_controll.open_Producing2", "wait 1", "PRODUCING(Clone).Producing_controll.InstantHelp",
+            "wait 1", "show HELP(Clone)", "HELP(Clone).HELP.Exit_btn", "wait 1", "show HELP(Clone)", "PRODUCING(Clone).Producing_controll.btn_exit",
+            "wait 1", "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).setting_controll.btn_ThnaksTo", "wait 1",
+            "show THANKSTO(Clone)", "THANKSTO(Clone).Thanksto.Exit", "wait 1", "show THANKSTO(Clone)"));
+        Assert.Contains("TitleInfo_t: Help", output);
+        Assert.Contains("error: no active object HELP(Clone)", output);
+        Assert.Contains("title: t1285_2", output);                  // row 1285: the credits' title
+        Assert.Contains("cydelin: Cydelin", output);
+        Assert.Contains("error: no active object THANKSTO(Clone)", output);
+    }
 }
