@@ -109,7 +109,7 @@ public partial class Host
         "NPC_0: NPC_0",
         "NewTopic: NewTopic",
         "Note: Note",
-        "OFFICE: office_controll setIdolsinOffice",
+        "OFFICE: office_controll setIdolsinOffice training_controll",
         "PET: PET",
         "PRODUCING: producing_text ProducingIdol_controll Producing_controll",
         "PRODUCING/proINVENTORY: Inventory INVENTORY_Idol",
@@ -279,6 +279,15 @@ public partial class Host
         "sell_motion_concert: sell_motion_concert",
         "sell_talk: sell_talk_controll",
         "visible_radio: visible_radio",
-        "visible_radio_s: visible_radio_s"
+        "visible_radio_s: visible_radio_s",
+        "OFFICE/Idols_grp: ",
+        "OFFICE.setIdolsinOffice.Idol_obj_Parent = Idols_grp",
+        "OFFICE.training_controll.Idol_Parent = Idols_grp",
+        "Train_Btn_0: Train_Btn",
+        "Train_Btn_1: Train_Btn",
+        "Train_Btn_2: Train_Btn",
+        "Train_Btn_3: Train_Btn",
+        "Train_Btn_4: Train_Btn",
+        "LuckyResultCard: ResultCard_LuckyBox"
     };
 }

@@ -230,6 +230,8 @@ public class CONCERT_RATIO : MonoBehaviour {
 
     public void Exit_Btn() {
         _Event_controller = GameObject.Find("Main_panel").GetComponent<Event_controller>();
+        // Step 105 of the tutorial (after the first concert's result) waits for this screen's close.
+        if (Tutorial_controll.Tutorial_N == 0 && TUTORIAL.Tuto_Step_N == 105) { GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn(); }
         // Only one event starts per exit: each break stops the scan at the first member that
         // triggers one, and a running event (NowEvent) blocks new ones. A member at or below 20
         // motivation skips the HP check only when an event actually starts.

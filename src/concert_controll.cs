@@ -21,6 +21,8 @@ public partial class concert_controll : MonoBehaviour
     public static long spec_real_int;
     public static string spec_real_string;
     public static string goods_profit;
+    // The running concert's length in seconds (no caller gives it; a sale is 20).
+    const int concert_end_time = 30;
 
     // Panel 1 (member selection): the ticket price label.
     public Text ticket_price_t;
@@ -28,6 +30,45 @@ public partial class concert_controll : MonoBehaviour
     // Panel 2 (the running concert): the EXP and love gem counters.
     public Text concert_exp_t;
     public Text concert_love_gem_t;
+
+    /// <summary>
+    /// The CONCERT prefab is the member selection and, opened again by concert_sell.concert_go
+    /// (concert_chcek_int 2), the running concert. The running concert keeps the goods sold for the
+    /// result screen and counts its seconds in con_time (0: the opening cheers, 5: the jump).
+    /// </summary>
+    void Start()
+    {
+        if (concert_notifi.concert_chcek_int == 2)
+        {
+            con_time = 0;
+            concert_notifi.concert_chcek_int_ending = 0;
+            concert_exp = PlayerPrefs.GetInt("concert_exp");
+            concert_love_gem = PlayerPrefs.GetInt("concert_love_gem");
+            goods_profit = sell_motion_concert.concert_sell_profit.ToString();
+            PlayerPrefs.SetString("goods_profit", goods_profit);
+            InvokeRepeating("concert_time", 1f, 1f);
+        }
+    }
+
+    /// <summary>
+    /// One second of the running concert. At concert_end_time the ending flag stops the fans' gems
+    /// and EXP and the idols' dance (their last motion and tears); three seconds later the result
+    /// screen opens, whose exit pays the concert and closes this screen.
+    /// </summary>
+    public void concert_time()
+    {
+        con_time++;
+        if (con_time == concert_end_time) { concert_notifi.concert_chcek_int_ending = 1; }
+        if (con_time == concert_end_time + 3)
+        {
+            CancelInvoke("concert_time");
+            Main_controll._child2 = (GameObject)Resources.Load("Prefab/CONCERT_RESULT");
+            Main_controll._child = (GameObject)Instantiate(Resources.Load("Prefab/CONCERT_RESULT"));
+            Main_controll._child.transform.SetParent(GameObject.Find("Main_panel").transform);
+            Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;
+            Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
+        }
+    }
 
     /// <summary>
     /// Back or exit on the concert screen closes it the way the other screens close
