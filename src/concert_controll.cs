@@ -107,6 +107,38 @@ public partial class concert_controll : MonoBehaviour
     }
 
     /// <summary>
+    /// The settlement row picked on the selection screen: the share of the take (tickets and goods)
+    /// the idols get, from 0 (all of it) through 5 (half) to 10 (none) and 11 (none, and a tenth
+    /// more taken from them). concert_result_cont settles by it; CONCERT_RATIO changes the members'
+    /// motivation by it (and halves their fans at 11).
+    /// </summary>
+    public void ratio_select(int ratio)
+    {
+        GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
+        idol_ratio = ratio;
+    }
+
+    /// <summary>
+    /// The selection screen's go: a row above the middle first shows the warning (concert_notifi_2),
+    /// whose _go goes on with GoConcert; other rows go on at once.
+    /// </summary>
+    public void btn_go()
+    {
+        if (idol_ratio > 5)
+        {
+            Main_controll._child2 = (GameObject)Resources.Load("Prefab/CONCERT_NOTIFI_2");
+            Main_controll._child = (GameObject)Instantiate(Resources.Load("Prefab/CONCERT_NOTIFI_2"));
+            Main_controll._child.transform.SetParent(GameObject.Find("Main_panel").transform);
+            Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;
+            Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
+        }
+        else
+        {
+            GoConcert();
+        }
+    }
+
+    /// <summary>
     /// Goes on with the concert once the ratio warning (concert_notifi_2) is confirmed: fixes this
     /// concert's buff, audience and ticket income, saves what Concert_sell and the result screen
     /// read back from PlayerPrefs, and opens the CONCERT_NOTIFI dialog, whose go_2 saves the

@@ -39,4 +39,33 @@ public class ConcertTests
         Assert.Contains("time_text: 00:00", output);                   // the 20-second sale ran out
         Assert.Contains("error: no active object Concert_sell(Clone)", output);  // the concert started: the sale closed
     }
+    // The row where the agency keeps the whole take and a tenth more (11): the warning (row 1421) before the sale;
+    // the concert runs to its end and its result screen opens; closing it pays tickets (500 spectators, a tenth of
+    // the fans, at 2,500, the members' average ability) and goods plus a tenth into the money, and the ratio screen
+    // halves the member's fans and takes 100 motivation.
+    [Fact]
+    public void ConcertEndsAndTheAgencysWholeTakePaysAndHalvesTheFans()
+    {
+        using var play = new Play();
+        var n = SaveGroup(play);
+        var before = long.Parse(play.GetString("living_text"));
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
+            "Main_panel.Main_controll.concert_open", "wait 1", "CONCERT(Clone).Concert.AllBtn", "wait 1",
+            "CONCERT(Clone).concert_controll.ratio_select 11", "CONCERT(Clone).concert_controll.btn_go", "wait 1",
+            "show CONCERT_NOTIFI_2(Clone)", "CONCERT_NOTIFI_2(Clone).concert_notifi_2._go", "wait 1",
+            "CONCERT_NOTIFI(Clone).concert_notifi.go_1", "CONCERT_NOTIFI(Clone).concert_notifi.go_2", "wait 22",
+            "Concert_sell(Clone).concert_sell.concert_go", "wait 35", "show CONCERT_RESULT(Clone)",
+            "CONCERT_RESULT(Clone).concert_result_cont.exit", "wait 1", "show CONCERT_RATIO(Clone)");
+        Assert.DoesNotContain("Exception", output);
+        Assert.Contains("content_texxt: t1421_2", output);            // the warning of row 11
+        Assert.Contains("income_T: 1,250,000G", output);
+        var goods = long.Parse(System.Text.RegularExpressions.Regex.Match(output, @"goods_T: ([\d,]+)G").Groups[1].Value.Replace(",", ""));
+        var take = 1250000 + goods;
+        Assert.Contains(string.Format("settle_T: +{0:n0}G", take / 10), output);
+        Assert.Equal(before + take + take / 10, long.Parse(play.GetString("living_text")));
+        Assert.Equal("2500", play.GetString("Char_N_" + n + "_fan"));
+        Assert.Equal(0f, play.GetFloat("Me_Idol_Passion_" + n));
+        Assert.Contains("t131_2 -50%", output);                        // the ratio screen tells the fans' loss
+        Assert.Equal(1, play.GetInt("ConcertTimes_0"));
+    }
 }

@@ -5,7 +5,8 @@ public class TutorialTests
     // Issue 8: a fresh save walks the tutorial on its own taps: the company named, six trainees cast, the first
     // group made from one of them, its fan club and light stick, a trainee let go, one giving its skills, a
     // favourite marked, the shop's free draws, trainers, food, drink, buff, property and office tabs, and the
-    // producing screen opened (step 51); then on to the first album's sale (step 77) and its concert (step 104).
+    // producing screen opened (step 51); then on to the first album's sale (step 77), its concert (step 104) and
+    // the tutorial's end (step 113).
     static readonly string[] ToTheProducing =
     {
             "wait 4",
@@ -202,12 +203,46 @@ public class TutorialTests
             "TUTORIAL(Clone).TUTORIAL.NextBtn",
     };
 
+    // From step 104: the concert runs to its end and its result opens; closing the result (step 105) and the
+    // members' ratio screen (106), the office: an idol chosen and sent to a lesson (107-108), chosen again after it
+    // (109) and given a drink (110), the last words (111-112) and the present (113, 1000 gems), whose close ends
+    // the tutorial; the main screens open.
+    static readonly string[] ToTheEnd =
+    {
+            "wait 35",
+            "show CONCERT_RESULT(Clone)",
+            "CONCERT_RESULT(Clone).concert_result_cont.exit",
+            "wait 1",
+            "show CONCERT_RATIO(Clone)",
+            "CONCERT_RATIO(Clone).CONCERT_RATIO.Exit_Btn",
+            "wait 1",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "Me_Idol_AI_/0/0.Select_IdolInOffice.SelectBtn",
+            "wait 1",
+            "Train_Btn.Train_Btn.Prac_Btn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "wait 6",
+            "Me_Idol_AI_/0/0.Select_IdolInOffice.SelectBtn",
+            "wait 1",
+            "Main_panel.Main_controll.HPBtn",
+            "show TUTORIAL(Clone)",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "TUTORIAL(Clone).TUTORIAL.NextBtn",
+            "wait 1",
+            "show LuckyResultCard(Clone)",
+            "LuckyResultCard(Clone).ResultCard_LuckyBox.ExitBtn",
+            "wait 1",
+            "Main_panel.Main_controll.open_casting",
+            "wait 1",
+            "show CASTING(Clone)",
+    };
+
     [Fact]
-    public void FreshSaveWalksTheTutorialFromTheCompanyToTheConcert()
+    public void FreshSaveWalksTheTutorialToItsEnd()
     {
         using var play = new Play();
         var output = play.Run(Concat(Concat(Concat(ToTheProducing, "show TUTORIAL(Clone)"), Concat(ToTheAlbumSale, "show TUTORIAL(Clone)")),
-            Concat(ToTheConcert, "show TUTORIAL(Clone)")));
+            Concat(Concat(ToTheConcert, "show TUTORIAL(Clone)"), ToTheEnd)));
         Assert.Contains("Info_t: Star..t1098_2", output);          // step 3: the typed company name
         Assert.Contains("Info_t: Starst1107_2", output);           // step 12: the group's name
         Assert.Contains("Info_t: t1136_2", output);                // step 41: food given to the idol
@@ -232,9 +267,16 @@ public class TutorialTests
         Assert.Equal("1510000", play.GetString("TotalProfit"));    // the month's result
         Assert.Equal(3, play.GetInt("ProducingNow"));              // the album collected, on sale
         Assert.Equal(1f, play.GetFloat("TQ_3_Album_pt"));
-        Assert.Equal(1, play.GetInt("member_N"));                  // the concert: the group's one idol
-        Assert.Equal("0", play.GetString("ConcertMemberNumber0"));
-        Assert.Equal(0, play.GetInt("Tutorial_N"));                // still in the tutorial
+        Assert.Contains("total_spec_T: ", output);                 // the concert of the group's one idol held;
+        Assert.Equal(0, play.GetInt("member_N"));                  // its line-up cleared by the ratio screen
+        Assert.Contains("total_profit_T: 0G", output);             // the concert's result: row 0, the idols take it all
+        Assert.Contains("Content: Starst889_2\nt138_2 +10", output); // and gain 10 motivation
+        Assert.Equal(1, play.GetInt("ConcertTimes_0"));
+        Assert.Contains("Info_t: t1206_2", output);                // step 111: the drink given
+        Assert.Contains("Text_Gem: 1,000", output);                // step 113: the present
+        Assert.Equal(1000, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("Tutorial_N"));                // the tutorial over, saved
+        Assert.Contains("CastingPrice_t_0: 5,000,000G", output);   // a main screen opens
     }
 
     // A company name holding a separator gets notice 29 and is not saved; the step stays on the naming window.
