@@ -23,6 +23,9 @@ public partial class concert_controll : MonoBehaviour
     public static string goods_profit;
     // The running concert's length in seconds (no caller gives it; a sale is 20).
     const int concert_end_time = 30;
+    // The seats of venue steps 1 to 13 (no caller gives them): the first thirteen bounds of
+    // Concert.CheckAbility's grade scale.
+    static readonly long[] venue_seats = { 100, 500, 1000, 5000, 10000, 30000, 50000, 100000, 200000, 500000, 1000000, 3000000, 5000000 };
 
     // Panel 1 (member selection): the ticket price label.
     public Text ticket_price_t;
@@ -161,6 +164,12 @@ public partial class concert_controll : MonoBehaviour
         // Concert.money_text_2), and the ticket income is that audience times the ticket price.
         concert_spectator = (int)(Concert.Fan_p / 10);
         concert_income = concert_spectator * ticket_price;
+
+        // The venue is the highest step the concerts have opened (all_sell_check, which the result
+        // screen raises when a concert fills its venue; step 1 is open from the start), and its
+        // seats are that step's figure in venue_seats.
+        avenu_check = System.Math.Max(1, PlayerPrefs.GetInt("all_sell_check"));
+        spec_real_int = venue_seats[avenu_check - 1];
 
         // The result screen reloads the venue step and its capacity from these keys.
         PlayerPrefs.SetInt("avenu_check", avenu_check);
