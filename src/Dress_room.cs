@@ -42,13 +42,13 @@ public class Dress_room : MonoBehaviour {
     public GameObject[] Trainee_Obj;
     public GameObject[] MemberLight;
     
-    public List<Vector3> PlacementPosition_0;
-    public List<Vector3> PlacementPosition_1;
-    public List<Vector3> PlacementPosition_2;
-    public List<Vector3> PlacementPosition_3;
-    public List<Vector3> PlacementPosition_4;
-    public List<Vector3> PlacementPosition_5;
-    public List<Vector3> PlacementPosition_6;
+    public List<Vector3> PlacementPosition_0 = new List<Vector3>(new Vector3[10]); // the inspector's ten slot positions (values unknown: 0)
+    public List<Vector3> PlacementPosition_1 = new List<Vector3>(new Vector3[10]);
+    public List<Vector3> PlacementPosition_2 = new List<Vector3>(new Vector3[10]);
+    public List<Vector3> PlacementPosition_3 = new List<Vector3>(new Vector3[10]);
+    public List<Vector3> PlacementPosition_4 = new List<Vector3>(new Vector3[10]);
+    public List<Vector3> PlacementPosition_5 = new List<Vector3>(new Vector3[10]);
+    public List<Vector3> PlacementPosition_6 = new List<Vector3>(new Vector3[10]);
 
     private int NowGender;
     private int SavedNumof_Hair;
