@@ -162,6 +162,8 @@ public partial class Host
         "SNS_notice: SNS_notice",
         "SNS_obj: SNS_obj",
         "SanginResultCard: SanginResultCard",
+        "Sangin_Item_Box_Hair: Sangin_Item_Box",
+        "Sangin_Item_Box_Clo: Sangin_Item_Box",
         "SpMyClo: SpMyClo",
         "SpMyHair: SpMyHair",
         "Support: Support",
