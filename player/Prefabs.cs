@@ -90,6 +90,7 @@ public partial class Host
         "Knowing_sis: Knowing_sis",
         "Knowing_sis_s: Knowing_sis_s",
         "LuckyBox: LuckyBox",
+        "LuckyResultCard: ResultCard_LuckyBox",
         "MAIL: mail_text",
         "MAKE_GROUP: MakeGroup",
         "MANAGE: manage_Group manage_Trainee manage_company manage_controll Manage_text",
