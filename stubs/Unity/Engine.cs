@@ -114,7 +114,7 @@ namespace UnityEngine
             var outer = loading; loading = new List<Component>();
             foreach (var child in PrefabScripts.Where(p => p.Key.StartsWith(name + "/")).ToList())
             {
-                var cg = SceneObject(child.Key.Substring(name.Length + 1), g.transform);
+                var cg = g.transform.Find(child.Key.Substring(name.Length + 1)).gameObject; // made on ask, "a/b" as a child of a
                 foreach (var t in child.Value) cg.AddComponent(t);
             }
             if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
