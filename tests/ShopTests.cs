@@ -16,12 +16,14 @@ public class ShopTests
     // A player who skipped the tutorial and has since earned money and gems (group of girls): the save of a
     // first run, with those values written into it the way the stand-in's PlayerPrefs file keeps them.
     // With idols: trainee 3 is the group's one member.
-    static void ReturningPlayer(Play play, string money, int gems, bool idols = false)
+    // More: other saved values, "key=value" (ints).
+    static void ReturningPlayer(Play play, string money, int gems, bool idols = false, params string[] more)
     {
         play.Run(Lines(Start, Skip));
         File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"),
             $"s\tliving_text\t{money}\ni\talone\t{gems}\ns\tGroup_Gender_0\tf\n"
-            + (idols ? "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t3\n" : ""));
+            + (idols ? "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t3\n" : "")
+            + string.Concat(System.Array.ConvertAll(more, m => "i\t" + m.Replace('=', '\t') + "\n")));
     }
 
     static readonly string[] HairDraw = { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
@@ -141,5 +143,163 @@ public class ShopTests
         Assert.Equal(id, play.GetString("IdolHair3"));
         Assert.Equal(id, play.GetString("NewHair3"));
         Assert.Equal(hair.ToString(), play.GetString("IdolHair_Number3"));
+    }
+
+    static readonly string[] FancyShop = { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop", "wait 1" };
+
+    // The fancy shop's new hair (500 gems): the gem confirm window shows its texts and price; the hair on offer
+    // (seen in a first visit) goes into the save.
+    [Fact]
+    public void NewProductHairIsBoughtWithGems()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 1000);
+        play.Run(Lines(Start, FancyShop));
+        int offered = play.GetInt("ProductHair_N_1_f");
+        var output = play.Run(Lines(Start, FancyShop, new[] { "SHOP(Clone).shop_controll.open_btn_Product_1_Hair",
+            "show gem_confirm_window", "SHOP(Clone).shop_controll.btn_Product_1_Hair", "wait 2", "show Money_panel" }));
+        Assert.Contains("gem_text: 500", output);
+        Assert.Contains("content_text: t416_2", output);                  // the window's own question
+        Assert.Contains("alone_P2: 500", output);
+        Assert.Equal(1, play.GetInt("NumOfHair"));
+        Assert.Equal(offered, play.GetInt("MyHair_0"));
+    }
+
+    // The HP buff bought with gems through the confirm window (5,000).
+    [Fact]
+    public void HpBuffIsBoughtWithGems()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 6000);
+        var output = play.Run(Lines(Start, new[] { "Main_panel.Main_controll.open_shop_2", "wait 2",
+            "SHOP(Clone).shop_controll.btn_buff_shop", "SHOP(Clone).shop_controll.btn_buff_HP", "show gem_confirm_window",
+            "SHOP(Clone).shop_controll.btn_buy_body", "wait 1", "show Money_panel" }));
+        Assert.Contains("gem_text: 5000", output);
+        Assert.Contains("alone_P2: 1,000", output);
+        Assert.Equal(1, play.GetInt("BUFF_HP"));
+    }
+
+    // Without gems the HP buff takes the code's notice; a buff sold in the store is not given unpaid.
+    [Fact]
+    public void BuffsWithoutPaymentAreNotGiven()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, Skip, new[] { "Main_panel.Main_controll.open_shop_2", "wait 2",
+            "SHOP(Clone).shop_controll.btn_buff_shop", "SHOP(Clone).shop_controll.btn_buff_HP", "wait 1", "show NOTIFICATION(Clone)",
+            "SHOP(Clone).InApp_controller.BuyNonConsumable3", "wait 1" }));
+        Assert.Contains("notifi_T: t101_2", output);
+        Assert.Contains("OnPurchaseFailed", output);
+        Assert.Equal(0, play.GetInt("BUFF_HP"));
+        Assert.Equal(0, play.GetInt("BUFF_EXP"));
+        Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    // The dress room from the inventory: members placed, a placement and a pose chosen, back to the inventory.
+    [Fact]
+    public void DressRoomPlacesMembers()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, idols: true);
+        var output = play.Run(Lines(Start, new[] { "Main_panel.Main_controll.open_inventory", "wait 2",
+            "INVENTORY(Clone).inventory_controll.btn_go_dress_room", "wait 1", "DRESSROOM(Clone).Dress_room.btn_Member_0",
+            "DRESSROOM(Clone).Dress_room.btn_Member_3", "DRESSROOM(Clone).Dress_room.btn_Placement_3",
+            "DRESSROOM(Clone).Dress_room.Btn_Pose_2", "DRESSROOM(Clone).Dress_room.btn_done_",
+            "DRESSROOM(Clone).Dress_room.btn_done_back", "show DRESSROOM(Clone)", "DRESSROOM(Clone).Dress_room.btn_back_", "wait 1",
+            "show INVENTORY(Clone)" }));
+        Assert.DoesNotContain("Exception", output);
+        Assert.Contains("plament_text_in: TYPE.4", output);
+        Assert.Contains("pose_text_in: TYPE.3", output);
+        Assert.Contains("dressroom_text: t1733_2", output);               // the inventory again
+    }
+
+    // The travelling merchant (June): the first box costs 5,000 pink gems; its special item goes into the save.
+    // Without pink gems: the code's notice, nothing bought.
+    static readonly string[] Merchant = { "RandomShop(Clone).RandomShop.Btn_OK", "wait 1",
+        "Hair/0/0.Sangin_Item_Box.Btn_buy", "Clo/0/0.Sangin_Item_Box.Btn_buy", "wait 1",   // the first box is hair or clothes
+        "show BUYORNOT(Clone)", "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 2" };
+
+    [Fact]
+    public void RandomShopItemIsBoughtWithPinkGems()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, false, "month_0=6", "idol=6000");
+        var output = play.Run(Lines(Start, new[] { "show RandomShop(Clone)" }, Merchant, new[] { "show SanginResultCard(Clone)" }));
+        Assert.Contains("Talk_1_t: t566_2", output);
+        Assert.Contains("Amount_t: 5,000", output);
+        Assert.Contains("tilte_text: t351_2", output);
+        Assert.Equal(1000, play.GetInt("idol"));
+        Assert.Equal(1, play.GetInt("NumOfSHair") + play.GetInt("NumOfSClo"));
+    }
+
+    [Fact]
+    public void RandomShopWithoutPinkGemsTakesTheNotice()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, false, "month_0=6");
+        var output = play.Run(Lines(Start, Merchant, new[] { "show NOTIFICATION(Clone)" }));
+        Assert.Contains("notifi_T: t101_2", output);
+        Assert.Equal(0, play.GetInt("NumOfSHair") + play.GetInt("NumOfSClo"));
+    }
+
+    // The golden bird (the lucky box) comes within 300 s; tapped, it shows an ad (online), then gives gems or a
+    // special item. Offline: the code's notice, no reward.
+    static readonly string[] LuckyBox = { "wait 300", "LuckyBox(Clone).LuckyBox.first_btn", "wait 1",
+        "SCHE_NOTIFI(Clone).sche_notifi_controll.Go_To_living", "wait 2", "show NOTIFICATION(Clone)" };
+
+    [Fact]
+    public void LuckyBoxGivesItsRewardAfterAnAd()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0);
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Run(Lines(Start, LuckyBox));
+        Assert.Equal(1, play.GetInt("GoldenBirdPoint"));
+        Assert.Equal(1f, play.GetFloat("DQ_2_luckybox_pt"));
+        Assert.True(play.GetInt("alone") >= 50 || play.GetInt("NumOfSHair") + play.GetInt("NumOfSClo") == 1);
+    }
+
+    [Fact]
+    public void LuckyBoxOfflineTakesTheNotice()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0);
+        var output = play.Run(Lines(Start, LuckyBox));
+        Assert.Contains("notifi_T: t808_2", output);
+        Assert.Equal(0, play.GetInt("GoldenBirdPoint"));
+        Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    // The contest winners' packs (notice, limited packs) bought with event points: a solo pack (50) gives its
+    // hair and clothes; a group pack (250) the five members' hair and clothes. Too few points: the notice.
+    static readonly string[] Packs = { "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).setting_controll.btn_Notice",
+        "wait 1", "NOTICE(Clone).notice_controll.btn_1", "wait 1" };
+
+    [Fact]
+    public void ContestPacksAreBoughtWithEventPoints()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, false, "x_mas_point=300");
+        var output = play.Run(Lines(Start, Packs, new[] { "S_1.HAIR_CLO_PAC_2_Idol.Btn_SetBuyOrNot", "wait 1",
+            "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1", "show NOTIFICATION(Clone)", "show point",
+            "G_1.Contest_Group_idol.Btn_SetBuyOrNot", "wait 1", "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1" }));
+        Assert.Contains("notifi_T: t1377_2", output);
+        Assert.Contains("point: 250", output);
+        Assert.Equal(0, play.GetInt("x_mas_point"));
+        Assert.Equal(286, play.GetInt("MyHair_0"));
+        Assert.Equal(286, play.GetInt("MyClo_0"));
+        Assert.Equal(6, play.GetInt("NumOfHair"));
+        Assert.Equal(6, play.GetInt("NumOfClo"));
+    }
+
+    [Fact]
+    public void ContestPackWithoutPointsTakesTheNotice()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, false, "x_mas_point=40");
+        var output = play.Run(Lines(Start, Packs, new[] { "S_1.HAIR_CLO_PAC_2_Idol.Btn_SetBuyOrNot", "wait 1",
+            "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1", "show NOTIFICATION(Clone)" }));
+        Assert.Contains("notifi_T: t1724_2", output);
+        Assert.Equal(40, play.GetInt("x_mas_point"));
+        Assert.Equal(0, play.GetInt("NumOfHair"));
     }
 }
