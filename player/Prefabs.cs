@@ -54,6 +54,8 @@ public partial class Host
         "ENDING: ENDING ending_controll",
         "EVENT: Event",
         "EVENTHAIR_SELECT: EVENTHAIR_SELECT",
+        "EVENTHAIR_SELECT/EVENTHAIR_SELECT_list/'_1/3': HAIR_CLO_PAC_product",
+        "EVENTHAIR_SELECT/EVENTHAIR_SELECT_list/'_2/5': HAIR_CLO_PAC_product",
         "Event_Group_member: Event_Group_member",
         "Fan_meeting: Fan_meeting",
         "Fan_meeting_s: Fan_meeting_s",

@@ -114,7 +114,14 @@ namespace UnityEngine
             var outer = loading; loading = new List<Component>();
             foreach (var child in PrefabScripts.Where(p => p.Key.StartsWith(name + "/")).ToList())
             {
-                var cg = g.transform.Find(child.Key.Substring(name.Length + 1)).gameObject; // made on ask, "a/b" as a child of a
+                // "a/b": b is a child of a; a name that holds '/' itself is quoted: 'x/y'.
+                var ct = g.transform;
+                foreach (System.Text.RegularExpressions.Match part in System.Text.RegularExpressions.Regex.Matches(child.Key.Substring(name.Length + 1), "'([^']*)'|[^/]+"))
+                {
+                    var n = part.Groups[1].Success ? part.Groups[1].Value : part.Value;
+                    ct = ct.Cast<Transform>().FirstOrDefault(c => c.name == n) ?? SceneObject(n, ct).transform;
+                }
+                var cg = ct.gameObject;
                 foreach (var t in child.Value) cg.AddComponent(t);
             }
             if (PrefabScripts.TryGetValue(name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
