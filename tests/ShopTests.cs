@@ -179,18 +179,19 @@ public class ShopTests
         Assert.Equal(1, play.GetInt("BUFF_HP"));
     }
 
-    // Without gems the HP buff takes the code's notice; a buff sold in the store is not given unpaid.
+    // Without gems the HP buff takes the code's notice; a buff and a theme set sold in the store are not given unpaid.
     [Fact]
-    public void BuffsWithoutPaymentAreNotGiven()
+    public void BuffsAndSetsWithoutPaymentAreNotGiven()
     {
         using var play = new Play();
         var output = play.Run(Lines(Start, Skip, new[] { "Main_panel.Main_controll.open_shop_2", "wait 2",
             "SHOP(Clone).shop_controll.btn_buff_shop", "SHOP(Clone).shop_controll.btn_buff_HP", "wait 1", "show NOTIFICATION(Clone)",
-            "SHOP(Clone).InApp_controller.BuyNonConsumable3", "wait 1" }));
+            "SHOP(Clone).InApp_controller.BuyNonConsumable3", "wait 1", "FANCY_SHOP.FancyShop.RED_G", "wait 1" }));
         Assert.Contains("notifi_T: t101_2", output);
         Assert.Contains("OnPurchaseFailed", output);
         Assert.Equal(0, play.GetInt("BUFF_HP"));
         Assert.Equal(0, play.GetInt("BUFF_EXP"));
+        Assert.Equal(0, play.GetInt("NumOfHair"));
         Assert.Equal(0, play.GetInt("alone"));
     }
 
@@ -301,5 +302,24 @@ public class ShopTests
         Assert.Contains("notifi_T: t1724_2", output);
         Assert.Equal(40, play.GetInt("x_mas_point"));
         Assert.Equal(0, play.GetInt("NumOfHair"));
+    }
+
+    // Clothes and special items the player owns (saved: outfit 100, special hair 2, special outfit 1) are worn by
+    // the idol: the inventory's tabs, the item, the member, OK; the idol keeps each in the save.
+    [Fact]
+    public void OwnedClothesAndSpecialItemsAreWorn()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, true, "NumOfClo=1", "MyClo_0=100", "NumOfSHair=1", "MySHair_0=2", "NumOfSClo=1", "MySClo_0=1");
+        string Wear(string item) => string.Join("\n", item, "wait 1", "Idol_obj/0/3.Inventory_member.SelectIdol", "INVENTORY(Clone).Inventory.OKBtn", "wait 1");
+        var output = play.Run(Lines(Start, new[] { "Main_panel.Main_controll.open_inventory", "wait 2", "show INVENTORY(Clone)",
+            "INVENTORY(Clone).Inventory.CloBtn", "INVENTORY(Clone).Inventory.CoolBtn", "wait 1", Wear("MyClo/0/100.MyClo.SelectClo"),
+            "INVENTORY(Clone).Inventory.SpecialBtn", "wait 1", Wear("SpHair/0/2.SpMyHair.SelectHair"),
+            "INVENTORY(Clone).Inventory.Special_Clo_Btn", "wait 1", Wear("SpClo/0/1.SpMyClo.SelectClo") }));
+        Assert.Contains("NumofSpItems: 2", output);
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(play.GetString("Clo_N_100_CloID"), play.GetString("IdolClo3"));
+        Assert.Equal(play.GetString("SHair_N_2_HairID"), play.GetString("IdolSpHair3"));
+        Assert.Equal(play.GetString("SClo_N_1_CloID"), play.GetString("IdolSpClo3"));
     }
 }
