@@ -322,4 +322,17 @@ public class ShopTests
         Assert.Equal(play.GetString("SHair_N_2_HairID"), play.GetString("IdolSpHair3"));
         Assert.Equal(play.GetString("SClo_N_1_CloID"), play.GetString("IdolSpClo3"));
     }
+
+    // The fancy shop's free hair draw after an ad (online): a hair into the save, no gems spent.
+    [Fact]
+    public void FancyShopAdDrawGivesAHair()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0);
+        play.Settings["UNITY_INTERNET"] = "online";
+        var output = play.Run(Lines(Start, FancyShop, new[] { "FANCY_SHOP.FancyShop.Hair_0", "wait 7", "show GACHA(Clone)" }));
+        Assert.Contains("tilte_text: t351_2", output);
+        Assert.Equal(1, play.GetInt("NumOfHair"));
+        Assert.Equal(0, play.GetInt("alone"));
+    }
 }
