@@ -214,7 +214,7 @@ public class ShopTests
     }
 
     // The travelling merchant (June): the first box costs 5,000 pink gems; its special item goes into the save.
-    // Without pink gems: the code's notice, nothing bought.
+    // Without pink gems: the code's notice, nothing bought. Once closed, the merchant does not come again that month.
     static readonly string[] Merchant = { "RandomShop(Clone).RandomShop.Btn_OK", "wait 1",
         "Hair/0/0.Sangin_Item_Box.Btn_buy", "Clo/0/0.Sangin_Item_Box.Btn_buy", "wait 1",   // the first box is hair or clothes
         "show BUYORNOT(Clone)", "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 2" };
@@ -237,9 +237,11 @@ public class ShopTests
     {
         using var play = new Play();
         ReturningPlayer(play, "0", 0, false, "month_0=6");
-        var output = play.Run(Lines(Start, Merchant, new[] { "show NOTIFICATION(Clone)" }));
+        var output = play.Run(Lines(Start, Merchant, new[] { "show NOTIFICATION(Clone)", "RandomShop(Clone).RandomShop.Btn_exit", "wait 1" }));
         Assert.Contains("notifi_T: t101_2", output);
         Assert.Equal(0, play.GetInt("NumOfSHair") + play.GetInt("NumOfSClo"));
+        Assert.Equal(1, play.GetInt("SanginApear_0"));
+        Assert.Contains("no active object RandomShop(Clone)", play.Run(Lines(Start, new[] { "show RandomShop(Clone)" })));
     }
 
     // The golden bird (the lucky box) comes within 300 s; tapped, it shows an ad (online), then gives gems or a
