@@ -337,4 +337,18 @@ public class ShopTests
         Assert.Equal(1, play.GetInt("NumOfHair"));
         Assert.Equal(0, play.GetInt("alone"));
     }
+
+    // The timed event gift (its two hours over, saved): the item choice opens; OK with nothing chosen does nothing.
+    [Fact]
+    public void EventItemChoiceNeedsASelection()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, false, "time_first_check_pickhair=2");
+        var output = play.Run(Lines(Start, new[] { "show event_get_hair(Clone)", "event_get_hair(Clone).Event_get_hair.btn_click",
+            "wait 1", "EVENTHAIR_SELECT(Clone).EVENTHAIR_SELECT.OK_Btn", "wait 1", "show EVENTHAIR_SELECT(Clone)" }));
+        Assert.Contains("popup_text: GET", output);
+        Assert.Contains("Title: Select Item", output);
+        Assert.Equal(0, play.GetInt("NumOfHair") + play.GetInt("NumOfClo"));
+        Assert.Equal(2, play.GetInt("time_first_check_pickhair"));
+    }
 }
