@@ -321,7 +321,6 @@ public partial class Host
         "Train_Btn_2: Train_Btn",
         "Train_Btn_3: Train_Btn",
         "Train_Btn_4: Train_Btn",
-        "LuckyResultCard: ResultCard_LuckyBox",
         "CONCERT_NOTIFI_2: concert_notifi_2"
     };
 }
