@@ -350,5 +350,11 @@ public class ShopTests
         Assert.Contains("Title: Select Item", output);
         Assert.Equal(0, play.GetInt("NumOfHair") + play.GetInt("NumOfClo"));
         Assert.Equal(2, play.GetInt("time_first_check_pickhair"));
+        // The fourth of the list's items (hair 366) chosen: it is given, and the gift waits for its next time.
+        output = play.Run(Lines(Start, new[] { "event_get_hair(Clone).Event_get_hair.btn_click", "wait 1",
+            "_1/3.HAIR_CLO_PAC_product.SelectHairBtn", "EVENTHAIR_SELECT(Clone).EVENTHAIR_SELECT.OK_Btn", "wait 1" }));
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(366, play.GetInt("MyHair_0"));
+        Assert.Equal(1, play.GetInt("NumOfHair"));
     }
 }
