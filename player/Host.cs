@@ -103,6 +103,10 @@ public partial class Host
         }
         foreach (var name in Objects.Split(' '))
             if (GameObject.Find(name) == null) Place("Canvas/" + name);
+        // The camera's canvas: its 1920 units high (the screen's pixels) fill the camera's 10 (orthographic size 5).
+        GameObject.Find("Canvas").transform.localScale = Vector3.one * (10f / 1920);
+        // The row that the album sale's passers-by walk in is mirrored (they walk right to left, local x rising).
+        GameObject.Find("Down_fan_f").transform.localScale = new Vector3(-1, 1, 1);
         Engine.EndLoading();
     }
 

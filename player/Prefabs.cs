@@ -279,6 +279,7 @@ public partial class Host
         "sell_motion_concert: sell_motion_concert",
         "sell_talk: sell_talk_controll",
         "visible_radio: visible_radio",
-        "visible_radio_s: visible_radio_s"
+        "visible_radio_s: visible_radio_s",
+        "sell_motion_2: sell_motion_controll_2"
     };
 }

@@ -14,15 +14,20 @@ namespace UnityEngine
         public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = Vector3.one;
         public Quaternion localRotation { get; set; } = Quaternion.identity;
+        /// <summary>World position: the parents' positions and scales (rotation is not applied).</summary>
         public Vector3 position
         {
-            get => parentTr == null ? localPosition : parentTr.position + localPosition;
-            set => localPosition = parentTr == null ? value : value - parentTr.position;
+            get => parentTr == null ? localPosition : parentTr.position + Mul(parentTr.lossyScale, localPosition);
+            set => localPosition = parentTr == null ? value : Div(value - parentTr.position, parentTr.lossyScale, localPosition);
         }
+        static Vector3 Mul(Vector3 s, Vector3 v) => new Vector3(s.x * v.x, s.y * v.y, s.z * v.z);
+        // A zero scale keeps that local coordinate (no world point maps to another).
+        static Vector3 Div(Vector3 v, Vector3 s, Vector3 keep) =>
+            new Vector3(s.x == 0 ? keep.x : v.x / s.x, s.y == 0 ? keep.y : v.y / s.y, s.z == 0 ? keep.z : v.z / s.z);
         public Quaternion rotation { get => localRotation; set => localRotation = value; }
         public Vector3 eulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
-        public Vector3 lossyScale => localScale;
+        public Vector3 lossyScale => parentTr == null ? localScale : Mul(parentTr.lossyScale, localScale);
         public Vector3 right => Vector3.right;
         public Vector3 up => Vector3.up;
         public Vector3 forward => Vector3.forward;
