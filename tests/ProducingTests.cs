@@ -91,20 +91,31 @@ public class ProducingTests
             "Main_panel.Main_controll.open_Producing2", "wait 1",
             "show PRODUCING_DONE(Clone)",
             "PRODUCING_DONE(Clone).album_completion_controll.btn_exit", "wait 1",
-            "NOTIFICATION(Clone).notification_controll.notifi_exit", "wait 70",
+            "NOTIFICATION(Clone).notification_controll.notifi_exit", "wait 115",  // the 60 s of pre-orders, the last walkers arrive
+            "show Album_sell(Clone)",
             "Album_sell(Clone).album_sell_controll.album_sell_go", "wait 60",
             "show Album_sell(Clone)",
             "wait 700",                                                       // the 600 ticks of the sale
+            "show Album_sell(Clone)",
             "Album_sell(Clone).album_sell_controll.sell_end", "wait 2",
             "show PRODU_RESULT(Clone)",
             "PRODU_RESULT(Clone).produ_result_controll.exit", "wait 2",
             "show Money_panel",
+            "---history---",                                                  // (printed back as "? ---history---")
+            "Main_panel.Main_controll.open_manage", "wait 1",
+            "MANAGE(Clone).manage_company.CompanyBtn", "wait 1",
+            "show MANAGE(Clone)",
         }).ToArray());
+        var sale = output.Split("? ---history---")[0];
         Assert.Contains("concept_select_text: PRETTY", output);
         Assert.Contains("ability_T_2: 1,310", output);                // the vocal score on the completion screen
         Assert.Equal(2, play.GetInt("album_N0"));                                     // the next album's number
         Assert.Contains("/1/<", play.GetString("CompanyHistory_st"));                 // album 1 in the history
+        // Pre-orders: the passers-by walk to the shop row and the fans they bring walk to the seller, each one buying.
+        var preOrders = System.Text.RegularExpressions.Regex.Match(output, @"record_sales_text_T: ([\d,]+)t461").Groups[1].Value;
+        Assert.NotEqual("0", preOrders);
         Assert.Contains("sale_ing_text: 09:", output);                                 // the 10-minute sale runs
+        Assert.Matches(@"Rank_attack_3: (OUT|t485_2|\d+)", output);                    // the four windows are ranked in turn
         Assert.Matches(@"Music_sales_text_T: [1-9][0-9,]*t463", output);
         Assert.Matches(@"total_profit_T: [1-9]", output);
         // The result pays the income less the production budget and the settlement; the album is closed.
@@ -113,7 +124,32 @@ public class ProducingTests
         Assert.NotEqual("", result);
         Assert.True(long.Parse(play.GetString("living_text")) > 100000000);
         Assert.Equal(0, play.GetInt("ProducingNow"));
-        Assert.DoesNotContain("Exception", output);
+        Assert.DoesNotContain("Exception", sale);
+        Assert.Contains("1st Album<", output);                                        // the company's history lists it
+    }
+
+    // The chart rank of the sale's first window is the pre-orders against the full bar (50,000): a full bar ranks 1st.
+    [Fact]
+    public void FullPreOrdersRankTheAlbumFirst()
+    {
+        using var play = WithGroup(100000000);
+        play.Run(Open.Concat(Choose).Concat(new[]
+        {
+            "Idol_T/2.produce_Idol_T.SelectBtn",
+            "Idol_T/3.produce_Idol_T.SelectBtn",
+            "PRODUCING(Clone).Producing_controll.btn_next3_controll", "wait 1",
+            "PRODU_CONCEPT(Clone).produ_concept_cotroll.btn_okey",
+            "PRODUCING(Clone).Producing_controll.btn_next4_controll",
+            "wait 70",
+            "Main_panel.Main_controll.open_Producing2", "wait 1",
+            "PRODUCING_DONE(Clone).album_completion_controll.btn_exit", "wait 1",
+            "NOTIFICATION(Clone).notification_controll.notifi_exit", "wait 1",
+        }).ToArray());
+        File.AppendAllLines(Path.Combine(play.StateDir, "playerprefs.txt"), new[] { "s\tpre_record_sales_text_string\t50000" });
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 4",
+            "Album_sell(Clone).album_sell_controll.album_sell_go", "wait 3", "show Album_sell(Clone)");
+        Assert.Contains("record_sales_text_T: 50,000", output);
+        Assert.Matches(@"album_ranking_text_T: 1(t462_2)?\n", output);
     }
 
     [Fact]
