@@ -93,6 +93,11 @@ public class ProducingTests
             "PRODUCING_DONE(Clone).album_completion_controll.btn_exit", "wait 1",
             "NOTIFICATION(Clone).notification_controll.notifi_exit", "wait 115",  // the 60 s of pre-orders, the last walkers arrive
             "show Album_sell(Clone)",
+        }).ToArray());
+        // The game is started again (the sale screen comes back where it was) and the sale is run.
+        output += play.Run(new[]
+        {
+            "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
             "Album_sell(Clone).album_sell_controll.album_sell_go", "wait 60",
             "show Album_sell(Clone)",
             "wait 700",                                                       // the 600 ticks of the sale
@@ -105,7 +110,7 @@ public class ProducingTests
             "Main_panel.Main_controll.open_manage", "wait 1",
             "MANAGE(Clone).manage_company.CompanyBtn", "wait 1",
             "show MANAGE(Clone)",
-        }).ToArray());
+        });
         var sale = output.Split("? ---history---")[0];
         Assert.Contains("concept_select_text: PRETTY", output);
         Assert.Contains("ability_T_2: 1,310", output);                // the vocal score on the completion screen
