@@ -321,6 +321,7 @@ public partial class Host
         "Train_Btn_2: Train_Btn",
         "Train_Btn_3: Train_Btn",
         "Train_Btn_4: Train_Btn",
-        "CONCERT_NOTIFI_2: concert_notifi_2"
+        "CONCERT_NOTIFI_2: concert_notifi_2",
+        "sell_motion_2: sell_motion_controll_2"
     };
 }
