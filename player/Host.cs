@@ -73,6 +73,7 @@ public partial class Host
                 continue;
             }
             var parts = entry.Split(':');
+            if (parts[0].EndsWith(" (inactive)")) Engine.InactiveBlanks.Add(parts[0] = parts[0].Replace(" (inactive)", ""));
             Engine.PrefabScripts[parts[0]] = parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(TypeNamed).ToArray();
         }
         // Settings: the network time and news feed servers (this machine unless set; see README).

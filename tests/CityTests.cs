@@ -114,4 +114,67 @@ public class CityTests
         Assert.Contains("profile_text_5: t2237_2 : hometown_eng_146", output);  // the hometown learned
         Assert.Contains("profile_text_3: t2235_2 : ???", output);               // the hobby not yet
     }
+
+    // A player whose first group holds two idols (as ScheduleTests' save), with manager 8 hired.
+    static Play GroupWithManager(int manager)
+    {
+        var play = new Play();
+        play.Settings["UNITY_RANDOM_SEED"] = "28";
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
+        var prefs = $"i\tmanager_N\t{manager}\ni\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\n";
+        foreach (var n in new[] { 1, 2 })
+            prefs += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+        return play;
+    }
+
+    static readonly string[] Cards =
+    {
+        "Radio", "Festival_S", "Festival_M", "Autograph_session", "Knowing_sis", "Knowing_sis_s", "Fan_meeting", "visible_radio",
+        "Audiostar", "Beverage_CF", "Cinematography", "Drama_shooting", "WApp", "Running_woman_s", "first_pitch_s",
+    };
+
+    static readonly string[] OpenSchedule =
+        { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
+
+    // A month of four shows; the month's offers are drawn at random, so an identical twin shows them first.
+    static string Month(Play play, int manager)
+    {
+        string[] offered;
+        using (var twin = GroupWithManager(manager))
+        {
+            var probe = twin.Run(OpenSchedule.Concat(Cards.Select(c => "show " + c + "(Clone)")).ToArray());
+            offered = Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
+        }
+        Assert.Equal(4, offered.Length);
+        return play.Run(OpenSchedule.Concat(offered.Select(c => c + "(Clone)." + c + ".btn_choice"))
+            .Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "show SCHE_RESULT(Clone)" }).ToArray());
+    }
+
+    // Collecting over time: each week's notice of a schedule shows the manager's pickups (sche_notifi_controll
+    // .manager_iron_setting); manager 8 brings 2 iron, 2 brick and 2 apples a week (Get_iron), 8 of each in the month.
+    [Fact]
+    public void ManagerEightCollectsTwoOfEachEveryWeekOfTheSchedule()
+    {
+        using var play = GroupWithManager(8);
+        var output = Month(play, 8);
+        Assert.Equal(8, play.GetInt("iron_int"));
+        Assert.Equal(8, play.GetInt("brick_int"));
+        Assert.Equal(8, play.GetInt("apple_int"));
+        Assert.Contains("iron_t: 8", output);                         // the month's result lists them
+        Assert.Contains("apple_t: 8", output);
+    }
+
+    // Manager 2 brings iron only, one a week.
+    [Fact]
+    public void ManagerTwoCollectsOneIronAWeekAndNothingElse()
+    {
+        using var play = GroupWithManager(2);
+        var output = Month(play, 2);
+        Assert.Equal(4, play.GetInt("iron_int"));
+        Assert.Equal(0, play.GetInt("brick_int"));
+        Assert.Contains("iron_t: 4", output);
+        Assert.Contains("brick_t: 0", output);
+    }
 }
