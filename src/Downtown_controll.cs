@@ -158,6 +158,7 @@ public class Downtown_controll : MonoBehaviour
     {
         setting_controll.lang_int = PlayerPrefs.GetString("lang_int");
         GameObject.Find("Text_cont").GetComponent<text_controll>().CustomProcess_2();
+        text_controll.data_downtown = CSVReader.Read("downtown");
         Event_controller.NoEventTrue();
         CanMOVE = true;
         // 1270 is the top clamp used in FixedUpdate, so the visit starts at the top edge of the

@@ -124,6 +124,7 @@ namespace UnityEngine
                 var holder = link.prefab == name ? g : g.transform.Find(link.prefab.Substring(name.Length + 1)).gameObject;
                 var script = holder.components.First(c => c.GetType().Name == link.script);
                 var f = script.GetType().GetField(link.field);
+                if (f == null) { var pr = script.GetType().GetProperty(link.field); pr.SetValue(script, Convert.ChangeType(link.child, pr.PropertyType)); continue; }
                 var target = g.transform.Find(link.child).gameObject;
                 f.SetValue(script, f.FieldType == typeof(GameObject) ? target : (object)target.GetComponent(f.FieldType));
             }
@@ -366,6 +367,7 @@ namespace UnityEngine
             var live = LiveComponents().OfType<MonoBehaviour>().Where(m => m.isActiveAndEnabled).ToList();
             foreach (var mb in live) if (mb && mb.isActiveAndEnabled && started.Add(mb)) CallIfPresent(mb, "Start");
             foreach (var mb in live) if (mb && mb.isActiveAndEnabled) { CallIfPresent(mb, "FixedUpdate"); CallIfPresent(mb, "Update"); }
+            Contacts.Step();
             foreach (var mb in live) if (mb && mb.isActiveAndEnabled) CallIfPresent(mb, "LateUpdate");
             foreach (var t in timers.Where(t => t.at <= Time.time).OrderBy(t => t.at).ToList())
             {

@@ -1,5 +1,5 @@
 // Stand-in for Unity (UnityEngine's AudioSource, Animator, Camera, Rigidbody, colliders and Collision): components
-// that keep their plain state; no sound is played, no animation or physics is run.
+// that keep their plain state; no sound is played, no animation is run; contacts are Contacts.cs's plain overlap test.
 namespace UnityEngine
 {
     public class AudioSource : Behaviour
@@ -56,9 +56,16 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
+        /// <summary>Set by the scene (the host): a trigger reports OnTrigger*, else OnCollision* (Contacts).</summary>
+        public bool isTrigger { get; set; }
     }
 
-    public class BoxCollider : Collider { }
+    /// <summary>Its box (local units, as the scene sets it) is what Contacts tests for overlap.</summary>
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+    }
 
     /// <summary>What OnCollisionEnter/Stay/Exit receive.</summary>
     public class Collision
