@@ -177,4 +177,19 @@ public class CityTests
         Assert.Contains("iron_t: 4", output);
         Assert.Contains("brick_t: 0", output);
     }
+
+    // The company's level (Company_controll, the top bar; the office land asks for level 40): experience of 50 or
+    // more raises it by one on the next start, with the level-up notice, and the rest is kept.
+    [Fact]
+    public void FiftyExperienceRaiseTheCompanyLevelWithItsNotice()
+    {
+        using var play = new Play();
+        Save(play, "i\tCompany_Lv\t4\nf\tCompany_Exp\t57.5\n");
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "show INFO", "show NOTIFICATION(Clone)");
+        Assert.Contains("Level_t: 5", output);
+        Assert.Contains("Exp_t: EXP 7.5/50", output);
+        Assert.Contains("lv_text: 5", output);
+        Assert.Equal(5, play.GetInt("Company_Lv"));
+        Assert.Equal(7.5f, play.GetFloat("Company_Exp"));
+    }
 }
