@@ -55,6 +55,7 @@ namespace UnityEngine
 
     public class Collider : Component
     {
+        public Collider() => Contacts.Known.Add(this);
         public bool enabled { get; set; } = true;
         /// <summary>Set by the scene (the host): a trigger reports OnTrigger*, else OnCollision* (Contacts).</summary>
         public bool isTrigger { get; set; }

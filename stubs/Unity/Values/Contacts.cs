@@ -10,6 +10,9 @@ namespace UnityEngine
     {
         static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
+        /// <summary>Every collider made (each registers itself), so a step looks at colliders only.</summary>
+        internal static readonly List<Collider> Known = new List<Collider>();
+
         // As in Unity, a pair reports only when one of the two has a Rigidbody (on its object or above it).
         static bool HasBody(Collider c)
         {
@@ -32,8 +35,9 @@ namespace UnityEngine
         /// <summary>One physics step: pairs that begin to overlap get Enter, go on overlapping Stay, part Exit.</summary>
         internal static void Step()
         {
-            var all = Engine.AllObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Collider>())
-                .Where(c => c && c.enabled).ToList();
+            Known.RemoveAll(c => !c);
+            var all = Known.Where(c => c.enabled && c.gameObject != null && !c.gameObject.isAsset && c.gameObject.activeInHierarchy).ToList();
+            if (all.Count < 2 && touching.Count == 0) return;
             var now = new HashSet<(Collider, Collider)>();
             for (var i = 0; i < all.Count; i++)
                 for (var j = i + 1; j < all.Count; j++)
