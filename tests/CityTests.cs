@@ -192,4 +192,22 @@ public class CityTests
         Assert.Equal(5, play.GetInt("Company_Lv"));
         Assert.Equal(7.5f, play.GetFloat("Company_Exp"));
     }
+
+    // Collecting over time in the city: the atrium's balloon (ab_set_int) counts down on the clock (canvas_controll
+    // .ab_time, 600 s after each pick-up), then offers its reward; the roll already saved (ran_Gem 5: iron, +25 at
+    // the first tier) is the one shown and paid, and the countdown starts again.
+    [Fact]
+    public void AtriumBalloonPaysIronWhenItsCountdownEnds()
+    {
+        using var play = new Play();
+        Save(play, "i\tab_int\t1\ni\tab_set_int\t1\ni\tab_time\t20\ni\tran_Gem\t5\ni\tiron_int\t100\n");
+        var output = play.Run(Lines("show ab_time_text", "wait 15", "show ab_get_gem_Text",
+            "CITY(Clone).CITY_controll.ab_get_gem_btn", "wait 1", "show CITY(Clone)"));
+        Assert.Matches("ab_time_text: 00:1[0-9]", output);            // still counting
+        Assert.Contains("ab_get_gem_Text: +25", output);
+        Assert.Equal(125, play.GetInt("iron_int"));
+        Assert.Contains("iron_t: 125", output);
+        Assert.Equal(0, play.GetInt("ran_Gem"));                     // the next countdown rolls anew
+        Assert.True(play.GetInt("ab_time") > 590);
+    }
 }
