@@ -114,4 +114,100 @@ public class CityTests
         Assert.Contains("profile_text_5: t2237_2 : hometown_eng_146", output);  // the hometown learned
         Assert.Contains("profile_text_3: t2235_2 : ???", output);               // the hobby not yet
     }
+
+    // A player whose first group holds two idols (as ScheduleTests' save), with manager 8 hired.
+    static Play GroupWithManager(int manager)
+    {
+        var play = new Play();
+        play.Settings["UNITY_RANDOM_SEED"] = "28";
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
+        var prefs = $"i\tmanager_N\t{manager}\ni\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\n";
+        foreach (var n in new[] { 1, 2 })
+            prefs += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+        return play;
+    }
+
+    static readonly string[] Cards =
+    {
+        "Radio", "Festival_S", "Festival_M", "Autograph_session", "Knowing_sis", "Knowing_sis_s", "Fan_meeting", "visible_radio",
+        "Audiostar", "Beverage_CF", "Cinematography", "Drama_shooting", "WApp", "Running_woman_s", "first_pitch_s",
+    };
+
+    static readonly string[] OpenSchedule =
+        { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
+
+    // A month of four shows; the month's offers are drawn at random, so an identical twin shows them first.
+    static string Month(Play play, int manager)
+    {
+        string[] offered;
+        using (var twin = GroupWithManager(manager))
+        {
+            var probe = twin.Run(OpenSchedule.Concat(Cards.Select(c => "show " + c + "(Clone)")).ToArray());
+            offered = Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
+        }
+        Assert.Equal(4, offered.Length);
+        return play.Run(OpenSchedule.Concat(offered.Select(c => c + "(Clone)." + c + ".btn_choice"))
+            .Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "show SCHE_RESULT(Clone)" }).ToArray());
+    }
+
+    // Collecting over time: each week's notice of a schedule shows the manager's pickups (sche_notifi_controll
+    // .manager_iron_setting); manager 8 brings 2 iron, 2 brick and 2 apples a week (Get_iron), 8 of each in the month.
+    [Fact]
+    public void ManagerEightCollectsTwoOfEachEveryWeekOfTheSchedule()
+    {
+        using var play = GroupWithManager(8);
+        var output = Month(play, 8);
+        Assert.Equal(8, play.GetInt("iron_int"));
+        Assert.Equal(8, play.GetInt("brick_int"));
+        Assert.Equal(8, play.GetInt("apple_int"));
+        Assert.Contains("iron_t: 8", output);                         // the month's result lists them
+        Assert.Contains("apple_t: 8", output);
+    }
+
+    // Manager 2 brings iron only, one a week.
+    [Fact]
+    public void ManagerTwoCollectsOneIronAWeekAndNothingElse()
+    {
+        using var play = GroupWithManager(2);
+        var output = Month(play, 2);
+        Assert.Equal(4, play.GetInt("iron_int"));
+        Assert.Equal(0, play.GetInt("brick_int"));
+        Assert.Contains("iron_t: 4", output);
+        Assert.Contains("brick_t: 0", output);
+    }
+
+    // The company's level (Company_controll, the top bar; the office land asks for level 40): experience of 50 or
+    // more raises it by one on the next start, with the level-up notice, and the rest is kept.
+    [Fact]
+    public void FiftyExperienceRaiseTheCompanyLevelWithItsNotice()
+    {
+        using var play = new Play();
+        Save(play, "i\tCompany_Lv\t4\nf\tCompany_Exp\t57.5\n");
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "show INFO", "show NOTIFICATION(Clone)");
+        Assert.Contains("Level_t: 5", output);
+        Assert.Contains("Exp_t: EXP 7.5/50", output);
+        Assert.Contains("lv_text: 5", output);
+        Assert.Equal(5, play.GetInt("Company_Lv"));
+        Assert.Equal(7.5f, play.GetFloat("Company_Exp"));
+    }
+
+    // Collecting over time in the city: the atrium's balloon (ab_set_int) counts down on the clock (canvas_controll
+    // .ab_time, 600 s after each pick-up), then offers its reward; the roll already saved (ran_Gem 5: iron, +25 at
+    // the first tier) is the one shown and paid, and the countdown starts again.
+    [Fact]
+    public void AtriumBalloonPaysIronWhenItsCountdownEnds()
+    {
+        using var play = new Play();
+        Save(play, "i\tab_int\t1\ni\tab_set_int\t1\ni\tab_time\t20\ni\tran_Gem\t5\ni\tiron_int\t100\n");
+        var output = play.Run(Lines("show ab_time_text", "wait 15", "show ab_get_gem_Text",
+            "CITY(Clone).CITY_controll.ab_get_gem_btn", "wait 1", "show CITY(Clone)"));
+        Assert.Matches("ab_time_text: 00:1[0-9]", output);            // still counting
+        Assert.Contains("ab_get_gem_Text: +25", output);
+        Assert.Equal(125, play.GetInt("iron_int"));
+        Assert.Contains("iron_t: 125", output);
+        Assert.Equal(0, play.GetInt("ran_Gem"));                     // the next countdown rolls anew
+        Assert.True(play.GetInt("ab_time") > 590);
+    }
 }

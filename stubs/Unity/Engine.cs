@@ -131,6 +131,7 @@ namespace UnityEngine
                 var holder = link.prefab == name ? g : g.transform.Find(link.prefab.Substring(name.Length + 1)).gameObject;
                 var script = holder.components.First(c => c.GetType().Name == link.script);
                 var f = script.GetType().GetField(link.field);
+                if (f == null) { var pr = script.GetType().GetProperty(link.field); pr.SetValue(script, Convert.ChangeType(link.child, pr.PropertyType)); continue; }
                 var target = g.transform.Find(link.child).gameObject;
                 f.SetValue(script, f.FieldType == typeof(GameObject) ? target : (object)target.GetComponent(f.FieldType));
             }
@@ -148,6 +149,9 @@ namespace UnityEngine
         /// <summary>The game's scripts that a blank prefab of that name holds (the host's part: the prefabs are not written);
         /// "prefab/child" names a child of the prefab; "script.field_i" the blank object made for that field of that script.</summary>
         public static readonly Dictionary<string, Type[]> PrefabScripts = new Dictionary<string, Type[]>();
+
+        /// <summary>The "script.field" blank objects that the scene or prefab holds inactive until the code shows them.</summary>
+        public static readonly HashSet<string> InactiveBlanks = new HashSet<string>();
 
         /// <summary>An object of the host's scene, made for the scripts' code: like a blank prefab's copy, it holds the
         /// component that the code asks of it.</summary>
@@ -220,6 +224,7 @@ namespace UnityEngine
                 // It stands in for a scene object made for this code: like a blank prefab, it holds what is asked of it.
                 var g = new GameObject(name) { addsOnAsk = true };
                 g.transform.SetParent(script.transform, false);
+                if (InactiveBlanks.Contains(script.GetType().Name + "." + name)) g.activeSelfFlag = false;
                 if (PrefabScripts.TryGetValue(script.GetType().Name + "." + name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
                 if (type == typeof(GameObject)) return g;
                 return g.GetComponent(type) ?? g.AddComponent(type);
@@ -374,6 +379,7 @@ namespace UnityEngine
             var live = LiveComponents().OfType<MonoBehaviour>().Where(m => m.isActiveAndEnabled).ToList();
             foreach (var mb in live) if (mb && mb.isActiveAndEnabled && started.Add(mb)) CallIfPresent(mb, "Start");
             foreach (var mb in live) if (mb && mb.isActiveAndEnabled) { CallIfPresent(mb, "FixedUpdate"); CallIfPresent(mb, "Update"); }
+            Contacts.Step();
             foreach (var mb in live) if (mb && mb.isActiveAndEnabled) CallIfPresent(mb, "LateUpdate");
             foreach (var t in timers.Where(t => t.at <= Time.time).OrderBy(t => t.at).ToList())
             {
