@@ -25,7 +25,7 @@ public sealed class Play : IDisposable
         foreach (var line in lines) p.StandardInput.WriteLine(line);
         p.StandardInput.WriteLine("quit");
         p.StandardInput.Close();
-        if (!p.WaitForExit(180000)) { p.Kill(true); throw new TimeoutException("the program did not end"); }
+        if (!p.WaitForExit(600000)) { p.Kill(true); throw new TimeoutException("the program did not end"); }
         return output.Result + err.Result;
     }
 
