@@ -172,7 +172,7 @@ public partial class Host
         "TeacherIconImg_parent: TeacherIconImg_parent",
         "TraineeBox: TraineeBox",
         "Trainee_window: Trainee_window trainee_window_text",
-        "Trophy: Trophy Trophy_controll",
+        "Trophy: Trophy",
         "Trophy_btn: Trophy_btn",
         "Trophy_mini: Trophy_mini",
         "Trophy_window: Trophy_controll",
@@ -279,6 +279,8 @@ public partial class Host
         "sell_motion_concert: sell_motion_concert",
         "sell_talk: sell_talk_controll",
         "visible_radio: visible_radio",
-        "visible_radio_s: visible_radio_s"
+        "visible_radio_s: visible_radio_s",
+        "talk_box_text: talk_box_talk_controll",
+        "talk_box_text_2: talk_box_talk_controll"
     };
 }
