@@ -281,6 +281,7 @@ public partial class Host
         "visible_radio: visible_radio",
         "visible_radio_s: visible_radio_s",
         "talk_box_text: talk_box_talk_controll",
-        "talk_box_text_2: talk_box_talk_controll"
+        "talk_box_text_2: talk_box_talk_controll",
+        "OFFICE.setIdolsinOffice.Idol_obj_Parent = Idols_grp"
     };
 }

@@ -510,7 +510,7 @@ public class concert_result_cont : MonoBehaviour
 
         // Both month counters are reloaded from storage before incrementing, so the concert always
         // advances them by exactly one from the saved value.
-        manage_company.Operate_month = PlayerPrefs.GetInt("Operate_month");
+        manage_company.Operate_month = PlayerPrefs.GetInt("Operate_month", 1);
         date_controll.month = PlayerPrefs.GetInt("month_" + IdolGroup.NowGroup_N); //그룹월
 
         //날짜 + 1

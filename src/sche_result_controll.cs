@@ -669,7 +669,7 @@ public class sche_result_controll : MonoBehaviour
         _dg.text = string.Format("14");
         // The month and the operating month both advance by one, and both are saved before
         // date_update, so the date display and weather use the new month.
-        manage_company.Operate_month = PlayerPrefs.GetInt("Operate_month");
+        manage_company.Operate_month = PlayerPrefs.GetInt("Operate_month", 1);
         date_controll.month = PlayerPrefs.GetInt("month_" + IdolGroup.NowGroup_N);
         date_controll.month = date_controll.month + 1;
         manage_company.Operate_month = manage_company.Operate_month + 1;

@@ -4,7 +4,7 @@ using Xunit;
 public class GroupTests
 {
     // After the tutorial skip, three trainees are cast by ad (online: the ad is watched); seed 7 gives m, f, f.
-    static readonly string[] CastThree =
+    internal static readonly string[] CastThree =
     {
         "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
         "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
@@ -19,7 +19,7 @@ public class GroupTests
         "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
     };
 
-    static Play Online() { var play = new Play(); play.Settings["UNITY_INTERNET"] = "online"; return play; }
+    internal static Play Online() { var play = new Play(); play.Settings["UNITY_INTERNET"] = "online"; return play; }
 
     // Issue 11: the two girls debut as the group STARS; they leave the trainee list and the group is saved.
     [Fact]
@@ -72,7 +72,7 @@ public class GroupTests
         Assert.Equal(3, play.GetInt("NumofTrainees"));
     }
 
-    static readonly string[] DebutStars =
+    internal static readonly string[] DebutStars =
     {
         "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
         "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
