@@ -282,6 +282,12 @@ public partial class Host
         "visible_radio_s: visible_radio_s",
         "talk_box_text: talk_box_talk_controll",
         "talk_box_text_2: talk_box_talk_controll",
-        "OFFICE.setIdolsinOffice.Idol_obj_Parent = Idols_grp"
+        "OFFICE.setIdolsinOffice.Idol_obj_Parent = Idols_grp",
+        "IdolGroup/GroupThumnailImg_0: GroupThumnailImg",
+        "IdolGroup.IdolGroup._GroupThumnailImg_0 = GroupThumnailImg_0",
+        "IdolGroup/GroupThumnailImg_1: GroupThumnailImg",
+        "IdolGroup.IdolGroup._GroupThumnailImg_1 = GroupThumnailImg_1",
+        "IdolGroup/GroupThumnailImg_2: GroupThumnailImg",
+        "IdolGroup.IdolGroup._GroupThumnailImg_2 = GroupThumnailImg_2"
     };
 }
