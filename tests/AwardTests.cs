@@ -47,10 +47,10 @@ public class AwardTests
         Assert.Equal(4, cards.Length);
         return OpenSchedule.Concat(cards.Select(c => c + "(Clone)." + c + ".btn_choice")).Concat(new[]
         {
-            "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200",
+            "SCHEDULE(Clone).schedule_controll.btn_go", "wait 135",
             "show AWARD_NOTIFI(Clone)",
             "AWARD_NOTIFI(Clone).award_notifi_controll.btn_go", "wait 10",
-            "AWARD_NOTIFI(Clone).award_notifi_controll.btn_go2", "wait 200",
+            "AWARD_NOTIFI(Clone).award_notifi_controll.btn_go2", "wait 145",
             "show AWARD_NOTIFI(Clone)", "show Money_panel",
             "AWARD_NOTIFI(Clone).award_notifi_controll.BTN_go_btn2_5",
             "AWARD_NOTIFI(Clone).award_notifi_controll.btn_go3", "wait 2",
@@ -60,7 +60,8 @@ public class AwardTests
     }
 
     // In its first year (year 1) a group ranked 1..100 takes the rookie prize: 30 gems, shown and saved, the
-    // trophy "1/0/trophy_12/year/month/group" saved at the month's close, and the new year begins (year 2, month 1).
+    // trophy "1/0/trophy_12/year/month/group" saved at the month's close, and the new year begins (year 2, month 1;
+    // the January-born idols age a year).
     // The next start's office trophy button shows it.
     [Fact]
     public void RookiePrizePaysGemsAndIsKeptAsATrophy()
@@ -78,6 +79,7 @@ public class AwardTests
         Assert.Contains("date_text: 1t390_2,2t389_2", output);
         Assert.Equal(2, play.GetInt("year_0"));
         Assert.Equal(1, play.GetInt("month_0"));
+        Assert.Equal(21, play.GetInt("Me_Idol_age_1"));       // born in January (the data's 1/1): a year older
 
         var office = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 3",
             "Trophy_btn(Clone).Trophy_btn.TrophyBtn", "wait 1", "show Trophy_window(Clone)");
