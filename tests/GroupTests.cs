@@ -95,6 +95,29 @@ public class GroupTests
         Assert.Equal(play.GetString("Idol_Member_Numbers_0_0"), play.GetString("Leader_N0"));
     }
 
+    // A member joins later: the solo's idol panel offers an empty slot; its trainee pick (the other girl) joins
+    // the group as its second member and leaves the trainee list.
+    [Fact]
+    public void ATraineeJoinsTheGroupFromAnEmptySlot()
+    {
+        using var play = Online();
+        var output = play.Run(CastThree.Concat(DebutStars.Where(l => l != "Trainees2.Member.Btn_Selected")).Concat(new[]
+        {
+            "MANAGE(Clone).manage_controll.btn_idol_P", "wait 1",
+            "IdolMember_empty_1.Idol_Member_empty.BtnClick", "wait 1",
+            "Trainees1.Member.Btn_Selected",
+            "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
+            "show MANAGE(Clone)",
+        }).ToArray());
+        var first = play.GetString("Idol_Member_Numbers_0_0");
+        Assert.Equal(2, play.GetInt("NumofIdols_0"));
+        Assert.NotEqual("", play.GetString("Idol_Member_Numbers_0_1"));
+        Assert.NotEqual(first, play.GetString("Idol_Member_Numbers_0_1"));
+        Assert.Equal(1, play.GetInt("NumofTrainees"));
+        Assert.Equal(1, play.GetInt("NumOfGroups"));
+        Assert.Contains("NumofTrainee_t: 1/30", output);
+    }
+
     // A second group slot costs gems (300 for the second); with none, the purchase window gives notice 2 and the
     // slot limit stays.
     [Fact]
