@@ -214,7 +214,7 @@ public partial class Host
         "TeacherIconImg_parent: TeacherIconImg_parent",
         "TraineeBox: TraineeBox",
         "Trainee_window: Trainee_window trainee_window_text",
-        "Trophy: Trophy Trophy_controll",
+        "Trophy: Trophy",
         "Trophy_btn: Trophy_btn",
         "Trophy_mini: Trophy_mini",
         "Trophy_window: Trophy_controll",
@@ -331,6 +331,14 @@ public partial class Host
         "Train_Btn_3: Train_Btn",
         "Train_Btn_4: Train_Btn",
         "CONCERT_NOTIFI_2: concert_notifi_2",
-        "sell_motion_2: sell_motion_controll_2"
+        "sell_motion_2: sell_motion_controll_2",
+        "talk_box_text: talk_box_talk_controll",
+        "talk_box_text_2: talk_box_talk_controll",
+        "IdolGroup/GroupThumnailImg_0: GroupThumnailImg",
+        "IdolGroup.IdolGroup._GroupThumnailImg_0 = GroupThumnailImg_0",
+        "IdolGroup/GroupThumnailImg_1: GroupThumnailImg",
+        "IdolGroup.IdolGroup._GroupThumnailImg_1 = GroupThumnailImg_1",
+        "IdolGroup/GroupThumnailImg_2: GroupThumnailImg",
+        "IdolGroup.IdolGroup._GroupThumnailImg_2 = GroupThumnailImg_2"
     };
 }

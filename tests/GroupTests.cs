@@ -4,7 +4,7 @@ using Xunit;
 public class GroupTests
 {
     // After the tutorial skip, three trainees are cast by ad (online: the ad is watched); seed 7 gives m, f, f.
-    static readonly string[] CastThree =
+    internal static readonly string[] CastThree =
     {
         "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
         "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
@@ -19,7 +19,7 @@ public class GroupTests
         "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
     };
 
-    static Play Online() { var play = new Play(); play.Settings["UNITY_INTERNET"] = "online"; return play; }
+    internal static Play Online() { var play = new Play(); play.Settings["UNITY_INTERNET"] = "online"; return play; }
 
     // Issue 11: the two girls debut as the group STARS; they leave the trainee list and the group is saved.
     [Fact]
@@ -72,7 +72,7 @@ public class GroupTests
         Assert.Equal(3, play.GetInt("NumofTrainees"));
     }
 
-    static readonly string[] DebutStars =
+    internal static readonly string[] DebutStars =
     {
         "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
         "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
@@ -93,6 +93,29 @@ public class GroupTests
         Assert.Equal(2, play.GetInt("NumofTrainees"));
         Assert.NotEqual("", play.GetString("Leader_N0"));
         Assert.Equal(play.GetString("Idol_Member_Numbers_0_0"), play.GetString("Leader_N0"));
+    }
+
+    // A member joins later: the solo's idol panel offers an empty slot; its trainee pick (the other girl) joins
+    // the group as its second member and leaves the trainee list.
+    [Fact]
+    public void ATraineeJoinsTheGroupFromAnEmptySlot()
+    {
+        using var play = Online();
+        var output = play.Run(CastThree.Concat(DebutStars.Where(l => l != "Trainees2.Member.Btn_Selected")).Concat(new[]
+        {
+            "MANAGE(Clone).manage_controll.btn_idol_P", "wait 1",
+            "IdolMember_empty_1.Idol_Member_empty.BtnClick", "wait 1",
+            "Trainees1.Member.Btn_Selected",
+            "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
+            "show MANAGE(Clone)",
+        }).ToArray());
+        var first = play.GetString("Idol_Member_Numbers_0_0");
+        Assert.Equal(2, play.GetInt("NumofIdols_0"));
+        Assert.NotEqual("", play.GetString("Idol_Member_Numbers_0_1"));
+        Assert.NotEqual(first, play.GetString("Idol_Member_Numbers_0_1"));
+        Assert.Equal(1, play.GetInt("NumofTrainees"));
+        Assert.Equal(1, play.GetInt("NumOfGroups"));
+        Assert.Contains("NumofTrainee_t: 1/30", output);
     }
 
     // A second group slot costs gems (300 for the second); with none, the purchase window gives notice 2 and the
