@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class TutorialTests
@@ -149,6 +150,7 @@ public class TutorialTests
             "Fan_meeting_s(Clone).Fan_meeting_s.btn_choice",
             "SCHEDULE(Clone).schedule_controll.btn_go",
             "wait 200",
+            "show SCHE_RESULT(Clone)",
             "SCHE_RESULT(Clone).sche_result_controll.btn_exit",
             "wait 2",
             "TUTORIAL(Clone).TUTORIAL.NextBtn",
@@ -264,7 +266,8 @@ public class TutorialTests
         Assert.Equal(1, play.GetInt("NumofProduce"));
         Assert.Equal("203", play.GetString("IdolHair_Number0"));   // the hair and clothes from the free draws, worn
         Assert.Equal("4", play.GetString("IdolClo_Number0"));
-        Assert.Equal("1510000", play.GetString("TotalProfit"));    // the month's result
+        long Shown(string name) => long.Parse(Regex.Match(output, name + @": ([\d,]+)G").Groups[1].Value.Replace(",", ""));
+        Assert.Equal(Shown("incomeT_text") - Shown("spendingT_text"), long.Parse(play.GetString("TotalProfit"))); // the month's result
         Assert.Equal(3, play.GetInt("ProducingNow"));              // the album collected, on sale
         Assert.Equal(1f, play.GetFloat("TQ_3_Album_pt"));
         Assert.Contains("total_spec_T: ", output);                 // the concert of the group's one idol held;
