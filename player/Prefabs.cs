@@ -331,6 +331,9 @@ public partial class Host
         "Train_Btn_3: Train_Btn",
         "Train_Btn_4: Train_Btn",
         "CONCERT_NOTIFI_2: concert_notifi_2",
-        "sell_motion_2: sell_motion_controll_2"
+        "sell_motion_2: sell_motion_controll_2",
+        "Downtown/CastingDirector.BoxCollider.size = 100 100 1",
+        "NPC_0.BoxCollider.size = 100 100 1",
+        "TR_0.BoxCollider.size = 100 100 1"
     };
 }

@@ -93,6 +93,26 @@ public class CityTests
         Assert.Contains("EndWindowContent_t: t2241_2", output);       // the visit's time is up
     }
 
+    // Downtown, the player walks up with the arrow button (Btn_UP) and stops where the townspeople walk (the map's
+    // point 0,0: every spawn slot is 0, 1270 above the start); the first one met (NPC_0, or a street trainee TR_0,
+    // whichever the draw puts in the way) opens the talk box with its heart +1, saved under its number.
+    [Fact]
+    public void WalkingDowntownMeetsATownspersonWhoseHeartRisesByOne()
+    {
+        using var play = new Play();
+        Save(play, "i\tx_mas_point\t120\n");
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_downtown_window_open", "CITY(Clone).CITY_controll.Btn_DowntownOpen",
+            "wait 1.5", "Downtown.Downtown_controll.Btn_UP", "wait 3", "Downtown.Downtown_controll.Btn_STOP", "wait 8",
+            "show TalkingBox", "show Downtown"));
+        var met = System.Text.RegularExpressions.Regex.Match(output, @"(NPC|TR)_N=(\d+)/(\d+)");
+        Assert.True(met.Success, output);
+        Assert.Equal("1", met.Groups[3].Value);
+        Assert.Equal(1, play.GetInt(met.Groups[1].Value + "_heart_" + met.Groups[2].Value));
+        Assert.DoesNotContain("no active object TalkingBox", output); // the talk box is open
+        Assert.Matches("TalkingText: d[0-9]+_2", output);             // a line of the town's talk table
+        Assert.Contains("Plusheart_t: + 1", output);
+    }
+
     [Fact]
     public void TooFewPointsOpenNoDowntownAndSpendNothing()
     {

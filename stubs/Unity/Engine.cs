@@ -131,6 +131,8 @@ namespace UnityEngine
                 var holder = link.prefab == name ? g : g.transform.Find(link.prefab.Substring(name.Length + 1)).gameObject;
                 var script = holder.components.First(c => c.GetType().Name == link.script);
                 var f = script.GetType().GetField(link.field);
+                // A Vector3 value (e.g. a collider's size) is written "x y z".
+                if (f == null && script.GetType().GetProperty(link.field).PropertyType == typeof(Vector3)) { var v = link.child.Split(' ').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray(); script.GetType().GetProperty(link.field).SetValue(script, new Vector3(v[0], v[1], v[2])); continue; }
                 if (f == null) { var pr = script.GetType().GetProperty(link.field); pr.SetValue(script, Convert.ChangeType(link.child, pr.PropertyType)); continue; }
                 var target = g.transform.Find(link.child).gameObject;
                 f.SetValue(script, f.FieldType == typeof(GameObject) ? target : (object)target.GetComponent(f.FieldType));
