@@ -113,6 +113,47 @@ public class CityTests
         Assert.Contains("Plusheart_t: + 1", output);
     }
 
+    // A street trainee met at its quiz's heart (10 for 146-149, 20 for 150-151: the quiz's first question, rows 90-94)
+    // asks; the first answer button is tapped: the right answer (row 92) gives +1, the wrong one (row 91) -5, saved.
+    // Who is met first is drawn, so twin runs without the answer find a seed whose walk meets a trainee.
+    [Fact]
+    public void StreetTraineeQuizAnsweredRightGainsOneWrongLosesFive()
+    {
+        const string Quiz = "i\tx_mas_point\t120\ni\tTR_heart_146\t10\ni\tTR_heart_147\t10\ni\tTR_heart_148\t10\n"
+            + "i\tTR_heart_149\t10\ni\tTR_heart_150\t20\ni\tTR_heart_151\t20\n";
+        var walk = Lines("CITY(Clone).CITY_controll.btn_downtown_window_open", "CITY(Clone).CITY_controll.Btn_DowntownOpen",
+            "wait 1.5", "Downtown.Downtown_controll.Btn_UP", "wait 3", "Downtown.Downtown_controll.Btn_STOP", "wait 8", "show Downtown");
+        string seed = null;
+        for (var s = 1; s <= 20 && seed == null; s++)
+        {
+            using var twin = new Play();
+            twin.Settings["UNITY_RANDOM_SEED"] = s.ToString();
+            Save(twin, Quiz);
+            if (twin.Run(walk).Contains("QuestionTime==True")) seed = s.ToString();
+        }
+        Assert.NotNull(seed);
+        using var play = new Play();
+        play.Settings["UNITY_RANDOM_SEED"] = seed;
+        Save(play, Quiz);
+        var output = play.Run(walk.Concat(new[] { "Downtown.Downtown_controll.Btn_Answer_0", "show Downtown" }).ToArray());
+        var trainee = System.Text.RegularExpressions.Regex.Match(output, @"TR_N=(\d+)/").Groups[1].Value;
+        Assert.Contains("QuestionTime==True", output);
+        Assert.Contains("TalkingText: d90_2", output);                // the question
+        if (output.Contains("Answer_0_text: d92_2"))
+        {
+            Assert.Contains("TalkingText: d94_2", output);            // the good reaction
+            Assert.Contains("Plusheart_t: + 1", output);
+            Assert.Equal(int.Parse(trainee) < 150 ? 11 : 21, play.GetInt("TR_heart_" + trainee));
+        }
+        else
+        {
+            Assert.Contains("Answer_0_text: d91_2", output);
+            Assert.Contains("TalkingText: d93_2", output);            // the bad reaction
+            Assert.Contains("Plusheart_t: - 5", output);
+            Assert.Equal(int.Parse(trainee) < 150 ? 5 : 15, play.GetInt("TR_heart_" + trainee));
+        }
+    }
+
     [Fact]
     public void TooFewPointsOpenNoDowntownAndSpendNothing()
     {
