@@ -114,7 +114,7 @@ public class CityTests
     }
 
     // A street trainee met at its quiz's heart (10 for 146-149, 20 for 150-151: the quiz's first question, rows 90-94)
-    // asks; the first answer button is tapped: the right answer (row 92) gives +1, the wrong one (row 91) -5, saved.
+    // asks; the right answer (row 92) gives +1, the wrong one (row 91) -5, saved.
     // Who is met first is drawn, so twin runs without the answer find a seed whose walk meets a trainee.
     [Fact]
     public void StreetTraineeQuizAnsweredRightGainsOneWrongLosesFive()
@@ -132,25 +132,29 @@ public class CityTests
             if (twin.Run(walk).Contains("QuestionTime==True")) seed = s.ToString();
         }
         Assert.NotNull(seed);
-        using var play = new Play();
-        play.Settings["UNITY_RANDOM_SEED"] = seed;
-        Save(play, Quiz);
-        var output = play.Run(walk.Concat(new[] { "Downtown.Downtown_controll.Btn_Answer_0", "show Downtown" }).ToArray());
-        var trainee = System.Text.RegularExpressions.Regex.Match(output, @"TR_N=(\d+)/").Groups[1].Value;
-        Assert.Contains("QuestionTime==True", output);
-        Assert.Contains("TalkingText: d90_2", output);                // the question
-        if (output.Contains("Answer_0_text: d92_2"))
+        // The same walk twice, each tapping one of the two answers: the one showing row 92 is right.
+        foreach (var button in new[] { "0", "1" })
         {
-            Assert.Contains("TalkingText: d94_2", output);            // the good reaction
-            Assert.Contains("Plusheart_t: + 1", output);
-            Assert.Equal(int.Parse(trainee) < 150 ? 11 : 21, play.GetInt("TR_heart_" + trainee));
-        }
-        else
-        {
-            Assert.Contains("Answer_0_text: d91_2", output);
-            Assert.Contains("TalkingText: d93_2", output);            // the bad reaction
-            Assert.Contains("Plusheart_t: - 5", output);
-            Assert.Equal(int.Parse(trainee) < 150 ? 5 : 15, play.GetInt("TR_heart_" + trainee));
+            using var play = new Play();
+            play.Settings["UNITY_RANDOM_SEED"] = seed;
+            Save(play, Quiz);
+            var output = play.Run(walk.Concat(new[] { "Downtown.Downtown_controll.Btn_Answer_" + button, "show Downtown" }).ToArray());
+            var trainee = int.Parse(System.Text.RegularExpressions.Regex.Match(output, @"TR_N=(\d+)/").Groups[1].Value);
+            var asked = trainee < 150 ? 10 : 20;
+            Assert.Contains("TalkingText: d90_2", output);            // the question
+            if (output.Contains("Answer_" + button + "_text: d92_2"))
+            {
+                Assert.Contains("TalkingText: d94_2", output);        // the good reaction
+                Assert.Contains("Plusheart_t: + 1", output);
+                Assert.Equal(asked + 1, play.GetInt("TR_heart_" + trainee));
+            }
+            else
+            {
+                Assert.Contains("Answer_" + button + "_text: d91_2", output);
+                Assert.Contains("TalkingText: d93_2", output);        // the bad reaction
+                Assert.Contains("Plusheart_t: - 5", output);
+                Assert.Equal(asked - 5, play.GetInt("TR_heart_" + trainee));
+            }
         }
     }
 
