@@ -339,6 +339,9 @@ public partial class Host
         "IdolGroup/GroupThumnailImg_1: GroupThumnailImg",
         "IdolGroup.IdolGroup._GroupThumnailImg_1 = GroupThumnailImg_1",
         "IdolGroup/GroupThumnailImg_2: GroupThumnailImg",
-        "IdolGroup.IdolGroup._GroupThumnailImg_2 = GroupThumnailImg_2"
+        "IdolGroup.IdolGroup._GroupThumnailImg_2 = GroupThumnailImg_2",
+        "Downtown/CastingDirector.BoxCollider.size = 100 100 1",
+        "NPC_0.BoxCollider.size = 100 100 1",
+        "TR_0.BoxCollider.size = 100 100 1"
     };
 }

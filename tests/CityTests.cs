@@ -93,6 +93,71 @@ public class CityTests
         Assert.Contains("EndWindowContent_t: t2241_2", output);       // the visit's time is up
     }
 
+    // Downtown, the player walks up with the arrow button (Btn_UP) and stops where the townspeople walk (the map's
+    // point 0,0: every spawn slot is 0, 1270 above the start); the first one met (NPC_0, or a street trainee TR_0,
+    // whichever the draw puts in the way) opens the talk box with its heart +1, saved under its number.
+    [Fact]
+    public void WalkingDowntownMeetsATownspersonWhoseHeartRisesByOne()
+    {
+        using var play = new Play();
+        Save(play, "i\tx_mas_point\t120\n");
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_downtown_window_open", "CITY(Clone).CITY_controll.Btn_DowntownOpen",
+            "wait 1.5", "Downtown.Downtown_controll.Btn_UP", "wait 3", "Downtown.Downtown_controll.Btn_STOP", "wait 8",
+            "show TalkingBox", "show Downtown"));
+        var met = System.Text.RegularExpressions.Regex.Match(output, @"(NPC|TR)_N=(\d+)/(\d+)");
+        Assert.True(met.Success, output);
+        Assert.Equal("1", met.Groups[3].Value);
+        Assert.Equal(1, play.GetInt(met.Groups[1].Value + "_heart_" + met.Groups[2].Value));
+        Assert.DoesNotContain("no active object TalkingBox", output); // the talk box is open
+        Assert.Matches("TalkingText: d[0-9]+_2", output);             // a line of the town's talk table
+        Assert.Contains("Plusheart_t: + 1", output);
+    }
+
+    // A street trainee met at its quiz's heart (10 for 146-149, 20 for 150-151: the quiz's first question, rows 90-94)
+    // asks; the right answer (row 92) gives +1, the wrong one (row 91) -5, saved.
+    // Who is met first is drawn, so twin runs without the answer find a seed whose walk meets a trainee.
+    [Fact]
+    public void StreetTraineeQuizAnsweredRightGainsOneWrongLosesFive()
+    {
+        const string Quiz = "i\tx_mas_point\t120\ni\tTR_heart_146\t10\ni\tTR_heart_147\t10\ni\tTR_heart_148\t10\n"
+            + "i\tTR_heart_149\t10\ni\tTR_heart_150\t20\ni\tTR_heart_151\t20\n";
+        var walk = Lines("CITY(Clone).CITY_controll.btn_downtown_window_open", "CITY(Clone).CITY_controll.Btn_DowntownOpen",
+            "wait 1.5", "Downtown.Downtown_controll.Btn_UP", "wait 3", "Downtown.Downtown_controll.Btn_STOP", "wait 8", "show Downtown");
+        string seed = null;
+        for (var s = 1; s <= 20 && seed == null; s++)
+        {
+            using var twin = new Play();
+            twin.Settings["UNITY_RANDOM_SEED"] = s.ToString();
+            Save(twin, Quiz);
+            if (twin.Run(walk).Contains("QuestionTime==True")) seed = s.ToString();
+        }
+        Assert.NotNull(seed);
+        // The same walk twice, each tapping one of the two answers: the one showing row 92 is right.
+        foreach (var button in new[] { "0", "1" })
+        {
+            using var play = new Play();
+            play.Settings["UNITY_RANDOM_SEED"] = seed;
+            Save(play, Quiz);
+            var output = play.Run(walk.Concat(new[] { "Downtown.Downtown_controll.Btn_Answer_" + button, "show Downtown" }).ToArray());
+            var trainee = int.Parse(System.Text.RegularExpressions.Regex.Match(output, @"TR_N=(\d+)/").Groups[1].Value);
+            var asked = trainee < 150 ? 10 : 20;
+            Assert.Contains("TalkingText: d90_2", output);            // the question
+            if (output.Contains("Answer_" + button + "_text: d92_2"))
+            {
+                Assert.Contains("TalkingText: d94_2", output);        // the good reaction
+                Assert.Contains("Plusheart_t: + 1", output);
+                Assert.Equal(asked + 1, play.GetInt("TR_heart_" + trainee));
+            }
+            else
+            {
+                Assert.Contains("Answer_" + button + "_text: d91_2", output);
+                Assert.Contains("TalkingText: d93_2", output);        // the bad reaction
+                Assert.Contains("Plusheart_t: - 5", output);
+                Assert.Equal(asked - 5, play.GetInt("TR_heart_" + trainee));
+            }
+        }
+    }
+
     [Fact]
     public void TooFewPointsOpenNoDowntownAndSpendNothing()
     {
