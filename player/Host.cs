@@ -6,6 +6,7 @@
 //   type Object text                      types the text into the Text field under that object (a coupon code)
 //   key Escape                            presses the device's back key for one frame
 //   drag Object dx dy                     drags that object (a scroll list's content) by dx, dy
+//   press Button Object.Component.method  taps that button, wired to that handler (the button is then the selected object)
 //   wait N                                runs N seconds of frames
 //   quit                                  ends
 using System;
@@ -71,6 +72,13 @@ public partial class Host
             {
                 var (name, from) = (art.Groups[2].Value, int.Parse(art.Groups[3].Value));
                 Engine.BlankArt[art.Groups[1].Value] = i => name + (i + from);
+                continue;
+            }
+            var holder = Regex.Match(entry, @"^(\w+\.\w+)\[i\]\.parent = (\S*)\{i\}$");
+            if (holder.Success)
+            {
+                var name = holder.Groups[2].Value;
+                Engine.BlankHolders[holder.Groups[1].Value] = i => name + i;
                 continue;
             }
             var link = Regex.Match(entry, @"^([\w/]+)\.(\w+)\.(\w+) = (.+)$");
@@ -162,6 +170,7 @@ public partial class Host
             else if (line.StartsWith("type ")) TypeText(line.Substring(5));
             else if (line.StartsWith("key ")) Key(line.Substring(4));
             else if (line.StartsWith("drag ")) Drag(line.Substring(5));
+            else if (line.StartsWith("press ")) Press(line.Substring(6));
             else if (tap.Success) Tap(tap.Groups[1].Value, tap.Groups[2].Value, tap.Groups[3].Value, tap.Groups[4].Success ? tap.Groups[4].Value : null);
             else output("? " + line);
         }
@@ -175,6 +184,16 @@ public partial class Host
         var script = Component(go, component) ?? throw new ArgumentException(objectName + " has no " + component);
         Engine.CallByName(script, method, argument, argument != null);
         Engine.Frame(FrameTime);
+    }
+
+    /// <summary>"Button Object.Component.method": a tap on that button, wired to that handler: as in Unity, the button
+    /// becomes the EventSystem's selected object before its handler runs.</summary>
+    void Press(string rest)
+    {
+        var parts = rest.Split(' ', 2);
+        var button = Named(parts[0]) ?? GameObject.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
+        UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject(button);
+        Execute(parts[1]);
     }
 
     /// <summary>The finger's part: the dragged object (a scroll list's content) moves by dx, dy; frames run.</summary>

@@ -4,6 +4,7 @@
 // child that it holds, which its code finds by name; "name.Script.field = child" a field of its script that
 // holds that child ("name/child.Script.field = child" for a script on that child).
 // "Script.field[i].sprite = name{i+N}": element i of that script's array of images shows the picture name<i+N>.
+// "Script.field[i].parent = name{i}": element i of that array is the first child of the object name<i> (its item button).
 public partial class Host
 {
     static readonly string[] Prefabs =
@@ -331,6 +332,9 @@ public partial class Host
         "Train_Btn_3: Train_Btn",
         "Train_Btn_4: Train_Btn",
         "CONCERT_NOTIFI_2: concert_notifi_2",
-        "sell_motion_2: sell_motion_controll_2"
+        "sell_motion_2: sell_motion_controll_2",
+        "Dress_room.Basic_part[i].parent = Basic_item_{i}",
+        "Dress_room.New_part[i].parent = New_item_{i}",
+        "Dress_room.Sp_part[i].parent = Sp_item_{i}"
     };
 }

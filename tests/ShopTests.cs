@@ -357,4 +357,19 @@ public class ShopTests
         Assert.Equal(366, play.GetInt("MyHair_0"));
         Assert.Equal(1, play.GetInt("NumOfHair"));
     }
+
+    // The dress room's item pick: the member's slot lit, the owned hair's button (hair 100, the girls' first) tapped:
+    // the member wears it (the room keeps it on screen only, it saves nothing); an item not owned is not put on.
+    [Fact]
+    public void DressRoomPutsAnOwnedItemOnTheMember()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, true, "NumOfHair=1", "MyHair_0=100");
+        var output = play.Run(Lines(Start, new[] { "Main_panel.Main_controll.open_inventory", "wait 2",
+            "INVENTORY(Clone).inventory_controll.btn_go_dress_room", "wait 1", "DRESSROOM(Clone).Dress_room.btn_Member_0",
+            "press Basic_item_0 DRESSROOM(Clone).Dress_room.Btn_SelectItem", "press Basic_item_1 DRESSROOM(Clone).Dress_room.Btn_SelectItem" }));
+        Assert.Contains("SELECTED" + play.GetString("Hair_N_100_HairID").Replace("_", ""), output);
+        Assert.Contains("NOT SELECTED" + play.GetString("Hair_N_101_HairID") + "_b", output);
+        Assert.DoesNotContain("Exception", output);
+    }
 }

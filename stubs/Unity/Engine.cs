@@ -142,6 +142,9 @@ namespace UnityEngine
         /// <summary>The pictures that the elements of a script's array of images show ("Script.field"): element i's sprite.</summary>
         public static readonly Dictionary<string, Func<int, string>> BlankArt = new Dictionary<string, Func<int, string>>();
 
+        /// <summary>The objects (e.g. item buttons) that hold the elements of a script's array ("Script.field") as their first child: element i's holder's name.</summary>
+        public static readonly Dictionary<string, Func<int, string>> BlankHolders = new Dictionary<string, Func<int, string>>();
+
         /// <summary>The references that a blank prefab's scripts hold to its children: (prefab, script, field, child).</summary>
         public static readonly List<(string prefab, string script, string field, string child)> PrefabLinks =
             new List<(string prefab, string script, string field, string child)>();
@@ -192,6 +195,13 @@ namespace UnityEngine
                             var arr = f.GetValue(script) as Array ?? Array.CreateInstance(et, BlankArrayLength);
                             for (var i = 0; i < arr.Length; i++)
                                 if ((arr.GetValue(i) as Object) == null) arr.SetValue(Blank(et, f.Name + "_" + i, script), i);
+                            if (BlankHolders.TryGetValue(t.Name + "." + f.Name, out var holder))
+                                for (var i = 0; i < arr.Length; i++)
+                                {
+                                    var e = arr.GetValue(i) as Component;
+                                    var h = SceneObject(holder(i), e.transform.parent);
+                                    e.transform.SetParent(h.transform, false);
+                                }
                             if (BlankArt.TryGetValue(t.Name + "." + f.Name, out var art))
                                 for (var i = 0; i < arr.Length; i++) et.GetProperty("sprite")?.SetValue(arr.GetValue(i), Resources.Load<Sprite>(art(i)));
                             f.SetValue(script, arr);
