@@ -335,6 +335,7 @@ public partial class Host
         "sell_motion_2: sell_motion_controll_2",
         "Dress_room.Basic_part[i].parent = Basic_item_{i}",
         "Dress_room.New_part[i].parent = New_item_{i}",
-        "Dress_room.Sp_part[i].parent = Sp_item_{i}"
+        "Dress_room.Sp_part[i].parent = Sp_item_{i}",
+        "Dress_room.Sp_part[i].sprite = Sh_co_{i+0}"
     };
 }
