@@ -375,4 +375,26 @@ public class ShopTests
         Assert.Contains("SELECTED" + play.GetString("SHair_N_2_HairID").Replace("_", ""), output);   // the special hair owned
         Assert.DoesNotContain("Exception", output);
     }
+
+    // Taking an item off: the worn hair (its cool 50 added to the idol's) is reset to the idol's own (the hair tab, the
+    // member, Reset, OK): the save holds her basic hair again and the hair's cool is taken back.
+    [Fact]
+    public void WornHairIsTakenOffWithReset()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, true, "NumOfHair=1", "MyHair_0=100");
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "s\tHair_N_100_cool\t50\n");
+        var basic = play.GetString("IdolHair3");
+        string[] Tab = { "Main_panel.Main_controll.open_inventory", "wait 2", "INVENTORY(Clone).Inventory.HairBtn",
+            "INVENTORY(Clone).Inventory.CoolBtn", "wait 1" };
+        play.Run(Lines(Start, Tab, new[] { "MyHair/0/100.MyHair.SelectHair", "wait 1", "Idol_obj/0/3.Inventory_member.SelectIdol",
+            "INVENTORY(Clone).Inventory.OKBtn", "wait 1" }));
+        Assert.Equal(play.GetString("Hair_N_100_HairID"), play.GetString("IdolHair3"));
+        Assert.Equal("50", play.GetString("Char_N_3_cool"));
+        var output = play.Run(Lines(Start, Tab, new[] { "Idol_obj/0/3.Inventory_member.SelectIdol", "INVENTORY(Clone).Inventory.ResetBtn",
+            "INVENTORY(Clone).Inventory.OKBtn", "wait 1" }));
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(basic, play.GetString("IdolHair3"));
+        Assert.Equal("0", play.GetString("Char_N_3_cool"));
+    }
 }
