@@ -359,19 +359,21 @@ public class ShopTests
     }
 
     // The dress room's item pick: the member's slot lit, the owned hair's button (hair 100, the girls' first) tapped:
-    // the member wears it (the room keeps it on screen only, it saves nothing); an item not owned is not put on; the
-    // special tab's owned hair likewise.
+    // the member wears it (the room keeps it on screen only, it saves nothing); an item not owned, or picked before a
+    // member's slot is lit, is not put on; the special tab's owned hair likewise.
     [Fact]
     public void DressRoomPutsAnOwnedItemOnTheMember()
     {
         using var play = new Play();
         ReturningPlayer(play, "0", 0, true, "NumOfHair=1", "MyHair_0=100", "NumOfSHair=1", "MySHair_0=2");
         var output = play.Run(Lines(Start, new[] { "Main_panel.Main_controll.open_inventory", "wait 2",
-            "INVENTORY(Clone).inventory_controll.btn_go_dress_room", "wait 1", "DRESSROOM(Clone).Dress_room.btn_Member_0",
+            "INVENTORY(Clone).inventory_controll.btn_go_dress_room", "wait 1",
+            "press Basic_item_0 DRESSROOM(Clone).Dress_room.Btn_SelectItem", "DRESSROOM(Clone).Dress_room.btn_Member_0",
             "press Basic_item_0 DRESSROOM(Clone).Dress_room.Btn_SelectItem", "press Basic_item_1 DRESSROOM(Clone).Dress_room.Btn_SelectItem",
             "DRESSROOM(Clone).Dress_room.Btn_SP", "press Sp_item_2 DRESSROOM(Clone).Dress_room.Btn_SelectItem" }));
         Assert.Contains("SELECTED" + play.GetString("Hair_N_100_HairID").Replace("_", ""), output);
         Assert.Contains("NOT SELECTED" + play.GetString("Hair_N_101_HairID") + "_b", output);
+        Assert.Contains("NOT SELECTED" + play.GetString("Hair_N_100_HairID") + "_b", output);         // before a slot was lit
         Assert.Contains("SELECTED" + play.GetString("SHair_N_2_HairID").Replace("_", ""), output);   // the special hair owned
         Assert.DoesNotContain("Exception", output);
     }
