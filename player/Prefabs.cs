@@ -4,6 +4,7 @@
 // child that it holds, which its code finds by name; "name.Script.field = child" a field of its script that
 // holds that child ("name/child.Script.field = child" for a script on that child).
 // "Script.field[i].sprite = name{i+N}": element i of that script's array of images shows the picture name<i+N>.
+// "Script.field[i].parent = name{i}": element i of that array is the first child of the object name<i> (its item button).
 public partial class Host
 {
     static readonly string[] Prefabs =
@@ -342,6 +343,10 @@ public partial class Host
         "IdolGroup.IdolGroup._GroupThumnailImg_2 = GroupThumnailImg_2",
         "Downtown/CastingDirector.BoxCollider.size = 100 100 1",
         "NPC_0.BoxCollider.size = 100 100 1",
-        "TR_0.BoxCollider.size = 100 100 1"
+        "TR_0.BoxCollider.size = 100 100 1",
+        "Dress_room.Basic_part[i].parent = Basic_item_{i}",
+        "Dress_room.New_part[i].parent = New_item_{i}",
+        "Dress_room.Sp_part[i].parent = Sp_item_{i}",
+        "Dress_room.Sp_part[i].sprite = Sh_co_{i+0}"
     };
 }

@@ -357,4 +357,46 @@ public class ShopTests
         Assert.Equal(366, play.GetInt("MyHair_0"));
         Assert.Equal(1, play.GetInt("NumOfHair"));
     }
+
+    // The dress room's item pick: the member's slot lit, the owned hair's button (hair 100, the girls' first) tapped:
+    // the member wears it (the room keeps it on screen only, it saves nothing); an item not owned, or picked before a
+    // member's slot is lit, is not put on; the special tab's owned hair likewise.
+    [Fact]
+    public void DressRoomPutsAnOwnedItemOnTheMember()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, true, "NumOfHair=1", "MyHair_0=100", "NumOfSHair=1", "MySHair_0=2");
+        var output = play.Run(Lines(Start, new[] { "Main_panel.Main_controll.open_inventory", "wait 2",
+            "INVENTORY(Clone).inventory_controll.btn_go_dress_room", "wait 1",
+            "press Basic_item_0 DRESSROOM(Clone).Dress_room.Btn_SelectItem", "DRESSROOM(Clone).Dress_room.btn_Member_0",
+            "press Basic_item_0 DRESSROOM(Clone).Dress_room.Btn_SelectItem", "press Basic_item_1 DRESSROOM(Clone).Dress_room.Btn_SelectItem",
+            "DRESSROOM(Clone).Dress_room.Btn_SP", "press Sp_item_2 DRESSROOM(Clone).Dress_room.Btn_SelectItem" }));
+        Assert.Contains("SELECTED" + play.GetString("Hair_N_100_HairID").Replace("_", ""), output);
+        Assert.Contains("NOT SELECTED" + play.GetString("Hair_N_101_HairID") + "_b", output);
+        Assert.Contains("NOT SELECTED" + play.GetString("Hair_N_100_HairID") + "_b", output);         // before a slot was lit
+        Assert.Contains("SELECTED" + play.GetString("SHair_N_2_HairID").Replace("_", ""), output);   // the special hair owned
+        Assert.DoesNotContain("Exception", output);
+    }
+
+    // Taking an item off: the worn hair (its cool 50 added to the idol's) is reset to the idol's own (the hair tab, the
+    // member, Reset, OK): the save holds her basic hair again and the hair's cool is taken back.
+    [Fact]
+    public void WornHairIsTakenOffWithReset()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, true, "NumOfHair=1", "MyHair_0=100");
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "s\tHair_N_100_cool\t50\n");
+        var basic = play.GetString("IdolHair3");
+        string[] Tab = { "Main_panel.Main_controll.open_inventory", "wait 2", "INVENTORY(Clone).Inventory.HairBtn",
+            "INVENTORY(Clone).Inventory.CoolBtn", "wait 1" };
+        play.Run(Lines(Start, Tab, new[] { "MyHair/0/100.MyHair.SelectHair", "wait 1", "Idol_obj/0/3.Inventory_member.SelectIdol",
+            "INVENTORY(Clone).Inventory.OKBtn", "wait 1" }));
+        Assert.Equal(play.GetString("Hair_N_100_HairID"), play.GetString("IdolHair3"));
+        Assert.Equal("50", play.GetString("Char_N_3_cool"));
+        var output = play.Run(Lines(Start, Tab, new[] { "Idol_obj/0/3.Inventory_member.SelectIdol", "INVENTORY(Clone).Inventory.ResetBtn",
+            "INVENTORY(Clone).Inventory.OKBtn", "wait 1" }));
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(basic, play.GetString("IdolHair3"));
+        Assert.Equal("0", play.GetString("Char_N_3_cool"));
+    }
 }
