@@ -52,9 +52,9 @@ public class Kmask_satge : MonoBehaviour
     public Sprite[] TalkingPerson_fan_sp;
     public List<int> idolmask = new List<int>();
     public List<int> enemymask = new List<int>();
-    public string[] Selected_N;
-    public string[] idolmask_name;
-    public string[] enemymask_name;
+    public string[] Selected_N = new string[2];
+    public string[] idolmask_name = new string[2];
+    public string[] enemymask_name = new string[2];
     long AllPoint;
     long AveragePoint;
     /// <summary>
