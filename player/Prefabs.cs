@@ -278,6 +278,7 @@ public partial class Host
         "sell_motion: sell_motion_controll",
         "sell_motion_concert: sell_motion_concert",
         "sell_talk: sell_talk_controll",
+        "chat: love_wapp_controll",
         "visible_radio: visible_radio",
         "visible_radio_s: visible_radio_s"
     };
