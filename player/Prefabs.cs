@@ -279,6 +279,10 @@ public partial class Host
         "sell_motion_concert: sell_motion_concert",
         "sell_talk: sell_talk_controll",
         "chat: love_wapp_controll",
+        "AhYukDae_confirm: AkYukDae_confirm",
+        "AkYukDae/LED:",
+        "AkYukDae.AhYukDae.LED_t = LED/LED_t",
+        "AhYukDae.Finish_obj (inactive):",
         "visible_radio: visible_radio",
         "visible_radio_s: visible_radio_s"
     };

@@ -139,6 +139,9 @@ namespace UnityEngine
         /// "prefab/child" names a child of the prefab; "script.field_i" the blank object made for that field of that script.</summary>
         public static readonly Dictionary<string, Type[]> PrefabScripts = new Dictionary<string, Type[]>();
 
+        /// <summary>The "script.field" blank objects that the scene or prefab holds inactive until the code shows them.</summary>
+        public static readonly HashSet<string> InactiveBlanks = new HashSet<string>();
+
         /// <summary>An object of the host's scene, made for the scripts' code: like a blank prefab's copy, it holds the
         /// component that the code asks of it.</summary>
         public static GameObject SceneObject(string name, Transform parent)
@@ -208,6 +211,7 @@ namespace UnityEngine
                 // It stands in for a scene object made for this code: like a blank prefab, it holds what is asked of it.
                 var g = new GameObject(name) { addsOnAsk = true };
                 g.transform.SetParent(script.transform, false);
+                if (InactiveBlanks.Contains(script.GetType().Name + "." + name)) g.activeSelfFlag = false;
                 if (PrefabScripts.TryGetValue(script.GetType().Name + "." + name, out var scripts)) foreach (var t in scripts) g.AddComponent(t);
                 if (type == typeof(GameObject)) return g;
                 return g.GetComponent(type) ?? g.AddComponent(type);
