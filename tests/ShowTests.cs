@@ -1,0 +1,218 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Issue 19, the shows: the masked stage (the city's broadcasting, Kmask_satge), the idol athletics (AhYukDae_Select,
+// AkYukDae), the WApp week of a schedule (pre_w_app, its chat lines and hearts: love_wapp_controll, love_controll) and
+// the ending when a group's contract has run five years (ENDING); from the program's start.
+public class ShowTests
+{
+    static void Save(Play play, string prefs) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+
+    static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" };
+
+    static string[] Lines(params string[][] parts) => parts.SelectMany(p => p).ToArray();
+
+    // After the tutorial skip, three trainees cast by ad (online); the two girls debut as STARS (as SnsTests does).
+    static readonly string[] Debut =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
+        "Main_panel.Main_controll.open_casting", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.btn_exit", "wait 1",
+        "Main_panel.Main_controll.open_manage", "wait 1",
+        "MANAGE(Clone).manage_controll.btn_group_P",
+        "MANAGE(Clone).manage_company.GroupBtn", "wait 1",
+        "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
+        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
+        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
+        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
+        "Trainees1.Member.Btn_Selected",
+        "Trainees2.Member.Btn_Selected",
+        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
+        "MANAGE(Clone).manage_controll.ExitNameWin", "wait 1",
+    };
+
+    static Play Debuted(string prefs)
+    {
+        var play = new Play();
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Run(Debut);
+        Save(play, prefs);
+        return play;
+    }
+
+    // The masked stage from the city: the show, two idols picked, Btn_Ok (50 apples).
+    static string[] MaskedStage(Play play) => new[]
+    {
+        "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
+        "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_mask",
+        "broadcasting(Clone).broadcasting.Btn_Go", "wait 1",
+        play.GetString("Idol_Member_Numbers_0_0") + ".BroadIdolBox.Btn_select",
+        play.GetString("Idol_Member_Numbers_0_1") + ".BroadIdolBox.Btn_select",
+        "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok",
+    };
+
+    // Round 1 of the masked stage runs on the clock; with no note tapped the new idols' score (0-9) stays under the
+    // rivals' (20-39): the lost result, and its exit spends the 50 apples and closes the stage for the week.
+    [Fact]
+    public void MaskedStageRunsAndItsResultIsSaved()
+    {
+        using var play = Debuted("i\tapple_int\t100\n");
+        var output = play.Run(Lines(Start, MaskedStage(play), new[] { "wait 130", "show Kmask_satge(Clone)",
+            "Kmask_satge(Clone).Kmask_satge.BtnExit", "wait 1", "show CITY(Clone)" }));
+        Assert.Contains("Round_t: ROUND 1", output);
+        var me = long.Parse(Regex.Match(output, "\nPoint_t: ([0-9]+)").Groups[1].Value);
+        var rival = long.Parse(Regex.Match(output, "Em_Point_t: ([0-9]+)").Groups[1].Value);
+        Assert.True(me < rival);
+        Assert.Contains("Content_t: t2189_2", output);                  // the losers' line
+        Assert.Contains("apple_t: 50", output);
+        Assert.Equal(50, play.GetInt("apple_int"));
+        Assert.Equal(1, play.GetInt("Kmask_end"));                      // no second stage this week
+        Assert.Equal(1f, play.GetFloat("Heart_Mask_Am"));               // the writer's heart
+    }
+
+    // Without the 50 apples the pick is not taken: no stage, nothing spent.
+    [Fact]
+    public void MaskedStageWithoutApplesDoesNotStart()
+    {
+        using var play = Debuted("i\tapple_int\t20\n");
+        var output = play.Run(Lines(Start, MaskedStage(play), new[] { "wait 5", "show Kmask_satge(Clone)" }));
+        Assert.Contains("error: no active object Kmask_satge(Clone)", output);
+        Assert.Equal(20, play.GetInt("apple_int"));
+        Assert.Equal(0, play.GetInt("Kmask_end"));
+    }
+
+    // A fresh save that skipped the tutorial, then a player's group of two idols (1 and 2) with 50,000 fans each
+    // (as ScheduleTests has it).
+    static Play GroupOfTwo(string prefs, string seed = "28")
+    {
+        var play = new Play();
+        play.Settings["UNITY_RANDOM_SEED"] = seed;
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
+        var p = "i\tNumOfGroups\t1\ns\tGroupName_0\tSTARS\ni\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\n";
+        foreach (var n in new[] { 1, 2 })
+            p += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\nf\tMe_Idol_HP_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
+        Save(play, p + prefs);
+        return play;
+    }
+
+    static readonly string[] Athletics =
+    {
+        "AhYukDae_Select(Clone).AhYukDae_Select.Ok_Btn", "wait 5", "Idol/0/1.Member_AhYukDae.Btn",
+    };
+
+    // February opens the idol athletics (the month's date is in the save). Idol 1 runs the archery: the rival shoots
+    // 4-9 a round; this stand-in has no physics, so no arrow of ours hits a ring: five rounds lost on the clock, out
+    // of the medals at stage 1: 10 gems, 1 company EXP, fans and -10 passion to the idol; the exit closes the screens.
+    [Fact]
+    public void AthleticsRunOnTheClockAndPayTheRankReward()
+    {
+        using var play = GroupOfTwo("i\tmonth_0\t2\n");
+        var lines = Lines(Start, Athletics, new[] { "AhYukDae_Select(Clone).AhYukDae_Select.Btn_Archery",
+            "AhYukDae_Select(Clone).AhYukDae_Select.StartBtn", "wait 1", "AhYukDae_confirm(Clone).AkYukDae_confirm.OkBtn", "wait 2" }).ToList();
+        for (var i = 0; i < 40; i++) lines.AddRange(new[] { "wait 1", "AkYukDae(Clone).AhYukDae.GameBtn" });
+        lines.AddRange(new[] { "show AkYukDae(Clone)", "AkYukDae(Clone).AhYukDae.GameEnd_Btn", "wait 1",
+            "AkYukDae(Clone).AhYukDae.RewardPanelExitBtn", "wait 1", "show AkYukDae(Clone)", "show AhYukDae_Select(Clone)" });
+        var output = play.Run(lines.ToArray());
+        Assert.Contains("Me_Result_t: 0", output);
+        Assert.Contains("Finish_t: t745_2", output);                    // lost
+        Assert.Contains("TotalRank_t: t742_2", output);                 // out of the medals
+        Assert.Contains("RewardGem_t: 10", output);
+        Assert.Equal(10, play.GetInt("alone"));
+        Assert.Equal(1f, play.GetFloat("Company_Exp"));
+        Assert.Equal(90f, play.GetFloat("Me_Idol_Passion_1"));
+        var fans = long.Parse(play.GetString("Char_N_1_fan"));
+        Assert.Contains("RewardFan_t: " + (fans - 50000) + "t156_2", output);
+        Assert.Equal(1, play.GetInt("AkYukDaeApear_0"));                // not offered again this month
+        Assert.Contains("error: no active object AkYukDae(Clone)", output);
+        Assert.Contains("error: no active object AhYukDae_Select(Clone)", output);
+    }
+
+    // Start without a contest chosen: the code's notice (row 723), no game.
+    [Fact]
+    public void AthleticsWithoutAContestTakeTheNotice()
+    {
+        using var play = GroupOfTwo("i\tmonth_0\t2\n");
+        var output = play.Run(Lines(Start, Athletics, new[] { "AhYukDae_Select(Clone).AhYukDae_Select.StartBtn", "wait 1",
+            "show NOTIFICATION(Clone)", "show AkYukDae(Clone)" }));
+        Assert.Contains("notifi_T: t723_2", output);
+        Assert.Contains("error: no active object AkYukDae(Clone)", output);
+        Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    static readonly string[] OpenSchedule = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+        "Main_panel.Main_controll.open_schedule2", "wait 2" };
+
+    static readonly string[] Cards =
+    {
+        "Radio", "Festival_S", "Festival_M", "Autograph_session", "Knowing_sis", "Knowing_sis_s", "Fan_meeting", "visible_radio",
+        "Audiostar", "Beverage_CF", "Cinematography", "Drama_shooting", "WApp", "Running_woman_s", "first_pitch_s",
+    };
+
+    // The month's offers are drawn and kept in the save: an identical twin shows which cards are there.
+    static string[] Offered(string prefs)
+    {
+        using var twin = GroupOfTwo(prefs);
+        var probe = twin.Run(Lines(OpenSchedule, Cards.Select(c => "show " + c + "(Clone)").ToArray()));
+        return Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
+    }
+
+    static string Choice(string card) => card + "(Clone)." + card + ".btn_choice";
+
+    // A month whose first slot offers the WApp week (its code 2 in the month's kept offers): in its week the group's
+    // chat lines come in and now and then a heart; the hearts tapped pay the week's click earnings.
+    [Fact]
+    public void WAppWeekChatsAndItsHeartsPay()
+    {
+        using var play = GroupOfTwo("");
+        play.Run(OpenSchedule);                                          // the month's offers drawn and kept
+        Save(play, "i\tsche_month_G[0]_0\t2\n");
+        var probe = play.Run(Lines(OpenSchedule, Cards.Select(c => "show " + c + "(Clone)").ToArray()));
+        var cards = Cards.Where(c => c != "WApp" && !probe.Contains("no active object " + c + "(Clone)")).Take(3).ToArray();
+        Assert.Contains("title_text: t308_2", probe);                   // the WApp card is offered
+        var lines = Lines(OpenSchedule, new[] { "WApp" }.Concat(cards).Select(Choice).ToArray(),
+            new[] { "SCHEDULE(Clone).schedule_controll.btn_go" }).ToList();
+        for (var i = 0; i < 60; i++) lines.AddRange(new[] { "wait 0.5", "show chat_folder", "love(Clone).love_controll.btn_love" });
+        lines.Add("show SCHE_NOTIFI(Clone)");
+        var output = play.Run(lines.ToArray());
+        Assert.Matches("talk_text: t3(1[7-9]|2[0-9]|4[4-7])_2", output);   // the members' chat lines
+        Assert.Equal(1, play.GetInt("emotion_int"));                    // a heart was tapped
+        var click = Regex.Match(output, @"t342_2 ([0-9,]+)G");
+        if (click.Success) Assert.NotEqual("0", click.Groups[1].Value); // the week's click earnings
+    }
+
+    // December of a group's fifth contract year: after the month's shows and the year-end week (not going to the
+    // awards), the new year brings the ending: the group's title by its fans, 50 gems a year, the contract renewed.
+    [Fact]
+    public void EndingComesAfterFiveYearsAndPaysItsReward()
+    {
+        const string december = "i\tmonth_0\t12\ni\tyear_0\t4\ni\tContractYear0\t4\n";
+        var cards = Offered(december);
+        Assert.Equal(4, cards.Length);
+        using var play = GroupOfTwo(december);
+        var output = play.Run(Lines(OpenSchedule, cards.Select(Choice).ToArray(), new[] {
+            "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "AWARD_NOTIFI(Clone).award_notifi_controll.btn_dont_go",
+            "wait 5", "SCHE_RESULT(Clone).sche_result_controll.btn_exit", "wait 3", "show ENDING(Clone)",
+            "ENDING(Clone).ENDING.btn_OpenEnding", "wait 1", "ENDING(Clone).ENDING.Btn_GetReward", "wait 1",
+            "ENDING(Clone).ENDING.ExitGetgem_btn", "wait 1", "show ENDING(Clone)", "ENDING(Clone).ENDING.Finish_Btn", "wait 1",
+            "show ENDING(Clone)", "show Money_panel" }));
+        Assert.Contains("Content_t: t1334_2STARS", output);
+        var rank = int.Parse(play.GetString("GroupTitleNumber0"));
+        Assert.Contains("EndingTitle_t: t" + (1287 + rank) + "_2", output);
+        Assert.Contains("GetGem_btn_t: 250", output);                   // year 5 x 50
+        Assert.Contains("Content_t: t1336_2", output);                  // the only group: renewed
+        Assert.Contains("error: no active object ENDING(Clone)", output);
+        Assert.Equal(5, play.GetInt("year_0"));
+        Assert.Equal(250, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("NumofTitle0"));
+        Assert.Equal(0, play.GetInt("ContractYear0"));
+        Assert.Equal(2, play.GetInt("ContractCheck0"));
+        Assert.EndsWith(":STARS/" + rank + "=8", play.GetString("CompanyHistory_st"));
+    }
+}
