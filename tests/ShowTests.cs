@@ -215,4 +215,41 @@ public class ShowTests
         Assert.Equal(2, play.GetInt("ContractCheck0"));
         Assert.EndsWith(":STARS/" + rank + "=8", play.GetString("CompanyHistory_st"));
     }
+
+    // The survival show from the city (200 apples), the season's one trainee picked: the opening deals the 35
+    // trainees their grades and names (ours among them, saved), the first meeting runs on the clock to the rank
+    // chart, and the episode's last offer (a paid article, no money: the code's notice; then declined) ends the
+    // episode: 200 apples spent, the next episode due (pdu_month_int 1), the writer's heart.
+    [Fact]
+    public void SurvivalShowOpensAndItsFirstEpisodeIsSaved()
+    {
+        using var play = new Play();
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Run(Debut);
+        var trainee = play.GetString("Trainee_Numbers_0");                // the one trainee left after the debut
+        var season = play.GetString("Trainee_Sex_0") == "f" ? 1 : 2;       // odd seasons are the girls'
+        Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + season + "\n");
+        var output = play.Run(Lines(Start, new[] {
+            "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
+            "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_produ",
+            "broadcasting(Clone).broadcasting.Btn_Go", "wait 1", trainee + ".Broad_TraineeBox.Btn_select",
+            "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok", "wait 200", "show pdu_RankChart(Clone)",
+            "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event(Clone).pdu_event.next_1", "wait 1",
+            "pdu_event(Clone).pdu_event.next_2", "wait 1", "pdu_event(Clone).pdu_event.btn_yes", "show pdu_event(Clone)",
+            "pdu_event(Clone).pdu_event.btn_no", "wait 4", "show pdu_event(Clone)", "show CITY(Clone)" }));
+        var names = Enumerable.Range(0, 35).Select(i => play.GetString("PduData_Name_" + i)).ToArray();
+        Assert.Equal(34, names.Count(n => n.Length > 0));                 // the others' names; ours is the empty one
+        Assert.Equal(34, names.Where(n => n.Length > 0).Distinct().Count());
+        Assert.Contains("Name_t: eng_Name_" + trainee, output);           // on the rank chart with the others
+        Assert.InRange(play.GetInt("PduMyTR_Rank"), 1, 8);
+        Assert.Contains("need_money: t100_2", output);                    // the article: not enough money
+        Assert.Equal("0", play.GetString("living_text"));
+        Assert.Contains("error: no active object pdu_event(Clone)", output);
+        Assert.Contains("apple_t: 100", output);
+        Assert.Equal(100, play.GetInt("apple_int"));
+        Assert.Equal(1, play.GetInt("pdu_month_int"));
+        Assert.Equal(0, play.GetInt("bonus_point"));
+        Assert.Equal(trainee, play.GetString("Produ_selectTR_N"));
+        Assert.Equal(1f, play.GetFloat("Heart_Pro_Am"));
+    }
 }
