@@ -224,19 +224,7 @@ public class ShowTests
     public void SurvivalShowOpensAndItsFirstEpisodeIsSaved()
     {
         using var play = new Play();
-        play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
-        var trainee = play.GetString("Trainee_Numbers_0");                // the one trainee left after the debut
-        var season = play.GetString("Trainee_Sex_0") == "f" ? 1 : 2;       // odd seasons are the girls'
-        Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + season + "\n");
-        var output = play.Run(Lines(Start, new[] {
-            "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
-            "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_produ",
-            "broadcasting(Clone).broadcasting.Btn_Go", "wait 1", trainee + ".Broad_TraineeBox.Btn_select",
-            "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok", "wait 200", "show pdu_RankChart(Clone)",
-            "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event(Clone).pdu_event.next_1", "wait 1",
-            "pdu_event(Clone).pdu_event.next_2", "wait 1", "pdu_event(Clone).pdu_event.btn_yes", "show pdu_event(Clone)",
-            "pdu_event(Clone).pdu_event.btn_no", "wait 4", "show pdu_event(Clone)", "show CITY(Clone)" }));
+        var (trainee, output) = FirstEpisode(play);
         var names = Enumerable.Range(0, 35).Select(i => play.GetString("PduData_Name_" + i)).ToArray();
         Assert.Equal(34, names.Count(n => n.Length > 0));                 // the others' names; ours is the empty one
         Assert.Equal(34, names.Where(n => n.Length > 0).Distinct().Count());
@@ -251,5 +239,63 @@ public class ShowTests
         Assert.Equal(0, play.GetInt("bonus_point"));
         Assert.Equal(trainee, play.GetString("Produ_selectTR_N"));
         Assert.Equal(1f, play.GetFloat("Heart_Pro_Am"));
+    }
+
+    static (string trainee, string output) FirstEpisode(Play play)
+    {
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Run(Debut);
+        var trainee = play.GetString("Trainee_Numbers_0");                // the one trainee left after the debut
+        var season = play.GetString("Trainee_Sex_0") == "f" ? 1 : 2;       // odd seasons are the girls'
+        Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + season + "\n");
+        return (trainee, play.Run(Lines(Start, new[] {
+            "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
+            "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_produ",
+            "broadcasting(Clone).broadcasting.Btn_Go", "wait 1", trainee + ".Broad_TraineeBox.Btn_select",
+            "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok", "wait 200", "show pdu_RankChart(Clone)",
+            "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event(Clone).pdu_event.next_1", "wait 1",
+            "pdu_event(Clone).pdu_event.next_2", "wait 1", "pdu_event(Clone).pdu_event.btn_yes", "show pdu_event(Clone)",
+            "pdu_event(Clone).pdu_event.btn_no", "wait 4", "show pdu_event(Clone)", "show CITY(Clone)" })));
+    }
+
+    // The next episodes open when the month is over (pdu_finish: the game resumes the due episode at the start).
+    // Episode 2: the camera test (our turn: vocal), the rank chart, the opening offers declined, the center vote and
+    // the stage; episode 3: the concept teams (our turn: cool), the concept stage and the first cut to 21, the order
+    // chart: out of the 21, the season ends for us (our best rank saved, the season's data cleared); in, the next
+    // event opens.
+    [Fact]
+    public void SurvivalShowRunsItsVotesStagesAndFirstCut()
+    {
+        using var play = new Play();
+        var (trainee, _) = FirstEpisode(play);
+        Save(play, "i\tpdu_finish\t1\n");
+        play.Run(Lines(Start, new[] { "wait 8", "wait 150", "pdu_cameratest(Clone).pdu_cameratest.btn_vocal", "wait 150",
+            "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event_2(Clone).pdu_event_2.next_1", "wait 4",
+            "pdu_event_2(Clone).pdu_event_2.next_1_5", "wait 4", "pdu_event_2(Clone).pdu_event_2.next_2", "wait 4",
+            "pdu_event_2(Clone).pdu_event_2.btn_no", "wait 4", "pdu_event_2(Clone).pdu_event_2.btn_opening_2",
+            "pdu_event_2(Clone).pdu_event_2.btn_opening_3", "pdu_event_2(Clone).pdu_event_2._Exit", "wait 200",
+            "pdu_stage(Clone).pdu_stage._Exit", "wait 1" }));
+        Assert.Equal(2, play.GetInt("pdu_month_int"));
+        var ranked = Enumerable.Range(0, 35).Select(i => play.GetString("Pdu_Rank_Info_" + i)).ToArray();
+        Assert.Equal(1, ranked.Count(r => r.Split('/')[2].Length == 0));   // the center vote's order, ours among them
+
+        Save(play, "i\tpdu_finish\t1\n");
+        var output = play.Run(Lines(Start, new[] { "wait 8", "wait 150", "pdu_concept_select(Clone).pdu_concept_select.btn_cool",
+            "wait 600", "show Pdu_OrderChart(Clone)", "Pdu_OrderChart(Clone).Pdu_OrderChart.Btn_end", "wait 2",
+            "show pdu_event_3(Clone)", "pdu_event_end(Clone).pdu_event_end.next_1", "pdu_event_end(Clone).pdu_event_end.next_2",
+            "show pdu_event_end(Clone)", "pdu_event_end(Clone).pdu_event_end._Exit", "wait 1" }));
+        Assert.Contains("Title_t: t1985_2 (1~ 21t462_2)", output);       // the order chart of the 21 who go on
+        var top21 = Regex.Matches(output, @"Name_t_([0-9]+): (\S+)").Select(m => m.Groups[2].Value).Distinct().ToArray();
+        if (output.Contains("error: no active object pdu_event_3(Clone)"))
+        {
+            var best = play.GetString("BEST_Rank_" + trainee).Split('/');   // out: "season/rank"
+            Assert.True(int.Parse(best[1]) > 21);
+            Assert.Contains("t2124_2 : " + best[1] + "t462_2", output);      // the end: our final rank
+            Assert.Equal(0, play.GetInt("pdu_month_int"));
+            Assert.Equal("", play.GetString("Produ_selectTR_N"));
+            Assert.Equal("", play.GetString("PduData_Name_0"));
+        }
+        else
+            Assert.Contains("eng_Name_" + trainee, top21);
     }
 }
