@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// <summary>
 /// The fields text_controll and its readers use: the currency sign set by G_text_controll, the
 /// flag that the text table is loaded, the main screen's labels that change_lang fills, and the
-/// two further tables the town map and the audition screens read (no script loads them yet).
+/// two further tables the town map and the audition screens read (Awake loads the audition names).
 /// </summary>
 public partial class text_controll : MonoBehaviour
 {
