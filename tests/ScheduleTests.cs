@@ -91,6 +91,36 @@ public class ScheduleTests
         Assert.Contains("no active object SCHEDULE(Clone)", output);
     }
 
+    // No_HP's recovery button heals the group for the price the office computes on its HP tick (each two missing HP
+    // 5,000, Main_controll.SetAll_Hp_Living_t), then the schedule opens.
+    [Fact]
+    public void HealingTheGroupPaysItsPriceAndOpensTheSchedule()
+    {
+        using var play = GroupOfTwo(hpOfIdol2: 20);
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "s\tliving_text\t1000000\n");
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 20",
+            "Main_panel.Main_controll.open_schedule2", "wait 2", "No_HP.sche_notifi_controll.btn_hp_full", "wait 2",
+            "show SCHEDULE(Clone)");
+        var paid = 1000000 - long.Parse(play.GetString("living_text"));
+        Assert.True(paid > 0 && paid <= 200000 && paid % 5000 == 0);   // at most the 80 HP missing at the start
+        Assert.Equal(100f, play.GetFloat("Me_Idol_HP_2"));
+        Assert.DoesNotContain("no active object SCHEDULE(Clone)", output);
+    }
+
+    // Without the money: the code's notice, no heal, no schedule.
+    [Fact]
+    public void HealingWithoutMoneyTakesTheNotice()
+    {
+        using var play = GroupOfTwo(hpOfIdol2: 20);
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 20",
+            "Main_panel.Main_controll.open_schedule2", "wait 2", "No_HP.sche_notifi_controll.btn_hp_full",
+            "show Money_panel", "show SCHEDULE(Clone)");
+        Assert.Contains("dont_have_money_text: t100_2", output);
+        Assert.Contains("no active object SCHEDULE(Clone)", output);
+        Assert.Equal("0", play.GetString("living_text"));
+        Assert.True(play.GetFloat("Me_Idol_HP_2") < 100);
+    }
+
     static string[] Concat(string[] a, params string[] b)
     {
         var r = new string[a.Length + b.Length];
