@@ -178,6 +178,7 @@ public partial class setIdolsinOffice : MonoBehaviour
 		// Member numbers are read per group and slot, from 0 to n-1. A missing key yields an empty
 		// string.
 		Idol_Numbers = new string[n];
+		NumofIdols = n;
 
 		for (int i = 0; i < n; i++) {
 

@@ -7,7 +7,7 @@ public class ScheduleTests
     // A fresh save that skipped the tutorial, then the save of a player whose first group holds two idols as casting
     // leaves them (passion 100, no special hair or clothes), with 50,000 fans each (rank C: the radio is among the
     // month's offers).
-    static Play GroupOfTwo(float hpOfIdol2 = 100, int a = 1, int b = 2, string seed = "28")
+    static Play GroupOfTwo(float hpOfIdol2 = 100, int a = 1, int b = 2, string seed = "28", string extra = "")
     {
         var play = new Play();
         play.Settings["UNITY_RANDOM_SEED"] = seed;
@@ -16,7 +16,7 @@ public class ScheduleTests
         var prefs = $"i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t{a}\ns\tIdol_Member_Numbers_0_1\t{b}\nf\tMe_Idol_HP_{b}\t{hpOfIdol2}\n";
         foreach (var n in new[] { a, b })
             prefs += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs + extra);
         return play;
     }
 
@@ -28,9 +28,9 @@ public class ScheduleTests
     };
 
     // The month's offers are drawn at random: an identical twin (same save, same seed) shows which cards are there.
-    static string[] Offered()
+    static string[] Offered(string extra = "")
     {
-        using var twin = GroupOfTwo();
+        using var twin = GroupOfTwo(extra: extra);
         var probe = twin.Run(Concat(OpenSchedule, Cards.Select(c => "show " + c + "(Clone)").ToArray()));
         return Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
     }
@@ -119,6 +119,31 @@ public class ScheduleTests
         Assert.Contains("no active object SCHEDULE(Clone)", output);
         Assert.Equal("0", play.GetString("living_text"));
         Assert.True(play.GetFloat("Me_Idol_HP_2") < 100);
+    }
+
+    // A month's end (but for February's and September's) fires the events its causes have earned: the group's variety
+    // points at 100, not yet rewarded, bring the variety event (Event_controller.EventFromVeriaty, no roll); its OK
+    // pays 5 gems, raises each member's fans 3% and marks it done.
+    [Fact]
+    public void VarietyPointsBringTheVarietyEventAtTheMonthsEnd()
+    {
+        const string march = "i\tmonth_0\t3\ni\tEventVera0\t100\n";
+        var cards = Offered(march);
+        string[] Month(params string[] after) => Concat(Concat(OpenSchedule, cards.Select(Choice).ToArray()),
+            Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "SCHE_RESULT(Clone).sche_result_controll.btn_exit",
+                "wait 5", "show EVENT(Clone)" }, after));
+        using var twin = GroupOfTwo(extra: march);
+        var shown = twin.Run(Month());                                  // the popup left open: the month's own fans
+        using var play = GroupOfTwo(extra: march);
+        var output = play.Run(Month("show Money_panel", "EVENT(Clone).Event.Ok_Btn", "wait 1", "show Money_panel"));
+        Assert.Matches("Content_t: .*t1080_2", shown);                  // the group's variety event
+        Assert.Matches("Content_t: .*t1080_2", output);
+        foreach (var n in new[] { 1, 2 })
+            Assert.Equal((long)(float.Parse(twin.GetString($"Char_N_{n}_fan")) * 1.03f), long.Parse(play.GetString($"Char_N_{n}_fan")));
+        var gems = System.Text.RegularExpressions.Regex.Matches(output, "alone_P2: ([0-9]+)").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+        Assert.Equal(gems[^2] + 5, gems[^1]);                           // before and after the OK
+        Assert.Equal(1, play.GetInt("EventVera_b0"));
+        Assert.Equal(0, twin.GetInt("EventVera_b0"));
     }
 
     static string[] Concat(string[] a, params string[] b)
