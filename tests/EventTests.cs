@@ -25,26 +25,26 @@ public class EventTests
         return play;
     }
 
-    // The game runs minute by minute (the popup is looked at after each) for up to an hour, then the answer is typed.
+    // The game runs minute by minute (the popup is looked at after each), then the answer is typed.
     static string[] Minutes(int minutes, params string[] answer) =>
         new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" }
             .Concat(Enumerable.Range(0, minutes).SelectMany(_ => new[] { "wait 60", "show EVENT(Clone)" }))
             .Concat(answer).Concat(new[] { "wait 1", "show EVENT(Clone)", "show NOTIFICATION_AD(Clone)" }).ToArray();
 
     // Which event is drawn, and when, depends on the random sequence: the seeds are tried in turn until one draws,
-    // within the hour, an event with a price to pay (a yes or no one) whose no costs its idol 3% of her fans
+    // within half an hour (a run stays short), an event with a price to pay (a yes or no one) whose no costs its idol 3% of her fans
     // (most of them). That run answers no; its seed and minute are kept for the yes runs (identical until the event).
     static readonly Lazy<(string Seed, int Minute, string Output, int[] Fans)> Drawn = new Lazy<(string, int, string, int[])>(() =>
     {
-        for (int s = 1; s <= 30; s++)
+        for (int s = 1; s <= 60; s++)
         {
             using var play = Group(s.ToString(), 0);
-            var output = play.Run(Minutes(60, "EVENT(Clone).Event.NO_Btn"));
+            var output = play.Run(Minutes(30, "EVENT(Clone).Event.NO_Btn"));
             if (!output.Contains(" : -3%")) continue;
             int minute = Regex.Matches(output, "no active object EVENT\\(Clone\\)").Count + 1;   // the popup stays open
             return (s.ToString(), minute, output, new[] { int.Parse(play.GetString("Char_N_3_fan")), int.Parse(play.GetString("Char_N_4_fan")) });
         }
-        throw new Exception("no seed drew a paid event within the hour");
+        throw new Exception("no seed drew a paid event within half an hour");
     });
 
     // No: the event's idol loses 3% of her fans (50,000 -> 48,500), the other keeps hers, nothing is paid.
