@@ -32,8 +32,9 @@ public class EventTests
             .Concat(answer).Concat(new[] { "wait 1", "show EVENT(Clone)", "show NOTIFICATION_AD(Clone)" }).ToArray();
 
     // Which event is drawn, and when, depends on the random sequence: the seeds are tried in turn until one draws,
-    // within half an hour (a run stays short), an event with a price to pay (a yes or no one) whose no costs its idol 3% of her fans
-    // (most of them). That run answers no; its seed and minute are kept for the yes runs (identical until the event).
+    // within half an hour (a run stays short), an event with a price to pay (a yes or no one) whose no costs its idol
+    // 3% of her fans (most of them). That run answers no; its seed and minute are kept for the yes runs (identical
+    // until the event).
     static readonly Lazy<(string Seed, int Minute, string Output, int[] Fans)> Drawn = new Lazy<(string, int, string, int[])>(() =>
     {
         for (int s = 1; s <= 60; s++)
