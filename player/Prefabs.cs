@@ -331,6 +331,11 @@ public partial class Host
         "Train_Btn_3: Train_Btn",
         "Train_Btn_4: Train_Btn",
         "CONCERT_NOTIFI_2: concert_notifi_2",
-        "sell_motion_2: sell_motion_controll_2"
+        "sell_motion_2: sell_motion_controll_2",
+        "sche_fan_1: fan_controll",
+        "sche_fan_1_1: fan_controll",
+        "sche_fan_2: fan_controll_2",
+        "sche_fan_2_1: fan_controll_2",
+        "sche_fan_3: fan_controll_3"
     };
 }
