@@ -336,6 +336,8 @@ public partial class Host
         "sche_fan_1_1: fan_controll",
         "sche_fan_2: fan_controll_2",
         "sche_fan_2_1: fan_controll_2",
-        "sche_fan_3: fan_controll_3"
+        "sche_fan_3: fan_controll_3",
+        "pre_WApp/viewer: viewer_controll",
+        "plus_font: destroy_controll"
     };
 }

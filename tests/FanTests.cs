@@ -81,4 +81,22 @@ public class FanTests
         Assert.Equal(weeks.Sum(w => w.show + w.clicks), income);
         Assert.Equal(1, play.GetInt("emotion_int"));   // the first one tapped hides the tap hint from then on
     }
+
+    // Issue 13: the live stream (pre_WApp) counts its viewers (viewer_controll), rising every
+    // half second while the show runs. The month is set in the save to offer the stream (sche_month_G[0] 2: WApp).
+    [Fact]
+    public void LiveStreamCountsItsViewersUp()
+    {
+        using var play = Group();
+        play.Run(OpenSchedule);
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "i\tsche_month_G[0]_0\t2\n");
+        var output = play.Run(OpenSchedule.Concat(Enumerable.Repeat("WApp(Clone).WApp.btn_choice", 4))
+            .Append("SCHEDULE(Clone).schedule_controll.btn_go")
+            .Concat(Enumerable.Range(0, 30).SelectMany(_ => new[] { "wait 1", "show viewer" })).ToArray());
+        Assert.DoesNotContain("Exception", output);
+        var counts = Regex.Matches(output, "viewer_N_text: ([0-9,]+)").Select(m => Number(m.Groups[1].Value)).ToList();
+        Assert.True(counts.Count >= 5);
+        Assert.True(counts[0] < counts[1]);
+        for (var i = 1; i < counts.Count; i++) Assert.True(counts[i] >= counts[i - 1]);   // one show: it only rises
+    }
 }
