@@ -60,7 +60,7 @@ public class FanTests
             "music(Clone).music_controll.btn_love", "wait 0.7", "love(Clone).love_controll.btn_love", "wait 0.7",
             "show SCHE_NOTIFI(Clone)",
         });
-        var output = play.Run(Month().Concat(taps).Append("show SCHE_RESULT(Clone)").ToArray());
+        var output = play.Run(Month().Concat(taps).Concat(new[] { "show SCHE_RESULT(Clone)", "show gitf_window" }).ToArray());
         Assert.DoesNotContain("Exception", output);
 
         var tapped = 300 - Regex.Matches(output, "no active object (music|love)\\(Clone\\)").Count;
@@ -80,6 +80,12 @@ public class FanTests
         var income = Number(Regex.Match(output, "incomeT_text: ([0-9,]+)G").Groups[1].Value);
         Assert.Equal(weeks.Sum(w => w.show + w.clicks), income);
         Assert.Equal(1, play.GetInt("emotion_int"));   // the first one tapped hides the tap hint from then on
+
+        // The fans' gifts at the month's end (gift_pref, drawn by rank): each support gift shown is kept in the save.
+        var gifts = Regex.Matches(output, "concept_text: (COOL|CUTE|PRETTY|SEXY)").Count;
+        var kept = new[] { "co", "cu", "pt", "s" }.SelectMany(c => Enumerable.Range(0, 6).Select(i => play.GetInt($"sup_{c}_{i}"))).Sum();
+        Assert.Equal(gifts, kept);
+        Assert.True(play.GetInt("NumofSupport") <= kept);
     }
 
     // Issue 13: the live stream (pre_WApp) counts its viewers (viewer_controll), rising every
