@@ -338,6 +338,7 @@ public partial class Host
         "sche_fan_2_1: fan_controll_2",
         "sche_fan_3: fan_controll_3",
         "pre_WApp/viewer: viewer_controll",
-        "plus_font: destroy_controll"
+        "plus_font: destroy_controll",
+        "pdu_stage2/fan_box:"
     };
 }
