@@ -7,7 +7,7 @@ using Xunit;
 public class FanTests
 {
     // A fresh save that skipped the tutorial, then a group of two idols (the first two, passion 100, full HP) with
-    // 2,000,000 fans each: the shows' fans (sche_fan_*) come in numbers.
+    // 2,000,000 fans each.
     static Play Group()
     {
         var play = new Play();
@@ -49,8 +49,7 @@ public class FanTests
     static long Number(string s) => long.Parse(s.Replace(",", ""));
 
     // Issue 13: the shows' fans (fan_controll) throw notes (music) and hearts (love) now and then; a tapped one pays the
-    // show's click money, which the week's notice adds up beside the show's earnings, and the
-    // month's income holds both.
+    // show's click money, which the week's notice adds up beside the show's earnings, and the month's income holds both.
     [Fact]
     public void TappedMusicAndLoveOfTheFansPayIntoTheWeeksAndTheMonthsIncome()
     {
@@ -88,8 +87,8 @@ public class FanTests
         Assert.True(play.GetInt("NumofSupport") <= kept);
     }
 
-    // Issue 13: the live stream (pre_WApp) counts its viewers (viewer_controll), rising every
-    // half second while the show runs. The month is set in the save to offer the stream (sche_month_G[0] 2: WApp).
+    // Issue 13: the live stream (pre_WApp) counts its viewers (viewer_controll), rising every half second while the
+    // show runs. The month is set in the save to offer the stream (sche_month_G[0] 2: WApp).
     [Fact]
     public void LiveStreamCountsItsViewersUp()
     {
