@@ -20,22 +20,28 @@ public class ScheduleTests
         return play;
     }
 
-    // The schedule cards a month may offer (Prefab/SCHEDULE), by their scripts' names.
-    static readonly string[] Cards =
+    // The schedule cards a month may offer (Prefab/SCHEDULE): the card and its script.
+    static readonly (string card, string script)[] Cards =
     {
-        "Radio", "Festival_S", "Festival_M", "Autograph_session", "Knowing_sis", "Knowing_sis_s", "Fan_meeting", "visible_radio",
-        "Audiostar", "Beverage_CF", "Cinematography", "Drama_shooting", "WApp", "Running_woman_s", "first_pitch_s",
+        ("Audiostar", "Audiostar"), ("Autograph_session", "Autograph_session"), ("Beverage_CF", "Beverage_CF"),
+        ("Cinematography", "Cinematography"), ("Fan_meeting", "Fan_meeting"), ("FcountDwon", "FcountDown"),
+        ("Festival_M", "Festival_M"), ("Festival_S", "Festival_S"), ("Knowing_sis", "Knowing_sis"), ("Radio", "Radio"),
+        ("Running_woman", "Running_w"), ("University_f_F", "University_F"), ("University_f_S", "University_S"),
+        ("WApp", "WApp"), ("visible_radio", "visible_radio"), ("Knowing_sis_s", "Knowing_sis_s"), ("Running_woman_s", "Running_woman_s"),
+        ("first_pitch_s", "first_pitch_s"), ("Audiostar_s", "Audiostar_s"), ("Autograph_session_s", "Autograph_session_s"),
+        ("Beverage_CF_s", "Beverage_CF_s"), ("Cinematography_s", "Cinematography_s"), ("Fan_meeting_s", "Fan_meeting_s"),
+        ("FcountDwon_s", "FcountDwon_s"), ("Radio_s", "Radio_s"), ("WApp_s", "WApp_s"), ("visible_radio_s", "visible_radio_s"),
     };
 
     // The month's offers are drawn at random: an identical twin (same save, same seed) shows which cards are there.
     static string[] Offered(string extra = "")
     {
         using var twin = GroupOfTwo(extra: extra);
-        var probe = twin.Run(Concat(OpenSchedule, Cards.Select(c => "show " + c + "(Clone)").ToArray()));
-        return Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
+        var probe = twin.Run(Concat(OpenSchedule, Cards.Select(c => "show " + c.card + "(Clone)").ToArray()));
+        return Cards.Where(c => !probe.Contains("no active object " + c.card + "(Clone)")).Take(4).Select(c => c.card).ToArray();
     }
 
-    static string Choice(string card) => card + "(Clone)." + card + ".btn_choice";
+    static string Choice(string card) => card + "(Clone)." + Cards.First(c => c.card == card).script + ".btn_choice";
 
     static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
