@@ -134,6 +134,33 @@ public class ShowTests
         Assert.Contains("error: no active object AhYukDae_Select(Clone)", output);
     }
 
+    // The race: each tap keeps idol 1 running 0.3 s (10 units a second, the rival 9-9.8); tapped all along she reaches
+    // her finish rail first in each of the three stages: gold (rank 1), 500 gems, 20 company EXP, fans, one gold counted.
+    [Fact]
+    public void AthleticsRaceWonByTappingPaysTheGold()
+    {
+        using var play = GroupOfTwo("i\tmonth_0\t2\n");
+        var lines = Lines(Start, Athletics, new[] { "AhYukDae_Select(Clone).AhYukDae_Select.Btn_Race",
+            "AhYukDae_Select(Clone).AhYukDae_Select.StartBtn", "wait 1", "AhYukDae_confirm(Clone).AkYukDae_confirm.OkBtn", "wait 2" }).ToList();
+        for (var stage = 1; stage <= 3; stage++)
+        {
+            for (var i = 0; i < 80; i++) lines.AddRange(new[] { "wait 0.2", "AkYukDae(Clone).AhYukDae.GameBtn" });
+            lines.AddRange(new[] { "show AkYukDae(Clone)", stage < 3 ? "AkYukDae(Clone).AhYukDae.NextBtn" : "AkYukDae(Clone).AhYukDae.GameEnd_Btn" });
+        }
+        lines.AddRange(new[] { "wait 1", "AkYukDae(Clone).AhYukDae.RewardPanelExitBtn", "wait 1", "show AkYukDae(Clone)" });
+        var output = play.Run(lines.ToArray());
+        Assert.Equal(3, Regex.Matches(output, "Finish_t: t744_2").Count);  // won, three times
+        Assert.Contains("TotalRank_t: t587_2", output);                 // gold
+        Assert.Contains("RewardGem_t: 500", output);
+        Assert.Equal(500, play.GetInt("alone"));
+        Assert.Equal(20f, play.GetFloat("Company_Exp"));
+        Assert.Equal(1, play.GetInt("HowManyGold"));
+        var fans = long.Parse(play.GetString("Char_N_1_fan"));
+        Assert.Contains("RewardFan_t: " + (fans - 50000).ToString("#,0") + "t156_2", output);
+        Assert.Equal(1, play.GetInt("AkYukDaeApear_0"));
+        Assert.Contains("error: no active object AkYukDae(Clone)", output);
+    }
+
     // Start without a contest chosen: the code's notice (row 723), no game.
     [Fact]
     public void AthleticsWithoutAContestTakeTheNotice()
