@@ -48,6 +48,8 @@ public partial class Host
         "Canvas/Money_panel/dont_have_money_obj/dont_have_money_text: Text",
         "Money_panel.Money_controll.dont_have_money_obj = dont_have_money_obj",
         "Money_panel.Money_controll.dont_have_money_text = dont_have_money_text",
+        "Canvas/Ah_Enemy_Idol: Rigidbody BoxCollider",
+        "Ah_Enemy_Idol.BoxCollider.size = 100 100 1",
     };
 
     /// <summary>The scene's other objects that the scripts look up by name, under Canvas.</summary>
@@ -109,6 +111,8 @@ public partial class Host
             {
                 var script = Component(GameObject.Find(link.Groups[1].Value), link.Groups[2].Value);
                 var field = script.GetType().GetField(link.Groups[3].Value);
+                // A component's Vector3 property (e.g. a collider's size) is written "x y z", as in Prefabs.
+                if (field == null) { var v = link.Groups[4].Value.Split(' ').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray(); script.GetType().GetProperty(link.Groups[3].Value).SetValue(script, new Vector3(v[0], v[1], v[2])); continue; }
                 var target = GameObject.Find(link.Groups[4].Value);
                 field.SetValue(script, typeof(Component).IsAssignableFrom(field.FieldType) ? target.GetComponent(field.FieldType) : target);
                 continue;

@@ -108,7 +108,7 @@ public class ShowTests
     };
 
     // February opens the idol athletics (the month's date is in the save). Idol 1 runs the archery: the rival shoots
-    // 4-9 a round; this stand-in has no physics, so no arrow of ours hits a ring: five rounds lost on the clock, out
+    // 4-9 a round; the target's rings have no boxes here, so no arrow of ours hits a ring: five rounds lost on the clock, out
     // of the medals at stage 1: 10 gems, 1 company EXP, fans and -10 passion to the idol; the exit closes the screens.
     [Fact]
     public void AthleticsRunOnTheClockAndPayTheRankReward()
@@ -135,7 +135,7 @@ public class ShowTests
     }
 
     // The race: each tap keeps idol 1 running 0.3 s (10 units a second, the rival 9-9.8); tapped all along she reaches
-    // her finish rail first in each of the three stages: gold (rank 1), 500 gems, 20 company EXP, fans, one gold counted.
+    // her finish rail before the rival reaches his in each of the three stages: gold (rank 1), 500 gems, 20 company EXP, fans, one gold counted.
     [Fact]
     public void AthleticsRaceWonByTappingPaysTheGold()
     {
