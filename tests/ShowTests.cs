@@ -135,7 +135,7 @@ public class ShowTests
     }
 
     // The race: each tap keeps idol 1 running 0.3 s (10 units a second, the rival 9-9.8); tapped all along she reaches
-    // her finish rail before the rival reaches his in each of the three stages: gold (rank 1), 500 gems, 20 company EXP, fans, one gold counted.
+    // her finish rail before the rival reaches hers in each of the three stages: gold (rank 1), 500 gems, 20 company EXP, fans, one gold counted.
     [Fact]
     public void AthleticsRaceWonByTappingPaysTheGold()
     {
