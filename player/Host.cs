@@ -48,11 +48,14 @@ public partial class Host
         "Canvas/Money_panel/dont_have_money_obj/dont_have_money_text: Text",
         "Money_panel.Money_controll.dont_have_money_obj = dont_have_money_obj",
         "Money_panel.Money_controll.dont_have_money_text = dont_have_money_text",
+<<<<<<< HEAD
         "Canvas/MAIN/fan_box:",
         "Canvas/MAIN/Down_fan:",
         "Canvas/Down_fan:",
         "Canvas/Ah_Enemy_Idol: Rigidbody BoxCollider",
         "Ah_Enemy_Idol.BoxCollider.size = 100 100 1",
+=======
+>>>>>>> parent of 43a7e05 (Merge k13b: the shows' fans, notes and hearts, gifts, the stream's viewers; ScheduleTests: the cards with their scripts' names)
     };
 
     /// <summary>The scene's other objects that the scripts look up by name, under Canvas.</summary>
@@ -126,8 +129,6 @@ public partial class Host
         }
         foreach (var name in Objects.Split(' '))
             if (GameObject.Find(name) == null) Place("Canvas/" + name);
-        // The title (MAIN, with its crowd's fan_box and Down_fan) waits hidden under the company logo, which shows it.
-        if (GameObject.Find("COMPANY_LOGO") != null) GameObject.Find("MAIN")?.SetActive(false);
         // The camera's canvas: its 1920 units high (the screen's pixels) fill the camera's 10 (orthographic size 5).
         GameObject.Find("Canvas").transform.localScale = Vector3.one * (10f / 1920);
         // The row that the album sale's passers-by walk in is mirrored (they walk right to left, local x rising).

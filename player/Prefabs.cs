@@ -359,14 +359,6 @@ public partial class Host
         "Dress_room.Basic_part[i].parent = Basic_item_{i}",
         "Dress_room.New_part[i].parent = New_item_{i}",
         "Dress_room.Sp_part[i].parent = Sp_item_{i}",
-        "Dress_room.Sp_part[i].sprite = Sh_co_{i+0}",
-        "sche_fan_1: fan_controll",
-        "sche_fan_1_1: fan_controll",
-        "sche_fan_2: fan_controll_2",
-        "sche_fan_2_1: fan_controll_2",
-        "sche_fan_3: fan_controll_3",
-        "pre_WApp/viewer: viewer_controll",
-        "plus_font: destroy_controll",
-        "pdu_stage2/fan_box:"
+        "Dress_room.Sp_part[i].sprite = Sh_co_{i+0}"
     };
 }
