@@ -48,14 +48,8 @@ public partial class Host
         "Canvas/Money_panel/dont_have_money_obj/dont_have_money_text: Text",
         "Money_panel.Money_controll.dont_have_money_obj = dont_have_money_obj",
         "Money_panel.Money_controll.dont_have_money_text = dont_have_money_text",
-<<<<<<< HEAD
-        "Canvas/MAIN/fan_box:",
-        "Canvas/MAIN/Down_fan:",
-        "Canvas/Down_fan:",
         "Canvas/Ah_Enemy_Idol: Rigidbody BoxCollider",
         "Ah_Enemy_Idol.BoxCollider.size = 100 100 1",
-=======
->>>>>>> parent of 43a7e05 (Merge k13b: the shows' fans, notes and hearts, gifts, the stream's viewers; ScheduleTests: the cards with their scripts' names)
     };
 
     /// <summary>The scene's other objects that the scripts look up by name, under Canvas.</summary>
