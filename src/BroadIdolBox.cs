@@ -33,6 +33,7 @@ public class BroadIdolBox : MonoBehaviour
         // The GameObject's name must be a plain integer, because it is the trainee index used in
         // every PlayerPrefs key. Any other name makes int.Parse throw and the card never draws.
         NameNumber = int.Parse(NameNumber_st);
+        Check.sprite = Check_sp[0];
 
         SetIdolImg();
     }

@@ -44,6 +44,7 @@ public class Broad_TraineeBox : MonoBehaviour
 		text_controll.CustomProcess();
 
 		NameNumber = int.Parse(this.gameObject.name);
+		this.Check.sprite = Check_sp[0];
 
 		SetIdolImg();
 		

@@ -63,7 +63,7 @@ public class pdu_cameratest : MonoBehaviour
     //mine
     public List<string> PduData = new List<string>();
     //mine
-    public List<int> PduData_Rank_List = new List<int>();
+    public List<int> PduData_Rank_List = new List<int>(new int[35]);
 
     public List<string> randomTrainee = new List<string>(); 
 

@@ -10,7 +10,7 @@ using UnityEngine.UI;
 public class pdu_opening : MonoBehaviour
 {
     public List<string> pdu_Name = new List<string>();
-    public List<int> pdu_Rank = new List<int>();
+    public List<int> pdu_Rank = new List<int>(new int[35]);
 
     public Image[] Head;
     public Image[] Clo;

@@ -11,8 +11,8 @@ public class pdu_stage : MonoBehaviour
     public List<string> HigherRanking_ = new List<string>();
     public static List<string> HigherRanking = new List<string>();
     public GameObject exit_panel;
-    public Image[] Head;
-    public Image[] Clo;
+    public Image[] Head = new Image[35];
+    public Image[] Clo = new Image[35];
     public Image[] Leg;
     
     public GameObject stage_obj,roongdi_obj,panel_1,panle_2,talk_box_obj,BonusPoint_obj,BonusPoint_effect,Bonus50000T;

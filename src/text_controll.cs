@@ -90,6 +90,7 @@ public partial class text_controll : MonoBehaviour {
     /// </summary>
     public void Awake() {
         data = CSVReader.Read("langua1");
+        data_produname = CSVReader.Read("produname");
     }
 
     public void Start() {
