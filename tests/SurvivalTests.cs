@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+// Issue 19, the survival show (the city's broadcasting, the season show: broa_opening, pdu_*), from the program's
+// start, episode by episode after its first (ShowTests walks the first).
+public class SurvivalTests
+{
+    static void Save(Play play, string prefs) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+
+    static string[] Lines(params string[][] parts) => parts.SelectMany(p => p).ToArray();
+
+    static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start" };
+
+    // After the tutorial skip, three trainees cast by ad (online); two debut as STARS, one trainee is left.
+    static readonly string[] Debut =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
+        "Main_panel.Main_controll.open_casting", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
+        "CASTING(Clone).casting_controll.btn_exit", "wait 1",
+        "Main_panel.Main_controll.open_manage", "wait 1",
+        "MANAGE(Clone).manage_controll.btn_group_P",
+        "MANAGE(Clone).manage_company.GroupBtn", "wait 1",
+        "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
+        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
+        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
+        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
+        "Trainees1.Member.Btn_Selected",
+        "Trainees2.Member.Btn_Selected",
+        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
+        "MANAGE(Clone).manage_controll.ExitNameWin", "wait 1",
+    };
+
+    // The show's first episode from the city (200 apples; the season of the trainee left: odd seasons are the girls'),
+    // its article declined. Then the save stands where the next episode's opening was shown (broa_opening writes
+    // pdu_finish 1 as it opens, at the end of a month), so the next start goes on with it (logo_controll).
+    static Play AfterFirstEpisode(string prefs = "")
+    {
+        var play = new Play();
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Run(Debut);
+        var trainee = play.GetString("Trainee_Numbers_0");
+        Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + (play.GetString("Trainee_Sex_0") == "f" ? 1 : 2) + "\n");
+        play.Run(Lines(Start, new[] {
+            "wait 1", "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
+            "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_produ",
+            "broadcasting(Clone).broadcasting.Btn_Go", "wait 1", trainee + ".Broad_TraineeBox.Btn_select",
+            "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok", "wait 200",
+            "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event(Clone).pdu_event.next_1", "wait 1",
+            "pdu_event(Clone).pdu_event.next_2", "wait 1", "pdu_event(Clone).pdu_event.btn_no", "wait 4" }));
+        Save(play, "i\tpdu_finish\t1\n" + prefs);
+        return play;
+    }
+
+    // The article's price by the trainee's grade at the opening (pdu_event_2.next_2).
+    static long ArticlePrice(int rank) => rank switch { 8 => 10000000, 7 => 50000000, 6 => 100000000, 5 => 500000000, _ => 1000000000 };
+
+    // The second episode: the camera test (the others on the clock; at our trainee's turn the player picks vocal), the
+    // rank chart, the paid article bought (its bonus points), the opening's center vote and the stage; its exit pays
+    // the article and makes the concept episode due.
+    [Fact]
+    public void SecondEpisodeRunsToTheStageAndPaysTheArticle()
+    {
+        using var play = AfterFirstEpisode("s\tliving_text\t2000000000\n");
+        Assert.Equal(1, play.GetInt("pdu_month_int"));
+        var rank = play.GetInt("PduMyTR_Rank");
+        var trainee = play.GetString("Produ_selectTR_N");
+        var output = play.Run(Lines(Start, new[] {
+            "wait 150", "show pdu_cameratest(Clone)", "pdu_cameratest(Clone).pdu_cameratest.btn_vocal", "wait 150",
+            "show pdu_RankChart(Clone)", "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2",
+            "pdu_event_2(Clone).pdu_event_2.next_1", "pdu_event_2(Clone).pdu_event_2.next_1_5",
+            "pdu_event_2(Clone).pdu_event_2.next_2", "pdu_event_2(Clone).pdu_event_2.btn_yes", "wait 4",
+            "pdu_event_2(Clone).pdu_event_2.btn_opening_2", "pdu_event_2(Clone).pdu_event_2.btn_opening_3",
+            "pdu_event_2(Clone).pdu_event_2._Exit", "wait 2", "show pdu_center_vote(Clone)", "wait 200",
+            "show pdu_stage(Clone)", "pdu_stage(Clone).pdu_stage._Exit", "wait 2", "show pdu_stage(Clone)" }));
+        Assert.Contains("select_talk_text: t1978_2", output);              // vocal or dance: the player's turn
+        Assert.Contains("Name_t: eng_Name_" + trainee, output);            // on the rank chart
+        Assert.Contains("vote_ppl_text: 0/", output);                      // the center vote opened
+        Assert.Contains("bonus_point_text: 10,000", output);               // the article's points on the stage
+        Assert.Contains("error: no active object pdu_stage(Clone)", output);
+        Assert.Equal((2000000000 - ArticlePrice(rank)).ToString(), play.GetString("living_text"));
+        Assert.Equal(10000, play.GetInt("bonus_point"));
+        Assert.Equal(2, play.GetInt("pdu_month_int"));
+        Assert.Equal(0, play.GetInt("pdu_finish"));
+    }
+}
