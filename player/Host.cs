@@ -73,6 +73,8 @@ public partial class Host
                 Engine.BlankArt[art.Groups[1].Value] = i => name + (i + from);
                 continue;
             }
+            var under = Regex.Match(entry, @"^(\w+\.\w+)\[i\] under (\w+)\[i\]$");
+            if (under.Success) { Engine.BlankParents[under.Groups[1].Value] = under.Groups[2].Value; continue; }
             var link = Regex.Match(entry, @"^([\w/]+)\.(\w+)\.(\w+) = (.+)$");
             if (link.Success)
             {

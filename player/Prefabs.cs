@@ -4,6 +4,7 @@
 // child that it holds, which its code finds by name; "name.Script.field = child" a field of its script that
 // holds that child ("name/child.Script.field = child" for a script on that child).
 // "Script.field[i].sprite = name{i+N}": element i of that script's array of images shows the picture name<i+N>.
+// "Script.field[i] under other[i]": element i of that array sits under element i of the script's array other.
 public partial class Host
 {
     static readonly string[] Prefabs =
@@ -308,6 +309,7 @@ public partial class Host
         "Train_Btn_3: Train_Btn",
         "Train_Btn_4: Train_Btn",
         "LuckyResultCard: ResultCard_LuckyBox",
-        "CONCERT_NOTIFI_2: concert_notifi_2"
+        "CONCERT_NOTIFI_2: concert_notifi_2",
+        "pdu_ranking.Head[i] under Trainee_Obj[i]"
     };
 }

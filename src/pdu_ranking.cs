@@ -29,7 +29,7 @@ public class pdu_ranking : MonoBehaviour
     public GameObject[] chair_img;
     public GameObject[] Trainee_Obj;
     public Image[] Clo;
-    public Image[] Head;
+    public Image[] Head = new Image[35];
     public Image[] Leg1;
     public Image[] Leg2;
     public Image[] littleStage;

@@ -88,4 +88,59 @@ public class SurvivalTests
         Assert.Equal(2, play.GetInt("pdu_month_int"));
         Assert.Equal(0, play.GetInt("pdu_finish"));
     }
+
+    // The second episode as the test above walks it, its article declined; then the save stands at the next episode's
+    // opening again.
+    static Play AfterSecondEpisode()
+    {
+        var play = AfterFirstEpisode();
+        play.Run(Lines(Start, new[] {
+            "wait 150", "pdu_cameratest(Clone).pdu_cameratest.btn_vocal", "wait 150",
+            "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event_2(Clone).pdu_event_2.next_1",
+            "pdu_event_2(Clone).pdu_event_2.next_1_5", "pdu_event_2(Clone).pdu_event_2.next_2",
+            "pdu_event_2(Clone).pdu_event_2.btn_no", "wait 4", "pdu_event_2(Clone).pdu_event_2.btn_opening_2",
+            "pdu_event_2(Clone).pdu_event_2.btn_opening_3", "pdu_event_2(Clone).pdu_event_2._Exit", "wait 200",
+            "pdu_stage(Clone).pdu_stage._Exit", "wait 2" }));
+        Save(play, "i\tpdu_finish\t1\n");
+        return play;
+    }
+
+    // The third episode: the concepts dealt in rank order (at our trainee's turn the player picks cool), the concept
+    // stages, the first elimination (21 of 35 go on) and its order chart. Who goes on is drawn: a trainee on the chart
+    // meets the manager of the next episode (pdu_event_3: episode 4 due); one off it the show's end (pdu_event_end:
+    // the best rank kept, the show's data cleared).
+    [Fact]
+    public void ThirdEpisodeEliminatesAndKeepsTheResult()
+    {
+        using var play = AfterSecondEpisode();
+        Assert.Equal(2, play.GetInt("pdu_month_int"));
+        var trainee = play.GetString("Produ_selectTR_N");
+        var season = play.GetInt("produ_static_int");
+        var output = play.Run(Lines(Start, new[] {
+            "wait 130", "show pdu_concept_select(Clone)", "pdu_concept_select(Clone).pdu_concept_select.btn_cool", "wait 80",
+            "show pdu_stage2", "wait 600", "show Pdu_OrderChart(Clone)", "Pdu_OrderChart(Clone).Pdu_OrderChart.Btn_end", "wait 1",
+            "pdu_event_3(Clone).pdu_event_3.next_1", "pdu_event_3(Clone).pdu_event_3.next_2", "pdu_event_3(Clone).pdu_event_3.btn_no",
+            "pdu_event_end(Clone).pdu_event_end.next_1", "pdu_event_end(Clone).pdu_event_end.next_2", "show pdu_event_end(Clone)",
+            "pdu_event_end(Clone).pdu_event_end._Exit", "wait 4" }));
+        Assert.Contains("selec_text: t2021_2", output);                     // the concept pick
+        Assert.True(play.GetInt("cool_p") >= 1);                             // our trainee in the cool team
+        Assert.Equal(35, play.GetInt("cool_p") + play.GetInt("cute_p") + play.GetInt("pretty_p") + play.GetInt("sexy_p"));
+        Assert.Contains("Title_t: t1985_2 (1~ 21t462_2)", output);           // the order chart of the 21
+        var survived = output.Split('\n').Any(l => l.StartsWith("Name_t_") && l.EndsWith(": eng_Name_" + trainee));
+        if (survived)
+        {
+            Assert.Equal(3, play.GetInt("pdu_month_int"));
+            Assert.Equal(trainee, play.GetString("Produ_selectTR_N"));
+        }
+        else
+        {
+            var rank = System.Text.RegularExpressions.Regex.Match(output, "content_text: t2096_2 \n\n t2124_2 : ([0-9]+)t462_2").Groups[1].Value;
+            Assert.InRange(int.Parse(rank), 22, 35);
+            Assert.Equal(0, play.GetInt("pdu_month_int"));
+            Assert.Equal(season + "/" + rank, play.GetString("BEST_Rank_" + trainee));
+            Assert.Equal("", play.GetString("Produ_selectTR_N"));
+            Assert.Equal("", play.GetString("PduData_Name_0"));
+        }
+        Assert.Equal(0, play.GetInt("pdu_finish"));
+    }
 }

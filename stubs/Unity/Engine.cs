@@ -134,6 +134,10 @@ namespace UnityEngine
         /// <summary>The pictures that the elements of a script's array of images show ("Script.field"): element i's sprite.</summary>
         public static readonly Dictionary<string, Func<int, string>> BlankArt = new Dictionary<string, Func<int, string>>();
 
+        /// <summary>A script's array whose blank elements sit each under the element of the same index of another of its
+        /// arrays ("Script.field" to that other field): e.g. a trainee's head under that trainee's figure.</summary>
+        public static readonly Dictionary<string, string> BlankParents = new Dictionary<string, string>();
+
         /// <summary>The references that a blank prefab's scripts hold to its children: (prefab, script, field, child).</summary>
         public static readonly List<(string prefab, string script, string field, string child)> PrefabLinks =
             new List<(string prefab, string script, string field, string child)>();
@@ -183,6 +187,10 @@ namespace UnityEngine
                                 if ((arr.GetValue(i) as Object) == null) arr.SetValue(Blank(et, f.Name + "_" + i, script), i);
                             if (BlankArt.TryGetValue(t.Name + "." + f.Name, out var art))
                                 for (var i = 0; i < arr.Length; i++) et.GetProperty("sprite")?.SetValue(arr.GetValue(i), Resources.Load<Sprite>(art(i)));
+                            if (BlankParents.TryGetValue(t.Name + "." + f.Name, out var under) && t.GetField(under, All)?.GetValue(script) is Array ups)
+                                for (var i = 0; i < arr.Length && i < ups.Length; i++)
+                                    if (arr.GetValue(i) is Component c && c.transform.parent == script.transform && (ups.GetValue(i) as GameObject ?? (ups.GetValue(i) as Component)?.gameObject) is GameObject up)
+                                        c.transform.SetParent(up.transform, false);
                             f.SetValue(script, arr);
                         }
                     }
