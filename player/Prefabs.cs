@@ -310,6 +310,8 @@ public partial class Host
         "Train_Btn_4: Train_Btn",
         "LuckyResultCard: ResultCard_LuckyBox",
         "CONCERT_NOTIFI_2: concert_notifi_2",
-        "pdu_ranking.Head[i] under Trainee_Obj[i]"
+        "pdu_ranking.Head[i] under Trainee_Obj[i]",
+        "pdu_get_team/selcet_0: ",
+        "pdu_get_team/selcet_1: "
     };
 }

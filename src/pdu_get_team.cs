@@ -14,18 +14,18 @@ public class pdu_get_team : MonoBehaviour
     public GameObject talk_box_head;
     public GameObject talk_box_2;
 
-    public GameObject[] tc_trainee_head;
-    public GameObject[] o_trainee_head;
+    public GameObject[] tc_trainee_head = new GameObject[7];
+    public GameObject[] o_trainee_head = new GameObject[14];
 
     public GameObject[] clo;
 
-    public GameObject[] tc_trainee_obj;
-    public GameObject[] o_trainee_obj;
+    public GameObject[] tc_trainee_obj = new GameObject[7];
+    public GameObject[] o_trainee_obj = new GameObject[14];
 
-    public GameObject[] o_trainee_btn;
+    public GameObject[] o_trainee_btn = new GameObject[14];
 
-    public Text[] tc_trainee_name;
-    public Text[] o_trainee_name;
+    public Text[] tc_trainee_name = new Text[7];
+    public Text[] o_trainee_name = new Text[14];
 
     public Text[] panel_rank_text;
     public Text[] talk_box2_text;

@@ -148,13 +148,13 @@ public class pdu_stage3 : MonoBehaviour {
 	/// Costume numbers drawn for each team's three trainees, filled by color_set_0/1/2. Each array
 	/// needs at least three elements, otherwise the index write throws.
 	/// </summary>
-	public int[] red_ar;
-	public int[] oran_ar;
-	public int[] yell_ar;
-	public int[] gree_ar;
-	public int[] blue_ar;
-	public int[] blac_ar;
-	public int[] whit_ar;
+	public int[] red_ar = new int[3];
+	public int[] oran_ar = new int[3];
+	public int[] yell_ar = new int[3];
+	public int[] gree_ar = new int[3];
+	public int[] blue_ar = new int[3];
+	public int[] blac_ar = new int[3];
+	public int[] whit_ar = new int[3];
 
 	string[] TeamInfo;
 
