@@ -312,6 +312,7 @@ public partial class Host
         "CONCERT_NOTIFI_2: concert_notifi_2",
         "pdu_ranking.Head[i] under Trainee_Obj[i]",
         "pdu_ranking.Head[i].sprite = pdu_head_{i+0}",
+        "pdu_ranking.fansObj: pdu_fan_controll",
         "pdu_get_team/selcet_0: ",
         "pdu_get_team/selcet_1: "
     };

@@ -143,4 +143,48 @@ public class SurvivalTests
         }
         Assert.Equal(0, play.GetInt("pdu_finish"));
     }
+
+    // The first episode's 35 (PduData_*, in the opening's order) as the cut's saved list: the first `others` of the
+    // other trainees and ours last, each with points (what pdu_event_3/pdu_event_4 keep of the ranking).
+    static string RankInfo(Play play, int others)
+    {
+        var all = Enumerable.Range(0, 35).Select(i => (rank: play.GetInt("PduData_Rank_" + i), n: play.GetInt("PduData_Number_" + i),
+            name: play.GetString("PduData_Name_" + i))).ToList();
+        var kept = all.Where(t => t.name.Length > 0).Take(others).Concat(all.Where(t => t.name.Length == 0)).ToList();
+        return string.Concat(kept.Select((t, i) => $"s\tPdu_Rank_Info_{i}\t{t.rank}/{t.n}/{t.name}/{1000 - i}\n"));
+    }
+
+    // The fourth episode, standing as one who went on from the first cut (the 21 saved, ours among them): the team
+    // draft (7 leaders pick), the dressing room (our team of three; done), the team stage, the second cut (13 of 21 go
+    // on) and its chart; on the chart, the manager of the final (pdu_event_4: the final due), else the show's end.
+    [Fact]
+    public void FourthEpisodeDraftsTeamsAndMakesTheSecondCut()
+    {
+        using var play = AfterFirstEpisode();
+        var trainee = play.GetString("Produ_selectTR_N");
+        var season = play.GetInt("produ_static_int");
+        Save(play, "i\tpdu_month_int\t3\n" + RankInfo(play, 20));
+        var output = play.Run(Lines(Start, new[] {
+            "wait 200", "show pdu_dressroom", "pdu_dressroom.pdu_dressroom.Btn_idol_0", "pdu_dressroom.pdu_dressroom.Btn_Done",
+            "wait 300", "show pdu_stage3", "wait 600", "show Pdu_OrderChart(Clone)", "Pdu_OrderChart(Clone).Pdu_OrderChart.Btn_end",
+            "wait 1", "pdu_event_4(Clone).pdu_event_4.next_1", "pdu_event_4(Clone).pdu_event_4.next_2",
+            "pdu_event_4(Clone).pdu_event_4.btn_no", "pdu_event_end(Clone).pdu_event_end.next_1",
+            "pdu_event_end(Clone).pdu_event_end.next_2", "show pdu_event_end(Clone)", "pdu_event_end(Clone).pdu_event_end._Exit",
+            "wait 4" }));
+        Assert.Matches("Name_t_[12]: eng_Name_" + trainee + "\n", output);  // our team of three in the dressing room
+        Assert.Contains("pur_sc: ", output);                                // the team stage's scores
+        Assert.Contains("Title_t: t1985_2 (1~ 13t462_2)", output);          // the chart of the 13
+        var chart = output.Substring(output.LastIndexOf("Name_t_0:"));
+        if (chart.Contains(": eng_Name_" + trainee + "\n"))
+            Assert.Equal(4, play.GetInt("pdu_month_int"));
+        else
+        {
+            Assert.Equal(0, play.GetInt("pdu_month_int"));
+            var rank = System.Text.RegularExpressions.Regex.Match(output, "content_text: t2096_2 \n\n t2124_2 : ([0-9]+)t462_2").Groups[1].Value;
+            Assert.InRange(int.Parse(rank), 14, 21);
+            Assert.Equal(season + "/" + rank, play.GetString("BEST_Rank_" + trainee));
+        }
+        Assert.Equal(3, play.GetString("Pdu_MyteamInfo_0").Split('/').Length);  // our team kept
+        Assert.Equal(0, play.GetInt("pdu_finish"));
+    }
 }
