@@ -187,4 +187,48 @@ public class SurvivalTests
         Assert.Equal(3, play.GetString("Pdu_MyteamInfo_0").Split('/').Length);  // our team kept
         Assert.Equal(0, play.GetInt("pdu_finish"));
     }
+
+    // The final, standing as one of the 13 left after the second cut (ours last, 988 points): the live vote of three
+    // minutes, in which the fans' hearts come now and then and the player taps them (each a few votes more), the last
+    // chart of 7 and its end: on it the debut (pdu_event_win: six months of the debut's pay due, Pdu_NowDebut), else
+    // the show's end; the best rank kept either way, the show over (pdu_month_int 0).
+    [Fact]
+    public void FinalVoteCountsTheHeartsAndEndsTheShow()
+    {
+        using var play = AfterFirstEpisode();
+        var trainee = play.GetString("Produ_selectTR_N");
+        var season = play.GetInt("produ_static_int");
+        Save(play, "i\tpdu_month_int\t4\n" + RankInfo(play, 12));
+        var lines = new List<string>(Start) { "wait 50" };
+        for (var i = 0; i < 400; i++) lines.AddRange(new[] { "wait 0.5", "pdu_love_talk(Clone).pdu_love_talk.btn_love" });
+        lines.AddRange(new[] { "show pdu_ranking(Clone)", "wait 200", "show Pdu_OrderChart(Clone)",
+            "Pdu_OrderChart(Clone).Pdu_OrderChart.Btn_end", "wait 1",
+            "pdu_event_win(Clone).pdu_event_win.next_1", "pdu_event_win(Clone).pdu_event_win.next_2", "show pdu_event_win(Clone)",
+            "pdu_event_win(Clone).pdu_event_win._Exit", "pdu_event_end(Clone).pdu_event_end.next_1",
+            "pdu_event_end(Clone).pdu_event_end.next_2", "show pdu_event_end(Clone)", "pdu_event_end(Clone).pdu_event_end._Exit",
+            "wait 1" });
+        var output = play.Run(lines.ToArray());
+        var taps = 400 - output.Split('\n').Count(l => l.Contains("no active object pdu_love_talk(Clone)"));
+        var votes = long.Parse(System.Text.RegularExpressions.Regex.Match(output, "final_vote_t: ([0-9,]+)t2091_2").Groups[1].Value.Replace(",", ""));
+        Assert.InRange(votes, 988 + taps, 988 + 399 * taps);               // each heart tapped: 1 to 399 votes
+        Assert.Contains("Title_t: t1985_2 (1~ 7t462_2)", output);           // the debut's seven
+        var chart = output.Substring(output.LastIndexOf("Name_t_0:"));
+        var rank = play.GetString("BEST_Rank_" + trainee).Split('/');
+        Assert.Equal(season.ToString(), rank[0]);
+        if (chart.Contains(": eng_Name_" + trainee + "\n"))
+        {
+            Assert.InRange(int.Parse(rank[1]), 1, 7);
+            Assert.Equal(6, play.GetInt("Pdu_NowDebut"));
+            Assert.Equal(trainee, play.GetString("Pdu_NowDebut_N"));
+        }
+        else
+        {
+            Assert.InRange(int.Parse(rank[1]), 8, 13);
+            Assert.Contains("content_text: t2096_2 \n\n t2124_2 : " + rank[1] + "t462_2", output);
+            Assert.Equal(0, play.GetInt("Pdu_NowDebut"));
+        }
+        Assert.Equal(0, play.GetInt("pdu_month_int"));
+        Assert.Equal("", play.GetString("Produ_selectTR_N"));
+        Assert.Equal(0, play.GetInt("pdu_finish"));
+    }
 }
