@@ -231,4 +231,41 @@ public class SurvivalTests
         Assert.Equal("", play.GetString("Produ_selectTR_N"));
         Assert.Equal(0, play.GetInt("pdu_finish"));
     }
+
+    // A concert of the debuted group, to its settlement (CONCERT_RATIO's exit ends the month).
+    static readonly string[] Concert =
+    {
+        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "Main_panel.Main_controll.concert_open", "wait 1",
+        "CONCERT(Clone).Concert.AllBtn", "wait 1", "CONCERT(Clone).concert_controll.GoConcert", "wait 1",
+        "CONCERT_NOTIFI(Clone).concert_notifi.go_1", "CONCERT_NOTIFI(Clone).concert_notifi.go_2", "wait 22",
+        "Concert_sell(Clone).concert_sell.concert_go", "wait 35", "CONCERT_RESULT(Clone).concert_result_cont.exit", "wait 1",
+        "CONCERT_RATIO(Clone).CONCERT_RATIO.Exit_Btn", "wait 1", "show pdu_money_get(Clone)", "show Money_panel",
+    };
+
+    // After a won show (pdu_event_win: Pdu_NowDebut 6), each month's end (here a concert's settlement) pays the debut's
+    // support: 2,000,000,000 and 10 event points, one month fewer left; the last month only says the support ended.
+    [Theory]
+    [InlineData(6)]
+    [InlineData(1)]
+    public void DebutSupportPaysAtEachMonthsEnd(int monthsLeft)
+    {
+        using var play = new Play();
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Run(Debut);
+        Save(play, "i\tPdu_NowDebut\t" + monthsLeft + "\ns\tliving_text\t10000000000\n");
+        var output = play.Run(Concert);
+        Assert.Equal(monthsLeft - 1, play.GetInt("Pdu_NowDebut"));
+        if (monthsLeft > 1)
+        {
+            Assert.Contains("m_t: 2BG", output);
+            Assert.True(long.Parse(play.GetString("living_text")) >= 12000000000);   // with the concert's own take
+            Assert.Equal(10, play.GetInt("x_mas_point"));
+        }
+        else
+        {
+            Assert.Contains("end_t: t2134_2", output);                      // the support's end
+            Assert.True(long.Parse(play.GetString("living_text")) < 12000000000);
+            Assert.Equal(0, play.GetInt("x_mas_point"));
+        }
+    }
 }
