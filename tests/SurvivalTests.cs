@@ -39,7 +39,7 @@ public class SurvivalTests
     // The show's first episode from the city (200 apples; the season of the trainee left: odd seasons are the girls'),
     // its article declined. Then the save stands where the next episode's opening was shown (broa_opening writes
     // pdu_finish 1 as it opens, at the end of a month), so the next start goes on with it (logo_controll).
-    static Play AfterFirstEpisode(string prefs = "")
+    static Play AfterFirstEpisode(string prefs = "", bool resume = true)
     {
         var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
@@ -53,7 +53,7 @@ public class SurvivalTests
             "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok", "wait 200",
             "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event(Clone).pdu_event.next_1", "wait 1",
             "pdu_event(Clone).pdu_event.next_2", "wait 1", "pdu_event(Clone).pdu_event.btn_no", "wait 4" }));
-        Save(play, "i\tpdu_finish\t1\n" + prefs);
+        Save(play, (resume ? "i\tpdu_finish\t1\n" : "") + prefs);
         return play;
     }
 
@@ -267,5 +267,19 @@ public class SurvivalTests
             Assert.True(long.Parse(play.GetString("living_text")) < 12000000000);
             Assert.Equal(0, play.GetInt("x_mas_point"));
         }
+    }
+
+    // Between episodes the show waits for the month's end: after the first episode, a concert's settlement opens the
+    // show again (concert_result_cont: broa_opening, its bar to 100%) on the camera test of the second.
+    [Fact]
+    public void MonthsEndOpensTheNextEpisode()
+    {
+        using var play = AfterFirstEpisode(resume: false);
+        Assert.Equal(0, play.GetInt("pdu_finish"));
+        var output = play.Run(Lines(Concert.Take(Concert.Length - 4).ToArray(),
+            new[] { "wait 20", "show pdu_cameratest(Clone)" }));
+        Assert.Contains("talk_box_text: t64_2 : t1918_2", output);          // the camera test's first line
+        Assert.Equal(1, play.GetInt("pdu_finish"));
+        Assert.Equal(1, play.GetInt("pdu_month_int"));
     }
 }
