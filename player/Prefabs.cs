@@ -228,7 +228,7 @@ public partial class Host
         "pdu_center_vote: pdu_center_vote",
         "pdu_charthead: pdu_charthead",
         "pdu_concept_select: pdu_concept_select",
-        "pdu_dressroom: pdu_dressroom",
+        "pdu_dressroom: pdu_dressroom pdu_Inventory",
         "pdu_event: pdu_event",
         "pdu_event_2: pdu_event_2",
         "pdu_event_3: pdu_event_3",
