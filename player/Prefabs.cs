@@ -5,6 +5,7 @@
 // holds that child ("name/child.Script.field = child" for a script on that child).
 // "Script.field[i].sprite = name{i+N}": element i of that script's array of images shows the picture name<i+N>.
 // "Script.field[i].parent = name{i}": element i of that array is the first child of the object name<i> (its item button).
+// "Script.field[i] under other[i]": element i of that array sits under element i of the script's array other.
 public partial class Host
 {
     static readonly string[] Prefabs =
@@ -251,7 +252,7 @@ public partial class Host
         "pdu_center_vote: pdu_center_vote",
         "pdu_charthead: pdu_charthead",
         "pdu_concept_select: pdu_concept_select",
-        "pdu_dressroom: pdu_dressroom",
+        "pdu_dressroom: pdu_dressroom pdu_Inventory",
         "pdu_event: pdu_event",
         "pdu_event_2: pdu_event_2",
         "pdu_event_3: pdu_event_3",
@@ -359,6 +360,11 @@ public partial class Host
         "Dress_room.Basic_part[i].parent = Basic_item_{i}",
         "Dress_room.New_part[i].parent = New_item_{i}",
         "Dress_room.Sp_part[i].parent = Sp_item_{i}",
-        "Dress_room.Sp_part[i].sprite = Sh_co_{i+0}"
+        "Dress_room.Sp_part[i].sprite = Sh_co_{i+0}",
+        "pdu_ranking.Head[i] under Trainee_Obj[i]",
+        "pdu_ranking.Head[i].sprite = pdu_head_{i+0}",
+        "pdu_ranking.fansObj: pdu_fan_controll",
+        "pdu_get_team/selcet_0: ",
+        "pdu_get_team/selcet_1: "
     };
 }
