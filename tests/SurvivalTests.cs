@@ -14,27 +14,7 @@ public class SurvivalTests
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start" };
 
     // After the tutorial skip, three trainees cast by ad (online); two debut as STARS, one trainee is left.
-    static readonly string[] Debut =
-    {
-        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
-        "Main_panel.Main_controll.open_casting", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.btn_exit", "wait 1",
-        "Main_panel.Main_controll.open_manage", "wait 1",
-        "MANAGE(Clone).manage_controll.btn_group_P",
-        "MANAGE(Clone).manage_company.GroupBtn", "wait 1",
-        "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
-        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
-        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
-        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
-        "Trainees1.Member.Btn_Selected",
-        "Trainees2.Member.Btn_Selected",
-        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
-        "MANAGE(Clone).manage_controll.ExitNameWin", "wait 1",
-    };
+    static readonly string[] Debut = GroupTests.CastThree.Concat(GroupTests.DebutStars).Append("wait 1").ToArray();
 
     // The show's first episode from the city (200 apples; the season of the trainee left: odd seasons are the girls'),
     // its article declined. Then the save stands where the next episode's opening was shown (broa_opening writes
