@@ -48,6 +48,9 @@ public partial class Host
         "Canvas/Money_panel/dont_have_money_obj/dont_have_money_text: Text",
         "Money_panel.Money_controll.dont_have_money_obj = dont_have_money_obj",
         "Money_panel.Money_controll.dont_have_money_text = dont_have_money_text",
+        "Canvas/MAIN/fan_box:",
+        "Canvas/MAIN/Down_fan:",
+        "Canvas/Down_fan:",
         "Canvas/Ah_Enemy_Idol: Rigidbody BoxCollider",
         "Ah_Enemy_Idol.BoxCollider.size = 100 100 1",
     };
@@ -125,6 +128,8 @@ public partial class Host
         }
         foreach (var name in Objects.Split(' '))
             if (GameObject.Find(name) == null) Place("Canvas/" + name);
+        // The title (MAIN, with its crowd's fan_box and Down_fan) waits hidden under the company logo, which shows it.
+        if (GameObject.Find("COMPANY_LOGO") != null) GameObject.Find("MAIN")?.SetActive(false);
         // The camera's canvas: its 1920 units high (the screen's pixels) fill the camera's 10 (orthographic size 5).
         GameObject.Find("Canvas").transform.localScale = Vector3.one * (10f / 1920);
         // The row that the album sale's passers-by walk in is mirrored (they walk right to left, local x rising).

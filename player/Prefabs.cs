@@ -365,6 +365,14 @@ public partial class Host
         "pdu_ranking.Head[i].sprite = pdu_head_{i+0}",
         "pdu_ranking.fansObj: pdu_fan_controll",
         "pdu_get_team/selcet_0: ",
-        "pdu_get_team/selcet_1: "
+        "pdu_get_team/selcet_1: ",
+        "sche_fan_1: fan_controll",
+        "sche_fan_1_1: fan_controll",
+        "sche_fan_2: fan_controll_2",
+        "sche_fan_2_1: fan_controll_2",
+        "sche_fan_3: fan_controll_3",
+        "pre_WApp/viewer: viewer_controll",
+        "plus_font: destroy_controll",
+        "pdu_stage2/fan_box:"
     };
 }

@@ -1,0 +1,107 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class FanTests
+{
+    // A fresh save that skipped the tutorial, then a group of two idols (the first two, passion 100, full HP) with
+    // 2,000,000 fans each.
+    static Play Group()
+    {
+        var play = new Play();
+        play.Settings["UNITY_RANDOM_SEED"] = "28";
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
+            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
+        var prefs = "i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\n";
+        foreach (var n in new[] { 1, 2 })
+            prefs += $"s\tChar_N_{n}_fan\t2000000\nf\tMe_Idol_Passion_{n}\t100\nf\tMe_Idol_HP_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+        return play;
+    }
+
+    // The schedule cards a month may offer (Prefab/SCHEDULE): the card and its script.
+    static readonly (string card, string script)[] Cards =
+    {
+        ("Audiostar", "Audiostar"), ("Autograph_session", "Autograph_session"), ("Beverage_CF", "Beverage_CF"),
+        ("Cinematography", "Cinematography"), ("Fan_meeting", "Fan_meeting"), ("FcountDwon", "FcountDown"),
+        ("Festival_M", "Festival_M"), ("Festival_S", "Festival_S"), ("Knowing_sis", "Knowing_sis"), ("Radio", "Radio"),
+        ("Running_woman", "Running_w"), ("University_f_F", "University_F"), ("University_f_S", "University_S"),
+        ("WApp", "WApp"), ("visible_radio", "visible_radio"), ("Knowing_sis_s", "Knowing_sis_s"),
+        ("Running_woman_s", "Running_woman_s"), ("first_pitch_s", "first_pitch_s"), ("Audiostar_s", "Audiostar_s"), ("Autograph_session_s", "Autograph_session_s"), ("AwardCeremonyMC_s", "AwardCeremonyMC_s"), ("Beverage_CF_s", "Beverage_CF_s"), ("Cinematography_s", "Cinematography_s"), ("Fan_meeting_s", "Fan_meeting_s"), ("FcountDwon_s", "FcountDwon_s"), ("Radio_s", "Radio_s"), ("WApp_s", "WApp_s"), ("visible_radio_s", "visible_radio_s"),
+    };
+
+    static readonly string[] OpenSchedule =
+        { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
+
+    // The month's four shows: an identical twin (same save, same seed) shows which cards are offered.
+    static string[] Month()
+    {
+        using var twin = Group();
+        var probe = twin.Run(OpenSchedule.Concat(Cards.Select(c => "show " + c.card + "(Clone)")).ToArray());
+        var cards = Cards.Where(c => !probe.Contains("no active object " + c.card + "(Clone)")).Take(4).ToArray();
+        Assert.Equal(4, cards.Length);
+        return OpenSchedule.Concat(cards.Select(c => c.card + "(Clone)." + c.script + ".btn_choice"))
+            .Append("SCHEDULE(Clone).schedule_controll.btn_go").ToArray();
+    }
+
+    static long Number(string s) => long.Parse(s.Replace(",", ""));
+
+    // Issue 13: the shows' fans (fan_controll) throw notes (music) and hearts (love) now and then; a tapped one pays the
+    // show's click money, which the week's notice adds up beside the show's earnings, and the month's income holds both.
+    [Fact]
+    public void TappedMusicAndLoveOfTheFansPayIntoTheWeeksAndTheMonthsIncome()
+    {
+        using var play = Group();
+        var taps = Enumerable.Range(0, 150).SelectMany(_ => new[]
+        {
+            "music(Clone).music_controll.btn_love", "wait 0.7", "love(Clone).love_controll.btn_love", "wait 0.7",
+            "show SCHE_NOTIFI(Clone)",
+        });
+        var output = play.Run(Month().Concat(taps).Concat(new[] { "show SCHE_RESULT(Clone)", "show gitf_window" }).ToArray());
+        Assert.DoesNotContain("Exception", output);
+
+        var tapped = 300 - Regex.Matches(output, "no active object (music|love)\\(Clone\\)").Count;
+        Assert.True(tapped > 0);
+
+        // Each week's notice, once (it stays up for a few seconds): the show's earnings, then the clicks' earnings.
+        var weeks = new List<(long show, long clicks)>();
+        string last = null;
+        foreach (Match m in Regex.Matches(output,
+            "talk2_text: (?:t341_2 )?([0-9,]+)G(?: t341_2)?\nt342_2 ([0-9,]+)G|no active object SCHE_NOTIFI"))
+        {
+            if (m.Groups[1].Success && m.Value != last) weeks.Add((Number(m.Groups[1].Value), Number(m.Groups[2].Value)));
+            last = m.Groups[1].Success ? m.Value : null;
+        }
+        Assert.Equal(4, weeks.Count);
+        Assert.True(weeks.Sum(w => w.clicks) >= 1000L * tapped);   // 1,000G a tap at the least (the show's exp sets the tier)
+        var income = Number(Regex.Match(output, "incomeT_text: ([0-9,]+)G").Groups[1].Value);
+        Assert.Equal(weeks.Sum(w => w.show + w.clicks), income);
+        Assert.Equal(1, play.GetInt("emotion_int"));   // the first one tapped hides the tap hint from then on
+
+        // The fans' gifts at the month's end (gift_pref, drawn by rank): each support gift shown is kept in the save.
+        var gifts = Regex.Matches(output, "concept_text: (COOL|CUTE|PRETTY|SEXY)").Count;
+        var kept = new[] { "co", "cu", "pt", "s" }.SelectMany(c => Enumerable.Range(0, 6).Select(i => play.GetInt($"sup_{c}_{i}"))).Sum();
+        Assert.Equal(gifts, kept);
+        Assert.True(play.GetInt("NumofSupport") <= kept);
+    }
+
+    // Issue 13: the live stream (pre_WApp) counts its viewers (viewer_controll), rising every half second while the
+    // show runs. The month is set in the save to offer the stream (sche_month_G[0] 2: WApp).
+    [Fact]
+    public void LiveStreamCountsItsViewersUp()
+    {
+        using var play = Group();
+        play.Run(OpenSchedule);
+        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "i\tsche_month_G[0]_0\t2\n");
+        var output = play.Run(OpenSchedule.Concat(Enumerable.Repeat("WApp(Clone).WApp.btn_choice", 4))
+            .Append("SCHEDULE(Clone).schedule_controll.btn_go")
+            .Concat(Enumerable.Range(0, 30).SelectMany(_ => new[] { "wait 1", "show viewer" })).ToArray());
+        Assert.DoesNotContain("Exception", output);
+        var counts = Regex.Matches(output, "viewer_N_text: ([0-9,]+)").Select(m => Number(m.Groups[1].Value)).ToList();
+        Assert.True(counts.Count >= 5);
+        Assert.True(counts[0] < counts[1]);
+        for (var i = 1; i < counts.Count; i++) Assert.True(counts[i] >= counts[i - 1]);   // one show: it only rises
+    }
+}
