@@ -194,11 +194,7 @@ public class CityTests
         return play;
     }
 
-    static readonly string[] Cards =
-    {
-        "Radio", "Festival_S", "Festival_M", "Autograph_session", "Knowing_sis", "Knowing_sis_s", "Fan_meeting", "visible_radio",
-        "Audiostar", "Beverage_CF", "Cinematography", "Drama_shooting", "WApp", "Running_woman_s", "first_pitch_s",
-    };
+    static readonly string[] Cards = ScheduleTests.CardNames;
 
     static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
@@ -213,7 +209,7 @@ public class CityTests
             offered = Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
         }
         Assert.Equal(4, offered.Length);
-        return play.Run(OpenSchedule.Concat(offered.Select(c => c + "(Clone)." + c + ".btn_choice"))
+        return play.Run(OpenSchedule.Concat(offered.Select(ScheduleTests.Choice))
             .Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "show SCHE_RESULT(Clone)" }).ToArray());
     }
 

@@ -46,11 +46,7 @@ public class CompanyTests
         return play;
     }
 
-    static readonly string[] Cards =
-    {
-        "Radio", "Festival_S", "Festival_M", "Autograph_session", "Knowing_sis", "Knowing_sis_s", "Fan_meeting", "visible_radio",
-        "Audiostar", "Beverage_CF", "Cinematography", "Drama_shooting", "WApp", "Running_woman_s", "first_pitch_s",
-    };
+    static readonly string[] Cards = ScheduleTests.CardNames;
 
     static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "show Text_cont", "Main_panel.Main_controll.open_schedule2", "wait 2" };
@@ -69,7 +65,7 @@ public class CompanyTests
         }
         Assert.Equal(4, cards.Length);
         using var play = GroupOfTwo();
-        var output = play.Run(OpenSchedule.Concat(cards.Select(c => c + "(Clone)." + c + ".btn_choice")).Concat(new[]
+        var output = play.Run(OpenSchedule.Concat(cards.Select(ScheduleTests.Choice)).Concat(new[]
         {
             "SCHEDULE(Clone).schedule_controll.btn_go", "wait 60", "show Main_panel", "wait 140",
             "SCHE_RESULT(Clone).sche_result_controll.btn_exit", "wait 1",

@@ -21,16 +21,7 @@ public class FanTests
         return play;
     }
 
-    // The schedule cards a month may offer (Prefab/SCHEDULE): the card and its script.
-    static readonly (string card, string script)[] Cards =
-    {
-        ("Audiostar", "Audiostar"), ("Autograph_session", "Autograph_session"), ("Beverage_CF", "Beverage_CF"),
-        ("Cinematography", "Cinematography"), ("Fan_meeting", "Fan_meeting"), ("FcountDwon", "FcountDown"),
-        ("Festival_M", "Festival_M"), ("Festival_S", "Festival_S"), ("Knowing_sis", "Knowing_sis"), ("Radio", "Radio"),
-        ("Running_woman", "Running_w"), ("University_f_F", "University_F"), ("University_f_S", "University_S"),
-        ("WApp", "WApp"), ("visible_radio", "visible_radio"), ("Knowing_sis_s", "Knowing_sis_s"),
-        ("Running_woman_s", "Running_woman_s"), ("first_pitch_s", "first_pitch_s"), ("Audiostar_s", "Audiostar_s"), ("Autograph_session_s", "Autograph_session_s"), ("AwardCeremonyMC_s", "AwardCeremonyMC_s"), ("Beverage_CF_s", "Beverage_CF_s"), ("Cinematography_s", "Cinematography_s"), ("Fan_meeting_s", "Fan_meeting_s"), ("FcountDwon_s", "FcountDwon_s"), ("Radio_s", "Radio_s"), ("WApp_s", "WApp_s"), ("visible_radio_s", "visible_radio_s"),
-    };
+    static readonly (string card, string script)[] Cards = ScheduleTests.Cards;
 
     static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };

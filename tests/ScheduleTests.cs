@@ -21,7 +21,7 @@ public class ScheduleTests
     }
 
     // The schedule cards a month may offer (Prefab/SCHEDULE): the card and its script.
-    static readonly (string card, string script)[] Cards =
+    internal static readonly (string card, string script)[] Cards =
     {
         ("Audiostar", "Audiostar"), ("Autograph_session", "Autograph_session"), ("Beverage_CF", "Beverage_CF"),
         ("Cinematography", "Cinematography"), ("Fan_meeting", "Fan_meeting"), ("FcountDwon", "FcountDown"),
@@ -41,7 +41,9 @@ public class ScheduleTests
         return Cards.Where(c => !probe.Contains("no active object " + c.card + "(Clone)")).Take(4).Select(c => c.card).ToArray();
     }
 
-    static string Choice(string card) => card + "(Clone)." + Cards.First(c => c.card == card).script + ".btn_choice";
+    internal static string[] CardNames => Cards.Select(c => c.card).ToArray();
+
+    internal static string Choice(string card) => card + "(Clone)." + Cards.First(c => c.card == card).script + ".btn_choice";
 
     static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };

@@ -176,11 +176,7 @@ public class ShowTests
     static readonly string[] OpenSchedule = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
         "Main_panel.Main_controll.open_schedule2", "wait 2" };
 
-    static readonly string[] Cards =
-    {
-        "Radio", "Festival_S", "Festival_M", "Autograph_session", "Knowing_sis", "Knowing_sis_s", "Fan_meeting", "visible_radio",
-        "Audiostar", "Beverage_CF", "Cinematography", "Drama_shooting", "WApp", "Running_woman_s", "first_pitch_s",
-    };
+    static readonly string[] Cards = ScheduleTests.CardNames;
 
     // The month's offers are drawn and kept in the save: an identical twin shows which cards are there.
     static string[] Offered(string prefs)
@@ -190,7 +186,7 @@ public class ShowTests
         return Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
     }
 
-    static string Choice(string card) => card + "(Clone)." + card + ".btn_choice";
+    static string Choice(string card) => ScheduleTests.Choice(card);
 
     // A month whose first slot offers the WApp week (its code 2 in the month's kept offers): in its week the group's
     // chat lines come in and now and then a heart; the hearts tapped pay the week's click earnings.
