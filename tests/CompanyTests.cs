@@ -15,7 +15,7 @@ public class CompanyTests
     public void OfficeShowsTheGroupsIdolsAndATapNamesOne()
     {
         using var play = GroupTests.Online();
-        play.Run(GroupTests.CastThree.Concat(GroupTests.DebutStars).Concat(new[] { "MANAGE(Clone).manage_controll.btn_exit", "wait 1" }).ToArray());
+        GroupTests.Debut(play, "MANAGE(Clone).manage_controll.btn_exit", "wait 1");
         var a = play.GetString("Idol_Member_Numbers_0_0");
         var b = play.GetString("Idol_Member_Numbers_0_1");
         var name = play.GetString("Me_Idol_stagename" + b);
