@@ -14,34 +14,12 @@ public class ShowTests
 
     static string[] Lines(params string[][] parts) => parts.SelectMany(p => p).ToArray();
 
-    // After the tutorial skip, three trainees cast by ad (online); the two girls debut as STARS (as SnsTests does).
-    static readonly string[] Debut =
-    {
-        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
-        "Main_panel.Main_controll.open_casting", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.btn_exit", "wait 1",
-        "Main_panel.Main_controll.open_manage", "wait 1",
-        "MANAGE(Clone).manage_controll.btn_group_P",
-        "MANAGE(Clone).manage_company.GroupBtn", "wait 1",
-        "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
-        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
-        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
-        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
-        "Trainees1.Member.Btn_Selected",
-        "Trainees2.Member.Btn_Selected",
-        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
-        "MANAGE(Clone).manage_controll.ExitNameWin", "wait 1",
-    };
 
     static Play Debuted(string prefs)
     {
         var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         Save(play, prefs);
         return play;
     }
@@ -267,7 +245,7 @@ public class ShowTests
     static (string trainee, string output) FirstEpisode(Play play)
     {
         play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var trainee = play.GetString("Trainee_Numbers_0");                // the one trainee left after the debut
         var season = play.GetString("Trainee_Sex_0") == "f" ? 1 : 2;       // odd seasons are the girls'
         Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + season + "\n");

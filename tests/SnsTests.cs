@@ -6,28 +6,6 @@ using Xunit;
 // office (Select_IdolInOffice, SNS_controll on Money_panel, SNS_notice); from the program's start (seed 7).
 public class SnsTests
 {
-    // After the tutorial skip, three trainees cast by ad (online); the two girls debut as STARS (as GroupTests does).
-    static readonly string[] Debut =
-    {
-        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
-        "Main_panel.Main_controll.open_casting", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.btn_exit", "wait 1",
-        "Main_panel.Main_controll.open_manage", "wait 1",
-        "MANAGE(Clone).manage_controll.btn_group_P",
-        "MANAGE(Clone).manage_company.GroupBtn", "wait 1",
-        "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
-        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
-        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
-        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
-        "Trainees1.Member.Btn_Selected",
-        "Trainees2.Member.Btn_Selected",
-        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
-        "MANAGE(Clone).manage_controll.ExitNameWin", "wait 1",
-    };
 
     static readonly string[] BuyAccount =
         { "MANAGE(Clone).manage_Group.Btn_nonSNS", "wait 1", "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1" };
@@ -45,7 +23,7 @@ public class SnsTests
     public void AnAccountBoughtWithGemsShowsOnTheIdolsPageAndLevelsUp()
     {
         using var play = Online();
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         Save(play, "i\talone\t600\n");
         var output = play.Run(new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
             "Main_panel.Main_controll.open_manage", "wait 1" }.Concat(BuyAccount)
@@ -66,7 +44,7 @@ public class SnsTests
     public void WithoutGemsTheNoticeAndNoAccount()
     {
         using var play = Online();
-        var output = play.Run(Debut.Concat(BuyAccount).Concat(new[] { "show NOTIFICATION(Clone)" }).ToArray());
+        var (_, output) = GroupTests.Debut(play, new[] { "wait 1" }.Concat(BuyAccount).Concat(new[] { "show NOTIFICATION(Clone)" }).ToArray());
         Assert.Contains("notifi_T: t101_2", output);
         Assert.DoesNotContain("SNS_Lv_t:", output);
         Assert.Equal(0, AccountsOf(play, play.GetString("Idol_Member_Numbers_0_0")));
@@ -78,7 +56,7 @@ public class SnsTests
     public void AVideoAccountPostsInTheOfficeAndPaysGems()
     {
         using var play = Online();
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var idol = play.GetString("Idol_Member_Numbers_0_0");
         Save(play, "i\tSNS_have_You" + idol + "\t1\ni\tSNS_You_Lv" + idol + "\t10\n");
         var lines = new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" }.ToList();

@@ -13,28 +13,6 @@ public class SurvivalTests
 
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start" };
 
-    // After the tutorial skip, three trainees cast by ad (online); two debut as STARS, one trainee is left.
-    static readonly string[] Debut =
-    {
-        "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-        "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2",
-        "Main_panel.Main_controll.open_casting", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.CastingByAds", "wait 1",
-        "CASTING(Clone).casting_controll.btn_exit", "wait 1",
-        "Main_panel.Main_controll.open_manage", "wait 1",
-        "MANAGE(Clone).manage_controll.btn_group_P",
-        "MANAGE(Clone).manage_company.GroupBtn", "wait 1",
-        "IdolGroupEmpty0.IdolGroupEmpty.MakeGroup_Btn", "wait 1",
-        "MAKE_GROUP(Clone).MakeGroup.SelectGirlGroup",
-        "MAKE_GROUP(Clone)/GroupName_t.Text.set_text STARS",
-        "MAKE_GROUP(Clone).MakeGroup.OK_Btn", "wait 1",
-        "Trainees1.Member.Btn_Selected",
-        "Trainees2.Member.Btn_Selected",
-        "TRAINEE_SELECT(Clone).Trainee_select.AtCompanyOK_Btn", "wait 1",
-        "MANAGE(Clone).manage_controll.ExitNameWin", "wait 1",
-    };
 
     // The show's first episode from the city (200 apples; the season of the trainee left: odd seasons are the girls'),
     // its article declined. Then the save stands where the next episode's opening was shown (broa_opening writes
@@ -43,7 +21,7 @@ public class SurvivalTests
     {
         var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var trainee = play.GetString("Trainee_Numbers_0");
         Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + (play.GetString("Trainee_Sex_0") == "f" ? 1 : 2) + "\n");
         play.Run(Lines(Start, new[] {
@@ -251,7 +229,7 @@ public class SurvivalTests
     {
         using var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         Save(play, "i\tPdu_NowDebut\t" + monthsLeft + "\ns\tliving_text\t10000000000\n");
         var output = play.Run(Concert);
         Assert.Equal(monthsLeft - 1, play.GetInt("Pdu_NowDebut"));
