@@ -31,12 +31,13 @@ public class SnsTests
                 "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1", "show MANAGE(Clone)", "show Money_panel" }).ToArray());
         Assert.Contains("SNS_Lv_t: Lv.1", output);
         Assert.Contains("SNS_Lv_t: Lv.2", output);
-        Assert.Contains("SNS_Title_t: t142_2", output);         // seed 7 draws the third kind (rows 140-143)
         Assert.Contains("alone_P2: 0", output);
         Assert.Equal(0, play.GetInt("alone"));
         var idol = play.GetString("Idol_Member_Numbers_0_0");
         Assert.Equal(1, AccountsOf(play, idol));
-        Assert.Equal(2, play.GetInt("SNS_Twi_Lv" + idol));
+        var kind = System.Array.FindIndex(Accounts, a => play.GetInt("SNS_have_" + a + idol) == 1);
+        Assert.Contains("SNS_Title_t: t" + (140 + kind) + "_2", output);   // the kind drawn (rows 140-143)
+        Assert.Equal(2, play.GetInt("SNS_" + Accounts[kind] + "_Lv" + idol));
     }
 
     // Without 300 gems: the not-enough-gems notice (row 101), no account.
