@@ -30,8 +30,8 @@ public class ShowTests
         "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
         "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_mask",
         "broadcasting(Clone).broadcasting.Btn_Go", "wait 1",
-        play.GetString("Idol_Member_Numbers_0_0") + ".BroadIdolBox.Btn_select",
-        play.GetString("Idol_Member_Numbers_0_1") + ".BroadIdolBox.Btn_select",
+        "TraineeParent/" + play.GetString("Idol_Member_Numbers_0_0") + ".BroadIdolBox.Btn_select",   // by path: an idol
+        "TraineeParent/" + play.GetString("Idol_Member_Numbers_0_1") + ".BroadIdolBox.Btn_select",   // may be number 0
         "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok",
     };
 
