@@ -242,8 +242,9 @@ public class TutorialTests
     [Fact]
     public void FreshSaveWalksTheTutorialToItsEnd()
     {
+        var albumSale = Drawn();
         using var play = new Play();
-        var output = play.Run(Concat(Concat(Concat(ToTheProducing, "show TUTORIAL(Clone)"), Concat(ToTheAlbumSale, "show TUTORIAL(Clone)")),
+        var output = play.Run(Concat(Concat(Concat(ToTheProducing, "show TUTORIAL(Clone)"), Concat(albumSale, "show TUTORIAL(Clone)")),
             Concat(Concat(ToTheConcert, "show TUTORIAL(Clone)"), ToTheEnd)));
         Assert.Contains("Info_t: Star..t1098_2", output);          // step 3: the typed company name
         Assert.Contains("Info_t: Starst1107_2", output);           // step 12: the group's name
@@ -264,8 +265,8 @@ public class TutorialTests
         Assert.Equal("t221_2", play.GetString("title_text"));       // the album: the default title, COOL, one idol
         Assert.Equal("COOL", play.GetString("concetp_string"));
         Assert.Equal(1, play.GetInt("NumofProduce"));
-        Assert.Equal("203", play.GetString("IdolHair_Number0"));   // the hair and clothes from the free draws, worn
-        Assert.Equal("4", play.GetString("IdolClo_Number0"));
+        Assert.Equal(hair.ToString(), play.GetString("IdolHair_Number0"));   // the hair and clothes from the free draws, worn
+        Assert.Equal(clo.ToString(), play.GetString("IdolClo_Number0"));
         long Shown(string name) => long.Parse(Regex.Match(output, name + @": ([\d,]+)G").Groups[1].Value.Replace(",", ""));
         Assert.Equal(Shown("incomeT_text") - Shown("spendingT_text"), long.Parse(play.GetString("TotalProfit"))); // the month's result
         Assert.Equal(3, play.GetInt("ProducingNow"));              // the album collected, on sale
@@ -280,6 +281,35 @@ public class TutorialTests
         Assert.Equal(1000, play.GetInt("alone"));
         Assert.Equal(1, play.GetInt("Tutorial_N"));                // the tutorial over, saved
         Assert.Contains("CastingPrice_t_0: 5,000,000G", output);   // a main screen opens
+    }
+
+    // The free draws and the month's offered shows are drawn at random: identical twins (same taps, same seed) show
+    // which hair and clothes were drawn (the save) and which cards the schedule offers; the steps to the album's sale
+    // then pick those.
+    static int hair, clo;
+    static string[] Drawn()
+    {
+        using (var twin = new Play())
+        {
+            twin.Run(ToTheProducing);
+            hair = twin.GetInt("MyHair_0");
+            clo = twin.GetInt("MyClo_0");
+        }
+        var steps = System.Array.ConvertAll(ToTheAlbumSale, l => l.Replace("MyHair/0/203", "MyHair/0/" + hair).Replace("MyClo/0/4", "MyClo/0/" + clo));
+        var atTheCards = System.Array.IndexOf(steps, "Festival_S(Clone).Festival_S.btn_choice");
+        var group = ScheduleTests.CardNames[..15];
+        var solo = ScheduleTests.CardNames[15..];
+        string probe;
+        using (var twin = new Play())
+            probe = twin.Run(Concat(Concat(Concat(ToTheProducing, steps[..atTheCards]), System.Array.ConvertAll(group, c => "show " + c + "(Clone)")),
+                Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_solo_controll", "wait 1" }, System.Array.ConvertAll(solo, c => "show " + c + "(Clone)"))));
+        string[] Offered(string[] cards) => System.Array.FindAll(cards, c => !probe.Contains("no active object " + c + "(Clone)"));
+        var g = Offered(group);
+        var s = Offered(solo);
+        var picks = new[] { ScheduleTests.Choice(g[0]), ScheduleTests.Choice(g[1 % g.Length]), "SCHEDULE(Clone).schedule_controll.btn_solo_controll", "wait 1",
+            ScheduleTests.Choice(s[0]), ScheduleTests.Choice(s[1 % s.Length]) };
+        var atTheGo = System.Array.IndexOf(steps, "SCHEDULE(Clone).schedule_controll.btn_go");
+        return Concat(Concat(steps[..atTheCards], picks), steps[atTheGo..]);
     }
 
     // A company name holding a separator gets notice 29 and is not saved; the step stays on the naming window.
