@@ -115,7 +115,8 @@ public class CityTests
 
     // A street trainee met at its quiz's heart (10 for 146-149, 20 for 150-151: the quiz's first question, rows 90-94)
     // asks; the right answer (row 92) gives +1, the wrong one (row 91) -5, saved.
-    // Who is met first is drawn, so twin runs without the answer find a seed whose walk meets a trainee.
+    // Who is met first is drawn (about one walk in twelve meets the trainee), so twin runs without the answer, ten seeds
+    // at a time, find the first seed whose walk meets a trainee.
     [Fact]
     public void StreetTraineeQuizAnsweredRightGainsOneWrongLosesFive()
     {
@@ -124,12 +125,18 @@ public class CityTests
         var walk = Lines("CITY(Clone).CITY_controll.btn_downtown_window_open", "CITY(Clone).CITY_controll.Btn_DowntownOpen",
             "wait 1.5", "Downtown.Downtown_controll.Btn_UP", "wait 3", "Downtown.Downtown_controll.Btn_STOP", "wait 8", "show Downtown");
         string seed = null;
-        for (var s = 1; s <= 20 && seed == null; s++)
+        for (var first = 1; first <= 191 && seed == null; first += 10)
         {
-            using var twin = new Play();
-            twin.Settings["UNITY_RANDOM_SEED"] = s.ToString();
-            Save(twin, Quiz);
-            if (twin.Run(walk).Contains("QuestionTime==True")) seed = s.ToString();
+            var met = new bool[10];
+            System.Threading.Tasks.Parallel.For(0, 10, i =>
+            {
+                using var twin = new Play();
+                twin.Settings["UNITY_RANDOM_SEED"] = (first + i).ToString();
+                Save(twin, Quiz);
+                met[i] = twin.Run(walk).Contains("QuestionTime==True");
+            });
+            var hit = System.Array.IndexOf(met, true);
+            if (hit >= 0) seed = (first + hit).ToString();
         }
         Assert.NotNull(seed);
         // The same walk twice, each tapping one of the two answers: the one showing row 92 is right.
