@@ -37,13 +37,20 @@ public class EventTests
     // until the event).
     static readonly Lazy<(string Seed, int Minute, string Output, int[] Fans)> Drawn = new Lazy<(string, int, string, int[])>(() =>
     {
-        for (int s = 1; s <= 60; s++)
+        for (int first = 1; first <= 60; first += 10)   // ten seeds at a time; the first that draws one is kept
         {
-            using var play = Group(s.ToString(), 0);
-            var output = play.Run(Minutes(30, "EVENT(Clone).Event.NO_Btn"));
-            if (!output.Contains(" : -3%")) continue;
-            int minute = Regex.Matches(output, "no active object EVENT\\(Clone\\)").Count + 1;   // the popup stays open
-            return (s.ToString(), minute, output, new[] { int.Parse(play.GetString("Char_N_3_fan")), int.Parse(play.GetString("Char_N_4_fan")) });
+            var runs = new (string Output, int[] Fans)[10];
+            System.Threading.Tasks.Parallel.For(0, 10, i =>
+            {
+                using var play = Group((first + i).ToString(), 0);
+                var output = play.Run(Minutes(30, "EVENT(Clone).Event.NO_Btn"));
+                if (output.Contains(" : -3%"))
+                    runs[i] = (output, new[] { int.Parse(play.GetString("Char_N_3_fan")), int.Parse(play.GetString("Char_N_4_fan")) });
+            });
+            var hit = Array.FindIndex(runs, r => r.Output != null);
+            if (hit < 0) continue;
+            int minute = Regex.Matches(runs[hit].Output, "no active object EVENT\\(Clone\\)").Count + 1;   // the popup stays open
+            return ((first + hit).ToString(), minute, runs[hit].Output, runs[hit].Fans);
         }
         throw new Exception("no seed drew a paid event within half an hour");
     });
@@ -58,7 +65,8 @@ public class EventTests
         Assert.Contains("no active object NOTIFICATION_AD(Clone)", drawn.Output);
     }
 
-    // Yes with the money: the price shown is paid and the event's idol gains fans; the other keeps hers.
+    // Yes with the money: the price shown is paid and the no's loss is spared: no idol loses fans (what the yes gives
+    // besides, fans or only words, depends on the event drawn).
     [Fact]
     public void EventAnsweredYesPaysThePrice()
     {
@@ -69,12 +77,13 @@ public class EventTests
         Assert.Equal("60000000", play.GetString("living_text"));
         var fans = new[] { long.Parse(play.GetString("Char_N_3_fan")), long.Parse(play.GetString("Char_N_4_fan")) }.OrderBy(f => f).ToArray();
         Assert.Equal(50000, fans[0]);
-        Assert.True(fans[1] > 50000);
+        Assert.True(fans[1] >= 50000);
+        Assert.DoesNotContain(" : -3%", output);
         Assert.Contains("no active object NOTIFICATION_AD(Clone)", output);
     }
 
     // Yes without the money: the code's ad notice and nothing paid; the ad watched to its end (the ads stand-in)
-    // gives the yes's result for free and closes the notice.
+    // gives the yes's result for free (no idol loses fans) and closes the notice.
     [Fact]
     public void EventAnsweredYesWithoutMoneyOffersTheAd()
     {
@@ -88,6 +97,7 @@ public class EventTests
         Assert.Equal("0", play.GetString("living_text"));
         var fans = new[] { long.Parse(play.GetString("Char_N_3_fan")), long.Parse(play.GetString("Char_N_4_fan")) }.OrderBy(f => f).ToArray();
         Assert.Equal(50000, fans[0]);
-        Assert.True(fans[1] > 50000);
+        Assert.True(fans[1] >= 50000);
+        Assert.DoesNotContain(" : -3%", output);
     }
 }
