@@ -14,14 +14,12 @@ public class ShowTests
 
     static string[] Lines(params string[][] parts) => parts.SelectMany(p => p).ToArray();
 
-    // After the tutorial skip, three trainees cast by ad (online); the two girls debut as STARS (as SnsTests does).
-    static readonly string[] Debut = GroupTests.CastThree.Concat(GroupTests.DebutStars).Append("wait 1").ToArray();
 
     static Play Debuted(string prefs)
     {
         var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         Save(play, prefs);
         return play;
     }
@@ -32,8 +30,8 @@ public class ShowTests
         "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
         "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_mask",
         "broadcasting(Clone).broadcasting.Btn_Go", "wait 1",
-        play.GetString("Idol_Member_Numbers_0_0") + ".BroadIdolBox.Btn_select",
-        play.GetString("Idol_Member_Numbers_0_1") + ".BroadIdolBox.Btn_select",
+        "TraineeParent/" + play.GetString("Idol_Member_Numbers_0_0") + ".BroadIdolBox.Btn_select",   // by path: an idol
+        "TraineeParent/" + play.GetString("Idol_Member_Numbers_0_1") + ".BroadIdolBox.Btn_select",   // may be number 0
         "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok",
     };
 
@@ -247,7 +245,7 @@ public class ShowTests
     static (string trainee, string output) FirstEpisode(Play play)
     {
         play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var trainee = play.GetString("Trainee_Numbers_0");                // the one trainee left after the debut
         var season = play.GetString("Trainee_Sex_0") == "f" ? 1 : 2;       // odd seasons are the girls'
         Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + season + "\n");

@@ -6,8 +6,6 @@ using Xunit;
 // office (Select_IdolInOffice, SNS_controll on Money_panel, SNS_notice); from the program's start (seed 7).
 public class SnsTests
 {
-    // After the tutorial skip, three trainees cast by ad (online); the two girls debut as STARS (as GroupTests does).
-    static readonly string[] Debut = GroupTests.CastThree.Concat(GroupTests.DebutStars).Append("wait 1").ToArray();
 
     static readonly string[] BuyAccount =
         { "MANAGE(Clone).manage_Group.Btn_nonSNS", "wait 1", "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1" };
@@ -25,7 +23,7 @@ public class SnsTests
     public void AnAccountBoughtWithGemsShowsOnTheIdolsPageAndLevelsUp()
     {
         using var play = Online();
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         Save(play, "i\talone\t600\n");
         var output = play.Run(new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
             "Main_panel.Main_controll.open_manage", "wait 1" }.Concat(BuyAccount)
@@ -33,12 +31,13 @@ public class SnsTests
                 "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1", "show MANAGE(Clone)", "show Money_panel" }).ToArray());
         Assert.Contains("SNS_Lv_t: Lv.1", output);
         Assert.Contains("SNS_Lv_t: Lv.2", output);
-        Assert.Contains("SNS_Title_t: t142_2", output);         // seed 7 draws the third kind (rows 140-143)
         Assert.Contains("alone_P2: 0", output);
         Assert.Equal(0, play.GetInt("alone"));
         var idol = play.GetString("Idol_Member_Numbers_0_0");
         Assert.Equal(1, AccountsOf(play, idol));
-        Assert.Equal(2, play.GetInt("SNS_Twi_Lv" + idol));
+        var kind = System.Array.FindIndex(Accounts, a => play.GetInt("SNS_have_" + a + idol) == 1);
+        Assert.Contains("SNS_Title_t: t" + (140 + kind) + "_2", output);   // the kind drawn (rows 140-143)
+        Assert.Equal(2, play.GetInt("SNS_" + Accounts[kind] + "_Lv" + idol));
     }
 
     // Without 300 gems: the not-enough-gems notice (row 101), no account.
@@ -46,7 +45,7 @@ public class SnsTests
     public void WithoutGemsTheNoticeAndNoAccount()
     {
         using var play = Online();
-        var output = play.Run(Debut.Concat(BuyAccount).Concat(new[] { "show NOTIFICATION(Clone)" }).ToArray());
+        var (_, output) = GroupTests.Debut(play, new[] { "wait 1" }.Concat(BuyAccount).Concat(new[] { "show NOTIFICATION(Clone)" }).ToArray());
         Assert.Contains("notifi_T: t101_2", output);
         Assert.DoesNotContain("SNS_Lv_t:", output);
         Assert.Equal(0, AccountsOf(play, play.GetString("Idol_Member_Numbers_0_0")));
@@ -58,7 +57,7 @@ public class SnsTests
     public void AVideoAccountPostsInTheOfficeAndPaysGems()
     {
         using var play = Online();
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var idol = play.GetString("Idol_Member_Numbers_0_0");
         Save(play, "i\tSNS_have_You" + idol + "\t1\ni\tSNS_You_Lv" + idol + "\t10\n");
         var lines = new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" }.ToList();

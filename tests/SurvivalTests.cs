@@ -13,8 +13,6 @@ public class SurvivalTests
 
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start" };
 
-    // After the tutorial skip, three trainees cast by ad (online); two debut as STARS, one trainee is left.
-    static readonly string[] Debut = GroupTests.CastThree.Concat(GroupTests.DebutStars).Append("wait 1").ToArray();
 
     // The show's first episode from the city (200 apples; the season of the trainee left: odd seasons are the girls'),
     // its article declined. Then the save stands where the next episode's opening was shown (broa_opening writes
@@ -23,7 +21,7 @@ public class SurvivalTests
     {
         var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var trainee = play.GetString("Trainee_Numbers_0");
         Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + (play.GetString("Trainee_Sex_0") == "f" ? 1 : 2) + "\n");
         play.Run(Lines(Start, new[] {
@@ -231,7 +229,7 @@ public class SurvivalTests
     {
         using var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
-        play.Run(Debut);
+        GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         Save(play, "i\tPdu_NowDebut\t" + monthsLeft + "\ns\tliving_text\t10000000000\n");
         var output = play.Run(Concert);
         Assert.Equal(monthsLeft - 1, play.GetInt("Pdu_NowDebut"));
