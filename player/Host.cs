@@ -12,10 +12,11 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
+using StandIn.Servers;
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Host
+public partial class Host : IDisposable
 {
     /// <summary>Seconds of one frame.</summary>
     public const float FrameTime = 0.1f;
@@ -59,6 +60,7 @@ public partial class Host
     const string Objects = "Act_teacher Ah_Enemy_Idol BG_panel Button_1 Button_again Button_ignore CAFETERIAIdols_grp CAFE_List Comp_teacher DJ_folder DJ_folder2 DJ_folder_2 Down_fan Down_fan2 Down_fan3 Down_fan4 Down_fan5 Down_fan6 Down_fan7 Down_fan_f FANCY_SHOP Fur_kitchen G_1 G_2 G_3 G_4 G_5 G_6 G_7 Group_list HOMEIdols_grp Home_List IdolGroup/0 IdolGroupPlus IdolParent IdolParent_2 Idol_folder Idol_folder_1 Idol_folder_2 Idol_folder_3 Idol_motion LuckyBox_parent MAIN_PANEL_3/window_2 MMoney_text Manage_Change_N Manager_lobby Menu_bottom Menu_top OfficeBtn Office_List Office_Parent PET Plus_member PointText_p Prac_teacher Product_1 Product_1_Clo Product_1_Hair Product_2 Product_2_Clo Product_2_Hair RESULT_folder Reco_teacher SNS_parent Scroll_Fancy SelectIdol_panel Skin_BackImg Solo_list TTTrophy Train_Btns Tuto_arrow_t Up_fan Up_fan_f Vera_teacher Write_teacher _4_list _Album_sell _Concert_sell aBG award_Text award_icon award_icon_Image back_light backgroundImg bbtn_gam bbtn_money bbtn_pinkgam bodygaurd broad_box cBG camera_folder candidate candidate_2 chat_folder check_folder con_1 concert concert_img content contract_panel dontgo dress_room_panel drone dummy_folder dummy_idol_9 effect_fodler ending_box event_panel event_time_quest extra fan_back fan_box fan_drop fan_folder fan_folder_2 fan_folder_3 fan_front fire_sell gitf_window goast_text idol_box idol_box_2 idol_box_3 idol_folder_0_0 idol_folder_0_0_0 idol_folder_0_1 idol_folder_0_1_0 idol_folder_0_3 idol_folder_0_4 img_talk img_talk_text inven_scroll lang_panel last_panel main_team mask_3 me_act_parent me_comp_parent me_prac_parent me_reco_parent me_vera_parent me_write_parent member_scroll no_money non people_1 people_2 people_3 pro_Inven_SelectIdol_panel producing result_card rice_1 rice_2 sG_1 sG_2 sG_3 sG_4 sche_dj_2 sche_dj_3 sche_dj_4 sche_dj_5 sche_idol_4 sche_mask_panel sche_panel schedule schedule_img sell_man table table_folder talk_box tears top_bar_result upper_idol weather_img";
 
     readonly Action<string> output;
+    readonly System.Collections.Generic.List<IDisposable> servers = new System.Collections.Generic.List<IDisposable>();
     public bool Quit { get; private set; }
 
     public Host(Action<string> output)
@@ -98,9 +100,18 @@ public partial class Host
             if (parts[0].EndsWith(" (inactive)")) Engine.InactiveBlanks.Add(parts[0] = parts[0].Replace(" (inactive)", ""));
             Engine.PrefabScripts[parts[0]] = parts[1].Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(TypeNamed).ToArray();
         }
-        // Settings: the network time and news feed servers (this machine unless set; see README).
-        CallTime.TIME_SERVER_URL = Environment.GetEnvironmentVariable("GAME_TIME_SERVER") ?? "127.0.0.1";
-        CallTime.FEED_URL = Environment.GetEnvironmentVariable("GAME_FEED_URL") ?? "http://127.0.0.1:8123/feed.xml";
+        // Settings: the network time and news feed servers (this machine unless set; see README). Online, the host
+        // serves what is not set itself with the stand-ins (stubs/Servers) until it ends.
+        var time = Environment.GetEnvironmentVariable("GAME_TIME_SERVER");
+        var feed = Environment.GetEnvironmentVariable("GAME_FEED_URL");
+        if (Application.internetReachability != NetworkReachability.NotReachable)
+        {
+            // Port 123 held already: another stand-in on this machine answers with the same clock.
+            if (time == null) try { servers.Add(new SntpServer()); } catch (System.Net.Sockets.SocketException) { }
+            if (feed == null) { var server = new FeedServer(FeedServer.Placeholder); servers.Add(server); feed = server.Url; }
+        }
+        CallTime.TIME_SERVER_URL = time ?? "127.0.0.1";
+        CallTime.FEED_URL = feed ?? "http://127.0.0.1:8123/feed.xml";
         Engine.SceneLoader = _ => Load();
         Load();
         Engine.Frame(FrameTime);
@@ -193,6 +204,8 @@ public partial class Host
     {
         var go = Named(objectName) ?? GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
         var script = Component(go, component) ?? throw new ArgumentException(objectName + " has no " + component);
+        // A button is wired to a public method only.
+        if (!script.GetType().GetMethods().Any(m => m.Name == method)) throw new ArgumentException(component + " has no public " + method);
         Engine.CallByName(script, method, argument, argument != null);
         Engine.Frame(FrameTime);
     }
@@ -234,6 +247,9 @@ public partial class Host
         field.text = parts.Length > 1 ? parts[1] : string.Empty;
         Engine.Frame(FrameTime);
     }
+
+    /// <summary>Stops the servers that the host started.</summary>
+    public void Dispose() { foreach (var server in servers) server.Dispose(); }
 
     /// <summary>Holds the key (a KeyCode name, e.g. Escape: the back key) down for one frame.</summary>
     void Key(string name)

@@ -6,7 +6,7 @@ public static class Program
 {
     public static void Main()
     {
-        var host = new Host(Console.WriteLine);
+        using var host = new Host(Console.WriteLine);
         host.Start();
         string line;
         while (!host.Quit && (line = Console.ReadLine()) != null)

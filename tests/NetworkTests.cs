@@ -2,6 +2,11 @@ using System;
 using StandIn.Servers;
 using Xunit;
 
+// The servers bind this machine's port 123: these tests run alone, after the others (whose online players serve it too).
+[CollectionDefinition("Network", DisableParallelization = true)]
+public class NetworkCollection { }
+
+[Collection("Network")]
 public class NetworkTests
 {
     // Issue 20: offline, CallTime shows notification 32 (no time check, no feed).
@@ -30,5 +35,19 @@ public class NetworkTests
         Assert.Equal(served.ToLocalTime().Date, Convert.ToDateTime(play.GetString("SavedTime")).Date);
         Assert.DoesNotContain("t808_2", output);
         Assert.Contains("content_t: t1282_2", output);   // the update window under the title
+    }
+
+    // Issue 24: online with no settings, the host serves the time and the feed from the stand-ins itself: the start
+    // throws nothing, the machine's date is saved, the feed read lets the title come; a private method is refused.
+    [Fact]
+    public void OnlineStartWithNoSettingsServesTheTimeAndTheFeedItself()
+    {
+        using var play = new Play();
+        play.Settings["UNITY_INTERNET"] = "online";
+        var output = play.Run("COMPANY_LOGO.company_logo_controll.Awake", "wait 4", "show MAIN");
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(DateTime.Now.Date, Convert.ToDateTime(play.GetString("SavedTime")).Date);
+        Assert.Contains("Plz_t: t1374_2", output);
+        Assert.Contains("error: company_logo_controll has no public Awake", output);
     }
 }

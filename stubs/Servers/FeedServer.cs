@@ -30,6 +30,9 @@ namespace StandIn.Servers
             Task.Run(Serve);
         }
 
+        /// <summary>The placeholder items: the app's own version with no update asked, and one plain item.</summary>
+        public static string Placeholder => Rss(("Notice1_k", UnityEngine.Application.version + "/0"), ("placeholder", "placeholder"));
+
         /// <summary>An RSS document in the feed's form, one item per (title, description) pair.</summary>
         public static string Rss(params (string title, string description)[] items)
         {
