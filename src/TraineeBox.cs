@@ -88,9 +88,7 @@ public partial class TraineeBox : MonoBehaviour
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 
 
-        // This block does not return, so when Tutorial_N is also nonzero the block below runs on
-        // the same tap too.
-        if (Trainee_select.MadeFirstGroup == 1 && TUTORIAL.Tuto_Step_N < 27)
+        if (Tutorial_controll.Tutorial_N == 0 && Trainee_select.MadeFirstGroup == 1 && TUTORIAL.Tuto_Step_N < 27)
         {
             Name_N = this.gameObject.name.Split(sp);
             ThisBoxname = this.gameObject.name;

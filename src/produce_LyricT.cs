@@ -12,7 +12,7 @@ public class produce_LyricT : MonoBehaviour
 	{
 		this.set_item.SetActive(false);
 		this.ChckBox.sprite = this.check[0];
-		// The object name must hold a slot number after the first '_'; a name without one throws
+		// The object name must hold a slot number after the first '/'; a name without one throws
 		// here, and a slot outside 1..5 leaves the level at 0.
 		this.Name_N = base.gameObject.name.Split(this.sp);
 		int num = int.Parse(this.Name_N[1]);

@@ -12,7 +12,7 @@ public class produce_VocalT : MonoBehaviour
 	{
 		this.set_item.SetActive(false);
 		this.ChckBox.sprite = this.check[0];
-		// The second '_'-separated part of the name is the slot; slots 1..5 map to level pairs 0-1
+		// The second '/'-separated part of the name is the slot; slots 1..5 map to level pairs 0-1
 		// through 8-9 since the upper bound is excluded.
 		this.Name_N = base.gameObject.name.Split(this.sp);
 		int num = int.Parse(this.Name_N[1]);

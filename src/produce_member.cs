@@ -21,7 +21,7 @@ public class produce_member : MonoBehaviour
 		}
 		this.Check.sprite = this.Check_sp[0];
 		this.RedLine.SetActive(false);
-		// The object name must have at least three '_'-separated parts; the third is the idol
+		// The object name must have at least three '/'-separated parts; the third is the idol
 		// number used in every PlayerPrefs key below.
 		this.name_N = base.gameObject.name.Split(this.sp);
 		// Stats are read once here as strings and parsed on every toggle, so a missing or

@@ -105,4 +105,23 @@ public class CastingTests
         Assert.Equal(0, play.GetInt("NumofTrainees"));
         Assert.Equal("", play.GetString("Trainee_Numbers_0"));
     }
+
+    // Issue 25: in a game started again after the tutorial, the multi-select expel marks two trainees and expels
+    // both; the ability transfer's pick then takes the third (its list logs the number).
+    [Fact]
+    public void RestartedGameExpelsTwoMarkedTrainees()
+    {
+        using var play = GroupTests.Online();
+        play.Run(GroupTests.CastThree);
+        var n = Enumerable.Range(0, 3).Select(i => play.GetString("Trainee_Numbers_" + i)).ToArray();
+        var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1",
+            "Main_panel.Main_controll.open_manage", "wait 1", "MANAGE(Clone).manage_controll.btn_trainee_P", "wait 1",
+            "MANAGE(Clone).manage_Trainee.SelectExpulsion",
+            "TraineeBox/0/" + n[0] + ".TraineeBox.SelectBtn", "TraineeBox/1/" + n[1] + ".TraineeBox.SelectBtn",
+            "MANAGE(Clone).manage_Trainee.Select_Ok_Btn", "wait 1", "ReallyExpulsion(Clone).ReallyExpulsion.OK_Btn", "wait 4",
+            "MANAGE(Clone).manage_Trainee.SelectAbilityTransfer", "TraineeBox/0/" + n[2] + ".TraineeBox.SelectBtn");
+        Assert.Equal(1, play.GetInt("NumofTrainees"));
+        Assert.Equal(n[2], play.GetString("Trainee_Numbers_0"));
+        Assert.Contains("Name_N[2]" + n[2], output);
+    }
 }
