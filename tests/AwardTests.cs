@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -11,35 +10,16 @@ public class AwardTests
 {
     // A fresh save that skipped the tutorial, then the save of a player whose group STARS (two idols, 50,000 fans
     // each) stands in December of the given year with the given album rank.
-    static Play December(int year, int rank)
-    {
-        var play = new Play();
-        play.Settings["UNITY_RANDOM_SEED"] = "28";
-        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
-        var prefs = "i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\ns\tGroupName_0\tSTARS\n" +
-                    $"i\tmonth_0\t12\ni\tyear_0\t{year}\ni\trank_award_int\t{rank}\n";
-        foreach (var n in new[] { 1, 2 })
-            prefs += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
-        return play;
-    }
+    static Play December(int year, int rank) => ScheduleTests.GroupOfTwo(hpOfIdol2: null,
+        extra: $"s\tGroupName_0\tSTARS\ni\tmonth_0\t12\ni\tyear_0\t{year}\ni\trank_award_int\t{rank}\n");
 
-    static readonly string[] Cards = ScheduleTests.CardNames;
-
-    static readonly string[] OpenSchedule =
-        { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
+    static readonly string[] OpenSchedule = ScheduleTests.OpenSchedule;
 
     // The month's four shows (an identical twin shows which cards are offered), then the invitation, the ceremony
     // and its last notice, the month's result and its exit.
     static string[] MonthWithTheCeremony(int year, int rank)
     {
-        string[] cards;
-        using (var twin = December(year, rank))
-        {
-            var probe = twin.Run(OpenSchedule.Concat(Cards.Select(c => "show " + c + "(Clone)")).ToArray());
-            cards = Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
-        }
+        var cards = ScheduleTests.Offered(() => December(year, rank));
         Assert.Equal(4, cards.Length);
         return OpenSchedule.Concat(cards.Select(ScheduleTests.Choice)).Concat(new[]
         {

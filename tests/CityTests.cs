@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -21,7 +20,7 @@ public class CityTests
     {
         play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "TUTORIAL(Clone).TUTORIAL.NextBtn",
             "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1");
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
+        play.Save(prefs);
     }
 
     static string[] Lines(params string[] then) => ToCity.Concat(then).ToArray();
@@ -188,33 +187,15 @@ public class CityTests
     }
 
     // A player whose first group holds two idols (as ScheduleTests' save), with manager 8 hired.
-    static Play GroupWithManager(int manager)
-    {
-        var play = new Play();
-        play.Settings["UNITY_RANDOM_SEED"] = "28";
-        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
-        var prefs = $"i\tmanager_N\t{manager}\ni\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\n";
-        foreach (var n in new[] { 1, 2 })
-            prefs += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
-        return play;
-    }
+    static Play GroupWithManager(int manager) =>
+        ScheduleTests.GroupOfTwo(hpOfIdol2: null, extra: $"i\tmanager_N\t{manager}\n");
 
-    static readonly string[] Cards = ScheduleTests.CardNames;
-
-    static readonly string[] OpenSchedule =
-        { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
+    static readonly string[] OpenSchedule = ScheduleTests.OpenSchedule;
 
     // A month of four shows; the month's offers are drawn at random, so an identical twin shows them first.
     static string Month(Play play, int manager)
     {
-        string[] offered;
-        using (var twin = GroupWithManager(manager))
-        {
-            var probe = twin.Run(OpenSchedule.Concat(Cards.Select(c => "show " + c + "(Clone)")).ToArray());
-            offered = Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
-        }
+        var offered = ScheduleTests.Offered(() => GroupWithManager(manager));
         Assert.Equal(4, offered.Length);
         return play.Run(OpenSchedule.Concat(offered.Select(ScheduleTests.Choice))
             .Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "show SCHE_RESULT(Clone)" }).ToArray());

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -33,20 +32,7 @@ public class CompanyTests
 
     // A fresh save that skipped the tutorial, then the save of a player whose group STARS holds two idols (50,000
     // fans each) in its first month.
-    static Play GroupOfTwo()
-    {
-        var play = new Play();
-        play.Settings["UNITY_RANDOM_SEED"] = "28";
-        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
-        var prefs = "i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\ns\tGroupName_0\tSTARS\n";
-        foreach (var n in new[] { 1, 2 })
-            prefs += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
-        return play;
-    }
-
-    static readonly string[] Cards = ScheduleTests.CardNames;
+    static Play GroupOfTwo() => ScheduleTests.GroupOfTwo(hpOfIdol2: null, extra: "s\tGroupName_0\tSTARS\n");
 
     static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "show Text_cont", "Main_panel.Main_controll.open_schedule2", "wait 2" };
@@ -57,12 +43,7 @@ public class CompanyTests
     [Fact]
     public void AMonthOnTheClockMovesTheMoneyAndTheCalendar()
     {
-        string[] cards;
-        using (var twin = GroupOfTwo())
-        {
-            var probe = twin.Run(OpenSchedule.Concat(Cards.Select(c => "show " + c + "(Clone)")).ToArray());
-            cards = Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
-        }
+        var cards = ScheduleTests.Offered(GroupOfTwo, OpenSchedule);
         Assert.Equal(4, cards.Length);
         using var play = GroupOfTwo();
         var output = play.Run(OpenSchedule.Concat(cards.Select(ScheduleTests.Choice)).Concat(new[]

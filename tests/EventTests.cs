@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -10,20 +9,10 @@ using Xunit;
 public class EventTests
 {
     // A save that skipped the tutorial, whose group is idols 3 and 4 (none of the members EventFromIdol singles out),
-    // 50,000 fans and full passion each (group rank C: a paid answer costs 40,000,000), and the given money.
-    static Play Group(string seed, long living)
-    {
-        var play = new Play();
-        play.Settings["UNITY_RANDOM_SEED"] = seed;
-        play.Settings["UNITY_INTERNET"] = "online";                    // an ad is only shown online
-        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
-        var prefs = $"i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t3\ns\tIdol_Member_Numbers_0_1\t4\ns\tliving_text\t{living}\n";
-        foreach (var n in new[] { 3, 4 })
-            prefs += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\n";
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
-        return play;
-    }
+    // 50,000 fans and full passion each (group rank C: a paid answer costs 40,000,000), and the given money; online
+    // from the start (an ad is only shown online).
+    static Play Group(string seed, long living) => ScheduleTests.GroupOfTwo(hpOfIdol2: null, a: 3, b: 4, seed: seed,
+        extra: $"s\tliving_text\t{living}\n", specialItems: false, online: true);
 
     // The game runs minute by minute (the popup is looked at after each), then the answer is typed.
     static string[] Minutes(int minutes, params string[] answer) =>

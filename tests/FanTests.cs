@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -8,32 +7,16 @@ public class FanTests
 {
     // A fresh save that skipped the tutorial, then a group of two idols (the first two, passion 100, full HP) with
     // 2,000,000 fans each.
-    static Play Group()
-    {
-        var play = new Play();
-        play.Settings["UNITY_RANDOM_SEED"] = "28";
-        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
-        var prefs = "i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\n";
-        foreach (var n in new[] { 1, 2 })
-            prefs += $"s\tChar_N_{n}_fan\t2000000\nf\tMe_Idol_Passion_{n}\t100\nf\tMe_Idol_HP_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
-        return play;
-    }
+    static Play Group() => ScheduleTests.GroupOfTwo(hpOfIdol1: 100, hpOfIdol2: 100, fans: 2000000);
 
-    static readonly (string card, string script)[] Cards = ScheduleTests.Cards;
-
-    static readonly string[] OpenSchedule =
-        { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
+    static readonly string[] OpenSchedule = ScheduleTests.OpenSchedule;
 
     // The month's four shows: an identical twin (same save, same seed) shows which cards are offered.
     static string[] Month()
     {
-        using var twin = Group();
-        var probe = twin.Run(OpenSchedule.Concat(Cards.Select(c => "show " + c.card + "(Clone)")).ToArray());
-        var cards = Cards.Where(c => !probe.Contains("no active object " + c.card + "(Clone)")).Take(4).ToArray();
+        var cards = ScheduleTests.Offered(Group);
         Assert.Equal(4, cards.Length);
-        return OpenSchedule.Concat(cards.Select(c => c.card + "(Clone)." + c.script + ".btn_choice"))
+        return OpenSchedule.Concat(cards.Select(ScheduleTests.Choice))
             .Append("SCHEDULE(Clone).schedule_controll.btn_go").ToArray();
     }
 
@@ -85,7 +68,7 @@ public class FanTests
     {
         using var play = Group();
         play.Run(OpenSchedule);
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "i\tsche_month_G[0]_0\t2\n");
+        play.Save("i\tsche_month_G[0]_0\t2\n");
         var output = play.Run(OpenSchedule.Concat(Enumerable.Repeat("WApp(Clone).WApp.btn_choice", 4))
             .Append("SCHEDULE(Clone).schedule_controll.btn_go")
             .Concat(Enumerable.Range(0, 30).SelectMany(_ => new[] { "wait 1", "show viewer" })).ToArray());

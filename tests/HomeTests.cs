@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -10,8 +9,6 @@ public class HomeTests
 
     static string[] Lines(params string[] then) => Start.Concat(then).ToArray();
 
-    static void Save(Play play, string lines) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), lines);
-
     // The tutorial's money casts one trainee; made group 0's member in the save (the group's making is the managing
     // screen's job).
     static string CastOne(Play play)
@@ -19,7 +16,7 @@ public class HomeTests
         play.Run(Lines("TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
             "Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10"));
         var n = play.GetString("Trainee_Numbers_0");
-        Save(play, "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\ni\tCompany_Lv\t10\n");
+        play.Save("i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\ni\tCompany_Lv\t10\n");
         return n;
     }
 
@@ -27,10 +24,10 @@ public class HomeTests
     static (string a, string b) CastTwo(Play play)
     {
         var a = CastOne(play);
-        Save(play, "s\tliving_text\t1000000000000\n");
+        play.Save("s\tliving_text\t1000000000000\n");
         play.Run(Lines("Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10"));
         var b = play.GetString("Trainee_Numbers_1");
-        Save(play, "i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_1\t" + b + "\n");
+        play.Save("i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_1\t" + b + "\n");
         return (a, b);
     }
 
@@ -58,7 +55,7 @@ public class HomeTests
     {
         using var play = new Play();
         var n = CastOne(play);
-        Save(play, "f\tMe_Idol_HP_" + n + "\t0\n");
+        play.Save("f\tMe_Idol_HP_" + n + "\t0\n");
         var output = play.Run(Lines(AtHome(n, "IDOLHOME(Clone).IDOLHOME.btn_Table", "wait 0.5", "show Main_panel", "wait 10.5")));
         Assert.Contains("Notice_t: t490_2", output);                     // row 490: not enough HP
         Assert.Equal("0", play.GetString("Char_N_" + n + "_cute"));
@@ -73,7 +70,7 @@ public class HomeTests
     {
         using var play = new Play();
         var (a, b) = CastTwo(play);
-        Save(play, "f\tFriendPoint" + a + "\t" + friendship + "\n");
+        play.Save("f\tFriendPoint" + a + "\t" + friendship + "\n");
         var interior = new[] { "Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_room1",
             "INVENTORY_FURNI(Clone).Interior.Btn_OpenSelectIdol", "wait 1", "RoomMate/1/" + b + ".RoomMate_member.btn_SelectIdol",
             "INVENTORY_FURNI(Clone).Interior.btn_SelectIdol", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_exit", "wait 1" };
@@ -91,7 +88,7 @@ public class HomeTests
     {
         using var play = new Play();
         var (a, b) = CastTwo(play);
-        Save(play, "i\tNumofSupport\t1\ns\tSupportID0\tsup_co_0\n");
+        play.Save("i\tNumofSupport\t1\ns\tSupportID0\tsup_co_0\n");
         var output = play.Run(Lines("Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_deplo", "wait 1",
             "sup_co_0.Support.btn_Select", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_exit", "wait 1").Concat(AtHome(a,
             "IDOLHOME(Clone).IDOLHOME.btn_Room0_sup", "wait 2", "show Play_gift(Clone)", "Play_gift(Clone).play_gift.btn_exit", "wait 1")).ToArray());
@@ -113,7 +110,7 @@ public class HomeTests
     {
         using var play = new Play();
         play.Run(Lines("TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1"));
-        Save(play, "i\tcat_love\t" + love + "\n");
+        play.Save("i\tcat_love\t" + love + "\n");
         play.Run(Lines(new[] { "wait 99" }.Concat(Enumerable.Repeat(new[] { "GotoLiving(Clone).GotoLiving.Btn",
             "SCHE_NOTIFI(Clone).sche_notifi_controll.Go_To_living", "wait 1" }, 202).SelectMany(t => t)).ToArray()));
         var gifts = play.GetInt("cat_love") - love;

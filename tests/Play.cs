@@ -29,6 +29,9 @@ public sealed class Play : IDisposable
         return output.Result + err.Result;
     }
 
+    /// <summary>Adds lines ("i|f|s TAB key TAB value" each) to this run's save, as if the program had saved them.</summary>
+    public void Save(string prefs) => File.AppendAllText(Path.Combine(StateDir, "playerprefs.txt"), prefs);
+
     /// <summary>What the program saved, read back through the stand-in's PlayerPrefs from this run's folder.</summary>
     public int GetInt(string key) => Read(() => PlayerPrefs.GetInt(key));
     public string GetString(string key) => Read(() => PlayerPrefs.GetString(key));

@@ -31,6 +31,16 @@ public class ProducingTests
         "PRODUCING(Clone).Producing_controll.btn_next2_controll", "wait 1",
     };
 
+    // The choices made, two more idol teachers for step 3, the concept confirmed: the album is started (its 60 s clock).
+    static readonly string[] StartAlbum = Open.Concat(Choose).Concat(new[]
+    {
+        "Idol_T/2.produce_Idol_T.SelectBtn",
+        "Idol_T/3.produce_Idol_T.SelectBtn",
+        "PRODUCING(Clone).Producing_controll.btn_next3_controll", "wait 1",
+        "PRODU_CONCEPT(Clone).produ_concept_cotroll.btn_okey",
+        "PRODUCING(Clone).Producing_controll.btn_next4_controll",
+    }).ToArray();
+
     static Play WithGroup(long money)
     {
         var play = new Play();
@@ -53,13 +63,8 @@ public class ProducingTests
     public void AnAlbumIsMadeFromTheChoicesAndRunsOnTheClock()
     {
         using var play = WithGroup(100000000);
-        var output = play.Run(Open.Concat(Choose).Concat(new[]
+        var output = play.Run(StartAlbum.Concat(new[]
         {
-            "Idol_T/2.produce_Idol_T.SelectBtn",
-            "Idol_T/3.produce_Idol_T.SelectBtn",
-            "PRODUCING(Clone).Producing_controll.btn_next3_controll", "wait 1",
-            "PRODU_CONCEPT(Clone).produ_concept_cotroll.btn_okey",
-            "PRODUCING(Clone).Producing_controll.btn_next4_controll",
             "wait 3",
             "show Main_panel",
         }).ToArray());
@@ -80,13 +85,8 @@ public class ProducingTests
     public void TheFinishedAlbumSellsOverTime()
     {
         using var play = WithGroup(100000000);
-        var output = play.Run(Open.Concat(Choose).Concat(new[]
+        var output = play.Run(StartAlbum.Concat(new[]
         {
-            "Idol_T/2.produce_Idol_T.SelectBtn",
-            "Idol_T/3.produce_Idol_T.SelectBtn",
-            "PRODUCING(Clone).Producing_controll.btn_next3_controll", "wait 1",
-            "PRODU_CONCEPT(Clone).produ_concept_cotroll.btn_okey",
-            "PRODUCING(Clone).Producing_controll.btn_next4_controll",
             "wait 70",
             "Main_panel.Main_controll.open_Producing2", "wait 1",
             "show PRODUCING_DONE(Clone)",
@@ -138,13 +138,8 @@ public class ProducingTests
     public void FullPreOrdersRankTheAlbumFirst()
     {
         using var play = WithGroup(100000000);
-        play.Run(Open.Concat(Choose).Concat(new[]
+        play.Run(StartAlbum.Concat(new[]
         {
-            "Idol_T/2.produce_Idol_T.SelectBtn",
-            "Idol_T/3.produce_Idol_T.SelectBtn",
-            "PRODUCING(Clone).Producing_controll.btn_next3_controll", "wait 1",
-            "PRODU_CONCEPT(Clone).produ_concept_cotroll.btn_okey",
-            "PRODUCING(Clone).Producing_controll.btn_next4_controll",
             "wait 70",
             "Main_panel.Main_controll.open_Producing2", "wait 1",
             "PRODUCING_DONE(Clone).album_completion_controll.btn_exit", "wait 1",

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -13,8 +12,6 @@ public class QuestTests
     // A fresh start with the tutorial skipped; the quest screen opened once (its first opening starts the day).
     static void SkipTutorial(Play play) =>
         play.Run(Lines("TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1", "Main_panel.Main_controll.open_quest", "wait 1"));
-
-    static void Save(Play play, string lines) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), lines);
 
     [Fact]
     public void DailyAccessQuestMetAfterThreeLaunchesPaysOnce()
@@ -45,7 +42,7 @@ public class QuestTests
     {
         using var play = new Play();
         SkipTutorial(play);
-        Save(play, "f\tTQ_8_GameAcess_pt\t5\nf\tTQ_0_main_pt\t9\n");   // five days of attendance, nine lifetime quests done
+        play.Save("f\tTQ_8_GameAcess_pt\t5\nf\tTQ_0_main_pt\t9\n");   // five days of attendance, nine lifetime quests done
         var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "show QUEST(Clone)",
             "QUEST(Clone).QUEST.Btn_Tq_8", "wait 1", "show QUEST(Clone)", "show Money_panel"));
         Assert.Contains("Tq_Bar_t_8: 5/5", output);
@@ -69,7 +66,7 @@ public class QuestTests
     {
         using var play = new Play();
         SkipTutorial(play);
-        Save(play, "f\tTQ_8_GameAcess_pt\t4\ni\tQuest_Tq\t1\n");
+        play.Save("f\tTQ_8_GameAcess_pt\t4\ni\tQuest_Tq\t1\n");
         var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "show QUEST(Clone)"));
         Assert.Contains("Tq_Bar_t_8: 4/5", output);
         Assert.Equal(0, play.GetInt("Quest_Tq"));
@@ -110,7 +107,7 @@ public class QuestTests
     {
         using var play = new Play();
         SkipTutorial(play);
-        Save(play, "i\tCompany_Lv\t10\ni\talone\t6000\n");
+        play.Save("i\tCompany_Lv\t10\ni\talone\t6000\n");
         var output = play.Run(Lines(BuyFurniture20));
         Assert.Contains("alone_P2: 1,000", output);
         Assert.Equal(1000, play.GetInt("alone"));
@@ -124,7 +121,7 @@ public class QuestTests
     {
         using var play = new Play();
         SkipTutorial(play);
-        Save(play, "i\tCompany_Lv\t10\ni\talone\t4999\n");
+        play.Save("i\tCompany_Lv\t10\ni\talone\t4999\n");
         var output = play.Run(Lines(BuyFurniture20));
         Assert.Contains("notifi_T: t101_2", output);            // row 101: not enough gems
         Assert.Equal(4999, play.GetInt("alone"));
@@ -137,7 +134,7 @@ public class QuestTests
     {
         using var play = new Play();
         SkipTutorial(play);
-        Save(play, "i\tCompany_Lv\t10\ni\tcat_love\t100\n");  // the cat's love is full: pet 0 is had
+        play.Save("i\tCompany_Lv\t10\ni\tcat_love\t100\n");  // the cat's love is full: pet 0 is had
         var output = play.Run(Lines("Main_panel.Main_controll.open_interior", "wait 1", "INVENTORY_FURNI(Clone).Interior.btn_pet",
             "INVENTORY_FURNI(Clone).Interior_pet.btn_pet_0", "wait 170", "show Money_panel", "wait 15", "show Money_panel"));
         Assert.Equal(1, play.GetInt("HavePet"));
@@ -166,7 +163,7 @@ public class QuestTests
         play.Run(Lines("TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
             "Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10"));
         var n = play.GetString("Trainee_Numbers_0");
-        Save(play, "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\n");
+        play.Save("i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\n");
         return n;
     }
 
@@ -193,7 +190,7 @@ public class QuestTests
     {
         using var play = new Play();
         SkipTutorial(play);
-        Save(play, string.Concat(collected.Split(' ').Select(n => "i\tQuest_Idol_N_" + n + "\t1\n")));
+        play.Save(string.Concat(collected.Split(' ').Select(n => "i\tQuest_Idol_N_" + n + "\t1\n")));
         play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1"));
         Assert.Equal(state == 2 ? 1 : 0, play.GetInt("Complete_0_i"));     // 1: ready to claim
         Assert.Equal(state == 2 ? 1 : 0, play.GetInt("Quest_Rq"));
@@ -210,7 +207,7 @@ public class QuestTests
     {
         using var play = new Play();
         SkipTutorial(play);
-        Save(play, "i\tNumOfHair\t1\ni\tMyHair_0\t103\n");
+        play.Save("i\tNumOfHair\t1\ni\tMyHair_0\t103\n");
         var book = new[] { "Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.TraineeBook_Btn", "wait 1" };
         var output = play.Run(Lines(book.Concat(new[] { "QUESTGEM/W_HAIR_COOL/4.QUESTGEM.GetGem", "QUESTGEM/W_HAIR_COOL/3.QUESTGEM.GetGem",
             "wait 1", "show Money_panel" }).ToArray()));

@@ -1,4 +1,4 @@
-using System.IO;
+using System;
 using System.Linq;
 using Xunit;
 
@@ -6,17 +6,25 @@ public class ScheduleTests
 {
     // A fresh save that skipped the tutorial, then the save of a player whose first group holds two idols as casting
     // leaves them (passion 100, no special hair or clothes), with 50,000 fans each (rank C: the radio is among the
-    // month's offers).
-    static Play GroupOfTwo(float hpOfIdol2 = 100, int a = 1, int b = 2, string seed = "28", string extra = "")
+    // month's offers). The other files' groups of two come from here too: an idol's HP is saved only where given
+    // (null: not saved), and the fans, the special items' lines and the online setting may differ.
+    internal static Play GroupOfTwo(float? hpOfIdol2 = 100, int a = 1, int b = 2, string seed = "28", string extra = "",
+        float? hpOfIdol1 = null, long fans = 50000, bool specialItems = true, bool online = false)
     {
         var play = new Play();
         play.Settings["UNITY_RANDOM_SEED"] = seed;
+        if (online) play.Settings["UNITY_INTERNET"] = "online";
         play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
             "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
-        var prefs = $"i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t{a}\ns\tIdol_Member_Numbers_0_1\t{b}\nf\tMe_Idol_HP_{b}\t{hpOfIdol2}\n";
+        var prefs = $"i\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t{a}\ns\tIdol_Member_Numbers_0_1\t{b}\n";
+        if (hpOfIdol1 != null) prefs += $"f\tMe_Idol_HP_{a}\t{hpOfIdol1}\n";
+        if (hpOfIdol2 != null) prefs += $"f\tMe_Idol_HP_{b}\t{hpOfIdol2}\n";
         foreach (var n in new[] { a, b })
-            prefs += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs + extra);
+        {
+            prefs += $"s\tChar_N_{n}_fan\t{fans}\nf\tMe_Idol_Passion_{n}\t100\n";
+            if (specialItems) prefs += $"s\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
+        }
+        play.Save(prefs + extra);
         return play;
     }
 
@@ -33,11 +41,12 @@ public class ScheduleTests
         ("FcountDwon_s", "FcountDwon_s"), ("Radio_s", "Radio_s"), ("WApp_s", "WApp_s"), ("visible_radio_s", "visible_radio_s"),
     };
 
-    // The month's offers are drawn at random: an identical twin (same save, same seed) shows which cards are there.
-    static string[] Offered(string extra = "")
+    // The month's offers are drawn at random: an identical twin (same save, same seed) shows which cards are there
+    // (the schedule opened by the lines given, else by OpenSchedule); the first four are kept.
+    internal static string[] Offered(Func<Play> makeTwin, string[] openSchedule = null)
     {
-        using var twin = GroupOfTwo(extra: extra);
-        var probe = twin.Run(Concat(OpenSchedule, Cards.Select(c => "show " + c.card + "(Clone)").ToArray()));
+        using var twin = makeTwin();
+        var probe = twin.Run(Concat(openSchedule ?? OpenSchedule, Cards.Select(c => "show " + c.card + "(Clone)").ToArray()));
         return Cards.Where(c => !probe.Contains("no active object " + c.card + "(Clone)")).Take(4).Select(c => c.card).ToArray();
     }
 
@@ -45,7 +54,7 @@ public class ScheduleTests
 
     internal static string Choice(string card) => card + "(Clone)." + Cards.First(c => c.card == card).script + ".btn_choice";
 
-    static readonly string[] OpenSchedule =
+    internal static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
 
     // Issue 12: four shows picked among the month's offers run week by week on the clock (each show,
@@ -53,7 +62,7 @@ public class ScheduleTests
     [Fact]
     public void MonthOfShowsRunsAndPaysTheResultIntoTheSave()
     {
-        var cards = Offered();
+        var cards = Offered(() => GroupOfTwo());
         Assert.Equal(4, cards.Length);
         using var play = GroupOfTwo();
         var output = play.Run(Concat(OpenSchedule, cards.Select(Choice)
@@ -74,7 +83,7 @@ public class ScheduleTests
     [Fact]
     public void MonthWithAnEmptyWeekTakesTheNotice()
     {
-        var card = Offered()[0];
+        var card = Offered(() => GroupOfTwo())[0];
         using var play = GroupOfTwo();
         var output = play.Run(Concat(OpenSchedule,
             Choice(card),
@@ -105,7 +114,7 @@ public class ScheduleTests
     public void HealingTheGroupPaysItsPriceAndOpensTheSchedule()
     {
         using var play = GroupOfTwo(hpOfIdol2: 20);
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "s\tliving_text\t1000000\n");
+        play.Save("s\tliving_text\t1000000\n");
         var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 20",
             "Main_panel.Main_controll.open_schedule2", "wait 2", "No_HP.sche_notifi_controll.btn_hp_full", "wait 2",
             "show SCHEDULE(Clone)");
@@ -136,7 +145,7 @@ public class ScheduleTests
     public void VarietyPointsBringTheVarietyEventAtTheMonthsEnd()
     {
         const string march = "i\tmonth_0\t3\ni\tEventVera0\t100\n";
-        var cards = Offered(march);
+        var cards = Offered(() => GroupOfTwo(extra: march));
         string[] Month(params string[] after) => Concat(Concat(OpenSchedule, cards.Select(Choice).ToArray()),
             Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "SCHE_RESULT(Clone).sche_result_controll.btn_exit",
                 "wait 5", "show EVENT(Clone)" }, after));

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -8,8 +7,6 @@ using Xunit;
 // the ending when a group's contract has run five years (ENDING); from the program's start.
 public class ShowTests
 {
-    static void Save(Play play, string prefs) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
-
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" };
 
     static string[] Lines(params string[][] parts) => parts.SelectMany(p => p).ToArray();
@@ -20,7 +17,7 @@ public class ShowTests
         var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
         GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
-        Save(play, prefs);
+        play.Save(prefs);
         return play;
     }
 
@@ -67,18 +64,8 @@ public class ShowTests
 
     // A fresh save that skipped the tutorial, then a player's group of two idols (1 and 2) with 50,000 fans each
     // (as ScheduleTests has it).
-    static Play GroupOfTwo(string prefs, string seed = "28")
-    {
-        var play = new Play();
-        play.Settings["UNITY_RANDOM_SEED"] = seed;
-        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-            "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 2");
-        var p = "i\tNumOfGroups\t1\ns\tGroupName_0\tSTARS\ni\tNumofIdols_0\t2\ns\tIdol_Member_Numbers_0_0\t1\ns\tIdol_Member_Numbers_0_1\t2\n";
-        foreach (var n in new[] { 1, 2 })
-            p += $"s\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\nf\tMe_Idol_HP_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n";
-        Save(play, p + prefs);
-        return play;
-    }
+    static Play GroupOfTwo(string prefs, string seed = "28") => ScheduleTests.GroupOfTwo(hpOfIdol1: 100, hpOfIdol2: 100,
+        seed: seed, extra: "i\tNumOfGroups\t1\ns\tGroupName_0\tSTARS\n" + prefs);
 
     static readonly string[] Athletics =
     {
@@ -151,18 +138,9 @@ public class ShowTests
         Assert.Equal(0, play.GetInt("alone"));
     }
 
-    static readonly string[] OpenSchedule = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
-        "Main_panel.Main_controll.open_schedule2", "wait 2" };
+    static readonly string[] OpenSchedule = ScheduleTests.OpenSchedule;
 
     static readonly string[] Cards = ScheduleTests.CardNames;
-
-    // The month's offers are drawn and kept in the save: an identical twin shows which cards are there.
-    static string[] Offered(string prefs)
-    {
-        using var twin = GroupOfTwo(prefs);
-        var probe = twin.Run(Lines(OpenSchedule, Cards.Select(c => "show " + c + "(Clone)").ToArray()));
-        return Cards.Where(c => !probe.Contains("no active object " + c + "(Clone)")).Take(4).ToArray();
-    }
 
     static string Choice(string card) => ScheduleTests.Choice(card);
 
@@ -173,7 +151,7 @@ public class ShowTests
     {
         using var play = GroupOfTwo("");
         play.Run(OpenSchedule);                                          // the month's offers drawn and kept
-        Save(play, "i\tsche_month_G[0]_0\t2\n");
+        play.Save("i\tsche_month_G[0]_0\t2\n");
         var probe = play.Run(Lines(OpenSchedule, Cards.Select(c => "show " + c + "(Clone)").ToArray()));
         var cards = Cards.Where(c => c != "WApp" && !probe.Contains("no active object " + c + "(Clone)")).Take(3).ToArray();
         Assert.Contains("title_text: t308_2", probe);                   // the WApp card is offered
@@ -194,7 +172,7 @@ public class ShowTests
     public void EndingComesAfterFiveYearsAndPaysItsReward()
     {
         const string december = "i\tmonth_0\t12\ni\tyear_0\t4\ni\tContractYear0\t4\n";
-        var cards = Offered(december);
+        var cards = ScheduleTests.Offered(() => GroupOfTwo(december));   // the offers drawn and kept in the save
         Assert.Equal(4, cards.Length);
         using var play = GroupOfTwo(december);
         var output = play.Run(Lines(OpenSchedule, cards.Select(Choice).ToArray(), new[] {
@@ -248,7 +226,7 @@ public class ShowTests
         GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var trainee = play.GetString("Trainee_Numbers_0");                // the one trainee left after the debut
         var season = play.GetString("Trainee_Sex_0") == "f" ? 1 : 2;       // odd seasons are the girls'
-        Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + season + "\n");
+        play.Save("i\tapple_int\t300\ni\tprodu_static_int\t" + season + "\n");
         return (trainee, play.Run(Lines(Start, new[] {
             "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
             "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_produ",
@@ -269,7 +247,7 @@ public class ShowTests
     {
         using var play = new Play();
         var (trainee, _) = FirstEpisode(play);
-        Save(play, "i\tpdu_finish\t1\n");
+        play.Save("i\tpdu_finish\t1\n");
         play.Run(Lines(Start, new[] { "wait 8", "wait 150", "pdu_cameratest(Clone).pdu_cameratest.btn_vocal", "wait 150",
             "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event_2(Clone).pdu_event_2.next_1", "wait 4",
             "pdu_event_2(Clone).pdu_event_2.next_1_5", "wait 4", "pdu_event_2(Clone).pdu_event_2.next_2", "wait 4",
@@ -280,7 +258,7 @@ public class ShowTests
         var ranked = Enumerable.Range(0, 35).Select(i => play.GetString("Pdu_Rank_Info_" + i)).ToArray();
         Assert.Equal(1, ranked.Count(r => r.Split('/')[2].Length == 0));   // the center vote's order, ours among them
 
-        Save(play, "i\tpdu_finish\t1\n");
+        play.Save("i\tpdu_finish\t1\n");
         var output = play.Run(Lines(Start, new[] { "wait 8", "wait 150", "pdu_concept_select(Clone).pdu_concept_select.btn_cool",
             "wait 600", "show Pdu_OrderChart(Clone)", "Pdu_OrderChart(Clone).Pdu_OrderChart.Btn_end", "wait 2",
             "show pdu_event_3(Clone)", "pdu_event_end(Clone).pdu_event_end.next_1", "pdu_event_end(Clone).pdu_event_end.next_2",

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -14,8 +13,6 @@ public class SnsTests
 
     static Play Online() { var play = new Play(); play.Settings["UNITY_INTERNET"] = "online"; return play; }
 
-    static void Save(Play play, string prefs) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
-
     static int AccountsOf(Play play, string idol) => Accounts.Sum(a => play.GetInt("SNS_have_" + a + idol));
 
     // An account costs 300 gems: bought, the idol's page shows it at Lv.1; a level for 300 more shows Lv.2.
@@ -24,7 +21,7 @@ public class SnsTests
     {
         using var play = Online();
         GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
-        Save(play, "i\talone\t600\n");
+        play.Save("i\talone\t600\n");
         var output = play.Run(new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2",
             "Main_panel.Main_controll.open_manage", "wait 1" }.Concat(BuyAccount)
             .Concat(new[] { "show MANAGE(Clone)", "MANAGE(Clone).manage_Group.Btn_SNSLv_UP", "wait 1",
@@ -59,7 +56,7 @@ public class SnsTests
         using var play = Online();
         GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var idol = play.GetString("Idol_Member_Numbers_0_0");
-        Save(play, "i\tSNS_have_You" + idol + "\t1\ni\tSNS_You_Lv" + idol + "\t10\n");
+        play.Save("i\tSNS_have_You" + idol + "\t1\ni\tSNS_You_Lv" + idol + "\t10\n");
         var lines = new[] { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2" }.ToList();
         for (var i = 0; i < 150; i++) lines.AddRange(new[] { "wait 2", "show SNS_parent" });
         var output = play.Run(lines.ToArray());

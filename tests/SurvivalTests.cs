@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -7,8 +6,6 @@ using Xunit;
 // start, episode by episode after its first (ShowTests walks the first).
 public class SurvivalTests
 {
-    static void Save(Play play, string prefs) => File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), prefs);
-
     static string[] Lines(params string[][] parts) => parts.SelectMany(p => p).ToArray();
 
     static readonly string[] Start = { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start" };
@@ -23,7 +20,7 @@ public class SurvivalTests
         play.Settings["UNITY_INTERNET"] = "online";
         GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
         var trainee = play.GetString("Trainee_Numbers_0");
-        Save(play, "i\tapple_int\t300\ni\tprodu_static_int\t" + (play.GetString("Trainee_Sex_0") == "f" ? 1 : 2) + "\n");
+        play.Save("i\tapple_int\t300\ni\tprodu_static_int\t" + (play.GetString("Trainee_Sex_0") == "f" ? 1 : 2) + "\n");
         play.Run(Lines(Start, new[] {
             "wait 1", "Main_panel.Main_controll.move_btn", "wait 1", "MOVE_NOTIFI(Clone).Move_notifi.btn_city", "wait 1",
             "CITY(Clone).CITY_controll.btn_broad", "wait 1", "broadcasting(Clone).broadcasting.btn_produ",
@@ -31,7 +28,7 @@ public class SurvivalTests
             "Broadcast_selectTrainee(Clone).Broadcast_selectTrainee.Btn_Ok", "wait 200",
             "pdu_RankChart(Clone).pdu_RankChart.Btn_Exit", "wait 2", "pdu_event(Clone).pdu_event.next_1", "wait 1",
             "pdu_event(Clone).pdu_event.next_2", "wait 1", "pdu_event(Clone).pdu_event.btn_no", "wait 4" }));
-        Save(play, (resume ? "i\tpdu_finish\t1\n" : "") + prefs);
+        play.Save((resume ? "i\tpdu_finish\t1\n" : "") + prefs);
         return play;
     }
 
@@ -79,7 +76,7 @@ public class SurvivalTests
             "pdu_event_2(Clone).pdu_event_2.btn_no", "wait 4", "pdu_event_2(Clone).pdu_event_2.btn_opening_2",
             "pdu_event_2(Clone).pdu_event_2.btn_opening_3", "pdu_event_2(Clone).pdu_event_2._Exit", "wait 200",
             "pdu_stage(Clone).pdu_stage._Exit", "wait 2" }));
-        Save(play, "i\tpdu_finish\t1\n");
+        play.Save("i\tpdu_finish\t1\n");
         return play;
     }
 
@@ -141,7 +138,7 @@ public class SurvivalTests
         using var play = AfterFirstEpisode();
         var trainee = play.GetString("Produ_selectTR_N");
         var season = play.GetInt("produ_static_int");
-        Save(play, "i\tpdu_month_int\t3\n" + RankInfo(play, 20));
+        play.Save("i\tpdu_month_int\t3\n" + RankInfo(play, 20));
         var output = play.Run(Lines(Start, new[] {
             "wait 200", "show pdu_dressroom", "pdu_dressroom.pdu_dressroom.Btn_idol_0", "pdu_dressroom.pdu_dressroom.Btn_Done",
             "wait 300", "show pdu_stage3", "wait 600", "show Pdu_OrderChart(Clone)", "Pdu_OrderChart(Clone).Pdu_OrderChart.Btn_end",
@@ -176,7 +173,7 @@ public class SurvivalTests
         using var play = AfterFirstEpisode();
         var trainee = play.GetString("Produ_selectTR_N");
         var season = play.GetInt("produ_static_int");
-        Save(play, "i\tpdu_month_int\t4\n" + RankInfo(play, 12));
+        play.Save("i\tpdu_month_int\t4\n" + RankInfo(play, 12));
         var lines = new List<string>(Start) { "wait 50" };
         for (var i = 0; i < 330; i++) lines.AddRange(new[] { "wait 0.5", "pdu_love_talk(Clone).pdu_love_talk.btn_love" });
         lines.AddRange(new[] { "show pdu_ranking(Clone)", "wait 240", "show Pdu_OrderChart(Clone)",
@@ -230,7 +227,7 @@ public class SurvivalTests
         using var play = new Play();
         play.Settings["UNITY_INTERNET"] = "online";
         GroupTests.Debut(play, "wait 1");  // three cast; two of one gender debut as STARS (GroupTests)
-        Save(play, "i\tPdu_NowDebut\t" + monthsLeft + "\ns\tliving_text\t10000000000\n");
+        play.Save("i\tPdu_NowDebut\t" + monthsLeft + "\ns\tliving_text\t10000000000\n");
         var output = play.Run(Concert);
         Assert.Equal(monthsLeft - 1, play.GetInt("Pdu_NowDebut"));
         if (monthsLeft > 1)
