@@ -9,14 +9,11 @@ public class HomeTests
 
     static string[] Lines(params string[] then) => Start.Concat(then).ToArray();
 
-    // The tutorial's money casts one trainee; made group 0's member in the save (the group's making is the managing
-    // screen's job).
+    // The tutorial's money casts one trainee, group 0's member in the save (QuestTests.CastMember), at company level 10.
     static string CastOne(Play play)
     {
-        play.Run(Lines("TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
-            "Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10"));
-        var n = play.GetString("Trainee_Numbers_0");
-        play.Save("i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\ni\tCompany_Lv\t10\n");
+        var n = QuestTests.CastMember(play);
+        play.Save("i\tCompany_Lv\t10\n");
         return n;
     }
 

@@ -158,7 +158,7 @@ public class QuestTests
 
     // The tutorial's money casts one trainee; the saved game then has it as group 0's member (the group's making is the
     // managing screen's job).
-    static string CastMember(Play play)
+    internal static string CastMember(Play play)
     {
         play.Run(Lines("TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
             "Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10"));
