@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -25,7 +24,7 @@ public class CastingTests
     static void SaveMoney(Play play)
     {
         play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1");
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "s\tliving_text\t1000000000000\n");
+        play.Save("s\tliving_text\t1000000000000\n");
     }
 
     static string[] Lines(string[] first, params string[] then) => first.Concat(then).ToArray();

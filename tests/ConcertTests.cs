@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -13,7 +12,7 @@ public class ConcertTests
             "TUTORIAL(Clone).TUTORIAL.NextBtn", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
             "Main_panel.Main_controll.open_casting", "wait 1", "CASTING(Clone).casting_controll.InternetCasting", "wait 10");
         var n = play.GetString("Trainee_Numbers_0");
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"),
+        play.Save(
             "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t" + n + "\n" +
             string.Concat(new[] { "sing 1000", "dance 2000", "variety 3000", "act 4000", "fan " + fans }
                 .Select(a => "s\tChar_N_" + n + "_" + a.Split(' ')[0] + "\t" + a.Split(' ')[1] + "\n")));

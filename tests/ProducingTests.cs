@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -55,7 +54,7 @@ public class ProducingTests
             lines.Add($"s\tChar_N_{n}_fan\t{1000 * n}");
         }
         lines.Add($"s\tliving_text\t{money}");
-        File.AppendAllLines(Path.Combine(play.StateDir, "playerprefs.txt"), lines);
+        play.Save(string.Concat(lines.Select(line => line + "\n")));
         return play;
     }
 
@@ -145,7 +144,7 @@ public class ProducingTests
             "PRODUCING_DONE(Clone).album_completion_controll.btn_exit", "wait 1",
             "NOTIFICATION(Clone).notification_controll.notifi_exit", "wait 1",
         }).ToArray());
-        File.AppendAllLines(Path.Combine(play.StateDir, "playerprefs.txt"), new[] { "s\tpre_record_sales_text_string\t50000" });
+        play.Save("s\tpre_record_sales_text_string\t50000\n");
         var output = play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 4",
             "Album_sell(Clone).album_sell_controll.album_sell_go", "wait 3", "show Album_sell(Clone)");
         Assert.Contains("record_sales_text_T: 50,000", output);

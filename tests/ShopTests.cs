@@ -1,4 +1,3 @@
-using System.IO;
 using Xunit;
 
 public class ShopTests
@@ -20,7 +19,7 @@ public class ShopTests
     static void ReturningPlayer(Play play, string money, int gems, bool idols = false, params string[] more)
     {
         play.Run(Lines(Start, Skip));
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"),
+        play.Save(
             $"s\tliving_text\t{money}\ni\talone\t{gems}\ns\tGroup_Gender_0\tf\n"
             + (idols ? "i\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t3\n" : "")
             + string.Concat(System.Array.ConvertAll(more, m => "i\t" + m.Replace('=', '\t') + "\n")));
@@ -385,7 +384,7 @@ public class ShopTests
     {
         using var play = new Play();
         ReturningPlayer(play, "0", 0, true, "NumOfHair=1", "MyHair_0=100");
-        File.AppendAllText(Path.Combine(play.StateDir, "playerprefs.txt"), "s\tHair_N_100_cool\t50\n");
+        play.Save("s\tHair_N_100_cool\t50\n");
         var basic = play.GetString("IdolHair3");
         string[] Tab = { "Main_panel.Main_controll.open_inventory", "wait 2", "INVENTORY(Clone).Inventory.HairBtn",
             "INVENTORY(Clone).Inventory.CoolBtn", "wait 1" };
