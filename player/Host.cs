@@ -170,6 +170,10 @@ public partial class Host : IDisposable
     // Objects the scripts name with '/' inside (e.g. "Idol_obj/0/3") are not paths: an active object of that very name.
     static GameObject Named(string name) => Engine.AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.name == name);
 
+    /// <summary>The object a typed line names: by its own name first, else as a path.</summary>
+    static GameObject Active(string name) =>
+        Named(name) ?? GameObject.Find(name) ?? throw new ArgumentException("no active object " + name);
+
     static Component Component(GameObject go, string type) => go == null ? null : go.GetComponent(TypeNamed(type));
 
     /// <summary>Runs frames for the given seconds of the stand-in's clock.</summary>
@@ -202,7 +206,7 @@ public partial class Host : IDisposable
 
     void Tap(string objectName, string component, string method, string argument)
     {
-        var go = Named(objectName) ?? GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
+        var go = Active(objectName);
         var script = Component(go, component) ?? throw new ArgumentException(objectName + " has no " + component);
         // A button is wired to a public method only.
         if (!script.GetType().GetMethods().Any(m => m.Name == method)) throw new ArgumentException(component + " has no public " + method);
@@ -215,7 +219,7 @@ public partial class Host : IDisposable
     void Press(string rest)
     {
         var parts = rest.Split(' ', 2);
-        var button = Named(parts[0]) ?? GameObject.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
+        var button = Active(parts[0]);
         UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject(button);
         Execute(parts[1]);
     }
@@ -231,7 +235,7 @@ public partial class Host : IDisposable
 
     void Show(string objectName)
     {
-        var go = Named(objectName) ?? GameObject.Find(objectName) ?? throw new ArgumentException("no active object " + objectName);
+        var go = Active(objectName);
         foreach (var text in go.GetComponentsInChildren<Text>())
             if (!string.IsNullOrEmpty(text.text)) output(text.gameObject.name + ": " + text.text);
         foreach (var sound in go.GetComponentsInChildren<AudioSource>())
