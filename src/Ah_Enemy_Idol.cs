@@ -258,7 +258,7 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 	{
 		this.arm1.transform.SetAsLastSibling();
 		this.Head.sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + this.randomHairID + "_b");
-		this.Clo.sprite = Resources.Load<Sprite>("AhyukDae/" + AhYukDae_Select.Color + "_clo_a");
+		this.Clo.sprite = Resources.Load<Sprite>("AhyukDae/" + this.Color + "_clo_a");
 		base.GetComponent<Animator>().enabled = true;
 		base.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Prefab/AhYukDae/Animation/WinOrLoseIngame");
 		base.GetComponent<Animator>().Play("lose_ingame");
@@ -270,7 +270,7 @@ public partial class Ah_Enemy_Idol : MonoBehaviour
 	{
 		this.arm1.transform.SetAsLastSibling();
 		this.Head.sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + this.randomHairID + "_b");
-		this.Clo.sprite = Resources.Load<Sprite>("AhyukDae/" + AhYukDae_Select.Color + "_clo_a");
+		this.Clo.sprite = Resources.Load<Sprite>("AhyukDae/" + this.Color + "_clo_a");
 		base.GetComponent<Animator>().enabled = true;
 		base.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Prefab/AhYukDae/Animation/WinOrLoseIngame");
 		base.GetComponent<Animator>().Play("win_ingame");
