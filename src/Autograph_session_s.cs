@@ -225,9 +225,11 @@ public partial class Autograph_session_s : MonoBehaviour
     public void btn_choice()  //막대기 선택기능
     {
         GameObject.Find ("BGM_cont").GetComponent<audio_controll>().btn_1 ();
-        // The fan bonus is added before the free-slot check, so it accumulates even when all four
+        // The fan bonus is added only when a slot is free, so nothing accumulates when all four
         // slots are full and nothing is placed.
-        schedule_controll.total_fan_buff += fan_result;
+        if (schedule_controll.choice_N[0] == 0 || schedule_controll.choice_N[1] == 0 || schedule_controll.choice_N[2] == 0 || schedule_controll.choice_N[3] == 0) {
+            schedule_controll.total_fan_buff += fan_result;
+        }
         if (schedule_controll.choice_N[0] == 0) {
             // 22 marks a slot as taken by a solo autograph session. choice_N_Idol_N keeps the
             // member under the same slot index.
