@@ -136,8 +136,8 @@ public partial class AwardCeremonyMC_s : MonoBehaviour {
 		
 		if(schedule_controll.choice_N[0] == 0){
 			//改變通告的值
-			schedule_controll.choice_N[3] = 34;
-			schedule_controll.choice_N_Idol_N[3] = SoloIdol_N;
+			schedule_controll.choice_N[0] = 34;
+			schedule_controll.choice_N_Idol_N[0] = SoloIdol_N;
 			// Disabling and greying the button stops the same card from being booked twice.
 			// FixedUpdate undoes this once the week is cleared.
 			btn.GetComponent<Button>().enabled = false;
@@ -164,8 +164,8 @@ public partial class AwardCeremonyMC_s : MonoBehaviour {
 			}
 		}else if(schedule_controll.choice_N[1] == 0){
 			//改變通告的值
-			schedule_controll.choice_N[3] = 34;
-			schedule_controll.choice_N_Idol_N[3] = SoloIdol_N;
+			schedule_controll.choice_N[1] = 34;
+			schedule_controll.choice_N_Idol_N[1] = SoloIdol_N;
 			btn.GetComponent<Button>().enabled = false;
 			btn.GetComponent<Image>().color = new Color32(130, 130, 130, 255);
 				//單次金額
@@ -188,8 +188,8 @@ public partial class AwardCeremonyMC_s : MonoBehaviour {
 			}
 		}else if(schedule_controll.choice_N[2] == 0){
 			//改變通告的值
-			schedule_controll.choice_N[3] = 34;
-			schedule_controll.choice_N_Idol_N[3] = SoloIdol_N;
+			schedule_controll.choice_N[2] = 34;
+			schedule_controll.choice_N_Idol_N[2] = SoloIdol_N;
 			btn.GetComponent<Button>().enabled = false;
 			btn.GetComponent<Image>().color = new Color32(130, 130, 130, 255);
 				//單次金額
