@@ -283,8 +283,8 @@ public partial class CAFETERIA : MonoBehaviour
         go_g.transform.localScale = go.transform.localScale;
 
 
-        // Tries random tables until it finds a free seat. The loop breaks only when the last table
-        // checked was full, so if every table is full the guest is left unnamed and unplaced.
+        // Tries random tables until it finds a free seat. The loop breaks only when every table is
+        // full, and then the guest is left unnamed and unplaced.
         while (true)
         {
             List<int> Ran_table_1 = new List<int>() { 0, 2, 3, 4, 5 };
@@ -397,7 +397,8 @@ public partial class CAFETERIA : MonoBehaviour
                 }
             }
 
-            if (CheckBool)
+            if (CheckBool && Table0.Take(6).All(b => b) && Table2.Take(6).All(b => b) && Table3.Take(6).All(b => b)
+                && Table4.Take(6).All(b => b) && Table5.Take(6).All(b => b))
             {
                 break;
             }
