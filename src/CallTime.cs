@@ -31,7 +31,13 @@ public partial class CallTime : MonoBehaviour
         else
         {
 
-            SetXmlLoadHtml();
+            try
+            {
+                SetXmlLoadHtml();
+            }
+            catch (Exception)
+            {
+            }
             GetNetworkTime();
         }
 
@@ -129,7 +135,9 @@ public partial class CallTime : MonoBehaviour
     {
         string gameTime = PlayerPrefs.GetString("SavedTime", "1/1/2018 12:00:00 AM");
         // Uses the culture-dependent parse of the stored ToString output.
-        DateTime TodayDate = System.Convert.ToDateTime(gameTime);
+        DateTime TodayDate;
+        if (!DateTime.TryParse(gameTime, out TodayDate))
+            TodayDate = DateTime.Parse(gameTime, System.Globalization.CultureInfo.InvariantCulture);
 
         Compare_i = DateTime.Compare(TodayDate.Date, local.Date);
 
