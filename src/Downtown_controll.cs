@@ -595,10 +595,13 @@ public class Downtown_controll : MonoBehaviour
         }
         Debug.Log("추가연습생보유현황 " + TR_ss6_146 + "/" + TR_ss7_147 + "/" + TR_ss8_148 + "/" + TR_ss9_149 + "/" + TR_p0_150 + "/" + TR_p1_151);
 
-        // NowCanTR_Number must be non-empty here, since indexing an empty list throws.
+        // An empty NowCanTR_Number means every scout is owned, so none is picked.
         // Random.Range(0, Count) returns an index from 0 to Count-1.
-        int rr2 = Random.Range(0, NowCanTR_Number.Count);
-        TR_Number = NowCanTR_Number[rr2];
+        if (NowCanTR_Number.Count > 0)
+        {
+            int rr2 = Random.Range(0, NowCanTR_Number.Count);
+            TR_Number = NowCanTR_Number[rr2];
+        }
 
         //추가연습생 조건이 갖춰지면 이번판에 추가연습생이 나온다
     }
@@ -990,7 +993,10 @@ public class Downtown_controll : MonoBehaviour
         }
 
 
-        SetTrainee_0();
+        if (NowCanTR_Number.Count > 0)
+        {
+            SetTrainee_0();
+        }
     }
 
     public void SetNPC()
@@ -1713,8 +1719,8 @@ public class Downtown_controll : MonoBehaviour
             int rr = Random.Range(0, 9);
             // Integer division happens before the float store, so r is a whole number. Hearts 0–17
             // use rows 0–8; from 18, r picks a block of nine. For example, heart 20 gives r 2 and
-            // rows 18–26.
-            float r = NPC_heart / 9;
+            // rows 18–26. r stops at 4, so passer-by lines never go past row 44.
+            float r = Mathf.Min(NPC_heart / 9, 4);
             if (r <= 1)
             {
                 TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[rr][setting_controll.lang_int]);
@@ -2364,7 +2370,7 @@ public class Downtown_controll : MonoBehaviour
 
         //인식값 삽입
         PlayerPrefs.SetString("Trainee_Numbers_" + manage_Trainee.NumofTrainees, gacha_controll.Result_Numbers_i.ToString());
-        PlayerPrefs.SetString("Trainee_Sex_" + manage_Trainee.NumofTrainees, gacha_controll.Result_Sex);
+        PlayerPrefs.SetString("Trainee_Sex_" + manage_Trainee.NumofTrainees, Result_Sex);
 
 
         manage_Trainee.NumofTrainees++;
