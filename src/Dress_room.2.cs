@@ -213,8 +213,8 @@ public partial class Dress_room : MonoBehaviour
 
     }
     /// <summary>
-    /// Toggle 3 only changes its button and sprite. fan_img is not shown or hidden here, so it
-    /// stays as Start left it.
+    /// Toggle 3 changes its button and sprite and shows or hides fan_img, like the other two
+    /// decorations.
     /// </summary>
     public void check_img_3_on(){
         
@@ -222,8 +222,10 @@ public partial class Dress_room : MonoBehaviour
         Button_off_3.SetActive(true);
 
         check_3.GetComponent<Image>().sprite =Resources.Load<Sprite>("icon_45");
+        fan_img.SetActive(true);
     }
     public void check_img_3_off(){
+        fan_img.SetActive(false);
         
         Button_on_3.SetActive(true);
         Button_off_3.SetActive(false);
