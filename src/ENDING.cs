@@ -28,7 +28,7 @@ public partial class ENDING : MonoBehaviour
 
     /// <summary>
     /// NumofIdols is read before anything else because SetRank divides by it and Expulsion loops
-    /// over it. A group with zero idols makes AllFan / NumofIdols throw DivideByZeroException.
+    /// over it. A group with zero idols gets an average of 0.
     /// </summary>
     void Start()
     {
@@ -90,7 +90,7 @@ public partial class ENDING : MonoBehaviour
             AllFan = AllFan + (long) fan;
         }
 
-        AllFanAverage = AllFan / NumofIdols;
+        AllFanAverage = NumofIdols > 0 ? AllFan / NumofIdols : 0;
         if (AllFanAverage >= 0 && AllFanAverage < 1000)
         {
             if (AllFanAverage >= 0 && AllFanAverage < 100)
@@ -661,7 +661,7 @@ public partial class ENDING : MonoBehaviour
             Room4_Wall_NList.RemoveAt(IdolGroup.NowGroup_N);
             Kitchen_Fur_NList.RemoveAt(IdolGroup.NowGroup_N);
             TV_Fur_NList.RemoveAt(IdolGroup.NowGroup_N);
-
+            Toilet_Fur_NList.RemoveAt(IdolGroup.NowGroup_N);
             Room0_Fur_NList.RemoveAt(IdolGroup.NowGroup_N);
             Room1_Fur_NList.RemoveAt(IdolGroup.NowGroup_N);
             Room2_Fur_NList.RemoveAt(IdolGroup.NowGroup_N);
@@ -730,7 +730,7 @@ public partial class ENDING : MonoBehaviour
                 PlayerPrefs.SetInt("Room4_Wall_N" + i, Room4_Wall_NList[i]);
                 PlayerPrefs.SetInt("Kitchen_Fur_N" + i, Kitchen_Fur_NList[i]);
                 PlayerPrefs.SetInt("TV_Fur_N" + i, TV_Fur_NList[i]);
-
+                PlayerPrefs.SetInt("Toilet_Fur_N" + i, Toilet_Fur_NList[i]);
                 PlayerPrefs.SetInt("Room0_Fur_N" + i, Room0_Fur_NList[i]);
                 PlayerPrefs.SetInt("Room1_Fur_N" + i, Room1_Fur_NList[i]);
                 PlayerPrefs.SetInt("Room2_Fur_N" + i, Room2_Fur_NList[i]);
@@ -801,6 +801,7 @@ public partial class ENDING : MonoBehaviour
             PlayerPrefs.SetInt("Room4_Wall_N" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("Kitchen_Fur_N" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("TV_Fur_N" + IdolGroup.NowGroup_N, 0);
+            PlayerPrefs.SetInt("Toilet_Fur_N" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("Room0_Fur_N" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("Room1_Fur_N" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("Room2_Fur_N" + IdolGroup.NowGroup_N, 0);
