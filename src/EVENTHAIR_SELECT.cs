@@ -193,8 +193,7 @@ public partial class EVENTHAIR_SELECT : MonoBehaviour
         PlayerPrefs.SetString("Hair_N_" + ResultHair_N + "_pretty", result_hair_pretty);
         PlayerPrefs.SetString("Hair_N_" + ResultHair_N + "_sexy", result_hair_sexy);
 
-        // The member count is read once for the current group and used as the bound for every
-        // group m below.
+        // The member count is reread for each group m below, so every group uses its own bound.
         int _NumOfIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
 
         // Members are matched by the stored HairID string, not by the item number.
@@ -204,6 +203,7 @@ public partial class EVENTHAIR_SELECT : MonoBehaviour
 
         for (int m = 0; m < manage_company.NumOfGroups; m++)
         {
+            _NumOfIdols = PlayerPrefs.GetInt("NumofIdols_" + m);
             for (int n = 0; n < _NumOfIdols; ++n)
             {
                 string _NowIdol_N = PlayerPrefs.GetString("Idol_Member_Numbers_" + m + "_" + n);
@@ -398,7 +398,7 @@ public partial class EVENTHAIR_SELECT : MonoBehaviour
         PlayerPrefs.SetString("Clo_N_" + ResultClo_N + "_pretty", result_clo_pretty);
         PlayerPrefs.SetString("Clo_N_" + ResultClo_N + "_sexy", result_clo_sexy);
 
-        // As with hair, one member count from the current group bounds the loop for every group.
+        // As with hair, each group's own member count bounds its loop.
         int _NumOfIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
 
         string _EventCloID = PlayerPrefs.GetString("Clo_N_" + ResultClo_N + "_CloID");
@@ -407,6 +407,7 @@ public partial class EVENTHAIR_SELECT : MonoBehaviour
 
         for (int m = 0; m < manage_company.NumOfGroups; m++)
         {
+            _NumOfIdols = PlayerPrefs.GetInt("NumofIdols_" + m);
             for (int n = 0; n < _NumOfIdols; ++n)
             {
                 string _NowIdol_N = PlayerPrefs.GetString("Idol_Member_Numbers_" + m + "_" + n);
