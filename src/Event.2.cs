@@ -95,7 +95,7 @@ public partial class Event : MonoBehaviour
         if (Event_N == 3) {
             Cancel_t.text = string.Format("{0}",text_controll.data[1427][setting_controll.lang_int]);
             Price_icon.sprite = Price_icon_sp[0];
-            Price_alone = 2000;
+            Price_alone = 1000;
             event_3 ();
             YesBtnText.text = string.Format("{0}",text_controll.data[849][setting_controll.lang_int]);
         }
@@ -361,7 +361,7 @@ public partial class Event : MonoBehaviour
             event_43 ();
         }                                                           
         // Event 44 sits inside the reward range but behaves like a paid event: it costs 1000 with
-        // icon 0, has a No handler and takes the Yes path through event_Yes_Living.
+        // icon 0, has a No handler and takes the Yes path through event_Yes_Alone.
         if (Event_N == 44) {
             Price_icon.sprite = Price_icon_sp[0];
             Price_alone = 1000;
@@ -754,7 +754,7 @@ public partial class Event : MonoBehaviour
     /// </summary>
     public void Yes_Btn(){
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        // The ranges must match SetData: 0 to 4 were priced with Price_alone, and 5 to 21 and 44
+        // The ranges must match SetData: 0 to 4 and 44 were priced with Price_alone, and 5 to 21
         // with Price_living.
         if(Event_N >= 0 && Event_N <=4){
             event_Yes_Alone();
@@ -763,7 +763,7 @@ public partial class Event : MonoBehaviour
             event_Yes_Living();
         }
         if(Event_N == 44){
-            event_Yes_Living();
+            event_Yes_Alone();
         }
     }
     /// <summary>
