@@ -1397,7 +1397,7 @@ public partial class Event : MonoBehaviour {
                     PlayerPrefs.SetFloat("Me_Idol_Passion_" + _Idol_Numbers, idolpassion3 + 1);
             }
 
-            PlayerPrefs.GetInt("EventHomMaster_b" + IdolGroup.NowGroup_N, 1);
+            PlayerPrefs.SetInt("EventHomMaster_b" + IdolGroup.NowGroup_N, 1);
             Manager_talk_t.text = string.Format("{0}", text_controll.data[906][setting_controll.lang_int]);
             Content_t.text = string.Format("{0}{1}" + " : +1%" + "\n{2}{3}" + " : +1", GroupName, text_controll.data[877][setting_controll.lang_int], GroupName, text_controll.data[889][setting_controll.lang_int]);
         }
