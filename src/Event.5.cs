@@ -370,20 +370,20 @@ public partial class Event:MonoBehaviour{
             string _Idol_N = setIdolsinOffice.Idol_Numbers[i];
             float Idol_Passion = PlayerPrefs.GetFloat("Me_Idol_Passion_" + _Idol_N);
 
-            // The stored passion becomes 20% of its previous value. For example, 50 becomes 10. A
+            // The stored passion becomes 80% of its previous value. For example, 50 becomes 40. A
             // zero or negative product is stored as 0, so a negative passion is never kept.
-            if (Idol_Passion*0.2f <= 0)
+            if (Idol_Passion*0.8f <= 0)
             {
                 PlayerPrefs.SetFloat("Me_Idol_Passion_" + _Idol_N, 0);
             }
             else
             {
-                PlayerPrefs.SetFloat("Me_Idol_Passion_" + _Idol_N, Idol_Passion * 0.2f);
+                PlayerPrefs.SetFloat("Me_Idol_Passion_" + _Idol_N, Idol_Passion * 0.8f);
             }
         }
 
          // The -20% in this text is a literal string shown with GroupName. The applied factor is
-         // the 0.2f above.
+         // the 0.8f above.
          Content_t.text = string.Format("{0}{1} : -20%\n\n{2} ",GroupName,text_controll.data[863][setting_controll.lang_int],text_controll.data[953][setting_controll.lang_int]);
 
     }
