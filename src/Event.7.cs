@@ -134,7 +134,7 @@ public partial class Event : MonoBehaviour
     public void event_57()
     {
         Idol_talk_t.text = string.Format("{0}", text_controll.data[1042][setting_controll.lang_int]);
-        Content_t.text = string.Format("{0}{1}\n{2}{3}", EventIdol_Name, text_controll.data[1037][setting_controll.lang_int], EventIdol_Name, text_controll.data[1038][setting_controll.lang_int]);
+        Content_t.text = string.Format("{0}{1}\n{2}{3}", EventIdol_Name, text_controll.data[1049][setting_controll.lang_int], EventIdol_Name, text_controll.data[1038][setting_controll.lang_int]);
         BG_panl.GetComponent<Image>().sprite = Resources.Load<Sprite>("_127_14");
 
 
