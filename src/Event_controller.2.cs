@@ -562,6 +562,7 @@ public partial class Event_controller : MonoBehaviour
             {
                 // Counts the members whose four concept stats are all 10 or less; event 7 fires
                 // only when that holds for every member.
+                conceptcheck = 0;
                 for (int i = 0; i < NumofIdols_random_from; i++)
                 {
                     string Number_random_from_person = setIdolsinOffice.Idol_Numbers[i];
@@ -572,8 +573,8 @@ public partial class Event_controller : MonoBehaviour
 
                     if (int.Parse(idol_cool) <= 10 && int.Parse(idol_cute) <= 10 && int.Parse(idol_pretty) <= 10 && int.Parse(idol_sexy) <= 10)
                     {
-                        // conceptcheck is a field that is not reset here, so counts from earlier
-                        // calls carry over into this comparison.
+                        // conceptcheck is a field that is reset before this loop, so only this
+                        // call's members are counted.
                         conceptcheck++;
                     }
                 }
@@ -1013,7 +1014,7 @@ public partial class Event_controller : MonoBehaviour
                     Event.YesOrNot = 1;
 
                     NowEvent = true;
-                    Event.Event_N = 50;
+                    Event.Event_N = 51;
                     InstantEvent();
                     PlayerPrefs.SetInt("eventFromIdol_51", 1);
                     return;
