@@ -827,7 +827,7 @@ public class Event_controller : MonoBehaviour {
 						Event.EventType = 1 ;
 						Event.YesOrNot = 1;
 						NowEvent = true;
-						Event.Event_N = 50;
+						Event.Event_N = 51;
 						InstantEvent ();
 						PlayerPrefs.SetInt ("eventFromIdol_51", 1);
 						return;
