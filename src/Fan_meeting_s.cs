@@ -254,13 +254,14 @@ public partial class Fan_meeting_s : MonoBehaviour {
     /// <summary>
     /// Fills the first empty of the four weekly slots with event code 21 and this member, then
     /// saves the profit for that slot under a key per slot and per group. When all four slots are
-    /// taken, the sound still plays and the fan bonus is still added, but no slot changes.
+    /// taken, the sound still plays, but no fan bonus is added and no slot changes.
     /// </summary>
     public void btn_choice()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        // The bonus is added before the slot check, so it is added even when no slot is free.
-        schedule_controll.total_fan_buff += fan_result;
+        // The bonus is added before the slot check, and only when a slot is free.
+        if(schedule_controll.choice_N[0] == 0 || schedule_controll.choice_N[1] == 0 || schedule_controll.choice_N[2] == 0 || schedule_controll.choice_N[3] == 0)
+            schedule_controll.total_fan_buff += fan_result;
         if(schedule_controll.choice_N[0] == 0)
         {
             schedule_controll.choice_N[0] = 21;
