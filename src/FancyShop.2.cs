@@ -538,12 +538,14 @@ public partial class FancyShop : MonoBehaviour
         InstantCard();
 
 
+        GameObject oldHair = GameObject.Find("Product_1_Hair");
+
         SetProduct_1_Hair_N();
         InstantProduct1_hair();
 
 
         // The animations on the other three offer cards are stopped and restarted. The card being
-        // replaced is handled by name on the last line.
+        // replaced is destroyed on the last line.
         GameObject.Find("Product_1_Clo").GetComponent<Product_Clo>().CancelInvoke();
         GameObject.Find("Product_1_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
@@ -554,9 +556,8 @@ public partial class FancyShop : MonoBehaviour
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
 
-        // This destroy by name runs after the replacement card has been created with the same
-        // name.
-        Destroy(GameObject.Find("Product_1_Hair"));
+        // The old card was looked up before the replacement with the same name was created.
+        Destroy(oldHair);
     }
 
     /// <summary>
@@ -583,6 +584,8 @@ public partial class FancyShop : MonoBehaviour
         InstantCard();
 
 
+        GameObject oldClo = GameObject.Find("Product_1_Clo");
+
         SetProduct_1_Clo_N();
         InstantProduct1_clo();
 
@@ -597,7 +600,7 @@ public partial class FancyShop : MonoBehaviour
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
 
-        Destroy(GameObject.Find("Product_1_Clo"));
+        Destroy(oldClo);
     }
 
     /// <summary>
@@ -623,6 +626,8 @@ public partial class FancyShop : MonoBehaviour
         InstantCard();
 
 
+        GameObject oldHair = GameObject.Find("Product_2_Hair");
+
         SetProduct_2_Hair_N();
         InstantProduct2_hair();
 
@@ -637,7 +642,7 @@ public partial class FancyShop : MonoBehaviour
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
 
-        Destroy(GameObject.Find("Product_2_Hair"));
+        Destroy(oldHair);
     }
 
     /// <summary>
@@ -663,6 +668,8 @@ public partial class FancyShop : MonoBehaviour
         InstantCard();
 
 
+        GameObject oldClo = GameObject.Find("Product_2_Clo");
+
         SetProduct_2_Clo_N();
         InstantProduct2_clo();
 
@@ -677,7 +684,7 @@ public partial class FancyShop : MonoBehaviour
         GameObject.Find("Product_2_Hair").GetComponent<Product_Hair>().MakeAnim_0();
 
 
-        Destroy(GameObject.Find("Product_2_Clo"));
+        Destroy(oldClo);
     }
   
     /// <summary>
@@ -1887,8 +1894,7 @@ public partial class FancyShop : MonoBehaviour
         PlayerPrefs.SetString("Hair_N_" + ResultHair_N + "_sexy", result_hair_sexy);
 
 
-        // The member count comes from the current group, but it is used as the loop bound for
-        // every group.
+        // The member count of each group is read inside the loop below and used as its bound.
         int NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         string Hair_HairID = PlayerPrefs.GetString("Hair_N_" + ResultHair_N + "_HairID");
 
@@ -1898,6 +1904,7 @@ public partial class FancyShop : MonoBehaviour
 
         for (int g = 0; g < manage_company.NumOfGroups; g++)
         {
+            NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + g);
             for (int m = 0; m < NumofIdols; m++)
             {
                 string m_number_get = PlayerPrefs.GetString("Idol_Member_Numbers_" + g + "_" + m);
@@ -2186,6 +2193,7 @@ public partial class FancyShop : MonoBehaviour
 
         for (int g = 0; g < manage_company.NumOfGroups; g++)
         {
+            NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + g);
             for (int m = 0; m < NumofIdols; m++)
             {
                 string m_number_get = PlayerPrefs.GetString("Idol_Member_Numbers_" + g + "_" + m);
