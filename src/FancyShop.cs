@@ -677,6 +677,7 @@ public class FancyShop : MonoBehaviour
         ResultHairOrClo = true;
         InstantCard();
 
+        GameObject oldHair = GameObject.Find("Product_1_Hair");
         SetProduct_1_Hair_N();
         InstantProduct1_hair();
 
@@ -689,9 +690,8 @@ public class FancyShop : MonoBehaviour
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().CancelInvoke();
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
-        // Runs after the new tile is named "Product_1_Hair" too, so Find sees two objects with
-        // that name at this point.
-        Destroy(GameObject.Find("Product_1_Hair"));
+        // The old tile was looked up before the new one took the same name.
+        Destroy(oldHair);
     }
 
     /// <summary>
@@ -712,6 +712,7 @@ public class FancyShop : MonoBehaviour
         ResultHairOrClo = false;
         InstantCard();
 
+        GameObject oldClo = GameObject.Find("Product_1_Clo");
         SetProduct_1_Clo_N();
         InstantProduct1_clo();
 
@@ -723,7 +724,7 @@ public class FancyShop : MonoBehaviour
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().CancelInvoke();
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
-        Destroy(GameObject.Find("Product_1_Clo"));
+        Destroy(oldClo);
     }
     /// <summary>
     /// Offer-2 hair purchase. The reroll stays within the fixed offer-2 range.
@@ -743,6 +744,7 @@ public class FancyShop : MonoBehaviour
         ResultHairOrClo = true;
         InstantCard();
 
+        GameObject oldHair = GameObject.Find("Product_2_Hair");
         SetProduct_2_Hair_N();
         InstantProduct2_hair();
 
@@ -753,7 +755,7 @@ public class FancyShop : MonoBehaviour
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().CancelInvoke();
         GameObject.Find("Product_2_Clo").GetComponent<Product_Clo>().MakeAnim_0();
 
-        Destroy(GameObject.Find("Product_2_Hair"));
+        Destroy(oldHair);
         
     }
 
@@ -775,6 +777,7 @@ public class FancyShop : MonoBehaviour
         ResultHairOrClo = false;
         InstantCard();
 
+        GameObject oldClo = GameObject.Find("Product_2_Clo");
         SetProduct_2_Clo_N();
         InstantProduct2_clo();
 
@@ -785,7 +788,7 @@ public class FancyShop : MonoBehaviour
         GameObject.Find("Product_2_Hair").GetComponent<Product_Hair>().CancelInvoke();
         GameObject.Find("Product_2_Hair").GetComponent<Product_Hair>().MakeAnim_0();
 
-        Destroy(GameObject.Find("Product_2_Clo"));
+        Destroy(oldClo);
     }
 
     /// <summary>
@@ -1853,6 +1856,7 @@ public class FancyShop : MonoBehaviour
         manage_company.NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
         for (int groupcm = 0; groupcm < manage_company.NumOfGroups; groupcm++)
         {
+            idorNum = PlayerPrefs.GetInt("NumofIdols_" + groupcm);
             for (int namecm = 0; namecm < idorNum; namecm++)
             {
                 string Idol_Mem_num_ = PlayerPrefs.GetString("Idol_Member_Numbers_" + groupcm + "_" + namecm);
@@ -2098,6 +2102,7 @@ public class FancyShop : MonoBehaviour
         manage_company.NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
         for (int groupcm = 0; groupcm < manage_company.NumOfGroups; groupcm++)
         {
+            idorNum = PlayerPrefs.GetInt("NumofIdols_" + groupcm);
             for (int namecm = 0; namecm < idorNum; namecm++)
             {
                 string Idol_Mem_num_ = PlayerPrefs.GetString("Idol_Member_Numbers_" + groupcm + "_" + namecm);
