@@ -231,15 +231,17 @@ public partial class FcountDwon_s : MonoBehaviour
 
 	/// <summary>
 	/// Fills the first empty weekly slot with code 23, records the member and stored earnings, and
-	/// greys the button. If all four slots are full, nothing but the sound and the fan bonus takes
+	/// greys the button. If all four slots are full, nothing but the sound takes
 	/// effect.
 	/// </summary>
 	public void btn_choice()
 	{
 		GameObject.Find ("BGM_cont").GetComponent<audio_controll> ().btn_1 ();
 
-		// The fan bonus is added before the slot check, so it is added even when no slot is free.
-		schedule_controll.total_fan_buff += fan_result;
+		// The fan bonus is added only when a slot is free.
+		if (schedule_controll.choice_N [0] == 0 || schedule_controll.choice_N [1] == 0 || schedule_controll.choice_N [2] == 0 || schedule_controll.choice_N [3] == 0) {
+			schedule_controll.total_fan_buff += fan_result;
+		}
 
 
 		if (schedule_controll.choice_N [0] == 0) {
