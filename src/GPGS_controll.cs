@@ -1110,7 +1110,7 @@ public partial class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetString("GroupName_0", node.SelectSingleNode("GroupName0").InnerText);
             PlayerPrefs.SetString("GroupName_1", node.SelectSingleNode("GroupName1").InnerText);
             PlayerPrefs.SetString("GroupName_2", node.SelectSingleNode("GroupName2").InnerText);
-            if (node.SelectSingleNode("GroupName_3") != null)
+            if (node.SelectSingleNode("GroupName3") != null)
             {
                 PlayerPrefs.SetString("GroupName_3", node.SelectSingleNode("GroupName3").InnerText);
                 PlayerPrefs.SetString("GroupName_4", node.SelectSingleNode("GroupName4").InnerText);
@@ -1118,7 +1118,7 @@ public partial class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetString("FanClubName_0", node.SelectSingleNode("FanClubName0").InnerText);
             PlayerPrefs.SetString("FanClubName_1", node.SelectSingleNode("FanClubName1").InnerText);
             PlayerPrefs.SetString("FanClubName_2", node.SelectSingleNode("FanClubName2").InnerText);
-            if (node.SelectSingleNode("FanClubName_3") != null)
+            if (node.SelectSingleNode("FanClubName3") != null)
             {
                 PlayerPrefs.SetString("FanClubName_3", node.SelectSingleNode("FanClubName3").InnerText);
                 PlayerPrefs.SetString("FanClubName_4", node.SelectSingleNode("FanClubName4").InnerText);
@@ -1188,8 +1188,8 @@ public partial class GPGS_controll : MonoBehaviour {
                 PlayerPrefs.SetFloat("new_all_MS_" + i, float.Parse(node.SelectSingleNode("new_all_MS_" + i).InnerText));
                 PlayerPrefs.SetFloat("new_all_YV_" + i, float.Parse(node.SelectSingleNode("new_all_YV_" + i).InnerText));
                 PlayerPrefs.SetString("Group_TotalProfit_" + i, node.SelectSingleNode("Group_TotalProfit_" + i).InnerText);
-                if (node.SelectSingleNode("ConcertTimes_") != null) PlayerPrefs.SetInt("ConcertTimes_" + i, int.Parse(node.SelectSingleNode("ConcertTimes_" + i).InnerText));
-                if (node.SelectSingleNode("Living_Wall_N") != null)
+                if (node.SelectSingleNode("ConcertTimes_" + i) != null) PlayerPrefs.SetInt("ConcertTimes_" + i, int.Parse(node.SelectSingleNode("ConcertTimes_" + i).InnerText));
+                if (node.SelectSingleNode("Living_Wall_N" + i) != null)
                 {
                     PlayerPrefs.SetInt("Living_Wall_N"+i, int.Parse(node.SelectSingleNode("Living_Wall_N"+i).InnerText));
                     PlayerPrefs.SetInt("Toilet_Wall_N" + i, int.Parse(node.SelectSingleNode("Toilet_Wall_N" + i).InnerText));
@@ -1229,7 +1229,7 @@ public partial class GPGS_controll : MonoBehaviour {
                 }
                 // Saves without room data give every room and furniture key 0, empty supporter
                 // strings, and roommate slot value 1000.
-                if (node.SelectSingleNode("Living_Wall_N") == null)
+                if (node.SelectSingleNode("Living_Wall_N" + i) == null)
                 {
                     PlayerPrefs.SetInt("Living_Wall_N" + i, 0);
                     PlayerPrefs.SetInt("Toilet_Wall_N" + i, 0);
@@ -1369,7 +1369,7 @@ public partial class GPGS_controll : MonoBehaviour {
             PlayerPrefs.SetInt("Quest_Idol_N_13", int.Parse(node.SelectSingleNode("Quest_Idol_N_13").InnerText));
             PlayerPrefs.SetInt("Quest_Idol_N_20", int.Parse(node.SelectSingleNode("Quest_Idol_N_20").InnerText));
             PlayerPrefs.SetInt("Quest_Idol_N_48", int.Parse(node.SelectSingleNode("Quest_Idol_N_48").InnerText));
-            PlayerPrefs.SetInt("Complete_6_ii", int.Parse(node.SelectSingleNode("Complete_6_i").InnerText));
+            PlayerPrefs.SetInt("Complete_6_i", int.Parse(node.SelectSingleNode("Complete_6_i").InnerText));
             PlayerPrefs.SetInt("Quest_Idol_N_28", int.Parse(node.SelectSingleNode("Quest_Idol_N_28").InnerText));
             PlayerPrefs.SetInt("Quest_Idol_N_66", int.Parse(node.SelectSingleNode("Quest_Idol_N_66").InnerText));
             PlayerPrefs.SetInt("Quest_Idol_N_81", int.Parse(node.SelectSingleNode("Quest_Idol_N_81").InnerText));

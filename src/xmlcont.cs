@@ -489,7 +489,7 @@ public class xmlcont : MonoBehaviour
             Put(node, "Quest_Idol_N_13", PlayerPrefs.GetInt("Quest_Idol_N_13"));
             Put(node, "Quest_Idol_N_20", PlayerPrefs.GetInt("Quest_Idol_N_20"));
             Put(node, "Quest_Idol_N_48", PlayerPrefs.GetInt("Quest_Idol_N_48"));
-            Put(node, "Complete_6_i", PlayerPrefs.GetInt("Complete_6_ii"));
+            Put(node, "Complete_6_i", PlayerPrefs.GetInt("Complete_6_i"));
             Put(node, "Quest_Idol_N_28", PlayerPrefs.GetInt("Quest_Idol_N_28"));
             Put(node, "Quest_Idol_N_66", PlayerPrefs.GetInt("Quest_Idol_N_66"));
             Put(node, "Quest_Idol_N_81", PlayerPrefs.GetInt("Quest_Idol_N_81"));
