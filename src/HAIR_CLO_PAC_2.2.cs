@@ -193,6 +193,7 @@ public partial class HAIR_CLO_PAC_2 : MonoBehaviour
 
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
+            NumOfIdolCheck = PlayerPrefs.GetInt("NumofIdols_" + i);
             for (int j = 0; j < NumOfIdolCheck; j++)
             {
                 string IdolN = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
@@ -324,12 +325,13 @@ public partial class HAIR_CLO_PAC_2 : MonoBehaviour
         #region 아이돌 수치에도 적용
         // 해당 의상이 현재 장착되어 있는 경우, 소지한 아이돌들의 수치에 해당 의상의 수치 변경 사항 업데이트
         string getCloID = PlayerPrefs.GetString("Clo_N_" + ResultClo_N + "_CloID");
-        // As with hair, one group's idol count bounds the inner loop for all groups.
+        // As with hair, each group's own idol count bounds the inner loop for that group.
         int NumOfIdolCheck = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         manage_company.NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
 
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
+            NumOfIdolCheck = PlayerPrefs.GetInt("NumofIdols_" + i);
             for (int j = 0; j < NumOfIdolCheck; j++)
             {
                 string IdolN = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
