@@ -265,14 +265,13 @@ public class HAIR_CLO_PAC_2 : MonoBehaviour
 		PlayerPrefs.SetString ("Hair_N_" + ResultHair_N + "_pretty", result_hair_pretty);
 		PlayerPrefs.SetString ("Hair_N_" + ResultHair_N + "_sexy", result_hair_sexy);
 		
-		// The member count comes from the current group only, and the loop below uses it for every
-		// group. Groups with more members are not fully scanned, and groups with fewer read keys
-		// that do not exist.
+		// NowGroupNumofIdols holds the current group's member count. The loop below reads each
+		// group's own member count, so every group is scanned in full.
 		int NowGroupNumofIdols = PlayerPrefs.GetInt ("NumofIdols_" + IdolGroup.NowGroup_N);
 		string PlusHair = PlayerPrefs.GetString ("Hair_N_" + ResultHair_N + "_HairID");
 		manage_company.NumOfGroups = PlayerPrefs.GetInt ("NumOfGroups");
 		for (int i = 0; i < manage_company.NumOfGroups; i++) {
-			for (int j = 0; j < NowGroupNumofIdols; j++) {
+			for (int j = 0; j < PlayerPrefs.GetInt ("NumofIdols_" + i); j++) {
 				string character_n = PlayerPrefs.GetString ("Idol_Member_Numbers_" + i + "_" + j);
 				// Idols are matched by the hair's HairID string, not by the number ResultHair_N.
 				string charHair = PlayerPrefs.GetString ("IdolHair" + character_n);
@@ -406,12 +405,11 @@ public class HAIR_CLO_PAC_2 : MonoBehaviour
 		PlayerPrefs.SetString ("Clo_N_" + ResultClo_N + "_sexy", result_clo_sexy);
 		
 		string PlusClo = PlayerPrefs.GetString ("Clo_N_" + ResultClo_N + "_CloID");
-		// As with hair, only the current group's member count is used, and it bounds the scan of
-		// every group.
+		// As with hair, each group's own member count bounds the scan of that group.
 		int NowGroupNumofIdols = PlayerPrefs.GetInt ("NumofIdols_" + IdolGroup.NowGroup_N);
 		manage_company.NumOfGroups = PlayerPrefs.GetInt ("NumOfGroups");
 		for (int i = 0; i < manage_company.NumOfGroups; i++) {
-			for (int j = 0; j < NowGroupNumofIdols; j++) {
+			for (int j = 0; j < PlayerPrefs.GetInt ("NumofIdols_" + i); j++) {
 				string character_n = PlayerPrefs.GetString ("Idol_Member_Numbers_" + i + "_" + j);
 				string CharClo = PlayerPrefs.GetString ("IdolClo" + character_n);
 				if (CharClo == PlusClo) {
