@@ -104,9 +104,9 @@ public partial class IdolGroup : MonoBehaviour {
         }
 
         // Integer average of the members' fans, truncated: fans of 1500, 2500 and 700 sum to 4700,
-        // and 4700 / 3 gives 1566, which lands in the 1000 to 30000 band. NumofIdols of zero makes
-        // this divide by zero.
-        Fan_rate = AllFan / NumofIdols;
+        // and 4700 / 3 gives 1566, which lands in the 1000 to 30000 band. NumofIdols of zero gives
+        // an average of zero.
+        Fan_rate = NumofIdols > 0 ? AllFan / NumofIdols : 0;
 
         // Each band is half-open, low bound included and high bound excluded, so exactly one
         // branch applies to any non-negative average. A negative average matches none and leaves
