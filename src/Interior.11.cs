@@ -236,6 +236,15 @@ public partial class Interior : MonoBehaviour
 	{
 		GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 
+		if (GameObject.Find("home_8_tree_prefs(Clone)"))
+		{
+			Destroy(GameObject.Find("home_8_tree_prefs(Clone)"));
+		}
+		if (GameObject.Find("home_8_lessle(Clone)"))
+		{
+			Destroy(GameObject.Find("home_8_lessle(Clone)"));
+		}
+
 		if(home_lv < 25)
         {
 			HOME_N = 0;
