@@ -244,6 +244,10 @@ public partial class Interior_pet : MonoBehaviour
 		}
 		if (HavePet == 1)
 		{
+			for (int i = 0; i < Btn_T.Length; i++)
+			{
+				Btn_T[i].text = string.Format("{0}", (string)text_controll.data[314][setting_controll.lang_int]);
+			}
 			// PET_N is used as an index into both Check_Img and Btn_T, so the saved value must be
 			// between 0 and 10.
 			Check_Img[PET_N].SetActive(true); 
