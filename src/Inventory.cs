@@ -1514,7 +1514,10 @@ public partial class Inventory : MonoBehaviour {
             {
                 TUTORIAL.TutorialArrow.SetActive(true);
                 TUTORIAL.TutorialArrow.transform.localPosition = new Vector3(-558, -595, 0);
-                GameObject.Find("Gray_panel").SetActive(false);
+                if (GameObject.Find("Gray_panel"))
+                {
+                    GameObject.Find("Gray_panel").SetActive(false);
+                }
             }
         }
 
