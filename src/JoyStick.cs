@@ -45,12 +45,12 @@ public class JoyStick : MonoBehaviour
     if (Dis < Radius)
     {
       NewPosition = StickFirstPos + JoyVec * Dis;
-      Stick.localPosition = new Vector3(NewPosition.x, NewPosition.y, 0);
+      Stick.position = new Vector3(NewPosition.x, NewPosition.y, StickFirstPos.z);
     }
     else
     {
       NewPosition = StickFirstPos + JoyVec * Radius;
-      Stick.localPosition = new Vector3(NewPosition.x, NewPosition.y, 0);
+      Stick.position = new Vector3(NewPosition.x, NewPosition.y, StickFirstPos.z);
     }
 
     // Within half the radius vertically, the sign of x picks right or left; beyond it, up or down.
