@@ -459,7 +459,7 @@ public partial class MainPlayerprefs : MonoBehaviour
                 PlayerPrefs.SetInt("SavedNumof_SpHair", 10);
             }
 
-            if (SavedNumof_SpHair == 0)
+            if (SavedNumof_SpClo == 0)
             {
                 PlayerPrefs.SetInt("SavedNumof_SpClo", 10);
             }
