@@ -87,10 +87,14 @@ public partial class Main_controll : MonoBehaviour
         string test = PlayerPrefs.GetString("Leader_N" + IdolGroup.NowGroup_N);
         Debug.Log("Sdfsdf" + test);
 
-        // The first branch starts the connection and makes sure both placement objects exist. The
-        // second branch hooks up the callbacks that refill placements.
+        // The first branch hooks up the callbacks, starts the connection and makes sure both
+        // placement objects exist. The second branch hooks up the callbacks that refill placements.
         if (Tapjoy.IsConnected == false)
         {
+            Tapjoy.OnConnectSuccess += HandleConnectSuccess;
+            Tapjoy.OnConnectFailure += HandleConnectFailure;
+            TJPlacement.OnRequestSuccess += HandlePlacementRequestSuccess;
+            TJPlacement.OnRequestFailure += HandlePlacementRequestFailure;
             Tapjoy.Connect();
             if (cashshop_controll.p == null)
                 cashshop_controll.p = TJPlacement.CreatePlacement("Offerwall");
