@@ -22,17 +22,17 @@ public partial class MyClo : MonoBehaviour
 		{
 			this.sp
 		});
-		this.Clo_Numbers = this.Clo_NameSp[2];
+		MyClo.Clo_Numbers = this.Clo_NameSp[2];
 		this.FindImg();
 	}
 
 	public void FindImg()
 	{
-		this.cool = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_cool");
-		this.cute = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_cute");
-		this.pretty = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_pretty");
-		this.sexy = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_sexy");
-		this.clo_ID = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_CloID");
+		this.cool = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_cool");
+		this.cute = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_cute");
+		this.pretty = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_pretty");
+		this.sexy = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_sexy");
+		this.clo_ID = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_CloID");
 		this.SetData();
 		this.SetCheck();
 	}
@@ -65,10 +65,10 @@ public partial class MyClo : MonoBehaviour
 	public void SetData()
 	{
 		this.MakeAnim_0();
-		this.Clo_cool = this.cool;
-		this.Clo_cute = this.cute;
-		this.Clo_pretty = this.pretty;
-		this.Clo_sexy = this.sexy;
+		MyClo.Clo_cool = this.cool;
+		MyClo.Clo_cute = this.cute;
+		MyClo.Clo_pretty = this.pretty;
+		MyClo.Clo_sexy = this.sexy;
 		this.Leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/" + this.clo_ID + "_d");
 		this.Leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/" + this.clo_ID + "_d");
 		// FirstType picks the primary stat. The second stat is the last non-"0" one among the
@@ -218,16 +218,16 @@ public partial class MyClo : MonoBehaviour
 	public void RealSelectClo()
 	{
 		Main_controll.GameOBJ_name = "Inven_SelectIdol_panel";
-		this.Clo_Numbers = this.Clo_NameSp[2];
-		this.cool = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_cool");
-		this.cute = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_cute");
-		this.pretty = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_pretty");
-		this.sexy = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_sexy");
-		this.clo_ID = PlayerPrefs.GetString("Clo_N_" + this.Clo_Numbers + "_CloID");
-		this.Clo_cool = this.cool;
-		this.Clo_cute = this.cute;
-		this.Clo_pretty = this.pretty;
-		this.Clo_sexy = this.sexy;
+		MyClo.Clo_Numbers = this.Clo_NameSp[2];
+		this.cool = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_cool");
+		this.cute = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_cute");
+		this.pretty = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_pretty");
+		this.sexy = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_sexy");
+		this.clo_ID = PlayerPrefs.GetString("Clo_N_" + MyClo.Clo_Numbers + "_CloID");
+		MyClo.Clo_cool = this.cool;
+		MyClo.Clo_cute = this.cute;
+		MyClo.Clo_pretty = this.pretty;
+		MyClo.Clo_sexy = this.sexy;
 		Inventory_member.AlreadyWearClo = false;
 		int num = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
 		// The parent name decides the context: "Parent" uses the office inventory and the group
