@@ -19,6 +19,7 @@ public partial class PlugIn_controller : MonoBehaviour
         // The handler is attached once here. Each closed video triggers a reload, so a new video
         // is queued after every showing.
         rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
+        rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
         RequestRewardBasedVideo();
 
         GPGS_controll.GPGS_Initialization();
@@ -52,6 +53,15 @@ public partial class PlugIn_controller : MonoBehaviour
     {
         RequestRewardBasedVideo();
     }
+    private void HandleRewardBasedVideoRewarded(object sender, GoogleMobileAds.Api.Reward args)
+    {
+        Reward();
+    }
+    void OnDestroy()
+    {
+        // The video outlives the scene, and a reloaded scene attaches its own handler.
+        if (rewardBasedVideo != null) rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+    }
     public void Show_BannerAds()
     {
         RequestBanner();
@@ -82,9 +92,7 @@ public partial class PlugIn_controller : MonoBehaviour
         if (rewardBasedVideo.IsLoaded())
         {
             rewardBasedVideo.Show();
-            // The reward is granted right after Show is called, not when the video finishes.
-            // Closing early still pays out.
-            Reward();
+            // The reward is granted when the video reports completion, not when Show is called.
         }
         else
         {

@@ -1,4 +1,4 @@
-// Stand-in for Google Mobile Ads (GoogleMobileAds.Api): loading succeeds at once; a rewarded video shows nothing and closes at once (OnAdClosed), after which it must be loaded again; banners do nothing.
+// Stand-in for Google Mobile Ads (GoogleMobileAds.Api): loading succeeds at once; a rewarded video shows nothing, counts as watched to the end (OnAdRewarded) and closes at once (OnAdClosed), after which it must be loaded again; banners do nothing.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -32,6 +32,8 @@ namespace GoogleMobileAds.Api
         public void Destroy() { }
     }
 
+    public class Reward : EventArgs { }
+
     public class RewardBasedVideoAd
     {
         public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
@@ -39,6 +41,7 @@ namespace GoogleMobileAds.Api
         bool loaded;
 
         public event EventHandler<EventArgs> OnAdClosed;
+        public event EventHandler<Reward> OnAdRewarded;
 
         RewardBasedVideoAd() { }
 
@@ -50,6 +53,7 @@ namespace GoogleMobileAds.Api
         {
             if (!loaded) return;
             loaded = false;
+            OnAdRewarded?.Invoke(this, new Reward());
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
     }
