@@ -76,6 +76,11 @@ public partial class Producing_controll : MonoBehaviour
             album_title_controll.title_N = 1;
         }
 
+        // Each entry into the screen resets the ad discount. It must come before the grades,
+        // because abilty_sco_Controll calls money_text, which would apply a discount from an
+        // earlier pass again.
+        Discount_obj.SetActive(false);
+        SaleBudget_b = false;
         // Grades are computed first. The dash checks below then overwrite the grade label for any
         // raw score of zero, so that check must stay after this call.
         abilty_sco_Controll();
@@ -96,10 +101,6 @@ public partial class Producing_controll : MonoBehaviour
         {
             com_Sco_text.text = string.Format("-");
         }
-        // Each entry into the screen resets the ad discount. Without this, a discount from an
-        // earlier pass would keep being applied by money_text.
-        Discount_obj.SetActive(false);
-        SaleBudget_b = false;
         _ProducingIdol_controll = GetComponent<ProducingIdol_controll>();
 
         // The budget is zeroed only when all four labels show a dash, meaning no score at all. A
