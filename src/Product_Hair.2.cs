@@ -234,8 +234,11 @@ public partial class Product_Hair : MonoBehaviour
     public void SetData()
     {
         hair_ID = PlayerPrefs.GetString ("Hair_N_" + hair_num +"_HairID");
+        // Stops the loop that SetData_Basic started, so one loop runs.
+        CancelInvoke();
         MakeAnim_0();
 
+        Type_list.Clear();
         // The same per-slot keys are read in SetPlusData, so both methods rely on the same key
         // layout.
         string s_cool = PlayerPrefs.GetString ("Hair_N_" + hair_num + "_cool");
@@ -528,8 +531,7 @@ public partial class Product_Hair : MonoBehaviour
     public void MakeAnim_3()
     {
         Hair_Img.sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/" + hair_ID + "_c");   
-        // This call closes the loop back to the first frame. Calling MakeAnim_0 again from SetData
-        // adds a second chain next to any chain already running.
+        // This call closes the loop back to the first frame.
         Invoke ("MakeAnim_0", 0.5f);      
     }
 
