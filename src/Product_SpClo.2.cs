@@ -192,6 +192,8 @@ public partial class Product_SpClo : MonoBehaviour {
 	public void SetData() {
 
 		clo_ID = PlayerPrefs.GetString ("SClo_N_" + clo_num + "_CloID");
+		// Stops the loop that SetData_Basic started, so one loop runs.
+		CancelInvoke ();
 
 		if (clo_ID != "Sc_co_0") {
 			MakeAnim_0 ();
@@ -237,6 +239,7 @@ public partial class Product_SpClo : MonoBehaviour {
 						sexy_i = MainPlayerprefs.BSAD_sexy [clo_num];
 				}
 
+		Type_list.Clear ();
 		Type_list.Add (cool_i);
 		Type_list.Add (cute_i);
 		Type_list.Add (pretty_i);
