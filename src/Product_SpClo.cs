@@ -259,6 +259,8 @@ public class Product_SpClo : MonoBehaviour
     public void SetData()
     {
         clo_ID = PlayerPrefs.GetString("SClo_N_" + clo_num + "_CloID");
+        // Stops the loop that SetData_Basic started, so one loop runs.
+        CancelInvoke();
 
         //스페셜 코디 ID 가 Clo_0이면 피치 2번부터 ID == 스페셜 코디임으로, 랜드 쇼핑 스페셜 코디로 이동하면 ID중복일수 있음으로
         //한 사람이 나왔을때 transform 위치를 이동시키고, rotation을 바꿔 애니메이션 먹이면 해결됨. C코디가 나타나는 시간이 A.B코디와 같도록설정.
@@ -323,6 +325,7 @@ public class Product_SpClo : MonoBehaviour
         }
 
 
+        Type_list.Clear();
         Type_list.Add(cool_i);
         Type_list.Add(cute_i);
         Type_list.Add(pretty_i);
