@@ -247,6 +247,7 @@ public partial class Product_SpHair : MonoBehaviour
         {
             sexy_i = MainPlayerprefs.BSHD_sexy[hair_num];
         }
+        Type_list.Clear();
         Type_list.Add(cool_i);
         Type_list.Add(cute_i);
         Type_list.Add(pretty_i);
@@ -337,8 +338,8 @@ public partial class Product_SpHair : MonoBehaviour
             }
             Type_2.text = SecondType;
         }
-        // Same animation choice as SetData_Basic. When both methods run on one card, the animation
-        // chain is started twice.
+        // Stops the loop that SetData_Basic started, then picks the same animation as it.
+        CancelInvoke();
         if (hair_num == 10 || hair_num == 13)
         {
             Hair_Img.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("Character/Idols/Sp_Hair/Anim/" + hair_ID);
