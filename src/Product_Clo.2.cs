@@ -204,6 +204,8 @@ public partial class Product_Clo : MonoBehaviour
 	public void SetData()
 	{
 		this.clo_ID = PlayerPrefs.GetString("Clo_N_" + this.clo_num + "_CloID");
+		// Stops the loop that SetData_Basic started, so one loop runs.
+		base.CancelInvoke();
 		this.MakeAnim_0();
 		this.Leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/" + this.clo_ID + "_d");
 		this.Leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/" + this.clo_ID + "_d");

@@ -210,6 +210,8 @@ public class Product_Clo : MonoBehaviour {
 	public void SetData(){
 		clo_ID 				= PlayerPrefs.GetString ("Clo_N_"+clo_num+"_CloID");
 
+		// Stops the loop that SetData_Basic started, so one loop runs.
+		CancelInvoke ();
 		MakeAnim_0 ();
 		Leg1.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Character/Idols/Idol_Clo/" + clo_ID + "_d");
 		Leg2.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Character/Idols/Idol_Clo/" + clo_ID + "_d");

@@ -186,6 +186,8 @@ public class Product_Hair : MonoBehaviour{
   /// </summary>
   public void SetData(){
     hair_ID = PlayerPrefs.GetString("Hair_N_"+hair_num+"_HairID");
+    // Stops the loop that SetData_Basic started, so one loop runs.
+    CancelInvoke();
     MakeAnim_0();
 
     // These keys must hold integer text. int.Parse throws on a missing key, since that returns an

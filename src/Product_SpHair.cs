@@ -306,8 +306,16 @@ public class Product_SpHair : MonoBehaviour {
 			Type_2.text=SecondType;
 		}
 
-		// Starts another animation loop. If a loop from SetData_Basic is already running, both
-		// keep invoking, so frames switch more often than every 0.5 s.
+		// Restarts the animation loop, stopping any loop already running from SetData_Basic so
+		// frames keep switching every 0.5 s.
+		CancelInvoke ("MakeAnim_0");
+		CancelInvoke ("MakeAnim_1");
+		CancelInvoke ("MakeAnim_2");
+		CancelInvoke ("MakeAnim_3");
+		CancelInvoke ("MakeAnim_0_head");
+		CancelInvoke ("MakeAnim_1_head");
+		CancelInvoke ("MakeAnim_2_head");
+		CancelInvoke ("MakeAnim_3_head");
 		if (hair_num == 10 || hair_num == 13) {
 			Hair_Img.GetComponent<Animator> ().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController> ("Character/Idols/Sp_Hair/Anim/" + hair_ID);
 			MakeAnim_0_head ();
