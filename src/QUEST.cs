@@ -337,6 +337,8 @@ public partial class QUEST : MonoBehaviour
         }
         if(TQ_9_adWatch_pt >= TQ_9_adWatch_max) 
         { Tq_Btn[9].interactable = true; Tq_Notice_b = true; } else { Tq_Btn[9].interactable = false; }
+        if(TQ_8_GameAcess_pt >= TQ_8_GameAcess_max)
+        { Tq_Btn[8].interactable = true; Tq_Notice_b = true; } else { Tq_Btn[8].interactable = false; }
 
         // The tab notice stays visible while at least one lifetime reward can be claimed.
         Tq_Notice.SetActive(Tq_Notice_b);
