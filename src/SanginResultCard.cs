@@ -30,11 +30,11 @@ public partial class SanginResultCard : MonoBehaviour {
                 if (setting_controll.lang_int == "2")
                 {
                     // For this language the parts go in a different order and end with a period.
-                    content_text.text = string.Format("{0} {1}{2}.", text_controll.data[352][setting_controll.lang_int], text_controll.data[718][setting_controll.lang_int], text_controll.data[171][setting_controll.lang_int]);
+                    content_text.text = string.Format("{0} {1}{2}.", text_controll.data[352][setting_controll.lang_int], text_controll.data[781][setting_controll.lang_int], text_controll.data[171][setting_controll.lang_int]);
                 }
                 if (setting_controll.lang_int == "3")
                 {
-                    content_text.text = string.Format("{0} {1}{2}.", text_controll.data[352][setting_controll.lang_int], text_controll.data[718][setting_controll.lang_int], text_controll.data[171][setting_controll.lang_int]);
+                    content_text.text = string.Format("{0} {1}{2}.", text_controll.data[352][setting_controll.lang_int], text_controll.data[781][setting_controll.lang_int], text_controll.data[171][setting_controll.lang_int]);
                 }
                 InstantResult_Hair();
                 GetComponent<Animator>().runtimeAnimatorController = Resources.Load("Animation/ResultCard") as RuntimeAnimatorController;
