@@ -339,10 +339,12 @@ public partial class Select_IdolInOffice : MonoBehaviour {
 		Name_t.gameObject.SetActive (true);
 		Arrow.SetActive (true);
 
-		// CancelInvoke() with no name drops every pending Invoke and InvokeRepeating on this
-		// component. That includes the SNS repeats started in SNS(), which are not restarted here.
+		// Only the pending stamina tick and skill chain are cancelled, so the SNS repeats started
+		// in SNS() keep running.
 		// Only the stamina tick and the skill chain are rescheduled.
-		CancelInvoke ();
+		CancelInvoke ("PlusHP");
+		CancelInvoke ("AutoPlusABInvoke");
+		CancelInvoke ("AutoPlusAB");
 		InvokePlusHP ();
 		AutoPlusInvokeAgain ();
 
@@ -421,7 +423,9 @@ public partial class Select_IdolInOffice : MonoBehaviour {
 		Name_t.gameObject.SetActive (true);
 		Arrow.SetActive (true);
 
-		CancelInvoke ();
+		CancelInvoke ("PlusHP");
+		CancelInvoke ("AutoPlusABInvoke");
+		CancelInvoke ("AutoPlusAB");
 		InvokePlusHP ();
 		AutoPlusInvokeAgain ();
 
@@ -494,9 +498,11 @@ public partial class Select_IdolInOffice : MonoBehaviour {
 		Name_t.gameObject.SetActive (true);
 		Arrow.SetActive (true);
 
-		// This cancels all invokes here as well. It also clears a pending cafeteria step such as
-		// set_CAFE_EAT_position or CAFE_StopEating if the idol is selected mid-meal.
-		CancelInvoke ();
+		// This cancels the stamina tick and skill chain here as well. A pending cafeteria step such
+		// as set_CAFE_EAT_position or CAFE_StopEating keeps running if the idol is selected mid-meal.
+		CancelInvoke ("PlusHP");
+		CancelInvoke ("AutoPlusABInvoke");
+		CancelInvoke ("AutoPlusAB");
 		InvokePlusHP ();
 		AutoPlusInvokeAgain ();
 
