@@ -351,8 +351,8 @@ public partial class TUTORIAL : MonoBehaviour
             {
                 Info_t.text = $"{text_controll.data[1109][setting_controll.lang_int]}";
                 // The arrow is moved under "non" so it follows that object. "non" is then moved
-                // under Main_panel. Step 15 destroys "non" if it still exists, and the arrow goes
-                // with it when it is a child at that moment.
+                // under Main_panel. Step 15 moves the arrow back under Money_panel before it
+                // destroys "non".
                 TutorialArrow.transform.SetParent(GameObject.Find("non").transform);
                 TutorialArrow.transform.localPosition = new Vector3(0, 178, 0);
                 GameObject.Find("non").transform.SetParent(GameObject.Find("Main_panel").transform);
@@ -364,6 +364,7 @@ public partial class TUTORIAL : MonoBehaviour
             Info_t.text = $"{text_controll.data[1110][setting_controll.lang_int]}";
             TUTO_OBJ.transform.localPosition = new Vector3(0, -463, 0);
             TUTO_OBJ.GetComponent<RectTransform>().sizeDelta = new Vector2(1920, 578);
+            TutorialArrow.transform.SetParent(GameObject.Find("Money_panel").transform);
             TutorialArrow.transform.localPosition = new Vector3(63, 949, 0);
             // GameObject.Find only sees active objects, so this check also skips a "non" that is
             // present but inactive.
