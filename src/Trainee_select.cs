@@ -340,11 +340,12 @@ public class Trainee_select : MonoBehaviour
                             _manage_Group.Idol_Numbers[a] = _manage_trainee.OwnTrainee_Numbers[Trainee];
                             PlayerPrefs.SetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + a, _manage_trainee.OwnTrainee_Numbers[Trainee]);
 
-                            // After a match the slot index moves on to the next slot, but never
-                            // past the last one.
-                            if (a < _manage_Group.Idol_Numbers.Count - 1)
+                            // After a match the slot index moves on to the next empty slot, but
+                            // never past the last one.
+                            while (a < _manage_Group.Idol_Numbers.Count - 1)
                             {
                                 a++;
+                                if (_manage_Group.Idol_Numbers[a] == string.Empty) { break; }
                             }
 
                             // Uses the current b to tell Expulsion which trainee to remove, so b
