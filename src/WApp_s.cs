@@ -149,8 +149,9 @@ public partial class WApp_s : MonoBehaviour
     public void btn_choice()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        // The fan bonus is added before any free slot is looked for.
-        schedule_controll.total_fan_buff += fan_result;
+        // The fan bonus is added only when a free slot exists.
+        if (schedule_controll.choice_N[0] == 0 || schedule_controll.choice_N[1] == 0 || schedule_controll.choice_N[2] == 0 || schedule_controll.choice_N[3] == 0)
+            schedule_controll.total_fan_buff += fan_result;
         // Slots are filled in order 0 to 3, and only the first empty one is taken. The value 20
         // marks the slot as holding this job, and the member goes into the matching
         // choice_N_Idol_N entry.
