@@ -409,40 +409,40 @@ public partial class album_completion_controll : MonoBehaviour {
 			ability_Sco_T [1].text = string.Format ("F");
 				Comp_p = 1; 
 		}
-		if (Producing_controll.com_Sco_av >= 1000 && Producing_controll.com_Sco_av < 5000) {
+		if (Producing_controll.com_Sco_av >= 500 && Producing_controll.com_Sco_av < 1000) {
 			ability_Sco_T [1].text = string.Format ("F+");
 				Comp_p = 2; 
 		}
 		
-		if (Producing_controll.com_Sco_av >= 5000 && Producing_controll.com_Sco_av < 10000) {
+		if (Producing_controll.com_Sco_av >= 1000 && Producing_controll.com_Sco_av < 5000) {
 			ability_Sco_T [1].text = string.Format ("D-");
 				Comp_p = 3; 
 		}
-		if (Producing_controll.com_Sco_av >= 10000 && Producing_controll.com_Sco_av < 30000) {
+		if (Producing_controll.com_Sco_av >= 5000 && Producing_controll.com_Sco_av < 10000) {
 			ability_Sco_T [1].text = string.Format ("D");
 				Comp_p = 4; 
 		}
-		if (Producing_controll.com_Sco_av >= 30000 && Producing_controll.com_Sco_av < 50000) {
+		if (Producing_controll.com_Sco_av >= 10000 && Producing_controll.com_Sco_av < 30000) {
 			ability_Sco_T [1].text = string.Format ("D+");
 				Comp_p = 5; 
 		}
-		if (Producing_controll.com_Sco_av >= 50000 && Producing_controll.com_Sco_av < 100000) {
+		if (Producing_controll.com_Sco_av >= 30000 && Producing_controll.com_Sco_av < 50000) {
 			ability_Sco_T [1].text = string.Format ("C-");
 				Comp_p = 6;
 		}
-		if (Producing_controll.com_Sco_av >= 100000 && Producing_controll.com_Sco_av < 200000) {
+		if (Producing_controll.com_Sco_av >= 50000 && Producing_controll.com_Sco_av < 100000) {
 			ability_Sco_T [1].text = string.Format ("C");
 				Comp_p = 7; 
 		}
-		if (Producing_controll.com_Sco_av >= 200000 && Producing_controll.com_Sco_av < 500000) {
+		if (Producing_controll.com_Sco_av >= 100000 && Producing_controll.com_Sco_av < 200000) {
 			ability_Sco_T [1].text = string.Format ("C+");
 				Comp_p = 8; 
 		}
-		if (Producing_controll.com_Sco_av >= 500000 && Producing_controll.com_Sco_av < 1000000) {
+		if (Producing_controll.com_Sco_av >= 200000 && Producing_controll.com_Sco_av < 500000) {
 			ability_Sco_T [1].text = string.Format ("B-");
 				Comp_p = 9; 
 		}
-		if (Producing_controll.com_Sco_av >= 1000000 && Producing_controll.com_Sco_av < 3000000) {
+		if (Producing_controll.com_Sco_av >= 500000 && Producing_controll.com_Sco_av < 1000000) {
 			ability_Sco_T [1].text = string.Format ("B");
 				Comp_p = 10; 
 		}
@@ -895,15 +895,15 @@ public partial class album_completion_controll : MonoBehaviour {
 			Rank_plus_img.color = Color.white;
 			Rank_img.sprite = Resources.Load<Sprite>("icon_102");
 			
-			if(Point_rate <= 533){
+			if(journal_long <= 533){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1");
 			}         
-			if(Point_rate > 533 && Point_rate <= 1066){
+			if(journal_long > 533 && journal_long <= 1066){
 				// A middle position shows no marker and is hidden by making the image transparent
 				// rather than inactive.
 				Rank_plus_img.color = Color.clear;
 			}         
-			if(Point_rate > 1066 && Point_rate <= 1600){
+			if(journal_long > 1066 && journal_long <= 1600){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104");
 			}                                          
 		
@@ -917,13 +917,13 @@ public partial class album_completion_controll : MonoBehaviour {
 			Rank_plus_img.color = Color.white;
 			Rank_img.sprite = Resources.Load<Sprite>("icon_101");
 			
-			if(Point_rate > 1600 && Point_rate <= 3200){
+			if(journal_long > 1600 && journal_long <= 3200){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1");
 			}         
-			if(Point_rate > 3200 && Point_rate <= 4800){
+			if(journal_long > 3200 && journal_long <= 4800){
 				Rank_plus_img.color = Color.clear;
 			}         
-			if(Point_rate > 4800 && Point_rate <= 6400){
+			if(journal_long > 4800 && journal_long <= 6400){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104");
 			}   
 		
@@ -936,13 +936,13 @@ public partial class album_completion_controll : MonoBehaviour {
 			Rank_plus_img.color = Color.white;
 			Rank_img.sprite = Resources.Load<Sprite>("icon_100");
 			
-			if(Point_rate > 6400 && Point_rate <= 9067){
+			if(journal_long > 6400 && journal_long <= 9067){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1");
 			}         
-			if(Point_rate > 9067 && Point_rate <= 11734){
+			if(journal_long > 9067 && journal_long <= 11734){
 				Rank_plus_img.color = Color.clear;
 			}         
-			if(Point_rate > 11734 && Point_rate <= 14400){
+			if(journal_long > 11734 && journal_long <= 14400){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104");
 			}
 		
@@ -956,13 +956,13 @@ public partial class album_completion_controll : MonoBehaviour {
 			Rank_plus_img.color = Color.white;
 			Rank_img.sprite = Resources.Load<Sprite>("icon_99");
 			
-			if(Point_rate > 14400 && Point_rate <= 22400){
+			if(journal_long > 14400 && journal_long <= 22400){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1");
 			}         
-			if(Point_rate > 22400 && Point_rate <= 30400){
+			if(journal_long > 22400 && journal_long <= 30400){
 				Rank_plus_img.color = Color.clear;
 			}         
-			if(Point_rate > 30400 && Point_rate <= 38400){
+			if(journal_long > 30400 && journal_long <= 38400){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104");
 			}
 		
@@ -974,13 +974,13 @@ public partial class album_completion_controll : MonoBehaviour {
 			Rank_plus_img.color = Color.white;
 			Rank_img.sprite = Resources.Load<Sprite>("icon_98");
 			
-			if(Point_rate > 38400 && Point_rate <= 57600){
+			if(journal_long > 38400 && journal_long <= 57600){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1");
 			}         
-			if(Point_rate > 57600 && Point_rate <= 76800){
+			if(journal_long > 57600 && journal_long <= 76800){
 				Rank_plus_img.color = Color.clear;
 			}         
-			if(Point_rate > 76800 && Point_rate <= 96000){
+			if(journal_long > 76800 && journal_long <= 96000){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104");
 			}
 		
@@ -994,13 +994,13 @@ public partial class album_completion_controll : MonoBehaviour {
 
 			
 			Rank_plus_img.color = Color.white;
-			if(Point_rate > 96000 && Point_rate <= 140800){
+			if(journal_long > 96000 && journal_long <= 140800){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104_1");
 			}         
-			if(Point_rate > 140800 && Point_rate <= 185600){
+			if(journal_long > 140800 && journal_long <= 185600){
 				Rank_plus_img.color = Color.clear;
 			}         
-			if(Point_rate > 185600 && Point_rate <= 230400){
+			if(journal_long > 185600 && journal_long <= 230400){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_104");
 			}
 		
@@ -1014,13 +1014,13 @@ public partial class album_completion_controll : MonoBehaviour {
 			
 			Rank_plus_img.color = Color.white;
 			
-			if(Point_rate > 230400 && Point_rate <= 356400){
+			if(journal_long > 230400 && journal_long <= 356400){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_103_1");
 			}         
-			if(Point_rate > 356400 && Point_rate <= 486400){
+			if(journal_long > 356400 && journal_long <= 486400){
 				Rank_plus_img.color = Color.clear;
 			}         
-			if(Point_rate > 486400 && Point_rate <= 614400){
+			if(journal_long > 486400 && journal_long <= 614400){
 				Rank_plus_img.sprite = Resources.Load<Sprite>("icon_103");
 			}
 		
