@@ -1098,6 +1098,7 @@ public class artrium_controll : MonoBehaviour{
 		ads_btn [4].GetComponent<Image> ().sprite = Resources.Load<Sprite> ("_35_5");
 		ads_btn [3].GetComponent<Image> ().sprite = Resources.Load<Sprite> ("_35_5");
 		if (GameObject.Find ("ballon")) {
+			GameObject.Find ("CITY(Clone)").GetComponent<CITY_controll> ().artrium_ab_set ();
 		} else {
 
 			GameObject.Find ("CITY(Clone)").GetComponent<CITY_controll> ().artrium_ab_set ();
