@@ -8,10 +8,8 @@ public class award_get_gem : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // Destroy and the gem Invoke are both at 7 s; if the destroy runs first in that frame, the
-        // gems are not added.
-        Destroy(gameObject, 7f);
-        Invoke("get_gam_ani",7f);
+        // At 7 s the gems are added and then the object is destroyed.
+        Invoke("get_gam_and_destroy",7f);
         // Prize_N 0 to 3 pay 30 gems, 4 pays 50, 5 pays 100; any other value shows and pays
         // nothing.
         if(talk_box_talk_controll.Prize_N == 0 || talk_box_talk_controll.Prize_N == 1 || talk_box_talk_controll.Prize_N == 2 || talk_box_talk_controll.Prize_N == 3)
@@ -26,6 +24,11 @@ public class award_get_gem : MonoBehaviour
         {
             gem_Text.text = string.Format($"X100");
         }
+    }
+    private void get_gam_and_destroy()
+    {
+        get_gam_ani();
+        Destroy(gameObject);
     }
     public void get_gam_ani()
     {
