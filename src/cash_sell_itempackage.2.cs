@@ -133,7 +133,8 @@ public partial class cash_sell_itempackage : MonoBehaviour {
         string HairID1 = PlayerPrefs.GetString("Hair_N_" + ResultHair_N + "_HairID");
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
-            for (int j = 0; j < NumofIdols; j++)
+            int groupIdols = PlayerPrefs.GetInt("NumofIdols_" + i);
+            for (int j = 0; j < groupIdols; j++)
             {
                 string MemberNum = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
                 string MemberHairID = PlayerPrefs.GetString("IdolHair" + MemberNum);
@@ -267,7 +268,8 @@ public partial class cash_sell_itempackage : MonoBehaviour {
         string CloID1 = PlayerPrefs.GetString("Clo_N_" + ResultClo_N + "_CloID");
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
-            for (int j = 0; j < NumofIdols; j++)
+            int groupIdols = PlayerPrefs.GetInt("NumofIdols_" + i);
+            for (int j = 0; j < groupIdols; j++)
             {
                 string MemberNum = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
                 string MemberCloID = PlayerPrefs.GetString("IdolClo" + MemberNum);
