@@ -97,7 +97,7 @@ public class cash_sell_itempackage : MonoBehaviour
 		string string5 = PlayerPrefs.GetString("Hair_N_" + this.ResultHair_N + "_HairID");
 		for (int i = 0; i < manage_company.NumOfGroups; i++)
 		{
-			for (int j = 0; j < this.NumofIdols; j++)
+			for (int j = 0; j < PlayerPrefs.GetInt("NumofIdols_" + i); j++)
 			{
 				string string6 = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
 				string string7 = PlayerPrefs.GetString("IdolHair" + string6);
@@ -197,7 +197,7 @@ public class cash_sell_itempackage : MonoBehaviour
 		string string5 = PlayerPrefs.GetString("Clo_N_" + this.ResultClo_N + "_CloID");
 		for (int i = 0; i < manage_company.NumOfGroups; i++)
 		{
-			for (int j = 0; j < this.NumofIdols; j++)
+			for (int j = 0; j < PlayerPrefs.GetInt("NumofIdols_" + i); j++)
 			{
 				string string6 = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
 				string string7 = PlayerPrefs.GetString("IdolClo" + string6);
