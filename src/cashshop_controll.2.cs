@@ -268,6 +268,7 @@ public partial class cashshop_controll : MonoBehaviour
         event_time_Cash_1 = 60 * 3;
         PlayerPrefs.SetInt("event_time_Cash_1", event_time_Cash_1);
         PlayerPrefs.SetInt("time_first_check_Cash_1", 1);
+        time_first_check_Cash_1 = 1;
         // Started only here or in Start for state 1. Each path starts a separate repeat on the
         // same method.
         InvokeRepeating("Gem_Ad_1_timer", 0.0f, 1f);
@@ -278,6 +279,7 @@ public partial class cashshop_controll : MonoBehaviour
         event_time_Cash_2 = 60 * 3;
         PlayerPrefs.SetInt("event_time_Cash_2", event_time_Cash_2);
         PlayerPrefs.SetInt("time_first_check_Cash_2", 1);
+        time_first_check_Cash_2 = 1;
         InvokeRepeating("Gem_Ad_2_timer", 0.0f, 1f);
     }
     public void Gem_Ad_3_result()
@@ -286,6 +288,7 @@ public partial class cashshop_controll : MonoBehaviour
         event_time_Cash_3 = 60 * 3;
         PlayerPrefs.SetInt("event_time_Cash_3", event_time_Cash_3);
         PlayerPrefs.SetInt("time_first_check_Cash_3", 1);
+        time_first_check_Cash_3 = 1;
         InvokeRepeating("Gem_Ad_3_timer", 0.0f, 1f);
     }
     public void GetGemByAds()

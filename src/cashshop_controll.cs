@@ -277,6 +277,7 @@ public class cashshop_controll : MonoBehaviour
         event_time_Cash_1 = 180;
         PlayerPrefs.SetInt ("event_time_Cash_1", event_time_Cash_1);
         PlayerPrefs.SetInt ("time_first_check_Cash_1", 1);
+        time_first_check_Cash_1 = 1;
         InvokeRepeating ("Gem_Ad_1_timer", 0, 1);
     }
     public void Gem_Ad_2_result()
@@ -285,6 +286,7 @@ public class cashshop_controll : MonoBehaviour
         event_time_Cash_2 = 180;
         PlayerPrefs.SetInt ("event_time_Cash_2", event_time_Cash_2);
         PlayerPrefs.SetInt ("time_first_check_Cash_2", 1);
+        time_first_check_Cash_2 = 1;
         InvokeRepeating ("Gem_Ad_2_timer", 0, 1);
     }
     public void Gem_Ad_3_result()
@@ -293,6 +295,7 @@ public class cashshop_controll : MonoBehaviour
         event_time_Cash_3 = 180;
         PlayerPrefs.SetInt ("event_time_Cash_3", event_time_Cash_3);
         PlayerPrefs.SetInt ("time_first_check_Cash_3", 1);
+        time_first_check_Cash_3 = 1;
         InvokeRepeating ("Gem_Ad_3_timer", 0, 1);
     }
     public void GetGemByAds()
