@@ -626,6 +626,9 @@ public class casting_controll : MonoBehaviour
         if (casting_N < 6 && Tutorial_controll.Tutorial_N != 0) //6번 케이스에서는 광고에서 저 함수를 호출하여 실행할것이기 때문에, 이 함수가 실행하면 안됨.
         {
             shop_controll.BUFF_SPEED = PlayerPrefs.GetInt("BUFF_SPEED");
+            int n = casting_N;
+            int mode = _10continu;
+            long price = CastingPrice[n - 1];
 
             if(shop_controll.BUFF_SPEED == 1) //광고를 시청할시에
             {
@@ -635,13 +638,11 @@ public class casting_controll : MonoBehaviour
                     // s, three times the single. DoGacha and the result window are scheduled with
                     // the same delay so the money is spent and the cards are rolled before the
                     // card prefab is built.
-                    Invoke("DoGacha", 3f);
-                    Invoke("SetResultWindow", 3f);
+                    StartCoroutine(DoGachaLater(3f, n, mode, price));
                 }
                 if (_10continu == 1)
                 {
-                    Invoke("DoGacha", 9f);
-                    Invoke("SetResultWindow_Continuous", 9f);
+                    StartCoroutine(DoGachaLater(9f, n, mode, price));
                 }
             }
             else//광고를 미시청했으면
@@ -650,16 +651,40 @@ public class casting_controll : MonoBehaviour
                 {
                     // Unbuffed delays are three times the buffed ones: 9 s for a single cast and
                     // 54 s for a batch, which is six times the single delay.
-                    Invoke("DoGacha", 9);
-                    Invoke("SetResultWindow", 9f);
+                    StartCoroutine(DoGachaLater(9f, n, mode, price));
                 }
                 if (_10continu == 1)
                 {
-                    Invoke("DoGacha", 54f);
-                    Invoke("SetResultWindow_Continuous", 54f);
+                    StartCoroutine(DoGachaLater(54f, n, mode, price));
                 }
             }
 
+        }
+    }
+
+    private System.Collections.IEnumerator DoGachaLater(float delay, int n, int mode, long price)
+    {
+        yield return new WaitForSeconds(delay);
+        if (Money_controll.living < price)
+        {
+            notifi_1();
+            yield break;
+        }
+        int curMode = _10continu;
+        long curPrice = CastingPrice[n - 1];
+        casting_N = n;
+        _10continu = mode;
+        CastingPrice[n - 1] = price;
+        DoGacha();
+        _10continu = curMode;
+        CastingPrice[n - 1] = curPrice;
+        if (mode == 1)
+        {
+            SetResultWindow_Continuous();
+        }
+        else
+        {
+            SetResultWindow();
         }
     }
 
@@ -674,9 +699,9 @@ public class casting_controll : MonoBehaviour
     }
     
     /// <summary>
-    /// Charges the price for casting_N and rolls one trainee, or six in batch mode. It reads
-    /// CastingPrice and _10continu when the delayed call fires, not when the button was pressed. If
-    /// the mode is toggled during the wait, the charge and the roll count follow the new mode.
+    /// Charges the price for casting_N and rolls one trainee, or six in batch mode. The delayed call
+    /// sets the method, mode and price captured at the press before calling this, so toggling the
+    /// mode during the wait does not change the charge or the roll count.
     /// </summary>
     public void DoGacha()
     {
