@@ -1825,7 +1825,7 @@ public partial class coupon_controll : MonoBehaviour
                 );
             for (
                 int i = 0;
-                i < 2;
+                i < Mathf.Max (2, PlayerPrefs.GetInt ("NumOfGroups", 0));
                 i++
             ) {
                 for (
