@@ -216,7 +216,7 @@ public partial class coupon_controll : MonoBehaviour
 
 			// This shift runs after the expelled group's slots, limit and count were cleared
 			// above; doing it first would leave no empty slots to trigger the pull-down.
-			for (q = 0; q < manage_company.NumOfGroups; q++) {
+			for (q = IdolGroup.NowGroup_N; q < manage_company.NumOfGroups; q++) {
 				// The inner loop walks all 10 member slots of every group, regardless of each
 				// group's NumofIdols, so it assumes at most 10 member slots per group.
 				for (w = 0; w < 10; w++) {
@@ -369,9 +369,9 @@ public partial class coupon_controll : MonoBehaviour
 
 		manage_company.NumOfGroups = PlayerPrefs.GetInt ("NumOfGroups");
 
-		// Every group's members are scanned, but the member count comes only from NowGroup_N.
+		// Every group's members are scanned, each up to that group's own member count.
 		for(int i = 0; i < manage_company.NumOfGroups; i++)
-		for (int a = 0; a < temp_member; a++) 
+		for (int a = 0; a < PlayerPrefs.GetInt ("NumofIdols_" + i); a++) 
 		{
 				string codes = PlayerPrefs.GetString ("Idol_Member_Numbers_" + i + "_" + a);
 
