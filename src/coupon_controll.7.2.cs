@@ -104,12 +104,13 @@ public partial class coupon_controll : MonoBehaviour
 
         //아이돌이 입고 있는 옷이면 데이터도 변경해주도록
         string ClosetClothesNumber = PlayerPrefs.GetString("Clo_N_" + ResultClo_N + "_CloID");
-        // The idol count is read once for the current group (NowGroup_N) but used as the member
-        // bound for every group in the loop below.
+        // The idol count is read for each group in the loop below and used as that group's member
+        // bound.
         int Num_of_Idols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         manage_company.NumOfGroups = PlayerPrefs.GetInt("NumOfGroups");
         for (int groupnum = 0; groupnum < manage_company.NumOfGroups; groupnum++)
         {
+            Num_of_Idols = PlayerPrefs.GetInt("NumofIdols_" + groupnum);
             for (int idlenum = 0; idlenum < Num_of_Idols; idlenum++)
             {
                 string Number_of = PlayerPrefs.GetString("Idol_Member_Numbers_" + groupnum + "_" + idlenum);
