@@ -207,10 +207,10 @@ public partial class coupon_controll : MonoBehaviour
         }
 
         // Member slots are not in the per-group lists, so they are compacted here instead. The
-        // disbanded group's slots and counts are zeroed first. Then each group in turn fills an
-        // empty slot, a zero limit or a zero count from the same key of the next group, and clears
-        // that key, so the gap moves along to the end. With 3 groups and group 1 disbanded, group
-        // 1 takes group 2's members and group 2 is left empty.
+        // disbanded group's slots and counts are zeroed first. Then each group from the disbanded
+        // one on fills an empty slot, a zero limit or a zero count from the same key of the next
+        // group, and clears that key, so the gap moves along to the end. With 3 groups and group 1
+        // disbanded, group 1 takes group 2's members and group 2 is left empty.
         if (IdolGroup.NowGroup_N < manage_company.NumOfGroups - 1)
 		{
             for (int i = 0; i < Trainee_Count; i++)
@@ -220,7 +220,7 @@ public partial class coupon_controll : MonoBehaviour
             PlayerPrefs.SetInt("Memeber_N_limit_" + IdolGroup.NowGroup_N, 0);
             PlayerPrefs.SetInt("NumofIdols_" + IdolGroup.NowGroup_N, 0);
 
-            q = 0;
+            q = IdolGroup.NowGroup_N;
 
             while (q < manage_company.NumOfGroups)
             {
@@ -388,6 +388,7 @@ public partial class coupon_controll : MonoBehaviour
 
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
+            NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + i);
             for (int j = 0; j < NumofIdols; j++)
             {
                 string GetBackIdolNum = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
@@ -565,6 +566,7 @@ public partial class coupon_controll : MonoBehaviour
 
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
+            NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + i);
             for (int j = 0; j < NumofIdols; j++)
             {
                 string GetBackIdolNum = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + j);
