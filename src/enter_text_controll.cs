@@ -25,7 +25,7 @@ public partial class enter_text_controll : MonoBehaviour
             text_content.text = string.Format("{0}", text_controll.data[(int)558][setting_controll.lang_int]);
             // Swaps to entry 500 two seconds in, using the same language column.
             Invoke("text_change", 2f);
-            Destroy(gameObject, 2);
+            Destroy(gameObject, 4);
         }
         if (gameObject.GetComponent<Transform>().localPosition == new Vector3(90, 415, 0))
         {
