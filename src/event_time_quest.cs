@@ -588,9 +588,9 @@ public class event_time_quest : MonoBehaviour
 
         }
 
-        // Elapsed over remaining, not over the total. For example, with fill 1800 and remaining
-        // 1800, fillAmount is 1, which Image clamps to full.
-        fill_time.fillAmount = (float)fill_int / (float)event_time;
+        // Elapsed over the total (elapsed plus remaining). For example, with fill 1800 and
+        // remaining 1800, fillAmount is 0.5.
+        fill_time.fillAmount = (float)fill_int / (float)(fill_int + event_time);
 
         fill_int++;
 
