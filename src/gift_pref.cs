@@ -441,9 +441,9 @@ public partial class gift_pref : MonoBehaviour {
 
 		// This tier has no upper bound, so it catches every rank from 100000000 upward.
 		if (100000000 <= schedule_controll.test_tatal_rank ) {
-			// The upper bound of 24 means this draw yields only 0 to 23, the same spread as the
-			// tier below.
-			int chance = Random.Range (0,24);
+			// The upper bound of 31 means this draw yields 0 to 30, the spread of the tier below
+			// plus the seven fan-bonus gifts.
+			int chance = Random.Range (0,31);
 			if (chance == 0) {
 				sup_co_0 ();
 			}
