@@ -117,9 +117,9 @@ public partial class logo_controll : MonoBehaviour
 			Content = Contents.Split(delimit);
 			if (title == "Notice1_k")
 			{
-				// Versions are compared as floats, so "1.10" equals 1.1 and ranks below "1.9".
-				// Application.version must parse as a float.
-				if (float.Parse(Content[0]) > float.Parse(GameVersion_))
+				// Versions are compared part by part as integers, so "1.10" ranks above "1.9".
+				// Each dotted part of Application.version must parse as an integer.
+				if (CompareDottedVersions(Content[0], GameVersion_) > 0)
 				{
 					// A prompt is shown only when the newer version's flag is "1".
 					if (Content[1] == "1")
@@ -129,6 +129,22 @@ public partial class logo_controll : MonoBehaviour
 				}
 			}
 		}
+	}
+	private static int CompareDottedVersions(string a, string b)
+	{
+		string[] pa = a.Split('.');
+		string[] pb = b.Split('.');
+		int count = Mathf.Max(pa.Length, pb.Length);
+		for (int i = 0; i < count; i++)
+		{
+			int na = i < pa.Length ? int.Parse(pa[i]) : 0;
+			int nb = i < pb.Length ? int.Parse(pb[i]) : 0;
+			if (na != nb)
+			{
+				return na.CompareTo(nb);
+			}
+		}
+		return 0;
 	}
 	public void SetUpdatePlz()
 	{
