@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -139,12 +140,11 @@ public class logo_controll : MonoBehaviour
 
                 if (title == "Notice1_k")
                 {
-                    // float.Parse reads a version such as "1.10" as 1.1, so it compares lower than
-                    // "1.9".
-                    if(float.Parse(Content[0]) <= float.Parse(appV))
+                    // Versions are compared part by part, so "1.10" compares higher than "1.9".
+                    if(CompareVersion(Content[0], appV) <= 0)
                     {
                     }
-                    if (float.Parse(Content[0]) > float.Parse(appV))
+                    if (CompareVersion(Content[0], appV) > 0)
                     {
                         if (Content[1] == "1")
                         {
@@ -158,6 +158,20 @@ public class logo_controll : MonoBehaviour
                 
             }
         }
+    }
+
+    private static int CompareVersion(string a, string b)
+    {
+        string[] pa = a.Trim().Split('.');
+        string[] pb = b.Trim().Split('.');
+        for (int i = 0; i < Mathf.Max(pa.Length, pb.Length); i++)
+        {
+            int x = 0, y = 0;
+            if (i < pa.Length) int.TryParse(pa[i].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out x);
+            if (i < pb.Length) int.TryParse(pb[i].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out y);
+            if (x != y) return x.CompareTo(y);
+        }
+        return 0;
     }
 
     public void SetUpdatePlz()
