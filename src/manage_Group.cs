@@ -52,8 +52,8 @@ public partial class manage_Group : MonoBehaviour
             Memeber_N_limit_0 = PlayerPrefs.GetInt("Memeber_N_limit_0");
             Thumnail_obj.SetActive(false);
             SetFirst();
-            SetRankImg();
             SetArrayLength();
+            SetRankImg();
         }
         else
         {
@@ -954,8 +954,8 @@ public partial class manage_Group : MonoBehaviour
     }
 
     /// <summary>
-    /// Works from Idol_Member.Idol_Numbers rather than the list. StageName is set only when a
-    /// custom name exists, yet it is always written to the box and the text at the end.
+    /// Works from Idol_Member.Idol_Numbers rather than the list. StageName takes the custom name
+    /// if one exists, otherwise the base-data name, and is written to the box and the text at the end.
     /// </summary>
     public void SetStageName()
     {
@@ -1002,6 +1002,7 @@ public partial class manage_Group : MonoBehaviour
             {
                 stagename_t.text = PlayerPrefs.GetString("BCD_N_" + Idol_Member.Idol_Numbers + "_stagename_esp");
             }
+            StageName = stagename_t.text;
         }
 
         birthday = PlayerPrefs.GetString("Me_Idol_birthday_" + Idol_Member.Idol_Numbers);
@@ -1822,8 +1823,8 @@ public partial class manage_Group : MonoBehaviour
     }
 
     /// <summary>
-    /// Raises one random held account below level 10 by one level. It loops until one succeeds, so
-    /// it never ends if no account is held or all held accounts are at 10.
+    /// Raises one random held account below level 10 by one level. It loops until one succeeds, and
+    /// returns without change if no account is held or all held accounts are at 10.
     /// </summary>
     public void SNS_Random_LvUP()//강제 홍보일정 1개 해결했을 때 각 캐릭터 SNS 무작위로 랭크업. 찾으면 끝.
     {
@@ -1846,6 +1847,12 @@ public partial class manage_Group : MonoBehaviour
 
 
         SNS_LvUp_b = false;
+        bool anyEligible =
+            (SNS_have_Insta == 1 && PlayerPrefs.GetInt("SNS_Insta_Lv" + Idol_Numbers[Idol_Member.Idol_N_i], 1) < 10)
+            || (SNS_have_Face == 1 && PlayerPrefs.GetInt("SNS_Face_Lv" + Idol_Numbers[Idol_Member.Idol_N_i], 1) < 10)
+            || (SNS_have_Twi == 1 && PlayerPrefs.GetInt("SNS_Twi_Lv" + Idol_Numbers[Idol_Member.Idol_N_i], 1) < 10)
+            || (SNS_have_You == 1 && PlayerPrefs.GetInt("SNS_You_Lv" + Idol_Numbers[Idol_Member.Idol_N_i], 1) < 10);
+        if (!anyEligible) return;
         while (SNS_LvUp_b == false)
         {
             LvUp_Ran = UnityEngine.Random.Range(0, 4);
