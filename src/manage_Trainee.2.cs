@@ -99,6 +99,7 @@ public partial class manage_Trainee : MonoBehaviour
 
         // Destroy only takes effect at end of frame, so rebuilding is delayed; building at once
         // would lay new boxes beside the ones still being removed.
+        CancelInvoke("InstantTraineeBoxes");
         Invoke("InstantTraineeBoxes", 0.01f);
 
     }
