@@ -111,8 +111,8 @@ public partial class manage_company : MonoBehaviour
         {
             GroupFan_t.text = string.Format("999,999,999,999,999,999+ {0}", text_controll.data[156][setting_controll.lang_int]);
         }
-        // Integer division; if the group has no idols, _Num is 0 and this throws.
-        AllFanAverage = AllFan / _Num;
+        // Integer division; a group with no idols gets an average of 0.
+        AllFanAverage = _Num > 0 ? AllFan / _Num : 0;
         // The average is saved per group as a string; SetRankImg reads the field set here, so it
         // must run after this line.
         PlayerPrefs.SetString("AllFanAverage_" + IdolGroup.NowGroup_N, AllFanAverage.ToString());
@@ -1332,7 +1332,7 @@ public partial class manage_company : MonoBehaviour
             // Because i+1 is then blanked, the blank ripples to the end. Example with 3 groups,
             // removing index 0: B moves to 0, then C moves to 1. A later group whose real value is
             // 0 looks the same as a blank, so zeros can only ever move down.
-            for (int i = 0; i < NumOfGroups - 1; i++)
+            for (int i = IdolGroup.NowGroup_N; i < NumOfGroups - 1; i++)
             {
                 if (GroupName[i] == null)
                 {
@@ -1575,7 +1575,7 @@ public partial class manage_company : MonoBehaviour
             // At most 10 member slots per group are compacted. A slot that reads as string.Empty
             // takes the same slot of group j+1, which is then cleared; on the last j this reads
             // from index NumOfGroups, past the saved range.
-            for (int j = 0; j < NumOfGroups; j++)
+            for (int j = IdolGroup.NowGroup_N; j < NumOfGroups; j++)
             {
                 for (int i = 0; i < 10; i++)
                 {
