@@ -636,6 +636,7 @@ public partial class norveno_contect : MonoBehaviour {
     public void btn_skip()
     {
         // Saving 1 means later visits skip the intro and open the contract dialogue directly.
+        CancelInvoke("second_21");
         norveno_intro_check = 1;
         PlayerPrefs.SetInt("norveno_intro_check", norveno_intro_check);
         screen_norveno[0].SetActive(false);
