@@ -304,6 +304,7 @@ public partial class office_controll : MonoBehaviour
             shop_controll.enterS_lv++;
             shop_controll.actingS_lv++;
             shop_controll.lyrS_lv++;
+            shop_controll.comS_lv++;
             PlayerPrefs.SetInt("officeS_lv", shop_controll.officeS_lv);
             PlayerPrefs.SetInt("vocalS_lv", shop_controll.vocalS_lv);
             PlayerPrefs.SetInt("danceS_lv", shop_controll.danceS_lv);
@@ -524,6 +525,7 @@ public partial class office_controll : MonoBehaviour
             shop_controll.enterS_lv++;
             shop_controll.actingS_lv++;
             shop_controll.lyrS_lv++;
+            shop_controll.comS_lv++;
             PlayerPrefs.SetInt("officeS_lv", shop_controll.officeS_lv);
             PlayerPrefs.SetInt("vocalS_lv", shop_controll.vocalS_lv);
             PlayerPrefs.SetInt("danceS_lv", shop_controll.danceS_lv);
