@@ -169,7 +169,8 @@ public class Pdu_OrderChart : MonoBehaviour
 
         // Order now holds the zero-based index of the last place, so the reveal starts from the
         // bottom: 21 becomes index 20.
-        Order--;
+        if (Order > 0)
+            Order--;
 
         SetInformation();
         // The first reveal waits 1.5 s; SetObj then schedules each following one.
