@@ -1301,8 +1301,8 @@ public class pdu_cameratest : MonoBehaviour
                     if (str_split[2].Length < 1)
                     {
                         // Adding one moves the player down. For example, myRan 4 becomes 5, and
-                        // myRan 8 becomes 9, which is past every bucket GetNowRank counts.
-                        int num_ = myRan + 1;
+                        // myRan 8 stays 8, the lowest rank.
+                        int num_ = Mathf.Min(myRan + 1, 8);
 
                         PduData_Rank_List[j] = num_;
                         pdu_RankChart.UpOrDown[j] = 2;
@@ -1334,7 +1334,7 @@ public class pdu_cameratest : MonoBehaviour
                     string[] str_split = PduData[j].Split('/');
                     if (str_split[2].Length < 1)
                     {
-                        int num_ = myRan + 1;
+                        int num_ = Mathf.Min(myRan + 1, 8);
 
                         PduData_Rank_List[j] = num_;
                         pdu_RankChart.UpOrDown[j] = 2;
@@ -1366,7 +1366,7 @@ public class pdu_cameratest : MonoBehaviour
                     string[] str_split = PduData[j].Split('/');
                     if (str_split[2].Length < 1)
                     {
-                        int num_ = myRan + 1;
+                        int num_ = Mathf.Min(myRan + 1, 8);
 
                         PduData_Rank_List[j] = num_;
                         pdu_RankChart.UpOrDown[j] = 2;
@@ -1398,7 +1398,7 @@ public class pdu_cameratest : MonoBehaviour
                     string[] str_split = PduData[j].Split('/');
                     if (str_split[2].Length < 1)
                     {
-                        int num_ = myRan + 1;
+                        int num_ = Mathf.Min(myRan + 1, 8);
 
                         PduData_Rank_List[j] = num_;
                         pdu_RankChart.UpOrDown[j] = 2;
@@ -1430,7 +1430,7 @@ public class pdu_cameratest : MonoBehaviour
                     string[] str_split = PduData[j].Split('/');
                     if (str_split[2].Length < 1)
                     {
-                        int num_ = myRan + 1;
+                        int num_ = Mathf.Min(myRan + 1, 8);
 
                         PduData_Rank_List[j] = num_;
                         pdu_RankChart.UpOrDown[j] = 2;
@@ -1462,7 +1462,7 @@ public class pdu_cameratest : MonoBehaviour
                     string[] str_split = PduData[j].Split('/');
                     if (str_split[2].Length < 1)
                     {
-                        int num_ = myRan + 1;
+                        int num_ = Mathf.Min(myRan + 1, 8);
 
                         PduData_Rank_List[j] = num_;
                         pdu_RankChart.UpOrDown[j] = 0;
@@ -1482,7 +1482,7 @@ public class pdu_cameratest : MonoBehaviour
                     string[] str_split = PduData[j].Split('/');
                     if (str_split[2].Length < 1)
                     {
-                        int num_ = myRan + 1;
+                        int num_ = Mathf.Min(myRan + 1, 8);
 
                         PduData_Rank_List[j] = num_;
                         pdu_RankChart.UpOrDown[j] = 0;
