@@ -1093,10 +1093,10 @@ public class pdu_center_vote : MonoBehaviour
         voting_people = voting_people + 1;
         vote_ppl_text.text = string.Format("{0}/{1}", voting_people, vote_people);
 
-        // When the player is a voter, their own turn is not replayed. Near the end the count is
-        // bumped once more so the loop stops a turn early. The "N/N" label was already written
+        // When the player is a voter, their own turn is not replayed. The count is bumped once
+        // more only after every voter has voted. The "N/N" label was already written
         // above.
-        if ((myRan >= 5) && (voting_people >= (vote_people - 1)))
+        if ((myRan >= 5) && (voting_people >= vote_people))
         {
             voting_people++;
         }
