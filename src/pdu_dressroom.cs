@@ -92,6 +92,7 @@ public class pdu_dressroom : MonoBehaviour
     private int dance_p;
     private int lyric_p;
     private int comp_p;
+    private int teamAbility_p;
 
     /// <summary>
     /// Style points per slot, split by source: clothes, special hair and special clothes. Each
@@ -392,7 +393,7 @@ public class pdu_dressroom : MonoBehaviour
         // The integer Random.Range excludes its upper bound, so this picks slot 0, 1 or 2.
         int Rnd = Random.Range(0, 3);
         string[] InfoArray = Pdu_MyTeam[Rnd].Split('/');
-        if(InfoArray[2].Length < 1)
+        if(InfoArray[2].Length <= 1)
         {
             if (BasicHairID == HairID)
             {
@@ -1005,6 +1006,7 @@ public class pdu_dressroom : MonoBehaviour
             piano_t.text = "P";
             comp_p = 210;
         }
+        teamAbility_p = (vocal_p + dance_p + lyric_p + comp_p) / 4;
     }
     
     /// <summary>
@@ -1020,11 +1022,10 @@ public class pdu_dressroom : MonoBehaviour
         Cute_p = Clo_Cute_p[0] + Clo_Cute_p[1] + Clo_Cute_p[2] + spHair_Cute_p[0] + spHair_Cute_p[1] + spHair_Cute_p[2] + spClo_Cute_p[0] + spClo_Cute_p[1] + spClo_Cute_p[2];
         Pretty_p = Clo_Pretty_p[0] + Clo_Pretty_p[1] + Clo_Pretty_p[2] + spHair_Pretty_p[0] + spHair_Pretty_p[1] + spHair_Pretty_p[2] + spClo_Pretty_p[0] + spClo_Pretty_p[1] + spClo_Pretty_p[2];
         Sexy_p = Clo_Sexy_p[0] + Clo_Sexy_p[1] + Clo_Sexy_p[2] + spHair_Sexy_p[0] + spHair_Sexy_p[1] + spHair_Sexy_p[2] + spClo_Sexy_p[0] + spClo_Sexy_p[1] + spClo_Sexy_p[2];
-        // This reads vocal_p and the others as they are on entry, before the blocks below
-        // overwrite them from the player's own values. On the first call those are the
-        // team-average points from SetAbilityRank. The ability part uses integer division; for
-        // example, 30 + 0 + 20 + 10 + (40 + 50 + 30 + 0) / 4 gives 60 + 30 = 90.
-        MyAllPoint = Cool_p + Cute_p + Pretty_p + Sexy_p + (vocal_p + dance_p + lyric_p + comp_p) / 4;
+        // This uses the team-average points kept by SetAbilityRank, not vocal_p and the others,
+        // which the blocks below overwrite from the player's own values. The ability part uses
+        // integer division; for example, 30 + 0 + 20 + 10 + (40 + 50 + 30 + 0) / 4 gives 60 + 30 = 90.
+        MyAllPoint = Cool_p + Cute_p + Pretty_p + Sexy_p + teamAbility_p;
         // "n0" formats with group separators and no decimals, using the current culture.
         cool_t.text = string.Format("{0:n0}", Cool_p);
         cute_t.text = string.Format("{0:n0}", Cute_p);
