@@ -377,16 +377,15 @@ public class pdu_firstmeet : MonoBehaviour
             string[] temp2 = randomTrainee[i].Split('/');
             if (broadcasting.produ_static_int % 2 == 0)
             {
-                // Entries 0 to 12 go to Head[1] to Head[13]. Entries 13 and 14 go to Head[13] and
-                // Head[14]. Head[0] is left for the player's trainee, which trainee_random_create
-                // sets. Name_t is not shifted and uses index i directly.
+                // Entry i goes to Head[i], the same index as Name_t and Rank_t. Head[0] is set
+                // again for the player's trainee by trainee_random_create.
                 if (i + 1 >= 14)
                 {
                     Head[i].sprite = Resources.Load<Sprite>("broadcasting/pdu_hair/m_" + temp2[1]) as Sprite;
                 }
                 else
                 {
-                    Head[i+1].sprite = Resources.Load<Sprite>("broadcasting/pdu_hair/m_" + temp2[1]) as Sprite;
+                    Head[i].sprite = Resources.Load<Sprite>("broadcasting/pdu_hair/m_" + temp2[1]) as Sprite;
                 }
             }
             else
@@ -397,7 +396,7 @@ public class pdu_firstmeet : MonoBehaviour
                 }
                 else
                 {
-                    Head[i + 1].sprite = Resources.Load<Sprite>("broadcasting/pdu_hair/w_" + temp2[1]) as Sprite;
+                    Head[i].sprite = Resources.Load<Sprite>("broadcasting/pdu_hair/w_" + temp2[1]) as Sprite;
                 }
             }
             // An empty name leaves the text that was already in the scene.
