@@ -168,10 +168,11 @@ public class pdu_opening : MonoBehaviour
             StageImg.sprite = Resources.Load<Sprite>("broadcasting/pdu_0_1");
         }
 
-        // Order matters: SetRanking skips myRan, which is still 0 at this point, and SetMyTrainee
+        // Order matters: myRan is unset (-1) here so SetRanking grades every slot, and SetMyTrainee
         // then picks myRan and overwrites its grade; SaveData must run last.
         SetImage();
         SetRandomName();
+        myRan = -1;
         SetRanking();
         SetMyTrainee();
         SaveData();
