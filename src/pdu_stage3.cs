@@ -2170,24 +2170,31 @@ public class pdu_stage3 : MonoBehaviour {
 		} else {
 			if (color_sco [6] == red_p) {
 				win_costume_set_red();
+				win_hair_set (0);
 			}
 			if (color_sco [6] == orange_p) {
 				win_costume_set_oran();
+				win_hair_set (1);
 			}
 			if (color_sco [6] == yelllow_p) {
 				win_costume_set_yell();
+				win_hair_set (2);
 			}
 			if (color_sco [6] == green_p) {
 				win_costume_set_gree();
+				win_hair_set (3);
 			}
 			if (color_sco [6] == blue_p) {
 				win_costume_set_blue();
+				win_hair_set (4);
 			}
 			if (color_sco [6] == black_p) {
 				win_costume_set_blac();
+				win_hair_set (5);
 			}
 			if (color_sco [6] == white_p) {
 				win_costume_set_whi();
+				win_hair_set (6);
 			}
 		}
 			
@@ -2801,6 +2808,25 @@ public class pdu_stage3 : MonoBehaviour {
 		blue_sc.GetComponent<Text>().text = string.Format ("{0}",blue_sc_int);
 		deep_b_sc.GetComponent<Text>().text = string.Format ("{0}",deep_b_sc_int);
 		pur_sc.GetComponent<Text>().text = string.Format ("{0}",pur_sc_int);
+	}
+
+	// Sets the hair sprites of the given team (0 to 6) from field 1 of each member entry.
+	private void win_hair_set(int team){
+		for (int i = 0; i < 3; i++) {
+			string entry = pdu_get_team.Team0 [i];
+			if (team == 1) { entry = pdu_get_team.Team1 [i]; }
+			if (team == 2) { entry = pdu_get_team.Team2 [i]; }
+			if (team == 3) { entry = pdu_get_team.Team3 [i]; }
+			if (team == 4) { entry = pdu_get_team.Team4 [i]; }
+			if (team == 5) { entry = pdu_get_team.Team5 [i]; }
+			if (team == 6) { entry = pdu_get_team.Team6 [i]; }
+			string [] info = entry.Split ('/');
+			if (broadcasting.produ_static_int % 2 == 0) {
+				head [i].GetComponent<Image> ().sprite = Resources.Load<Sprite> ("broadcasting/pdu_hair/m_" + info [1]);
+			} else {
+				head [i].GetComponent<Image> ().sprite = Resources.Load<Sprite> ("broadcasting/pdu_hair/w_" + info [1]);
+			}
+		}
 	}
 
 	//red
