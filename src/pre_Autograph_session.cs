@@ -1128,12 +1128,12 @@ public partial class pre_Autograph_session : MonoBehaviour
 
 
 
-        // With passion below 20, the event succeeds 7 times in 10 and fails 3 times in 10. These
+        // With passion below 20, the event succeeds 3 times in 10 and fails 7 times in 10. These
         // ranges do not overlap, so exactly one of the three blocks runs.
         if (schedule_controll.sche_average_passion < 20)
         {
             int mm = UnityEngine.Random.Range(0, 10);
-            if (mm > 2)
+            if (mm <= 2)
             {
                 sche_notifi_controll.suc_fail_N = 2;
                 schedule_controll_2.success_B();
