@@ -654,11 +654,11 @@ public partial class pre_F_countdown : MonoBehaviour {
                     }
                 }
             }
-            // With passion under 20, the odds flip back to 70% success and 30% failure.
+            // With passion under 20, the roll gives 70% failure and 30% success.
             if (schedule_controll.sche_average_passion < 20)
             {
                 int ran = Random.Range(0, 10);
-                if (ran > 2)
+                if (ran <= 2)
                 {
                     sche_notifi_controll.suc_fail_N = 2;
                     schedule_controll_2.success_B();
