@@ -279,7 +279,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -370;
                 fan_position();
-                InvokeRepeating("fan_Spawn_2",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_2")){
+                InvokeRepeating("fan_Spawn_2",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
             if(schedule_controll.choice_N[schedule_controll.what_week_int-1]>=20){
                     if(schedule_controll.Idol_HP[schedule_controll.i_solo]<=0){
@@ -295,7 +296,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -370;
                 fan_position();
-                InvokeRepeating("fan_Spawn_2",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_2")){
+                InvokeRepeating("fan_Spawn_2",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
         }
     }
@@ -325,7 +327,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -440;
                 fan_position();
-                InvokeRepeating("fan_Spawn_3",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_3")){
+                InvokeRepeating("fan_Spawn_3",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
             if(schedule_controll.choice_N[schedule_controll.what_week_int-1]>=20){
                     if(schedule_controll.Idol_HP[schedule_controll.i_solo]<=0){
@@ -341,7 +344,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -440;
                 fan_position();
-                InvokeRepeating("fan_Spawn_3",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_3")){
+                InvokeRepeating("fan_Spawn_3",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
         }
     }
@@ -372,7 +376,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -510;
                 fan_position();
-                InvokeRepeating("fan_Spawn_4",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_4")){
+                InvokeRepeating("fan_Spawn_4",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
             if(schedule_controll.choice_N[schedule_controll.what_week_int-1]>=20){
                     if(schedule_controll.Idol_HP[schedule_controll.i_solo]<=0){
@@ -388,7 +393,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -510;
                 fan_position();
-                InvokeRepeating("fan_Spawn_4",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_4")){
+                InvokeRepeating("fan_Spawn_4",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
         }
     }
@@ -418,7 +424,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -580;
                 fan_position();
-                InvokeRepeating("fan_Spawn_5",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_5")){
+                InvokeRepeating("fan_Spawn_5",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
             if(schedule_controll.choice_N[schedule_controll.what_week_int-1]>=20){
                     if(schedule_controll.Idol_HP[schedule_controll.i_solo]<=0){
@@ -434,7 +441,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -580;
                 fan_position();
-                InvokeRepeating("fan_Spawn_5",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_5")){
+                InvokeRepeating("fan_Spawn_5",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
         }
     }
@@ -464,7 +472,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -650;
                 fan_position();
-                InvokeRepeating("fan_Spawn_7",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_6")){
+                InvokeRepeating("fan_Spawn_6",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
             if(schedule_controll.choice_N[schedule_controll.what_week_int-1]>=20){
                     if(schedule_controll.Idol_HP[schedule_controll.i_solo]<=0){
@@ -480,7 +489,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -650;
                 fan_position();
-                InvokeRepeating("fan_Spawn_7",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_6")){
+                InvokeRepeating("fan_Spawn_6",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
         }
     }
@@ -506,7 +516,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -700;
                 fan_position();
-                InvokeRepeating("fan_Spawn_7",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_7")){
+                InvokeRepeating("fan_Spawn_7",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
             if(schedule_controll.choice_N[schedule_controll.what_week_int-1]>=20){
                     if(schedule_controll.Idol_HP[schedule_controll.i_solo]<=0){
@@ -522,7 +533,8 @@ public partial class pre_audio_star : MonoBehaviour
                     
                 randomY = -700;
                 fan_position();
-                InvokeRepeating("fan_Spawn_7",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}
+                if(!IsInvoking("fan_Spawn_7")){
+                InvokeRepeating("fan_Spawn_7",1-1*schedule_controll.speed_buff_f,0.5f-0.5f*schedule_controll.speed_buff_f);}}
             }
         }
     }
