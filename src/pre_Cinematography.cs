@@ -561,9 +561,9 @@ public partial class pre_Cinematography : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    // In the else branch, wave 6 schedules fan_Spawn_7 rather than itself, so only
-                    // one wave-6 spawn runs before wave 7 takes over.
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    // In the else branch, wave 6 schedules itself again, so it keeps spawning until its
+                    // fan_N limit and rank check end it.
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -583,7 +583,7 @@ public partial class pre_Cinematography : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
         }

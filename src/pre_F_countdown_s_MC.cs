@@ -343,7 +343,7 @@ public partial class pre_F_countdown_s_MC : MonoBehaviour
         {
             randomY = -540;
             fan_position();
-            Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+            Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
         }
     }
     public void fan_Spawn_7()

@@ -1743,7 +1743,7 @@ public partial class pre_award : MonoBehaviour
     {
       randomY = -448f;
       fan_position_0();
-      Invoke("fan_Spawn_7", .1f);
+      Invoke("fan_Spawn_6", .1f);
     }
   }
 

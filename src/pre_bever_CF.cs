@@ -684,9 +684,9 @@ public partial class pre_bever_CF : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    // This tick schedules fan_Spawn_7, not fan_Spawn_6, so after its first tick
-                    // the round carries on in the wave 7 method.
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    // This tick schedules fan_Spawn_6 again, so the wave keeps running its own
+                    // fan_N and rank checks until it ends.
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
 
 
@@ -709,7 +709,7 @@ public partial class pre_bever_CF : MonoBehaviour
                 {
                     randomY = -650;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
 
 

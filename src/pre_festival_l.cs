@@ -534,9 +534,9 @@ public partial class pre_festival_l : MonoBehaviour
         {
             randomY = -650f;
             fan_position();
-            // The spawn branch schedules wave 7, not wave 6 again, so wave 6 places a single fan
-            // before wave 7 takes over.
-            Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+            // The spawn branch schedules wave 6 again, so wave 6 keeps placing fans until fan_N
+            // passes 59.
+            Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
         }
 
     }

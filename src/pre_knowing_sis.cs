@@ -903,7 +903,7 @@ public partial class pre_knowing_sis : MonoBehaviour
                 {
                     randomY = -650f;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -927,7 +927,7 @@ public partial class pre_knowing_sis : MonoBehaviour
                     //아직 체력이 0이상이라면
                     randomY = -650f;
                     fan_position();
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
         }

@@ -614,10 +614,9 @@ public partial class pre_photo_shoot : MonoBehaviour
                 {
                         randomY = -650;
                         fan_position();
-                        // Stage 6 reschedules fan_Spawn_7 rather than itself. A shoot running in
-                        // this stage therefore moves on to stage 7's checks and its limit of 49
-                        // after the first fan.
-                        Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                        // Stage 6 reschedules itself, so the shoot stays in this stage's checks
+                        // and its limit of 42 until the stage ends.
+                        Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
 
                    
                 }
@@ -640,7 +639,7 @@ public partial class pre_photo_shoot : MonoBehaviour
                 {
                         randomY = -650;
                         fan_position();
-                        Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                        Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                    
                 }
             }

@@ -706,8 +706,8 @@ public partial class pre_university_f : MonoBehaviour
                     randomY = -650;
                     fan_position();
 
-                    // Each wave-6 tick queues fan_Spawn_7 rather than fan_Spawn_6.
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    // Each wave-6 tick queues fan_Spawn_6 again until the wave ends.
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
             if (schedule_controll.choice_N[schedule_controll.what_week_int - 1] >= 20)
@@ -728,7 +728,7 @@ public partial class pre_university_f : MonoBehaviour
                     randomY = -650;
                     fan_position();
 
-                    Invoke("fan_Spawn_7", 0.1f - 0.1f * schedule_controll.speed_buff_f);
+                    Invoke("fan_Spawn_6", 0.1f - 0.1f * schedule_controll.speed_buff_f);
                 }
             }
         }
