@@ -537,7 +537,7 @@ public partial class pre_F_countdown_s_MC : MonoBehaviour
         // Passion is checked three times in a row, but the checks cannot overlap, so exactly one
         // roll happens. A roll of 3 to 9 out of 0 to 9 is a 7 in 10 chance. At passion 80 or more
         // the result is success 7/10 and great success 3/10. From 20 up to below 80 it is failure
-        // 7/10 and success 3/10. Below 20 it is success 7/10 and failure 3/10.
+        // 7/10 and success 3/10. Below 20 it is success 3/10 and failure 7/10.
         if (schedule_controll.sche_average_passion >= 80f)
         {
             int score;
@@ -599,7 +599,7 @@ public partial class pre_F_countdown_s_MC : MonoBehaviour
         {
             int score;
             score = Random.Range(0, 10);
-            if (score > 2)
+            if (score <= 2)
             {
                 sche_notifi_controll.suc_fail_N = 2;
                 schedule_controll_2.success_B();

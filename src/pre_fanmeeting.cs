@@ -875,14 +875,12 @@ public partial class pre_fanmeeting : MonoBehaviour
             {
                 sche_notifi_controll.suc_fail_N = 2;
                 schedule_controll_2.success_B();
+                schedule_controll_2.earn_money_controll_suc();
 
                 foreach (Transform child in GameObject.Find("Down_fan").transform)
                 {
                     child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>(null);
                     child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
-                    // This sits inside the loop, so it runs once for every fan under Down_fan, and
-                    // not at all when there are no fans.
-                    schedule_controll_2.earn_money_controll_suc();
                 }
             }
 
@@ -934,12 +932,12 @@ public partial class pre_fanmeeting : MonoBehaviour
             }
         }
 
-        // Passion below 20: rolls 3 to 9 (7 in 10) give success (2), and rolls 0 to 2 give failure
+        // Passion below 20: rolls 0 to 2 (3 in 10) give success (2), and rolls 3 to 9 give failure
         // (3). The three bands do not overlap, so exactly one outcome is set.
         if (schedule_controll.sche_average_passion < 20)
         {
             int random = Random.Range(0, 10);
-            if (random > 2)
+            if (random <= 2)
             {
                 sche_notifi_controll.suc_fail_N = 2;
                 schedule_controll_2.success_B();

@@ -772,13 +772,13 @@ public partial class pre_radio : MonoBehaviour {
                 schedule_controll_2.earn_money_controll_suc();
             }
         }
-        // With passion below 20, the result is a success 70% of the time and a failure 30%.
+        // With passion below 20, the result is a success 30% of the time and a failure 70%.
         // Exactly one of the three passion bands applies, so exactly one payout runs.
         if (schedule_controll.sche_average_passion <20)
         {
             int random = UnityEngine.Random.Range(0, 10);
 
-            if (random > 2)
+            if (random <= 2)
             {
                 sche_notifi_controll.suc_fail_N = 2;
                 schedule_controll_2.success_B();

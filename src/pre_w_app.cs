@@ -827,11 +827,11 @@ public partial class pre_w_app : MonoBehaviour
                     schedule_controll_2.earn_money_controll_suc();
                 }
             }
-            // Passion below 20: 70% success, 30% failure.
+            // Passion below 20: 30% success, 70% failure.
             if (schedule_controll.sche_average_passion < 20)
             {
                 int random = Random.Range(0, 10);
-                if (random > 2)
+                if (random <= 2)
                 {
                     sche_notifi_controll.suc_fail_N = 2;
                     schedule_controll_2.success_B();
