@@ -1217,8 +1217,8 @@ public partial class pre_runinng_w : MonoBehaviour
                 sche_notifi_controll.suc_fail_N = 2;
                 schedule_controll_2.success_B();
                 schedule_controll_2.earn_money_controll_suc();
-                // This success branch always walks DJ_folder, whichever layout is active.
-                foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                // This success branch walks the DJ folder of the active layout.
+                foreach (Transform _WaveA in GameObject.Find(schedule_controll_2.solo_check == 1 ? "DJ_folder" : "DJ_folder2").transform)
                 {
                     _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
