@@ -86,8 +86,8 @@ public partial class produ_result_controll : MonoBehaviour
         // empty stored string.
         string s = PlayerPrefs.GetString("all_RS_" + IdolGroup.NowGroup_N, "0");
         long num3 = long.Parse(s);
-        // num4 is the group's cumulative RS including this run. The company total further down is
-        // built from this same value.
+        // num4 is the group's cumulative RS including this run. The company total further down
+        // adds only num2, this run's RS.
         long num4 = num2 + num3;
         PlayerPrefs.SetString("all_RS_" + IdolGroup.NowGroup_N, num4.ToString());
         // A 40% settlement fee is taken from gross income. For 30400 the fee is 12160.0.
@@ -166,7 +166,7 @@ public partial class produ_result_controll : MonoBehaviour
             text = "0";
         }
         long num6 = long.Parse(text);
-        long num7 = num6 + num4;
+        long num7 = num6 + num2;
         PlayerPrefs.SetString("CompanyTotalRS", num7.ToString());
     }
 
