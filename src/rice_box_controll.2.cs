@@ -31,7 +31,7 @@ public class rice_box_controll : MonoBehaviour
 	    Main_controll._child.transform.SetParent(GameObject.Find("rice_1").transform);
 	    // Odd scores stack upward by 30 units per sack from -99; score 1 gives -99, score 3 gives
 	    // -69, score 19 gives 171.
-	    Main_controll._child.transform.localPosition = new Vector3(0, -99 + ((pre_Autograph_session.gift_sco - 1) * 30), 0);
+	    Main_controll._child.transform.localPosition = new Vector3(0, -99 + ((pre_Autograph_session.gift_sco - 1) / 2 * 30), 0);
 	    Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
     }
 
@@ -42,15 +42,15 @@ public class rice_box_controll : MonoBehaviour
 		Main_controll._child.transform.SetParent(GameObject.Find("rice_2").transform);
 		// Even scores use (score - 2) so column rice_2 starts at the same height; score 2 gives
 		// -99, score 20 gives 171.
-		Main_controll._child.transform.localPosition = new Vector3(0, -99 + ((pre_Autograph_session.gift_sco - 2) * 30), 0);
+		Main_controll._child.transform.localPosition = new Vector3(0, -99 + ((pre_Autograph_session.gift_sco - 2) / 2 * 30), 0);
 		Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
 	}
 
 	public void rice_plus_1()
 	{
-        // Each step fires only on an exact match, so a score that jumps past this value leaves the
-        // chain waiting here and no later sacks appear.
-        if(pre_Autograph_session.gift_sco  == 1)
+        // Each step fires once the score has reached its value, so a score that jumps past this
+        // value still advances the chain one step per poll.
+        if(pre_Autograph_session.gift_sco  >= 1)
 		{
             rice_position();
 			// Cancel before starting the next step so that only one polling step runs at a time.
@@ -61,7 +61,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_2()
 	{
-		if(pre_Autograph_session.gift_sco  == 2)
+		if(pre_Autograph_session.gift_sco  >= 2)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_2");
@@ -71,7 +71,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_3()
 	{
-		if(pre_Autograph_session.gift_sco  == 3)
+		if(pre_Autograph_session.gift_sco  >= 3)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_3");
@@ -81,7 +81,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_4()
 	{
-		if(pre_Autograph_session.gift_sco  == 4)
+		if(pre_Autograph_session.gift_sco  >= 4)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_4");
@@ -91,7 +91,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_5()
 	{
-		if(pre_Autograph_session.gift_sco  == 5)
+		if(pre_Autograph_session.gift_sco  >= 5)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_5");
@@ -101,7 +101,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_6()
 	{
-		if(pre_Autograph_session.gift_sco  == 6)
+		if(pre_Autograph_session.gift_sco  >= 6)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_6");
@@ -111,7 +111,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_7()
 	{
-		if(pre_Autograph_session.gift_sco  == 7)
+		if(pre_Autograph_session.gift_sco  >= 7)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_7");
@@ -121,7 +121,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_8()
 	{
-		if(pre_Autograph_session.gift_sco  == 8)
+		if(pre_Autograph_session.gift_sco  >= 8)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_8");
@@ -131,7 +131,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_9()
 	{
-		if(pre_Autograph_session.gift_sco  == 9)
+		if(pre_Autograph_session.gift_sco  >= 9)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_9");
@@ -141,7 +141,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_10()
 	{
-		if(pre_Autograph_session.gift_sco  == 10)
+		if(pre_Autograph_session.gift_sco  >= 10)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_10");
@@ -151,7 +151,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_11()
 	{
-		if(pre_Autograph_session.gift_sco  == 11)
+		if(pre_Autograph_session.gift_sco  >= 11)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_11");
@@ -161,7 +161,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_12()
 	{
-		if(pre_Autograph_session.gift_sco  == 12)
+		if(pre_Autograph_session.gift_sco  >= 12)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_12");
@@ -171,7 +171,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_13()
 	{
-		if(pre_Autograph_session.gift_sco  == 13)
+		if(pre_Autograph_session.gift_sco  >= 13)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_13");
@@ -181,7 +181,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_14()
 	{
-		if(pre_Autograph_session.gift_sco  == 14)
+		if(pre_Autograph_session.gift_sco  >= 14)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_14");
@@ -191,7 +191,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_15()
 	{
-		if(pre_Autograph_session.gift_sco  == 15)
+		if(pre_Autograph_session.gift_sco  >= 15)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_15");
@@ -201,7 +201,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_16()
 	{
-		if(pre_Autograph_session.gift_sco  == 16)
+		if(pre_Autograph_session.gift_sco  >= 16)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_16");
@@ -211,7 +211,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_17()
 	{
-		if(pre_Autograph_session.gift_sco  == 17)
+		if(pre_Autograph_session.gift_sco  >= 17)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_17");
@@ -221,7 +221,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_18()
 	{
-		if(pre_Autograph_session.gift_sco  == 18)
+		if(pre_Autograph_session.gift_sco  >= 18)
 		{
 			rice_position2();
 			CancelInvoke("rice_plus_18");
@@ -231,7 +231,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_19()
 	{
-		if(pre_Autograph_session.gift_sco  == 19)
+		if(pre_Autograph_session.gift_sco  >= 19)
 		{
 			rice_position();
 			CancelInvoke("rice_plus_19");
@@ -241,7 +241,7 @@ public class rice_box_controll : MonoBehaviour
 
 	public void rice_plus_20()
 	{
-		if(pre_Autograph_session.gift_sco  == 20)
+		if(pre_Autograph_session.gift_sco  >= 20)
 		{
 			rice_position2();
 			// Score 20 ends the chain; no further step is scheduled.

@@ -53,13 +53,13 @@ public class rice_box_controll : MonoBehaviour
 
 
     /// <summary>
-    /// Each rice_plus_N waits for the score to equal exactly N, then places one piece and hands
-    /// polling over to N+1. If the score skips a value, the chain stops there and adds nothing
-    /// more. A score that drops back is never seen again either.
+    /// Each rice_plus_N fires once the score has reached N, then places one piece and hands
+    /// polling over to N+1, so a score that skips a value still moves the chain on. A score that
+    /// drops back is never seen again.
     /// </summary>
     public void rice_plus_1()
     {
-        if (pre_Autograph_session.gift_sco == 1)
+        if (pre_Autograph_session.gift_sco >= 1)
         {
             rice_position();
             // The current step must be cancelled before the next one starts, or this poll would
@@ -71,7 +71,7 @@ public class rice_box_controll : MonoBehaviour
 
     public void rice_plus_2()
     {
-        if (pre_Autograph_session.gift_sco == 2)
+        if (pre_Autograph_session.gift_sco >= 2)
         {
             rice_position2();
             CancelInvoke("rice_plus_2");
@@ -81,7 +81,7 @@ public class rice_box_controll : MonoBehaviour
 
     public void rice_plus_3()
     {
-        if (pre_Autograph_session.gift_sco == 3)
+        if (pre_Autograph_session.gift_sco >= 3)
         {
             rice_position();
             CancelInvoke("rice_plus_3");
@@ -91,7 +91,7 @@ public class rice_box_controll : MonoBehaviour
 
     public void rice_plus_4()
     {
-        if (pre_Autograph_session.gift_sco == 4)
+        if (pre_Autograph_session.gift_sco >= 4)
         {
             rice_position2();
             CancelInvoke("rice_plus_4");
@@ -101,7 +101,7 @@ public class rice_box_controll : MonoBehaviour
 
     public void rice_plus_5()
     {
-        if (pre_Autograph_session.gift_sco == 5)
+        if (pre_Autograph_session.gift_sco >= 5)
         {
             rice_position();
             CancelInvoke("rice_plus_5");
@@ -110,7 +110,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_6()
     {
-        if (pre_Autograph_session.gift_sco == 6)
+        if (pre_Autograph_session.gift_sco >= 6)
         {
             rice_position2();
             CancelInvoke("rice_plus_6");
@@ -119,7 +119,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_7()
     {
-        if (pre_Autograph_session.gift_sco == 7)
+        if (pre_Autograph_session.gift_sco >= 7)
         {
             rice_position();
             CancelInvoke("rice_plus_7");
@@ -128,7 +128,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_8()
     {
-        if (pre_Autograph_session.gift_sco == 8)
+        if (pre_Autograph_session.gift_sco >= 8)
         {
             rice_position2();
             CancelInvoke("rice_plus_8");
@@ -137,7 +137,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_9()
     {
-        if (pre_Autograph_session.gift_sco == 9)
+        if (pre_Autograph_session.gift_sco >= 9)
         {
             rice_position();
             CancelInvoke("rice_plus_9");
@@ -147,7 +147,7 @@ public class rice_box_controll : MonoBehaviour
 
     public void rice_plus_10()
     {
-        if (pre_Autograph_session.gift_sco == 10)
+        if (pre_Autograph_session.gift_sco >= 10)
         {
             rice_position2();
             CancelInvoke("rice_plus_10");
@@ -156,7 +156,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_11()
     {
-        if (pre_Autograph_session.gift_sco == 11)
+        if (pre_Autograph_session.gift_sco >= 11)
         {
             rice_position();
             CancelInvoke("rice_plus_11");
@@ -165,7 +165,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_12()
     {
-        if (pre_Autograph_session.gift_sco == 12)
+        if (pre_Autograph_session.gift_sco >= 12)
         {
             rice_position2();
             CancelInvoke("rice_plus_12");
@@ -175,7 +175,7 @@ public class rice_box_controll : MonoBehaviour
 
     public void rice_plus_13()
     {
-        if (pre_Autograph_session.gift_sco == 13)
+        if (pre_Autograph_session.gift_sco >= 13)
         {
             rice_position();
             CancelInvoke("rice_plus_13");
@@ -184,7 +184,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_14()
     {
-        if (pre_Autograph_session.gift_sco == 14)
+        if (pre_Autograph_session.gift_sco >= 14)
         {
             rice_position2();
             CancelInvoke("rice_plus_14");
@@ -193,7 +193,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_15()
     {
-        if (pre_Autograph_session.gift_sco == 15)
+        if (pre_Autograph_session.gift_sco >= 15)
         {
             rice_position();
             CancelInvoke("rice_plus_15");
@@ -202,7 +202,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_16()
     {
-        if (pre_Autograph_session.gift_sco == 16)
+        if (pre_Autograph_session.gift_sco >= 16)
         {
             rice_position2();
             CancelInvoke("rice_plus_16");
@@ -211,7 +211,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_17()
     {
-        if (pre_Autograph_session.gift_sco == 17)
+        if (pre_Autograph_session.gift_sco >= 17)
         {
             rice_position();
             CancelInvoke("rice_plus_17");
@@ -220,7 +220,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_18()
     {
-        if (pre_Autograph_session.gift_sco == 18)
+        if (pre_Autograph_session.gift_sco >= 18)
         {
             rice_position2();
             CancelInvoke("rice_plus_18");
@@ -229,7 +229,7 @@ public class rice_box_controll : MonoBehaviour
     }
     public void rice_plus_19()
     {
-        if (pre_Autograph_session.gift_sco == 19)
+        if (pre_Autograph_session.gift_sco >= 19)
         {
             rice_position();
             CancelInvoke("rice_plus_19");
@@ -240,7 +240,7 @@ public class rice_box_controll : MonoBehaviour
     {
         // This is the last step. After score 20 nothing is rescheduled, so higher scores add no
         // pieces.
-        if (pre_Autograph_session.gift_sco == 20)
+        if (pre_Autograph_session.gift_sco >= 20)
         {
             rice_position2();
             CancelInvoke("rice_plus_20");
