@@ -65,6 +65,7 @@ public class sche_notifi_controll : MonoBehaviour
 			// new count.
 			Money_controll.alone++;
 			Money_controll.G_controll();
+			Event_controller.NoEventFalse();
 			UnityEngine.Object.Destroy(GameObject.Find("GotoLiving(Clone)"));
 		}
 		if (GotoLiving.gift_int == 2)
