@@ -348,9 +348,9 @@ public partial class sche_result_controll : MonoBehaviour
         }
 
 
-        // The fan buff percentage divided by 100 is added as an int on top of the fan gain. test2
+        // The fan buff percentage of the fan gain is added as an int on top of that gain. test2
         // keeps the sum for btn_exit, which adds it to every idol's fan count.
-        test1 = schedule_controll.total_fan_buff / 100;
+        test1 = (int)(bad_controll.fan_N * schedule_controll.total_fan_buff / 100);
         plus_fanT_text.text = string.Format("{0:n0}", bad_controll.fan_N + (int)test1);
         test2 = bad_controll.fan_N + (int)test1;
         if (shop_controll.BUFF_EXP == 1)
@@ -1519,20 +1519,20 @@ public partial class sche_result_controll : MonoBehaviour
                 //나머지가 없을때, 있을때 각각 다르게 표시
                 if (realreal_profit_8_t4 == 0)
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}", (realreal_profit / 1000000000000), Money_controll.jo_s, (living_t12 / 100000000), Money_controll.eok_s, (realreal_profit_8_t8 / 10000), Money_controll.man_s, text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}", (realreal_profit_2 / 1000000000000), Money_controll.jo_s, (living_t12 / 100000000), Money_controll.eok_s, (realreal_profit_8_t8 / 10000), Money_controll.man_s, text_controll.G_text);
                 }
                 if (realreal_profit_8_t8 == 0)
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", (realreal_profit / 1000000000000), Money_controll.jo_s, (living_t12 / 100000000), Money_controll.eok_s, text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", (realreal_profit_2 / 1000000000000), Money_controll.jo_s, (living_t12 / 100000000), Money_controll.eok_s, text_controll.G_text);
                 }
                 if (living_t12 == 0)
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1}{2}", (realreal_profit / 1000000000000), Money_controll.jo_s, text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1}{2}", (realreal_profit_2 / 1000000000000), Money_controll.jo_s, text_controll.G_text);
                 }
 
                 if (realreal_profit_8_t4 != 0 && realreal_profit_8_t8 != 0 && living_t12 != 0)
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}", (realreal_profit / 1000000000000), Money_controll.jo_s, (living_t12 / 100000000), Money_controll.eok_s, (realreal_profit_8_t8 / 10000), Money_controll.man_s, (realreal_profit_8_t4), text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}", (realreal_profit_2 / 1000000000000), Money_controll.jo_s, (living_t12 / 100000000), Money_controll.eok_s, (realreal_profit_8_t8 / 10000), Money_controll.man_s, (realreal_profit_8_t4), text_controll.G_text);
                 }
             }
 
@@ -1542,15 +1542,15 @@ public partial class sche_result_controll : MonoBehaviour
                 //나머지가 없을때, 있을때 각각 다르게 표시
                 if (realreal_profit_8_t4 == 0)
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", (realreal_profit / 100000000), Money_controll.eok_s, (realreal_profit_8_t8 / 10000), Money_controll.man_s, text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", (realreal_profit_2 / 100000000), Money_controll.eok_s, (realreal_profit_8_t8 / 10000), Money_controll.man_s, text_controll.G_text);
                 }
                 if (realreal_profit_8_t8 == 0)
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1}{2}", (realreal_profit / 100000000), Money_controll.eok_s, text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1}{2}", (realreal_profit_2 / 100000000), Money_controll.eok_s, text_controll.G_text);
                 }
                 if (realreal_profit_8_t4 != 0 && realreal_profit_8_t8 != 0)
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}", (realreal_profit / 100000000), Money_controll.eok_s, (realreal_profit_8_t8 / 10000), Money_controll.man_s, (realreal_profit_8_t4), text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}", (realreal_profit_2 / 100000000), Money_controll.eok_s, (realreal_profit_8_t8 / 10000), Money_controll.man_s, (realreal_profit_8_t4), text_controll.G_text);
                 }
             }
             //총 수익이 만단위 이상일때
@@ -1558,11 +1558,11 @@ public partial class sche_result_controll : MonoBehaviour
             {
                 if (realreal_profit_8_t4 == 0)
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1}{2}", (realreal_profit / 10000), Money_controll.man_s, text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1}{2}", (realreal_profit_2 / 10000), Money_controll.man_s, text_controll.G_text);
                 }
                 else
                 {
-                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3}", (realreal_profit / 10000), Money_controll.man_s, (realreal_profit_8_t4), text_controll.G_text);
+                    total_profitT_text.text = string.Format("{0:n0}{1} {2:n0}{3}", (realreal_profit_2 / 10000), Money_controll.man_s, (realreal_profit_8_t4), text_controll.G_text);
                 }
             }
             //총 수익이 만단위 미만일때
