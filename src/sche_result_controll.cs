@@ -366,7 +366,7 @@ public class sche_result_controll : MonoBehaviour
 
         // test2 is the fan gain that btn_exit later adds to every member's fan count. It has to be
         // set here because bad_controll.fan_N is cleared at the end of Start.
-        test1 = schedule_controll.total_fan_buff / 100;
+        test1 = bad_controll.fan_N * schedule_controll.total_fan_buff / 100;
         plus_fanT_text.text = string.Format("{0:n0}", bad_controll.fan_N + (int)test1);
         test2 = bad_controll.fan_N + (int)test1;
         // With the EXP buff the screen shows twice the four weeks' EXP, while btn_exit adds three
