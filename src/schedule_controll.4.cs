@@ -111,10 +111,9 @@ public partial class schedule_controll : MonoBehaviour {
 		}
 		//8-10
 		if(sche_month_G[2] == 4){
-			// Here code 4 loads visible_radio, while in G_2 code 4 loads Autograph_session. The
-			// same code does not always map to the same card across slots.
-			Main_controll._child2 = (GameObject)Resources.Load ("Prefab/SCHEDULE/visible_radio");
-			Main_controll._child = (GameObject)Instantiate (Resources.Load ("Prefab/SCHEDULE/visible_radio"));
+			// Here code 4 loads Autograph_session, the same card as code 4 in G_2.
+			Main_controll._child2 = (GameObject)Resources.Load ("Prefab/SCHEDULE/Autograph_session");
+			Main_controll._child = (GameObject)Instantiate (Resources.Load ("Prefab/SCHEDULE/Autograph_session"));
 			Main_controll._child.transform.SetParent (GameObject.Find("G_3").transform);
 			set_position ();
 		}
