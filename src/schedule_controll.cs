@@ -208,7 +208,7 @@ public partial class schedule_controll : MonoBehaviour {
             // The lookup name must match this exact string, or Find returns null and the next call
             // throws. award_controll runs only after award_int is raised to 11, so the skip jumps
             // it there.
-            GameObject.Find("(talk_box_text(Clone)").GetComponent<talk_box_talk_controll>().award_controll();
+            GameObject.Find("talk_box_text(Clone)").GetComponent<talk_box_talk_controll>().award_controll();
         }
     }
     // Use this for initialization
