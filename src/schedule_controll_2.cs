@@ -108,7 +108,6 @@ public partial class schedule_controll_2 : MonoBehaviour
 	/// </summary>
 	public static void pre_award()
 	{
-		Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
 		Main_controll._child2 = (GameObject)Resources.Load("schedule/prefab/AWARD_NOTIFI"); Main_controll._child = GameObject.Instantiate(Resources.Load("schedule/prefab/AWARD_NOTIFI")) as GameObject; Main_controll._child.transform.SetParent(GameObject.Find("Money_panel").transform); Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
 	}
 	/// <summary>
@@ -220,7 +219,7 @@ public partial class schedule_controll_2 : MonoBehaviour
 				tuto2.SetPrafab();
 			}
 			
-			Main_controll._child2 = (GameObject)Resources.Load("Prefab/SCHE_RESULT"); Main_controll._child = GameObject.Instantiate(Resources.Load("Prefab/SCHE_NOTIFI")) as GameObject; Main_controll._child.transform.SetParent(GameObject.Find("Main_panel").transform); Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
+			Main_controll._child2 = (GameObject)Resources.Load("Prefab/SCHE_RESULT"); Main_controll._child = GameObject.Instantiate(Resources.Load("Prefab/SCHE_RESULT")) as GameObject; Main_controll._child.transform.SetParent(GameObject.Find("Main_panel").transform); Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
 		}else
 		{
 			// The notice is placed under Main_panel, using the loaded prefab's local position and
