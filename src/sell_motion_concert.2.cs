@@ -189,9 +189,7 @@ public partial class sell_motion_concert : MonoBehaviour
 
     public void _destroy()
     {
-        // Find returns the first active object with this name in the scene, which need not belong
-        // to this fan.
-        Destroy(GameObject.Find("sell_motion_concert(Clone)"));
+        // Only this fan's own object is removed, never another fan with the same name.
         Destroy(this.gameObject);
     }
 

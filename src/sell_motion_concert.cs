@@ -291,9 +291,6 @@ public class sell_motion_concert : MonoBehaviour
 
     public void _destroy()
     {
-        // Destroy(null) is a no-op in Unity, so this is harmless when that clone is absent. When
-        // several clones exist, Find returns only one of them.
-        Destroy(GameObject.Find("sell_motion_concert(Clone)"));
         Destroy(gameObject);
     }
 
