@@ -175,9 +175,8 @@ public partial class sell_motion_controll : MonoBehaviour
     }
     public void _destroy()
     {
-        // GameObject.Find returns whichever active object is named "sell_motion(Clone)". When
-        // several figures are on screen, the one removed is not necessarily this one.
-        Destroy(GameObject.Find("sell_motion(Clone)"));
+        // Only this figure is removed, even when several figures are on screen.
+        Destroy(this.gameObject);
     }
 
     public void sell_man_motion()
@@ -229,9 +228,9 @@ public partial class sell_motion_controll : MonoBehaviour
                 if (album_sell_controll.pro_buff_int == 1)
                 {
                     album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    // The figure shown here is 2 * QQQ_int - QQQ_int * fire_power. With fire off
-                    // it equals QQQ_int, which matches the net amount credited above.
-                    sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    // The figure shown here is QQQ_int * fire_power, which matches the net amount
+                    // credited above.
+                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                 }
                 else
                 {
@@ -251,7 +250,7 @@ public partial class sell_motion_controll : MonoBehaviour
                 if (album_sell_controll.pro_buff_int == 1)
                 {
                     album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                 }
                 else
                 {
@@ -271,7 +270,7 @@ public partial class sell_motion_controll : MonoBehaviour
                 if (album_sell_controll.pro_buff_int == 1)
                 {
                     album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                 }
                 else
                 {
@@ -290,7 +289,7 @@ public partial class sell_motion_controll : MonoBehaviour
                 if (album_sell_controll.pro_buff_int == 1)
                 {
                     album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                 }
                 else
                 {
@@ -309,7 +308,7 @@ public partial class sell_motion_controll : MonoBehaviour
                 if (album_sell_controll.pro_buff_int == 1)
                 {
                     album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                 }
                 else
                 {
@@ -329,7 +328,7 @@ public partial class sell_motion_controll : MonoBehaviour
                 if (album_sell_controll.pro_buff_int == 1)
                 {
                     album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                 }
                 else
                 {
@@ -348,7 +347,7 @@ public partial class sell_motion_controll : MonoBehaviour
                 if (album_sell_controll.pro_buff_int == 1)
                 {
                     album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                 }
                 else
                 {
@@ -370,7 +369,7 @@ public partial class sell_motion_controll : MonoBehaviour
                 if (album_sell_controll.pro_buff_int == 1)
                 {
                     album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                 }
                 else
                 {
@@ -420,7 +419,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if(album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -436,7 +435,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -451,7 +450,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -466,7 +465,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -487,7 +486,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -502,7 +501,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -517,7 +516,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -532,7 +531,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -553,7 +552,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -568,7 +567,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -583,7 +582,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -598,7 +597,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -619,7 +618,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -634,7 +633,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -649,7 +648,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -664,7 +663,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -685,7 +684,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -700,7 +699,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -715,7 +714,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -730,7 +729,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -751,7 +750,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -766,7 +765,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -781,7 +780,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -796,7 +795,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -817,7 +816,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -832,7 +831,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -847,7 +846,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -862,7 +861,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -885,7 +884,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -902,7 +901,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -918,7 +917,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
@@ -933,7 +932,7 @@ public partial class sell_motion_controll : MonoBehaviour
                     if (album_sell_controll.pro_buff_int == 1)
                     {
                         album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int - QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
                     }
                     else
                     {
