@@ -166,9 +166,8 @@ public partial class sell_motion_controll_2 : MonoBehaviour
     {
         if (gameObject.transform.localPosition.x >= 2244)
         {
-            // The lookup is by clone name and destroys the first match found, which need not be
-            // this object when several passers-by are on screen.
-            Destroy(GameObject.Find("sell_motion_2(Clone)"));
+            // Removes this passer-by itself, even when several passers-by are on screen.
+            Destroy(gameObject);
 
             // Stops the repeat so the exit handling runs only once for this figure.
             CancelInvoke("_move");
