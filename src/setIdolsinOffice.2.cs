@@ -215,6 +215,7 @@ public partial class setIdolsinOffice : MonoBehaviour
         Pet = (GameObject)Instantiate(Resources.Load("Prefab/PET"));
         Pet.name = "PET";
         Pet.transform.SetParent(Idol_obj_Parent.transform);
+        a = IdolsObjs.Length - 1;
         checkIdol = 2;
         Setposition();
         Pet.transform.localScale = Pet_r.transform.localScale;
@@ -520,6 +521,11 @@ public partial class setIdolsinOffice : MonoBehaviour
     {
         int NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         // Index NumofIdols is the slot SetSpecialIdol fills, directly after the regular idols.
+        if (NumofIdols >= IdolsObjs.Length || IdolsObjs[NumofIdols] == Pet)
+            return;
         Destroy(IdolsObjs[NumofIdols]);
+        List<GameObject> remainingObjs = new List<GameObject>(IdolsObjs);
+        remainingObjs.RemoveAt(NumofIdols);
+        IdolsObjs = remainingObjs.ToArray();
     }
 }
