@@ -142,10 +142,16 @@ public partial class setIdolsinOffice : MonoBehaviour
 		}
 		else{
 
+			if (Idol_obj_Parent.transform.childCount == 0 && n > 0)
+			{
+				GetArray ();
+				return;
+			}
+
 			foreach(Transform child in Idol_obj_Parent.transform)
 			{
 				// This check only runs when the parent has at least one child. An empty parent
-				// with n above zero is therefore not rebuilt here.
+				// with n above zero is rebuilt before the loop.
 				if (Idol_obj_Parent.transform.childCount != n) 
 				{
 					GetArray ();
@@ -361,8 +367,9 @@ public partial class setIdolsinOffice : MonoBehaviour
 		Pet.transform.SetParent (Idol_obj_Parent.transform);
 
 		checkIdol = 2;
-		// The pet is placed using whatever a holds when it is spawned. That is before the member
-		// loop resets it: 0 on the first run, or n left over from the previous build.
+		a = IdolsObjs.Length - 1;
+		// The pet is placed at the slot matching its array index, after the members and guest.
+		// The member loop resets a afterwards.
 		Setposition ();
 
 		Pet.transform.localScale = Pet_r.transform.localScale;
@@ -825,7 +832,13 @@ public partial class setIdolsinOffice : MonoBehaviour
 		int n = PlayerPrefs.GetInt("NumofIdols_"+IdolGroup.NowGroup_N);
 
 		// The guest is always stored at index n, right after the members.
-		Destroy (IdolsObjs[n]);
+		if (n < IdolsObjs.Length && IdolsObjs[n] != null && IdolsObjs[n].name.StartsWith ("Me_Idol_AI_/" + n + "/"))
+		{
+			Destroy (IdolsObjs[n]);
+			List<GameObject> rest = new List<GameObject> (IdolsObjs);
+			rest.RemoveAt (n);
+			IdolsObjs = rest.ToArray ();
+		}
 	}
 
 
