@@ -577,8 +577,11 @@ public partial class shop_controll : MonoBehaviour {
         gem_confirm_window.SetActive(true);
         // Set before the window is used; the confirm handler dispatches on this value only.
         pop_up_check = 2;
-        // Unlike the open_btn_Product_* methods, the other btn_ok entries are not hidden here, so
-        // any left active from an earlier open stay visible.
+        // Like the open_btn_Product_* methods, the other btn_ok entries are hidden first so only
+        // btn_ok[4] is live.
+        for (int i = 0; i < btn_ok.Length; i++) {
+            btn_ok[i].SetActive(false);
+        }
         btn_ok[4].SetActive(true);
         gem_text.text = string.Format("150");
     }
@@ -586,6 +589,9 @@ public partial class shop_controll : MonoBehaviour {
         gem_confirm_window.SetActive(true);
         // pop_up_check 1 routes the shared confirm to btn_Hair_2.
         pop_up_check = 1;
+        for (int i = 0; i < btn_ok.Length; i++) {
+            btn_ok[i].SetActive(false);
+        }
         btn_ok[4].SetActive(true);
         gem_text.text = string.Format("150");
     }
