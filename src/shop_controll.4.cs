@@ -18,6 +18,7 @@ public partial class shop_controll : MonoBehaviour
             GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
             if (job_offer_money[6] <= Money_controll.living)
             {
+                var ven_price = job_offer_money[6];
                 venT_lv++;
                 // Ven_N rises by one for every ten levels, starting at 1. For example, venT_lv 25
                 // gives 25 / 10 + 1 = 3, and venT_lv 95 or more is capped at 10.
@@ -28,10 +29,10 @@ public partial class shop_controll : MonoBehaviour
                 PlayerPrefs.SetInt("Ven_N", office_controll.Ven_N);
                 office_controll.Ven_N = PlayerPrefs.GetInt("Ven_N");
                 // Prices are recomputed and state is saved before the charge. The amount taken is
-                // whatever job_offer_money[6] holds after job_offer_controll() has run.
+                // the price that was checked, before job_offer_controll() has run.
                 job_offer_controll();
                 playerpref_set_controll();
-                Money_controll.living -= job_offer_money[6];
+                Money_controll.living -= ven_price;
                 Money_controll.G_controll();
             }
             else
@@ -45,6 +46,7 @@ public partial class shop_controll : MonoBehaviour
         {
             if (job_offer_money[6] <= Money_controll.living)
             {
+                var ven_price = job_offer_money[6];
                 venT_lv++;
                 office_controll.Ven_N = venT_lv / 10 + 1;
                 if (office_controll.Ven_N > 10) { office_controll.Ven_N = 10; }
@@ -52,7 +54,7 @@ public partial class shop_controll : MonoBehaviour
                 office_controll.Ven_N = PlayerPrefs.GetInt("Ven_N");
                 job_offer_controll();
                 playerpref_set_controll();
-                Money_controll.living -= job_offer_money[6];
+                Money_controll.living -= ven_price;
                 Money_controll.G_controll();
             }
             else
@@ -77,11 +79,12 @@ public partial class shop_controll : MonoBehaviour
             tutorial_vocal = true;
             if (job_offer_money[0] <= Money_controll.living)
             {
+                var vocal_price = job_offer_money[0];
                 vocalT_lv++;
                 Job_offer_controller.VocalTrainer();
                 job_offer_controll();
                 playerpref_set_controll();
-                Money_controll.living -= job_offer_money[0];
+                Money_controll.living -= vocal_price;
                 Money_controll.G_controll();
             }
             else
@@ -93,6 +96,7 @@ public partial class shop_controll : MonoBehaviour
         {
             if (job_offer_money[0] <= Money_controll.living)
             {
+                var vocal_price = job_offer_money[0];
                 vocalT_lv++;
                 Debug.Log("pppppppddddddpp" + vocalT_lv);
                 Job_offer_controller.VocalTrainer();
@@ -100,9 +104,8 @@ public partial class shop_controll : MonoBehaviour
                 job_offer_controll();
                 Debug.Log("pppppppddddddpp" + vocalT_lv);
                 // Outside the tutorial, the charge comes before the save here, while the tutorial
-                // branch saves first. Both orders charge the price as recomputed by
-                // job_offer_controll().
-                Money_controll.living -= job_offer_money[0];
+                // branch saves first. Both orders charge the price that was checked.
+                Money_controll.living -= vocal_price;
                 Money_controll.G_controll();
                 playerpref_set_controll();
                 Debug.Log("pppppppddddddpp" + vocalT_lv);
@@ -127,10 +130,11 @@ public partial class shop_controll : MonoBehaviour
             GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>().NextBtn();
             if (job_offer_money[1] <= Money_controll.living)
             {
+                var dance_price = job_offer_money[1];
                 danceT_lv++;
                 Job_offer_controller.DanceTrainer();
                 job_offer_controll();
-                Money_controll.living -= job_offer_money[1];
+                Money_controll.living -= dance_price;
                 Money_controll.G_controll();
                 playerpref_set_controll();
             }
@@ -143,11 +147,12 @@ public partial class shop_controll : MonoBehaviour
         {
             if (job_offer_money[1] <= Money_controll.living)
             {
+                var dance_price = job_offer_money[1];
                 danceT_lv++;
                 Job_offer_controller.DanceTrainer();
                 job_offer_controll();
                 playerpref_set_controll();
-                Money_controll.living -= job_offer_money[1];
+                Money_controll.living -= dance_price;
                 Money_controll.G_controll();
             }
             else
@@ -159,18 +164,19 @@ public partial class shop_controll : MonoBehaviour
     /// <summary>
     /// The trainers at indexes 2 to 5 have no tutorial step. These buttons follow one pattern,
     /// including while the tutorial runs: check the price, raise the level, apply the trainer,
-    /// refresh prices, save, then charge.
+    /// refresh prices, save, then charge the price that was checked.
     /// </summary>
     public void btn_enter_upgade()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
         if (job_offer_money[2] <= Money_controll.living)
         {
+            var enter_price = job_offer_money[2];
             enterT_lv++;
             Job_offer_controller.VarietyTrainer();
             job_offer_controll();
             playerpref_set_controll();
-            Money_controll.living -= job_offer_money[2];
+            Money_controll.living -= enter_price;
             Money_controll.G_controll();
         }
         else
@@ -183,11 +189,12 @@ public partial class shop_controll : MonoBehaviour
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
         if (job_offer_money[3] <= Money_controll.living)
         {
+            var acting_price = job_offer_money[3];
             actingT_lv++;
             Job_offer_controller.ActTrainer();
             job_offer_controll();
             playerpref_set_controll();
-            Money_controll.living -= job_offer_money[3];
+            Money_controll.living -= acting_price;
             Money_controll.G_controll();
         }
         else
@@ -200,11 +207,12 @@ public partial class shop_controll : MonoBehaviour
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
         if (job_offer_money[4] <= Money_controll.living)
         {
+            var lyr_price = job_offer_money[4];
             lyrT_lv++;
             Job_offer_controller.WriteTrainer();
             job_offer_controll();
             playerpref_set_controll();
-            Money_controll.living -= job_offer_money[4];
+            Money_controll.living -= lyr_price;
             Money_controll.G_controll();
         }
         else
@@ -217,11 +225,12 @@ public partial class shop_controll : MonoBehaviour
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
         if (job_offer_money[5] <= Money_controll.living)
         {
+            var com_price = job_offer_money[5];
             comT_lv++;
             Job_offer_controller.CompTrainer();
             job_offer_controll();
             playerpref_set_controll();
-            Money_controll.living -= job_offer_money[5];
+            Money_controll.living -= com_price;
             Money_controll.G_controll();
         }
         else
