@@ -48,6 +48,10 @@ public partial class shop_controll : MonoBehaviour
         if (5000 <= Money_controll.alone)
         {
             gem_confirm_window.SetActive(true);
+            for (int i = 0; i < btn_ok.Length; i++)
+            {
+                btn_ok[i].SetActive(false);
+            }
             btn_ok[5].SetActive(true);
             gem_text.text = string.Format("5000");
         }
@@ -126,9 +130,9 @@ public partial class shop_controll : MonoBehaviour
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
 
-        // This checks COOL_price but charges company level * 1,000,000, e.g. level 3 charges
-        // 3,000,000, so the two can differ.
-        if (COOL_price <= Money_controll.living)
+        // This checks and charges company level * 1,000,000, e.g. level 3 charges
+        // 3,000,000.
+        if (Main_controll.company_lv * 1000000 <= Money_controll.living)
         {
             concept_price[6] = Main_controll.company_lv * 1000000;
             Money_controll.living = Money_controll.living - concept_price[6];
