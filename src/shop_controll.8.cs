@@ -359,13 +359,13 @@ public partial class shop_controll : MonoBehaviour
             if (Train_Btn.Write_Btn_b == true)
             {
                 training_controll.Write_Idol = GameObject.Find("Me_Class_AI_Write/" + training_controll.write_Idol_N);
-                training_controll.Write_Idol.transform.SetParent(GameObject.Find("Write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)" + "/me_write_parent").transform);
+                training_controll.Write_Idol.transform.SetParent(GameObject.Find("write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)" + "/me_write_parent").transform);
                 training_controll.Write_Idol.GetComponent<TrainMeImage>().SetParent();
             }
             foreach (Transform child in GameObject.Find("backgroundImg").transform)
             {
                 string[] back_split6 = child.name.Split(new Char[] { '_' });
-                if (back_split6[0] == "Write" && child.name != "Write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)")
+                if (back_split6[0] == "write" && child.name != "write_" + office_controll.Office_N + "_" + office_controll.Write_N + "(Clone)")
                 {
                     Destroy(child.gameObject);
                 }
@@ -379,13 +379,13 @@ public partial class shop_controll : MonoBehaviour
             if (Train_Btn.Comp_Btn_b == true)
             {
                 training_controll.Comp_Idol = GameObject.Find("Me_Class_AI_Comp/" + training_controll.comp_Idol_N);
-                training_controll.Comp_Idol.transform.SetParent(GameObject.Find("Comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)" + "/me_comp_parent").transform);
+                training_controll.Comp_Idol.transform.SetParent(GameObject.Find("comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)" + "/me_comp_parent").transform);
                 training_controll.Comp_Idol.GetComponent<TrainMeImage>().SetParent();
             }
             foreach (Transform child in GameObject.Find("backgroundImg").transform)
             {
                 string[] back_split7 = child.name.Split(new Char[] { '_' });
-                if (back_split7[0] == "Comp" && child.name != "Comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)")
+                if (back_split7[0] == "comp" && child.name != "comp_" + office_controll.Office_N + "_" + office_controll.Comp_N + "(Clone)")
                 {
                     Destroy(child.gameObject);
                 }
