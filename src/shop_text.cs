@@ -373,11 +373,9 @@ public class shop_text : MonoBehaviour {
         rp_lyr[4].text = string.Format("{0} LV.20", text_controll.data[94][setting_controll.lang_int]);
         rp_lyr[5].text = string.Format("{0} LV.10", text_controll.data[95][setting_controll.lang_int]);
 
-        // This tier does not follow a single step: rows 92 and 478 need LV.50 while rows 76 and 93
-        // need LV.40. The rest count down by 10.
         rp_com[0].text = string.Format("{0} LV.40", text_controll.data[76][setting_controll.lang_int]);
-        rp_com[1].text = string.Format("{0} LV.50", text_controll.data[92][setting_controll.lang_int]);
-        rp_com[2].text = string.Format("{0} LV.50", text_controll.data[478][setting_controll.lang_int]);
+        rp_com[1].text = string.Format("{0} LV.40", text_controll.data[92][setting_controll.lang_int]);
+        rp_com[2].text = string.Format("{0} LV.40", text_controll.data[478][setting_controll.lang_int]);
         rp_com[3].text = string.Format("{0} LV.40", text_controll.data[93][setting_controll.lang_int]);
         rp_com[4].text = string.Format("{0} LV.30", text_controll.data[94][setting_controll.lang_int]);
         rp_com[5].text = string.Format("{0} LV.20", text_controll.data[95][setting_controll.lang_int]);
