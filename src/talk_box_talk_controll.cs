@@ -2007,7 +2007,7 @@ public partial class talk_box_talk_controll : MonoBehaviour {
 		if ((GameObject.Find("pre_visible_radio(Clone)") == TrueorFalse) | (GameObject.Find("pre_radio(Clone)") == TrueorFalse))
 		{
 			int r;
-			// With one member only 0..9 can roll, so prompts 11..14, several of whose answers
+			// With one member only 0..9 can roll, so prompts 10..14, several of whose answers
 			// quote a second member, never appear.
 			if (NumofIdols == 1)
 			{
@@ -2092,7 +2092,7 @@ public partial class talk_box_talk_controll : MonoBehaviour {
 					talk_text.text = string.Format("DJ 룽디 : {0}", (string)text_controll.data[658][setting_controll.lang_int]);
 					visible_talk_N = 11;
 				}
-				if (r == 15)
+				if (r == 10)
 				{
 					talk_text.text = string.Format("DJ 룽디 : {0}", (string)text_controll.data[607][setting_controll.lang_int]);
 					visible_talk_N = 3;
@@ -2170,7 +2170,7 @@ public partial class talk_box_talk_controll : MonoBehaviour {
 					talk_text.text = string.Format("DJ RoongD : {0}", (string)text_controll.data[658][setting_controll.lang_int]);
 					visible_talk_N = 11;
 				}
-				if (r == 15)
+				if (r == 10)
 				{
 					talk_text.text = string.Format("DJ RoongD : {0}", (string)text_controll.data[607][setting_controll.lang_int]);
 					visible_talk_N = 3;
@@ -2303,7 +2303,7 @@ public partial class talk_box_talk_controll : MonoBehaviour {
 				talk_text.text = string.Format("{0} : {1}", (string)text_controll.data[131][setting_controll.lang_int], (string)text_controll.data[658][setting_controll.lang_int]);
 				visible_talk_N = 11;
 			}
-			if (r == 15)
+			if (r == 10)
 			{
 				talk_text.text = string.Format("{0} : {1}", (string)text_controll.data[131][setting_controll.lang_int], (string)text_controll.data[607][setting_controll.lang_int]);
 				visible_talk_N = 3;
