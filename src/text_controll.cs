@@ -119,7 +119,7 @@ public partial class text_controll : MonoBehaviour {
                 PlayerPrefs.SetString("lang_int", setting_controll.lang_int);
                 G_text="원";
             }
-            if (systemLang == "English" || systemLang == "ChineseSimplified" || systemLang == "ChineseTraditional") {
+            if (systemLang == "English" || systemLang == "Chinese" || systemLang == "ChineseSimplified" || systemLang == "ChineseTraditional") {
                 PlayerPrefs.SetString("systemLanguage", "English");
                 setting_controll.lang_int = "2";
                 PlayerPrefs.SetString("lang_int", setting_controll.lang_int);
