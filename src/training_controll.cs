@@ -93,9 +93,9 @@ public partial class training_controll : MonoBehaviour
             this.prac_parent = GameObject.Find("me_prac_parent");
             this.reco_parent = GameObject.Find("me_reco_parent");
             this.vera_parent = GameObject.Find("me_vera_parent");
-            this.act_parent = GameObject.Find("me_prac_parent");
-            this.write_parent = GameObject.Find("me_act_parent");
-            this.comp_parent = GameObject.Find("me_write_parent");
+            this.act_parent = GameObject.Find("me_act_parent");
+            this.write_parent = GameObject.Find("me_write_parent");
+            this.comp_parent = GameObject.Find("me_comp_parent");
             this.Prac_T_parent = GameObject.Find("Prac_teacher");
             this.Reco_T_parent = GameObject.Find("Reco_teacher");
             this.Vera_T_parent = GameObject.Find("Vera_teacher");
