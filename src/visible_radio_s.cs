@@ -266,14 +266,17 @@ public partial class visible_radio_s : MonoBehaviour
 
 	    /// <summary>
 	    /// Each press fills the first free slot of four, in order. Once all four are taken the
-	    /// press does nothing more than play the sound and add fan_result.
+	    /// press does nothing more than play the sound.
 	    /// </summary>
 	    public void     btn_choice()
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().btn_1();
-        // This is added before the slot check, so a press with every slot full still raises
-        // total_fan_buff.
-        schedule_controll.total_fan_buff         +=   fan_result;
+        // This is added only when a slot is still free, so a press with every slot full leaves
+        // total_fan_buff as it is.
+        if (schedule_controll.choice_N [0] == 0 || schedule_controll.choice_N [1] == 0 || schedule_controll.choice_N [2] == 0 || schedule_controll.choice_N [3] == 0)
+        {
+            schedule_controll.total_fan_buff         +=   fan_result;
+        }
         if (schedule_controll.choice_N  [0]   == 0)
         {
             // Any nonzero value marks the slot as taken. 24 is the code this card leaves in
