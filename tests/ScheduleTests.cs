@@ -163,6 +163,21 @@ public class ScheduleTests
         Assert.Equal(0, twin.GetInt("EventVera_b0"));
     }
 
+    // A solo card pressed while the other cards already hold all four weeks books nothing, so it adds no fan bonus to
+    // the month (the month set in the save: sche_month_G[0] 2, WApp; sche_month_S[0] 21, Fan_meeting_s).
+    [Fact]
+    public void SoloCardPressedWithEveryWeekTakenAddsNoFanBonus()
+    {
+        using var play = GroupOfTwo();
+        play.Run(OpenSchedule);
+        play.Save("i\tsche_month_G[0]_0\t2\ni\tsche_month_S[0]_0\t21\n");
+        var output = play.Run(Concat(OpenSchedule, Enumerable.Repeat("WApp(Clone).WApp.btn_choice", 4)
+            .Concat(Enumerable.Repeat("Fan_meeting_s(Clone).Fan_meeting_s.btn_choice", 3))
+            .Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "show SCHE_RESULT(Clone)" }).ToArray()));
+        Assert.Contains("plus_fanT_text", output);          // the month ran to its result
+        Assert.DoesNotContain("fan_buff_text", output);     // with no fan bonus
+    }
+
     static string[] Concat(string[] a, params string[] b)
     {
         var r = new string[a.Length + b.Length];
