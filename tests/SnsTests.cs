@@ -64,4 +64,18 @@ public class SnsTests
         Assert.Contains("t541_2 : 1t542_2", output);            // the reward line: 1 gem
         Assert.True(play.GetInt("alone") > 0);
     }
+
+    // The group chat's solo card (WApp_s) adds its fan bonus with the week it takes: the month's four weeks filled by
+    // the other offers (seed 2), its still-lit card taken adds nothing to the bonus the month saves.
+    [Fact]
+    public void TheChatCardTakenWithEveryWeekFilledAddsNoFanBonus()
+    {
+        using var play = ScheduleTests.GroupOfTwo(seed: "2");
+        var output = play.Run(ScheduleTests.OpenSchedule
+            .Concat(new[] { "Festival_M", "Radio", "WApp", "visible_radio", "WApp_s" }.Select(ScheduleTests.Choice))
+            .Concat(new[] { "show WApp_s(Clone)", "SCHEDULE(Clone).schedule_controll.btn_go", "wait 1" }).ToArray());
+        Assert.DoesNotContain("no active object", output);
+        Assert.Contains("fan_T_text: +30%", output);                   // the card's own bonus
+        Assert.Equal(0f, play.GetFloat("total_fan_buff"));            // the weeks' shows bring none
+    }
 }
