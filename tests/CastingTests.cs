@@ -56,6 +56,19 @@ public class CastingTests
         Assert.Equal(0, play.GetInt("NumofTrainees"));
     }
 
+    // Taps made before the first delayed roll each pay when their roll comes: the money covers two, so the third is
+    // refused then and the money never goes below 0.
+    [Fact]
+    public void TapsDuringTheWaitPayOnlyWhatTheMoneyCovers()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(Start, "CASTING(Clone).casting_controll.InternetCasting", "CASTING(Clone).casting_controll.InternetCasting",
+            "CASTING(Clone).casting_controll.InternetCasting", "wait 10", "show NOTIFICATION(Clone)"));
+        Assert.Equal("0", play.GetString("living_text"));
+        Assert.Contains("notifi_T: t100_2", output);
+        Assert.InRange(play.GetInt("NumofTrainees"), 1, 2);
+    }
+
     [Fact]
     public void SixInARowCostsSixSinglesAndAddsSixCards()
     {

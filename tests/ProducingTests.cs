@@ -151,6 +151,19 @@ public class ProducingTests
         Assert.Matches(@"album_ranking_text_T: 1(t462_2)?\n", output);
     }
 
+    // The ad's 30% discount is taken once: another concept picked afterwards keeps the discounted budget.
+    [Fact]
+    public void TheAdDiscountIsTakenOnceWhenTheConceptChanges()
+    {
+        using var play = WithGroup(100000000);
+        play.Run(Open.Concat(Choose).Concat(new[]
+        {
+            "PRODUCING(Clone).Producing_controll.AD_MakeSaleBudget",
+            "PRODUCING(Clone).Producing_controll.btn_concept_CUTE", "wait 1",
+        }).ToArray());
+        Assert.Equal("2352000", play.GetString("budget_total_string"));   // two idol teachers and the LV.2 teacher, 3,360,000, less 30%
+    }
+
     [Fact]
     public void NoIdolChosenTakesTheNoticeAndStaysOnStepOne()
     {
