@@ -92,6 +92,20 @@ public class CityTests
         Assert.Contains("EndWindowContent_t: t2241_2", output);       // the visit's time is up
     }
 
+    // Every street trainee (146-151) already owned: none walks in the visit, whose timer still runs and ends it.
+    [Fact]
+    public void DowntownWithEveryStreetTraineeOwnedStillRunsItsVisit()
+    {
+        using var play = new Play();
+        Save(play, "i\tx_mas_point\t120\ni\tNumofTrainees\t6\n"
+            + string.Concat(Enumerable.Range(0, 6).Select(i => $"s\tTrainee_Numbers_{i}\t{146 + i}\n")));
+        var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_downtown_window_open", "CITY(Clone).CITY_controll.Btn_DowntownOpen",
+            "wait 3", "show Downtown", "wait 30", "show Downtown"));
+        Assert.Contains("Timer_t: 0:28", output);
+        Assert.Contains("EndWindowContent_t: t2241_2", output);       // the visit's time is up
+        Assert.DoesNotContain("TR_0", output);
+    }
+
     // Downtown, the player walks up with the arrow button (Btn_UP) and stops where the townspeople walk (the map's
     // point 0,0: every spawn slot is 0, 1270 above the start); the first one met (NPC_0, or a street trainee TR_0,
     // whichever the draw puts in the way) opens the talk box with its heart +1, saved under its number.

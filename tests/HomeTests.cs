@@ -47,6 +47,24 @@ public class HomeTests
         Assert.Equal(99f, play.GetFloat("Me_Idol_HP_" + n));              // 1 HP each, the rest between gives it back
     }
 
+    // An idol's photo account (level 100: a passion point every 10 s, in the office as at home) keeps paying after
+    // she is chosen at home: 30 s there give the same points chosen or not.
+    [Fact]
+    public void ChosenAtHomeTheIdolsAccountKeepsPaying()
+    {
+        float PassionAfter(bool chosen)
+        {
+            using var play = new Play();
+            var n = CastOne(play);
+            play.Save("i\tSNS_have_Insta" + n + "\t1\ni\tSNS_Insta_Lv" + n + "\t100\nf\tMe_Idol_Passion_" + n + "\t50\n");
+            play.Run(Lines(AtHome(n, chosen ? "Me_Idol_AI_/0/" + n + ".Select_IdolInOffice.RealSelectBtn_IdolHome" : "wait 0", "wait 30")));
+            return play.GetFloat("Me_Idol_Passion_" + n);
+        }
+        var notChosen = PassionAfter(false);
+        Assert.True(notChosen > 55, notChosen.ToString());
+        Assert.Equal(notChosen, PassionAfter(true));
+    }
+
     [Fact]
     public void WithoutHPTheTableTakesTheNoticeAndGivesNothing()
     {
