@@ -60,8 +60,8 @@ public class ShopTests
         Assert.Equal(0, play.GetInt("vocalT_lv"));
     }
 
-    // A trainer hired with money: the level and the training bonus rise; the code charges the price it recomputes
-    // after the hire (level 2: 2 * 2 * 500,000).
+    // A trainer hired with money: the level and the training bonus rise; the price shown and checked is charged
+    // (level 1: 1 * 1 * 500,000), not the next level's.
     [Fact]
     public void VocalTrainerIsHiredWithMoney()
     {
@@ -71,7 +71,7 @@ public class ShopTests
             new[] { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_job_offer",
                     "show job_offer_text_label_0", "SHOP(Clone).shop_controll.btn_vocl_upgade", "wait 1", "show Money_panel" }));
         Assert.Contains("job_offer_text_label_0: 500KG", output);
-        Assert.Contains("living_p2: 8MG", output);
+        Assert.Contains("living_p2: 9M 500KG", output);
         Assert.Equal(2, play.GetInt("vocalT_lv"));
         Assert.Equal(1.05f, play.GetFloat("Reco_T_pt"), 3);
     }
@@ -397,5 +397,52 @@ public class ShopTests
         Assert.DoesNotContain("Exception", output);
         Assert.Equal(basic, play.GetString("IdolHair3"));
         Assert.Equal("0", play.GetString("Char_N_3_cool"));
+    }
+
+    // An owned hair given again raises its own stats and those of each idol wearing it, in every group up to that
+    // group's own size: here the second member of a second group, larger than the current one (the event gift's hair
+    // 366, then the fancy shop's new hair on offer, its cool bonus 5 saved).
+    static string TwoGroupsWearing(int hair, string id) => $"i\tNumOfHair\t1\ni\tMyHair_0\t{hair}\ns\tBHD_N_{hair}_cool\t5\n"
+        + "i\tNumOfGroups\t2\ni\tNumofIdols_0\t1\ni\tNumofIdols_1\t2\ns\tIdol_Member_Numbers_0_0\t3\n"
+        + $"s\tIdol_Member_Numbers_1_0\t4\ns\tIdol_Member_Numbers_1_1\t5\ns\tIdolHair5\t{id}\ns\tChar_N_5_cool\t10\n";
+
+    [Fact]
+    public void OwnedHairRaisesItsWearersInEveryGroup()
+    {
+        using (var play = new Play())
+        {
+            ReturningPlayer(play, "0", 0, false, "time_first_check_pickhair=2");
+            play.Save(TwoGroupsWearing(366, play.GetString("Hair_N_366_HairID")));
+            var output = play.Run(Lines(Start, new[] { "event_get_hair(Clone).Event_get_hair.btn_click", "wait 1",
+                "_1/3.HAIR_CLO_PAC_product.SelectHairBtn", "EVENTHAIR_SELECT(Clone).EVENTHAIR_SELECT.OK_Btn", "wait 1" }));
+            Assert.DoesNotContain("Exception", output);
+            Assert.Equal("5", play.GetString("Hair_N_366_cool"));
+            Assert.Equal("15", play.GetString("Char_N_5_cool"));
+        }
+        using (var play = new Play())
+        {
+            ReturningPlayer(play, "0", 1000);
+            play.Run(Lines(Start, FancyShop));
+            int offered = play.GetInt("ProductHair_N_1_f");
+            play.Save(TwoGroupsWearing(offered, play.GetString("Hair_N_" + offered + "_HairID")));
+            var output = play.Run(Lines(Start, FancyShop, new[] { "SHOP(Clone).shop_controll.open_btn_Product_1_Hair",
+                "SHOP(Clone).shop_controll.btn_Product_1_Hair", "wait 2" }));
+            Assert.DoesNotContain("Exception", output);
+            Assert.Equal(500, play.GetInt("alone"));
+            Assert.Equal("15", play.GetString("Char_N_5_cool"));
+        }
+    }
+
+    // A continuing game whose save counts its special hairs but not its special outfits (0, as before that count was
+    // kept): the outfits are not imported again, so an owned special outfit keeps its raised stats.
+    [Fact]
+    public void ContinuingGameKeepsSpecialOutfitStats()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, false, "SavedNumof_SpClo=0");
+        play.Save("s\tSClo_N_1_cool\t50\n");
+        var output = play.Run(Start);
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal("50", play.GetString("SClo_N_1_cool"));
     }
 }
