@@ -305,6 +305,24 @@ public class ShopTests
         Assert.Equal(0, play.GetInt("NumOfHair"));
     }
 
+    // The pack's hair and clothes bought again, both owned: their stats rise (hair +5, clothes +7), and so do those of
+    // each idol who wears them in every group, also past the current group's one member (group 1's second member).
+    [Fact]
+    public void ContestPackBoughtAgainRaisesTheWearersOfEveryGroup()
+    {
+        using var play = new Play();
+        ReturningPlayer(play, "0", 0, true, "x_mas_point=300", "NumOfGroups=2", "NumofIdols_1=2",
+            "NumOfHair=1", "MyHair_0=286", "NumOfClo=1", "MyClo_0=286");
+        play.Save("s\tIdol_Member_Numbers_1_0\t4\ns\tIdol_Member_Numbers_1_1\t5\ns\tBHD_N_286_cool\t5\ns\tBAD_N_286_cool\t7\n"
+            + $"s\tIdolHair5\t{play.GetString("Hair_N_286_HairID")}\ns\tIdolClo5\t{play.GetString("Clo_N_286_CloID")}\n");
+        var output = play.Run(Lines(Start, Packs, new[] { "S_1.HAIR_CLO_PAC_2_Idol.Btn_SetBuyOrNot", "wait 1",
+            "BUYORNOT(Clone).BuyOrNot_controll.OK_Btn", "wait 1" }));
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal("5", play.GetString("Hair_N_286_cool"));
+        Assert.Equal("7", play.GetString("Clo_N_286_cool"));
+        Assert.Equal("12", play.GetString("Char_N_5_cool"));
+    }
+
     // Clothes and special items the player owns (saved: outfit 100, special hair 2, special outfit 1) are worn by
     // the idol: the inventory's tabs, the item, the member, OK; the idol keeps each in the save.
     [Fact]
