@@ -50,4 +50,18 @@ public class NetworkTests
         Assert.Contains("Plz_t: t1374_2", output);
         Assert.Contains("error: company_logo_controll has no public Awake", output);
     }
+
+    // Online with a feed that answers no XML (the host serves the time): the start still checks the time, saving it,
+    // and counts the day's access for the daily quest.
+    [Fact]
+    public void OnlineStartWithABrokenFeedStillChecksTheTimeAndCountsTheAccess()
+    {
+        using var feed = new FeedServer("no feed here");
+        using var play = new Play();
+        play.Settings["UNITY_INTERNET"] = "online";
+        play.Settings["GAME_FEED_URL"] = feed.Url;
+        play.Run("wait 4");
+        Assert.NotEqual("", play.GetString("SavedTime"));
+        Assert.Equal(1f, play.GetFloat("DQ_3_acess_pt"));
+    }
 }

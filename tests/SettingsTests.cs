@@ -108,6 +108,22 @@ public class SettingsTests
         Assert.Equal(0, play.GetInt("alone"));                         // the saved gems are back
     }
 
+    // The cloud load brings back each group's rooms and concert count, which the save holds per group
+    // (Living_Wall_N0, ConcertTimes_0).
+    [Fact]
+    public void CloudLoadBringsBackTheGroupsRoomsAndConcertCount()
+    {
+        using var play = new Play();
+        play.Run(StartAndSkipTutorial);
+        play.Save("i\tLiving_Wall_N0\t3\ni\tConcertTimes_0\t2\n");
+        using var feed = Online(play);
+        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudSave", "wait 4"));
+        play.Save("i\tConcertTimes_0\t0\n");
+        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudLoad", "wait 4"));
+        Assert.Equal(3, play.GetInt("Living_Wall_N0"));
+        Assert.Equal(2, play.GetInt("ConcertTimes_0"));
+    }
+
     [Fact]
     public void CloudSaveOfflineGivesItsNoticeAndSavesNothing()
     {

@@ -27,4 +27,16 @@ public class StartTests
         Assert.Equal(1, play.GetInt("DontEncry"));
         Assert.Equal("2", play.GetString("lang_int"));               // from the system language (English)
     }
+
+    // A device in plain Chinese takes English (2), as the Chinese variants do: the start fills the loading bar and
+    // shows the title.
+    [Fact]
+    public void FreshStartOnAChineseDeviceTakesEnglish()
+    {
+        using var play = new Play();
+        play.Settings["UNITY_SYSTEM_LANGUAGE"] = "Chinese";
+        var output = play.Run("wait 4", "show MAIN");
+        Assert.Contains("Plz_t: t1374_2", output);
+        Assert.Equal("2", play.GetString("lang_int"));
+    }
 }
