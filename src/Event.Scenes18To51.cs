@@ -367,7 +367,7 @@ public partial class Event : MonoBehaviour {
 
             else PlayerPrefs.SetString("Char_N_" + save_numb + "_fan", save.ToString());
             
-            float Idol_Passion_2 = (float)PlayerPrefs.GetFloat("Me_Idol_Passion_" + save_numb);
+            float Idol_Passion_2 = PlayerPrefs.GetFloat("Me_Idol_Passion_" + save_numb);
 
             // Passion floors at zero instead of going negative: 25 becomes 15, and 7 becomes 0.
             if(Idol_Passion_2 - 10 <= 0)

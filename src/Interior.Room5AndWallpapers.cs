@@ -23,9 +23,9 @@ public partial class Interior : MonoBehaviour
 		// Clearing all checkmarks before setting one keeps exactly one wallpaper and one furniture
 		// item marked as current for this bedroom.
 		SetFalse_WallPaperCheck ();
-		wallpaper_img_check [(int)IDOLHOME.Room4_Wall_N].SetActive (true);
+		wallpaper_img_check [IDOLHOME.Room4_Wall_N].SetActive (true);
 		SetFalse_FurnCheck ();
-		furniture_img_check [(int)IDOLHOME.Room4_Fur_N].SetActive (true);
+		furniture_img_check [IDOLHOME.Room4_Fur_N].SetActive (true);
 		roommate_text.gameObject.SetActive (true);
 		window_other.SetActive (true);
 		window_home.SetActive (false);
@@ -50,7 +50,7 @@ public partial class Interior : MonoBehaviour
 		// room makes no difference here. Only if that enum member is 13 does the thumbnail play
 		// the "Home/room_13_wall" animation. Otherwise it shows the static sprite "Home/room_"
 		// plus the member's name.
-		if ((int)IDOLHOME.Room4_Wall_N == 13) {
+		if (IDOLHOME.Room4_Wall_N == 13) {
 			// The Animator is switched on or off explicitly in each branch. A controller left
 			// running from a previous selection would otherwise keep overriding the static sprite
 			// set below.

@@ -355,11 +355,11 @@ public partial class schedule_controll : MonoBehaviour
         shop_controll.ven_speed = PlayerPrefs.GetFloat("ven_speed");
         if (shop_controll.BUFF_SPEED == 1)
         {
-            speed_buff_f = 0.5f + (float)shop_controll.ven_speed * 0.01f;
+            speed_buff_f = 0.5f + shop_controll.ven_speed * 0.01f;
         }
         else
         {
-            speed_buff_f = (float)shop_controll.ven_speed * 0.01f;
+            speed_buff_f = shop_controll.ven_speed * 0.01f;
         }
     }
 
