@@ -159,15 +159,15 @@ public partial class Event : MonoBehaviour
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().cha_ching();
 
-        GameObject fc;
+        GameObject gem_ani_obj;
 
-        GameObject pailty = (GameObject)Resources.Load("Prefab/gem_ani");
-        fc = (GameObject)Instantiate(Resources.Load("Prefab/gem_ani"));
-        fc.gameObject.transform.SetParent(GameObject.Find("content").transform);
-        fc.transform.localPosition = new Vector3(-146, -234.4f, 0f);
+        GameObject gem_ani = (GameObject)Resources.Load("Prefab/gem_ani");
+        gem_ani_obj = (GameObject)Instantiate(Resources.Load("Prefab/gem_ani"));
+        gem_ani_obj.gameObject.transform.SetParent(GameObject.Find("content").transform);
+        gem_ani_obj.transform.localPosition = new Vector3(-146, -234.4f, 0f);
         // Under SetParent's default, world scale is preserved, so the prefab's own scale is copied
         // back onto the clone.
-        fc.transform.localScale = pailty.transform.localScale;
+        gem_ani_obj.transform.localScale = gem_ani.transform.localScale;
         Destroy(GameObject.Find("gem_ani(Clone)"), 1);
     }
     /// <summary>

@@ -258,15 +258,15 @@ public partial class schedule_controll : MonoBehaviour
     {
         HELP.Help_N = 1;
 
-        GameObject toDrag;
+        GameObject help_obj;
         // The prefab is loaded twice: once to make the copy and once to read its original local
         // position and scale, which SetParent would otherwise alter for the copy.
-        toDrag = (GameObject)Instantiate(Resources.Load("Prefab/HELP"));
+        help_obj = (GameObject)Instantiate(Resources.Load("Prefab/HELP"));
         GameObject help = (GameObject)Resources.Load("Prefab/HELP");
         // Throws if no object named Money_panel is active in the scene.
-        toDrag.transform.SetParent(GameObject.Find("Money_panel").transform);
-        toDrag.transform.localPosition = help.transform.localPosition;
-        toDrag.transform.localScale = help.transform.localScale;
+        help_obj.transform.SetParent(GameObject.Find("Money_panel").transform);
+        help_obj.transform.localPosition = help.transform.localPosition;
+        help_obj.transform.localScale = help.transform.localScale;
     }
 
     /// <summary>
