@@ -553,8 +553,8 @@ public partial class shop_controll : MonoBehaviour
 		{
 			for (int k = 0; k < manage_Trainee.NumofTrainees; k++)
 			{
-				string string2 = PlayerPrefs.GetString("Trainee_Numbers_" + k);
-				if (gacha_controll.Result_Numbers_i.ToString() == string2)
+				string Trainee_N = PlayerPrefs.GetString("Trainee_Numbers_" + k);
+				if (gacha_controll.Result_Numbers_i.ToString() == Trainee_N)
 				{
 					PlusSameData();
 					gacha_controll.GotoResult = false;
