@@ -46,10 +46,9 @@ public partial class Interior : MonoBehaviour
 			room_btn [6].GetComponent<Image> ().sprite = Resources.Load<Sprite> ("_35");
 		}
 
-		// The test only compares the enum's numeric value with 13, so the saved wallpaper for the
-		// room makes no difference here. Only if that enum member is 13 does the thumbnail play
-		// the "Home/room_13_wall" animation. Otherwise it shows the static sprite "Home/room_"
-		// plus the member's name.
+		// Only if the wallpaper number IDOLHOME.Room4_Wall_N is 13 does the thumbnail play the
+		// "Home/room_13_wall" animation. Otherwise it shows the static sprite "Home/room_" plus
+		// that number.
 		if (IDOLHOME.Room4_Wall_N == 13) {
 			// The Animator is switched on or off explicitly in each branch. A controller left
 			// running from a previous selection would otherwise keep overriding the static sprite
