@@ -11,12 +11,12 @@ public partial class Event : MonoBehaviour {
     /// </summary>
     public void event_18_No()
     {
-        string love_point_1 = PlayerPrefs.GetString("Char_N_" + EventNumber_st + "_fan");
+        string fanofidol = PlayerPrefs.GetString("Char_N_" + EventNumber_st + "_fan");
         const float rate = 0.97f;
         // The cast to long drops the fraction rather than rounding, so 1000 fans become 970 and
         // 999 become 969 (969.03 cut down). The displayed "-3%" is a fixed string and has to be
         // edited by hand if this rate changes.
-        long save = (long)(float.Parse(love_point_1) * rate);
+        long save = (long)(float.Parse(fanofidol) * rate);
 
         // The upper cap keeps the stored count at or below 900000000000000000, well inside the
         // long range, so later parsing and arithmetic stay bounded.
@@ -60,11 +60,11 @@ public partial class Event : MonoBehaviour {
     /// </summary>
     public void event_19_No()
     {
-        string love_point_1 = PlayerPrefs.GetString("Char_N_" + EventNumber_st + "_fan");
+        string fanofidol = PlayerPrefs.GetString("Char_N_" + EventNumber_st + "_fan");
         const float rate = 0.97f;
         // Same 3% cut as event_18_No, applied only to the idol whose number is in EventNumber_st.
         // 1000 fans become 970.
-        long save = (long)(float.Parse(love_point_1) * rate);
+        long save = (long)(float.Parse(fanofidol) * rate);
 
         if (save > 900000000000000000)
         {
@@ -106,11 +106,11 @@ public partial class Event : MonoBehaviour {
         for (int i = 0; i < NumofIdols; i++)
         {            
             string save_numb = setIdolsinOffice.Idol_Numbers[i];
-            string love_point_1 = PlayerPrefs.GetString("Char_N_" + save_numb + "_fan");
+            string fanofidol = PlayerPrefs.GetString("Char_N_" + save_numb + "_fan");
             const float rate = 0.97f;
             // Each idol keeps 97% of its own count, cut down to a whole number. An idol with 500
             // fans keeps 485.
-            long save = (long)(float.Parse(love_point_1) * rate);
+            long save = (long)(float.Parse(fanofidol) * rate);
 
             if (save > 900000000000000000)
             {
@@ -145,9 +145,9 @@ public partial class Event : MonoBehaviour {
         // EventType picks which tears object to show, so it must be a valid index into tears.
         tears[EventType].SetActive(true);
 
-        string love_point_1 = PlayerPrefs.GetString("Char_N_" + EventNumber_st + "_fan");
+        string fanofidol = PlayerPrefs.GetString("Char_N_" + EventNumber_st + "_fan");
         const float rate = 0.97f;
-        long save = (long)(float.Parse(love_point_1) * rate);
+        long save = (long)(float.Parse(fanofidol) * rate);
 
         if (save > 900000000000000000)
         {
@@ -349,11 +349,11 @@ public partial class Event : MonoBehaviour {
         for (int i = 0; i < NumofIdols; i++)
         {
             string save_numb = setIdolsinOffice.Idol_Numbers[i];
-            string love_point_1 = PlayerPrefs.GetString("Char_N_" + save_numb + "_fan");
+            string fanofidol = PlayerPrefs.GetString("Char_N_" + save_numb + "_fan");
             // A rate of 0.8 keeps 80%, which matches the "-20%" in the text below. 1000 fans
             // become 800, and 999 become 799 (799.2 cut down).
             const float rate = 0.8f;
-            long save = (long)(float.Parse(love_point_1) * rate);
+            long save = (long)(float.Parse(fanofidol) * rate);
 
             if (save > 900000000000000000)
             {
