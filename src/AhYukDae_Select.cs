@@ -460,7 +460,7 @@ public partial class AhYukDae_Select : MonoBehaviour
 			{
 				TUTORIAL.TutorialArrow.transform.SetAsLastSibling();
 				TUTORIAL.TutorialArrow.transform.localPosition = new Vector3(521f, -301f, 0f);
-				if ((bool)GameObject.Find("TUTO_pro_next_go"))
+				if (GameObject.Find("TUTO_pro_next_go"))
 				{
 					UnityEngine.Object.Destroy(GameObject.Find("TUTO_pro_next_go"));
 				}

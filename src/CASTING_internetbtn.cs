@@ -28,7 +28,7 @@ public partial class CASTING_internetbtn : MonoBehaviour
         setting_controll.lang_int == "8" ||
         setting_controll.lang_int == "9")
         {
-            Price_t.text = string.Format("{0}{1}", "5,000,000", (string)text_controll.G_text);
+            Price_t.text = string.Format("{0}{1}", "5,000,000", text_controll.G_text);
         }
     }
 }

@@ -522,7 +522,7 @@ public partial class Concert : MonoBehaviour {
             if (Fan_p >= 0 && Fan_p < 1000) { Fan_t.text = string.Format("{0:n0}", Fan_p); }
             // Every branch above leaves a bare number, so the unit text is appended here exactly
             // once.
-            Fan_t.text = string.Format("{0:n0}{1}", (string)Fan_t.text, (string)text_controll.data[373][setting_controll.lang_int]);
+            Fan_t.text = string.Format("{0:n0}{1}", Fan_t.text, (string)text_controll.data[373][setting_controll.lang_int]);
         }
     }
 
@@ -603,7 +603,7 @@ public partial class Concert : MonoBehaviour {
                 else { spec_t.text = string.Format("{0:n0}{1} {2:n0}", spec / 1000, Money_controll.man_s, o3); }
             }
             if (spec >= 0 && spec < 1000) { spec_t.text = string.Format("{0:n0}", spec); }
-            spec_t.text = string.Format("{0:n0}{1}", (string)spec_t.text, (string)text_controll.data[373][setting_controll.lang_int]);
+            spec_t.text = string.Format("{0:n0}{1}", spec_t.text, (string)text_controll.data[373][setting_controll.lang_int]);
         }
     }
 }

@@ -543,7 +543,7 @@ public class Downtown_controll : MonoBehaviour
         manage_company.NumOfGroups = PlayerPrefs.GetInt("NumOfGroups", 1);
         for (int i = 0; i < manage_company.NumOfGroups; i++)
         {
-            int NumOfId = PlayerPrefs.GetInt("NumofIdols_" + (int)i);
+            int NumOfId = PlayerPrefs.GetInt("NumofIdols_" + i);
             for (int U = 0; U < NumOfId; U++)
             {
                 string TR_number = PlayerPrefs.GetString("Idol_Member_Numbers_" + i + "_" + U);
@@ -1754,23 +1754,23 @@ public class Downtown_controll : MonoBehaviour
                 // OpenBtn replaces the text then.
                 if (TR_heart >= 0 && TR_heart < 10)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[45 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[45 + rr][setting_controll.lang_int]);
                 }
                 if (TR_heart >= 11 && TR_heart < 20)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[54 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[54 + rr][setting_controll.lang_int]);
                 }
                 if (TR_heart >= 21 && TR_heart < 30)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[63 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[63 + rr][setting_controll.lang_int]);
                 }
                 if (TR_heart >= 31 && TR_heart < 40)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[72 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[72 + rr][setting_controll.lang_int]);
                 }
                 if (TR_heart >= 41)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[81 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[81 + rr][setting_controll.lang_int]);
                 }
 
                 if (TR_heart == 0)
@@ -1806,23 +1806,23 @@ public class Downtown_controll : MonoBehaviour
                 // matching their 100-point recruit bar.
                 if (TR_heart >= 0 && TR_heart < 20)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[45 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[45 + rr][setting_controll.lang_int]);
                 }
                 if (TR_heart >= 21 && TR_heart < 40)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[54 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[54 + rr][setting_controll.lang_int]);
                 }
                 if (TR_heart >= 41 && TR_heart < 60)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[63 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[63 + rr][setting_controll.lang_int]);
                 }
                 if (TR_heart >= 61 && TR_heart < 80)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[72 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[72 + rr][setting_controll.lang_int]);
                 }
                 if (TR_heart >= 81)
                 {
-                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[81 + (int)rr][setting_controll.lang_int]);
+                    TalkingText.text = string.Format("{0}", (string)text_controll.data_downtown[81 + rr][setting_controll.lang_int]);
                 }
 
 
