@@ -135,9 +135,9 @@ public class BroadIdolBox : MonoBehaviour
     {
         // ============================ 이름 =============================
 
-        string Merge_st = PlayerPrefs.GetString("Me_Idol_stagename" + NameNumber);
+        string stagename = PlayerPrefs.GetString("Me_Idol_stagename" + NameNumber);
 
-        if (Merge_st.Length > 0)
+        if (stagename.Length > 0)
         {
             // A custom stage name takes priority over the per-language default.
             Name_t.text = PlayerPrefs.GetString("Me_Idol_stagename" + NameNumber);

@@ -1936,8 +1936,8 @@ public partial class FancyShop : MonoBehaviour
     /// </summary>
     public void CheckHairType()
     {
-        string ssString = PlayerPrefs.GetString("Hair_N_" + ResultHair_N + "_HairID");
-        string[] s1 = ssString.Split(sp);
+        string NewHairType = PlayerPrefs.GetString("Hair_N_" + ResultHair_N + "_HairID");
+        string[] s1 = NewHairType.Split(sp);
 
 
         if (ProductGender == "m")
@@ -2222,8 +2222,8 @@ public partial class FancyShop : MonoBehaviour
     /// </summary>
     public void CheckCloType()
     {
-        string ssString = PlayerPrefs.GetString("Clo_N_" + ResultClo_N + "_CloID");
-        string[] s1 = ssString.Split(sp);
+        string NewCloType = PlayerPrefs.GetString("Clo_N_" + ResultClo_N + "_CloID");
+        string[] s1 = NewCloType.Split(sp);
 
 
         if (ProductGender == "m")

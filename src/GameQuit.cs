@@ -110,21 +110,21 @@ public partial class GameQuit : MonoBehaviour
         {
                 // A member index is chosen from the saved idol count of the current group. If the
                 // count is missing, it reads as 0, and Range(0, 0) returns 0.
-                int test_int = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
-                int _int = UnityEngine.Random.Range(0, test_int);
+                int idolCount = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
+                int _int = UnityEngine.Random.Range(0, idolCount);
 
-                string test_chu = PlayerPrefs.GetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + _int);
+                string memberNumber = PlayerPrefs.GetString("Idol_Member_Numbers_" + IdolGroup.NowGroup_N + "_" + _int);
 
                 // The stored member number is parsed and used as an index into the basic-look
                 // tables. An empty or non-numeric value makes int.Parse throw.
-                BasicHairID = MainPlayerprefs.BCD_Basic_Hair[int.Parse(test_chu)];
-                BasicCloID = MainPlayerprefs.BCD_Basic_Clo[int.Parse(test_chu)];
+                BasicHairID = MainPlayerprefs.BCD_Basic_Hair[int.Parse(memberNumber)];
+                BasicCloID = MainPlayerprefs.BCD_Basic_Clo[int.Parse(memberNumber)];
 
-                NewHairID = PlayerPrefs.GetString("NewHair" + test_chu);
-                NewCloID = PlayerPrefs.GetString("NewClo" + test_chu);
+                NewHairID = PlayerPrefs.GetString("NewHair" + memberNumber);
+                NewCloID = PlayerPrefs.GetString("NewClo" + memberNumber);
 
-                string _HairBase = PlayerPrefs.GetString("IdolHair" + test_chu);
-                string _CloBase = PlayerPrefs.GetString("IdolClo" + test_chu);
+                string _HairBase = PlayerPrefs.GetString("IdolHair" + memberNumber);
+                string _CloBase = PlayerPrefs.GetString("IdolClo" + memberNumber);
 
                 #region 머리 세팅
                 // When the saved hair still matches the member's basic hair, the trainee sprite is

@@ -13,11 +13,11 @@ public partial class GroupThumnailImg : MonoBehaviour
 	/// </summary>
 	public void setImg()
 	{
-		string dd;
-		string cc;
+		string savedHair;
+		string savedClo;
 
-		dd = PlayerPrefs.GetString("IdolHair"+Member_Numbers);
-		cc = PlayerPrefs.GetString("IdolClo"+Member_Numbers);
+		savedHair = PlayerPrefs.GetString("IdolHair"+Member_Numbers);
+		savedClo = PlayerPrefs.GetString("IdolClo"+Member_Numbers);
 
 		BasicHairID = MainPlayerprefs.BCD_Basic_Hair [int.Parse (Member_Numbers)];
 		BasicCloID = MainPlayerprefs.BCD_Basic_Clo [int.Parse (Member_Numbers)];
@@ -31,7 +31,7 @@ public partial class GroupThumnailImg : MonoBehaviour
 
 		// The basic sprite is used only when the saved hair equals the member's basic ID; any
 		// other value loads the sprite named by NewHair.
-		if (BasicHairID == dd)
+		if (BasicHairID == savedHair)
 		{
 			head.sprite = Resources.Load<Sprite> ("Character/Trains/Train_hair/" + BasicHairID + "_b");
 		}
@@ -39,7 +39,7 @@ public partial class GroupThumnailImg : MonoBehaviour
 		{
 			head.sprite = Resources.Load<Sprite> ("Character/Idols/Idol_Hair/"+NewHairID+"_b");
 		}
-		if (BasicCloID == cc) 
+		if (BasicCloID == savedClo) 
 		{
 			Clo.sprite = Resources.Load<Sprite> ("Character/Trains/Train_clo/"+BasicCloID+"_a");
 			Leg_1.sprite = Resources.Load<Sprite>("Character/Trains/Train_clo/"+BasicCloID+"_d");

@@ -181,23 +181,23 @@ public partial class History_img : MonoBehaviour
                 string[] info_N = info[0].Split('/');
                 // Index of the last digit of the album number, used for the ordinal suffix; an
                 // empty number gives -1 and Substring throws.
-                int Onec = info_N[1].Length - 1;
+                int lastIndex = info_N[1].Length - 1;
                 Info_t.text = string.Format("{0}{1} {2}{3}  :  {4} {5}", date[1], text_controll.data[390][setting_controll.lang_int],
                 date[0], text_controll.data[389][setting_controll.lang_int], info_N[0]+"'s"+info_N[1]+"th Album"+info_N[2], text_controll.data[792][setting_controll.lang_int]);
 
-                if (info_N[1].Substring(Onec) == "1")
+                if (info_N[1].Substring(lastIndex) == "1")
                 {
                     Info_t.text = string.Format("{0}{1} {2}{3}  :  {4} {5}", date[1], text_controll.data[390][setting_controll.lang_int],
                 date[0], text_controll.data[389][setting_controll.lang_int], info_N[0] + "'s" + info_N[1] + "st Album" + info_N[2], text_controll.data[792][setting_controll.lang_int]);
                 }
 
-                if (info_N[1].Substring(Onec) == "2")
+                if (info_N[1].Substring(lastIndex) == "2")
                 {
                     Info_t.text = string.Format("{0}{1} {2}{3}  :  {4} {5}", date[1], text_controll.data[390][setting_controll.lang_int],
                 date[0], text_controll.data[389][setting_controll.lang_int], info_N[0] + "'s" + info_N[1] + "nd Album" + info_N[2], text_controll.data[792][setting_controll.lang_int]);
                 }
 
-                if (info_N[1].Substring(Onec) == "3")
+                if (info_N[1].Substring(lastIndex) == "3")
                 {
                     Info_t.text = string.Format("{0}{1} {2}{3}  :  {4} {5}", date[1], text_controll.data[390][setting_controll.lang_int],
                 date[0], text_controll.data[389][setting_controll.lang_int], info_N[0] + "'s" + info_N[1] + "rd Album" + info_N[2], text_controll.data[792][setting_controll.lang_int]);
