@@ -57,8 +57,7 @@ public partial class Company_controll : MonoBehaviour
             PlayerPrefs.SetFloat("Company_Exp", Company_Exp);
             PlayerPrefs.SetInt("Company_Lv", Company_Lv);
             Level_t.text = string.Format("{0}", Company_Lv);
-            string ststr = Company_Exp.ToString("N1");
-            Exp_t.text = string.Format("EXP {0}/{1}", ststr, 50f);
+            Exp_t.text = string.Format("EXP {0}/{1}", Company_Exp.ToString("N1"), 50f);
             Exp_bar.fillAmount = Company_Exp / 50f;
             if (Main_controll.OFFICE_OBj.activeInHierarchy)
             {
@@ -67,8 +66,7 @@ public partial class Company_controll : MonoBehaviour
         }
         else
         {
-            string ststr = Company_Exp.ToString("N1");
-            Exp_t.text = string.Format("EXP {0}/{1}", ststr, 50f);
+            Exp_t.text = string.Format("EXP {0}/{1}", Company_Exp.ToString("N1"), 50f);
             Exp_bar.fillAmount = Company_Exp / 50f;
         }
         // The level is reread from saved data, so the quest, achievement and interior checks below

@@ -14,7 +14,6 @@ public partial class History_img : MonoBehaviour
         // reads entry 12; a name without '/' throws here.
         string[] name_N = name.Split('/');
 
-        string ol = manage_company.Cuttinghistory_t[int.Parse(name_N[1])];
         // Each entry is "date:info", where date is "a,b" and info is "text=type"; a missing ':' or
         // '=' makes the index below throw.
         string[] histoy_t = manage_company.Cuttinghistory_t[int.Parse(name_N[1])].Split(':');
