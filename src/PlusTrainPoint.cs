@@ -83,8 +83,7 @@ public partial class PlusTrainPoint : MonoBehaviour
 				this.SetData();
 			}
 		}
-		bool flag2 = this.Icon_N_pv == 7L;
-		if (flag2)
+		if (this.Icon_N_pv == 7L)
 		{
 			this.SetData_FullHP();
 		}
@@ -95,12 +94,10 @@ public partial class PlusTrainPoint : MonoBehaviour
 		this.gameObject.SetActive(true);
 		// Icon_N_pv indexes TrainingIcon, so the array needs an entry for every value used.
 		this.Icon.sprite = this.TrainingIcon[this.Icon_N_pv];
-		bool flag = !MAX_point;
-		if (flag)
+		if (!MAX_point)
 		{
 			// Values below 1, including zero and negatives, are shown as "1".
-			bool flag2 = this.PlusPoint_pv >= 1L;
-			if (flag2)
+			if (this.PlusPoint_pv >= 1L)
 			{
 				this.text_change();
 			}
@@ -109,16 +106,14 @@ public partial class PlusTrainPoint : MonoBehaviour
 				this.PlusPoint_t.text = string.Format("1", new object[0]);
 			}
 		}
-		bool max_point = MAX_point;
-		if (max_point)
+		if (MAX_point)
 		{
 			this.PlusPoint_t.text = string.Format("MAX", new object[0]);
 		}
 		bool trainingNow_pv = this.TrainingNow_pv;
 		if (trainingNow_pv)
 		{
-			bool flag3 = this.Icon_N_pv == 0L;
-			if (flag3)
+			if (this.Icon_N_pv == 0L)
 			{
 				this.PlusPoint_t.color = Color.red;
 				this.Compo_anim.Play("Short_anim");
@@ -136,8 +131,7 @@ public partial class PlusTrainPoint : MonoBehaviour
 		if (!trainingNow_pv)
 		{
 			this.Compo_anim.Play("Short_anim");
-			bool flag4 = this.Icon_N_pv == 0L;
-			if (flag4)
+			if (this.Icon_N_pv == 0L)
 			{
 				this.PlusPoint_t.color = new Color(0f, 0.75686276f, 0.06666667f, 1f);
 			}
@@ -156,8 +150,7 @@ public partial class PlusTrainPoint : MonoBehaviour
 		this.gameObject.SetActive(true);
 		this.Icon.sprite = this.TrainingIcon[this.Icon_N_pv];
 		// Zero counts as a gain and shows "+0" in green; only a negative value turns red.
-		bool flag = this.PlusPoint_HP_pv >= 0f;
-		if (flag)
+		if (this.PlusPoint_HP_pv >= 0f)
 		{
 			this.PlusPoint_t.text = string.Format("+{0}", this.PlusPoint_HP_pv);
 			this.PlusPoint_t.color = new Color(0f, 0.75686276f, 0.06666667f, 1f);
@@ -209,23 +202,19 @@ public partial class PlusTrainPoint : MonoBehaviour
 		long num3 = this.PlusPoint_pv / 1000000000L;
 		// The four ranges do not overlap, so exactly one branch sets the text for any value of 1
 		// or more.
-		bool flag = this.PlusPoint_pv < 1000L;
-		if (flag)
+		if (this.PlusPoint_pv < 1000L)
 		{
 			this.PlusPoint_t.text = string.Format("+{0:n0}", this.PlusPoint_pv);
 		}
-		bool flag2 = this.PlusPoint_pv >= 1000L && this.PlusPoint_pv < 1000000L;
-		if (flag2)
+		if (this.PlusPoint_pv >= 1000L && this.PlusPoint_pv < 1000000L)
 		{
 			this.PlusPoint_t.text = string.Format("+{0:n0}K", num2);
 		}
-		bool flag3 = this.PlusPoint_pv >= 1000000L && this.PlusPoint_pv < 1000000000L;
-		if (flag3)
+		if (this.PlusPoint_pv >= 1000000L && this.PlusPoint_pv < 1000000000L)
 		{
 			this.PlusPoint_t.text = string.Format("+{0:n0}M", num);
 		}
-		bool flag4 = this.PlusPoint_pv >= 1000000000L;
-		if (flag4)
+		if (this.PlusPoint_pv >= 1000000000L)
 		{
 			this.PlusPoint_t.text = string.Format("+{0:n0}B", num3);
 		}

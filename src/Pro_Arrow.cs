@@ -11,30 +11,25 @@ public partial class Pro_Arrow : MonoBehaviour
 		{
 			'_'
 		});
-		bool conceptArrow = Producing_controll.ConceptArrow;
-		if (conceptArrow)
+		if (Producing_controll.ConceptArrow)
 		{
 			// "0" plays the rising arrow, "1" the falling one; any other value plays nothing.
-			bool flag = this.Name[1] == "0";
-			if (flag)
+			if (this.Name[1] == "0")
 			{
 				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow");
 			}
-			bool flag2 = this.Name[1] == "1";
-			if (flag2)
+			if (this.Name[1] == "1")
 			{
 				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow_down");
 			}
 		}
 		else
 		{
-			bool flag3 = Arrow_plusminus == 0;
-			if (flag3)
+			if (Arrow_plusminus == 0)
 			{
 				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow");
 			}
-			bool flag4 = Arrow_plusminus == 1;
-			if (flag4)
+			if (Arrow_plusminus == 1)
 			{
 				this.Anim_obj.GetComponent<Animator>().Play("pro_arrow_down");
 			}

@@ -6,13 +6,11 @@ public partial class Pro_Arrow_down : MonoBehaviour
 	private void Start()
 	{
 		// 0 rises, 1 falls; any other value plays nothing before removal.
-		bool flag = Arrow_plusminus_down == 0;
-		if (flag)
+		if (Arrow_plusminus_down == 0)
 		{
 			this.Anim_obj.GetComponent<Animator>().Play("pro_arrow");
 		}
-		bool flag2 = Arrow_plusminus_down == 1;
-		if (flag2)
+		if (Arrow_plusminus_down == 1)
 		{
 			this.Anim_obj.GetComponent<Animator>().Play("pro_arrow_down");
 		}
