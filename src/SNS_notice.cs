@@ -109,10 +109,10 @@ public partial class SNS_notice : MonoBehaviour
         Name = gameObject.name.Split('/');
         Icon_Img.sprite = Icon_sp[int.Parse(Name[2])];
         // 프로듀싱아이돌이면
-        string Reuslt = PlayerPrefs.GetString("Me_Idol_stagename" + Name[1]);
+        string MyStageName = PlayerPrefs.GetString("Me_Idol_stagename" + Name[1]);
         // A stage name the player has set takes priority. Otherwise the built-in name for the
         // current language is used.
-        if (Reuslt.Length > 0)
+        if (MyStageName.Length > 0)
         {
             Idol_StageName = PlayerPrefs.GetString("Me_Idol_stagename" + Name[1]);
         }

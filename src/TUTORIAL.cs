@@ -302,8 +302,8 @@ public partial class TUTORIAL : MonoBehaviour
             // The group name key is "GroupName_" + the current group index. For example, group 2
             // reads "GroupName_2". A missing key yields an empty string, so the text starts
             // directly with the localized suffix.
-            string GroupNamessss = PlayerPrefs.GetString("GroupName_" + IdolGroup.NowGroup_N);
-            Info_t.text = $"{GroupNamessss}{text_controll.data[1107][setting_controll.lang_int]}";
+            string GroupName = PlayerPrefs.GetString("GroupName_" + IdolGroup.NowGroup_N);
+            Info_t.text = $"{GroupName}{text_controll.data[1107][setting_controll.lang_int]}";
             TutorialArrow.SetActive(false);
             SetNextBtnTrue();
         }
