@@ -316,7 +316,6 @@ public partial class TUTORIAL : MonoBehaviour
             // 13. If "_4_list" is not active when this runs, the cached reference is null.
             SNSList = GameObject.Find("_4_list");
             //SNSList를 가리키는 화살표
-            string GroupNamessss = PlayerPrefs.GetString("GroupName_" + IdolGroup.NowGroup_N);
             Info_t.text = $"{text_controll.data[1108][setting_controll.lang_int]}";
             TUTO_OBJ.transform.localPosition = new Vector3(0, 802, 0);
             TutorialArrow.transform.localPosition = new Vector3(0, -1493, 0);
