@@ -134,8 +134,8 @@ public partial class TrainMeImage : MonoBehaviour
     {
         // Indices below the group's member count read a regular idol's keys; an index equal to the
         // count reads the special idol; any higher index loads no new IDs.
-        int BCD_N = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
-        if ((Me_Idol_controll.Me_Idol_Name_N_i < BCD_N))
+        int NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
+        if ((Me_Idol_controll.Me_Idol_Name_N_i < NumofIdols))
         {
             HairID = PlayerPrefs.GetString("IdolHair" + setIdolsinOffice.Idol_Numbers[Me_Idol_controll.Me_Idol_Name_N_i]);
             CloID = PlayerPrefs.GetString("IdolClo" + setIdolsinOffice.Idol_Numbers[Me_Idol_controll.Me_Idol_Name_N_i]);
@@ -150,7 +150,7 @@ public partial class TrainMeImage : MonoBehaviour
             NewHairID = PlayerPrefs.GetString("NewHair" + setIdolsinOffice.Idol_Numbers[Me_Idol_controll.Me_Idol_Name_N_i]);
             NewCloID = PlayerPrefs.GetString("NewClo" + setIdolsinOffice.Idol_Numbers[Me_Idol_controll.Me_Idol_Name_N_i]);
         }
-        if (Me_Idol_controll.Me_Idol_Name_N_i == BCD_N)
+        if (Me_Idol_controll.Me_Idol_Name_N_i == NumofIdols)
         {
             HairID = PlayerPrefs.GetString("IdolHair" + _setIdolsinOffice.SpecialIdol_Numbers);
             CloID = PlayerPrefs.GetString("IdolClo" + _setIdolsinOffice.SpecialIdol_Numbers);

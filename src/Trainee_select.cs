@@ -518,8 +518,8 @@ public class Trainee_select : MonoBehaviour
 
         // When adding to an existing group, the new count is the stored member count plus the
         // picks. For example, 3 stored and 2 picked gives 5.
-        int Memeber_N_limit = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
-        New_NumofIdols = Memeber_N_limit + Member.Select_limit;
+        int StoredNumofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
+        New_NumofIdols = StoredNumofIdols + Member.Select_limit;
         
         PlayerPrefs.SetInt("Sche_Made_" + IdolGroup.NowGroup_N, 0);
         OK_Btn();
