@@ -715,7 +715,6 @@ public partial class QUEST : MonoBehaviour
         PlayerPrefs.SetInt("SNS_have_Twi"+gacha_controll.Result_Numbers_i ,0);
         PlayerPrefs.SetInt("SNS_have_You"+gacha_controll.Result_Numbers_i ,0);
 
-        int test = PlayerPrefs.GetInt("GPGS_Achieve_1",0);
         // The achievement counter goes up only the first time a number is ever cast. The
         // per-number flag keeps repeat casts from counting again.
         int temp_casting = PlayerPrefs.GetInt("GPGS_Casting_N"+gacha_controll.Result_Numbers_i,0);
