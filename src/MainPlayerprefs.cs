@@ -603,7 +603,6 @@ public partial class MainPlayerprefs : MonoBehaviour
         shop_controll.BUFF_SPEED = PlayerPrefs.GetInt("BUFF_SPEED");
 
 
-        float a = PlayerPrefs.GetFloat("ven_speed");
 
 
 
