@@ -98,18 +98,18 @@ public class sche_result_controll : MonoBehaviour
 	{
 		TUTORIAL.TutorialArrow.SetActive(true);
 		TUTORIAL.TutorialArrow.transform.localPosition = new Vector3(663f, 1014f, 0f);
-		GameObject exitexit;
-        GameObject wefwef;
-        GameObject QuestGray = GameObject.Find("TUTORIAL(Clone)");
+		GameObject exit_marker;
+        GameObject exit_prefab;
+        GameObject tutorial_obj = GameObject.Find("TUTORIAL(Clone)");
         // The prefab asset is loaded only so its scale can be copied. SetParent keeps world scale,
         // so the clone's local scale would otherwise change under the new parent.
-        wefwef = (GameObject)Resources.Load("Prefab/TUTORIAL/TUTO_manage_Exit");
-        exitexit = Instantiate(Resources.Load("Prefab/TUTORIAL/TUTO_manage_Exit")) as GameObject;
-        exitexit.transform.SetParent(QuestGray.transform);
-        exitexit.transform.localPosition = new Vector3(663f, 863f, 0f);
-        exitexit.transform.localScale = wefwef.transform.localScale;
-        TUTORIAL tuttot = GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>();
-        tuttot.Gray_panel.SetActive(true);
+        exit_prefab = (GameObject)Resources.Load("Prefab/TUTORIAL/TUTO_manage_Exit");
+        exit_marker = Instantiate(Resources.Load("Prefab/TUTORIAL/TUTO_manage_Exit")) as GameObject;
+        exit_marker.transform.SetParent(tutorial_obj.transform);
+        exit_marker.transform.localPosition = new Vector3(663f, 863f, 0f);
+        exit_marker.transform.localScale = exit_prefab.transform.localScale;
+        TUTORIAL tutorial = GameObject.Find("TUTORIAL(Clone)").GetComponent<TUTORIAL>();
+        tutorial.Gray_panel.SetActive(true);
 
 	}
     /// <summary>
@@ -554,9 +554,9 @@ public class sche_result_controll : MonoBehaviour
         _dg.text = string.Format("8");
         // One pet point and one schedule-quest point are earned per completed schedule. The
         // schedule quest target defaults to 10.
-        int _Ptemp = PlayerPrefs.GetInt("PetPoint_1", 0);
-        _Ptemp++;
-        PlayerPrefs.SetInt("PetPoint_1", _Ptemp);
+        int pet_point = PlayerPrefs.GetInt("PetPoint_1", 0);
+        pet_point++;
+        PlayerPrefs.SetInt("PetPoint_1", pet_point);
         QUEST.TQ_1_schedule_pt = PlayerPrefs.GetFloat("TQ_1_schedule_pt", 0);
         QUEST.TQ_1_schedule_pt++;
         PlayerPrefs.SetFloat("TQ_1_schedule_pt", QUEST.TQ_1_schedule_pt);
@@ -724,28 +724,28 @@ public class sche_result_controll : MonoBehaviour
         sche_member_N = 0;
         rank_spending_money = 0;
         _dg.text = string.Format("19");
-        float _Pefwef;
-        Event_controller _eceleret = GameObject.Find("Main_panel").GetComponent<Event_controller>();
+        float Me_Idol_Passion_N;
+        Event_controller EventController = GameObject.Find("Main_panel").GetComponent<Event_controller>();
         // The home-event counter rises once per schedule until its done flag (_b) is set. The
         // event becomes eligible from 10.
-        int _aqwcz = PlayerPrefs.GetInt("EventHomeMaster" + IdolGroup.NowGroup_N, 0);
-        int _ddz = PlayerPrefs.GetInt("EventHomMaster_b" + IdolGroup.NowGroup_N, 0);
-        if (_ddz == 0)
+        int MasterEvent_int = PlayerPrefs.GetInt("EventHomeMaster" + IdolGroup.NowGroup_N, 0);
+        int MasterEvent_int_b = PlayerPrefs.GetInt("EventHomMaster_b" + IdolGroup.NowGroup_N, 0);
+        if (MasterEvent_int_b == 0)
         {
-            _aqwcz++;
-            PlayerPrefs.SetInt("EventHomeMaster" + IdolGroup.NowGroup_N, _aqwcz);
+            MasterEvent_int++;
+            PlayerPrefs.SetInt("EventHomeMaster" + IdolGroup.NowGroup_N, MasterEvent_int);
         }
         _dg.text = string.Format("20");
 
-        int _hfight = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
+        int NumofIdols = PlayerPrefs.GetInt("NumofIdols_" + IdolGroup.NowGroup_N);
         // Event checks run once per idol. Each trigger first checks NowEvent, so at most one event
         // starts per check chain. The break statements end the loop once a passion or HP event
         // fires.
-        for (int n = 0; n < _hfight; n++)
+        for (int n = 0; n < NumofIdols; n++)
         {
 
 
-            _Pefwef = PlayerPrefs.GetFloat("Me_Idol_Passion_" + schedule_controll.IDolNumberslist[n]);
+            Me_Idol_Passion_N = PlayerPrefs.GetFloat("Me_Idol_Passion_" + schedule_controll.IDolNumberslist[n]);
 
             // No events are started in months 2 and 9. Month has already been advanced, so this
             // refers to the coming month.
@@ -753,16 +753,16 @@ public class sche_result_controll : MonoBehaviour
             {
                 if (!Event_controller.NowEvent)
                 {
-                    if (_ddz == 0 && _aqwcz >= 10)
+                    if (MasterEvent_int_b == 0 && MasterEvent_int >= 10)
                     {
-                        _eceleret.EventFromHomeMaster();
+                        EventController.EventFromHomeMaster();
                     }
                 }
                 if (!Event_controller.NowEvent)
                 {
                     if (Event_controller.Shooting_event == 1)
                     {
-                        _eceleret.EventFromShooting();
+                        EventController.EventFromShooting();
                         Event_controller.Shooting_event = 0;
                     }
                 }
@@ -770,7 +770,7 @@ public class sche_result_controll : MonoBehaviour
                 {
                     if (Event_controller.Shooting_event == 1)
                     {
-                        _eceleret.EventFromShooting();
+                        EventController.EventFromShooting();
                         Event_controller.Shooting_event = 0;
                     }
                 }
@@ -778,7 +778,7 @@ public class sche_result_controll : MonoBehaviour
                 {
                     if (Event_controller.Veriaty_event == 1)
                     {
-                        _eceleret.EventFromVeraPyojung();
+                        EventController.EventFromVeraPyojung();
                         Event_controller.Veriaty_event = 0;
                     }
                 }
@@ -786,7 +786,7 @@ public class sche_result_controll : MonoBehaviour
                 {
                     if (Event_controller.Fcountdown_event == 1)
                     {
-                        _eceleret.EventFromFcountdown();
+                        EventController.EventFromFcountdown();
                         Event_controller.Fcountdown_event = 0;
                     }
                 }
@@ -794,7 +794,7 @@ public class sche_result_controll : MonoBehaviour
                 {
                     if (Event_controller.Radio_event == 1)
                     {
-                        _eceleret.EventFromRadio();
+                        EventController.EventFromRadio();
                         Event_controller.Radio_event = 0;
                     }
                 }
@@ -802,35 +802,35 @@ public class sche_result_controll : MonoBehaviour
                 {
                     if (Event_controller.FirstPitch_event == 1)
                     {
-                        _eceleret.EventFromFirstPitch_s();
+                        EventController.EventFromFirstPitch_s();
                         Event_controller.FirstPitch_event = 0;
                     }
                 }
-                int _srqfadd = PlayerPrefs.GetInt("Eventfestival" + IdolGroup.NowGroup_N, 0);
-                int _ker = PlayerPrefs.GetInt("Eventfestival_b" + IdolGroup.NowGroup_N, 0);
+                int Festival_int = PlayerPrefs.GetInt("Eventfestival" + IdolGroup.NowGroup_N, 0);
+                int Festival_int_b = PlayerPrefs.GetInt("Eventfestival_b" + IdolGroup.NowGroup_N, 0);
                 if (!Event_controller.NowEvent)
                 {
-                    if (_ker == 0 && _srqfadd >= 100)
+                    if (Festival_int_b == 0 && Festival_int >= 100)
                     {
-                        _eceleret.EventFromFestival();
+                        EventController.EventFromFestival();
                     }
                 }
                 _dg.text = string.Format("21");
 
                 // Variety-solo events are checked only for idols that took part in one of the four
                 // schedule slots, and only after 100 points with the done flag clear.
-                for (int i = 0; i < _hfight; i++)
+                for (int i = 0; i < NumofIdols; i++)
                 {
                     for (int n2 = 0; n2 < 4; n2++)
                     {
                         if (schedule_controll.choice_N_Idol_N[n2] == int.Parse(schedule_controll.IDolNumberslist[i]))
                         {
-                            int _purridf = PlayerPrefs.GetInt("EventVera_s" + schedule_controll.IDolNumberslist[i], 0);
-                            int _ammllerwefe = PlayerPrefs.GetInt("EventVera_s_b" + schedule_controll.IDolNumberslist[i], 0);
-                            if (_ammllerwefe == 0 && _purridf >= 100 && !Event_controller.NowEvent)
+                            int EventVera_s = PlayerPrefs.GetInt("EventVera_s" + schedule_controll.IDolNumberslist[i], 0);
+                            int EventVera_s_b = PlayerPrefs.GetInt("EventVera_s_b" + schedule_controll.IDolNumberslist[i], 0);
+                            if (EventVera_s_b == 0 && EventVera_s >= 100 && !Event_controller.NowEvent)
                             {
                                 Event.EventIdol_Number = int.Parse(schedule_controll.IDolNumberslist[i]);
-                                _eceleret.EventFromVeriaty_s();
+                                EventController.EventFromVeriaty_s();
                             }
                         }
                     }
@@ -838,19 +838,19 @@ public class sche_result_controll : MonoBehaviour
 
                 if (!Event_controller.NowEvent)
                 {
-                    int _qoenov = PlayerPrefs.GetInt("EventVera" + IdolGroup.NowGroup_N, 0);
-                    int _kiodfzas = PlayerPrefs.GetInt("EventVera_b" + IdolGroup.NowGroup_N, 0);
-                    if (_kiodfzas == 0 && _qoenov >= 100)
+                    int EventVera_int = PlayerPrefs.GetInt("EventVera" + IdolGroup.NowGroup_N, 0);
+                    int EventVera_int_b = PlayerPrefs.GetInt("EventVera_b" + IdolGroup.NowGroup_N, 0);
+                    if (EventVera_int_b == 0 && EventVera_int >= 100)
                     {
-                        _eceleret.EventFromVeriaty();
+                        EventController.EventFromVeriaty();
                     }
                 }
 
                 // Low passion takes priority over the HP check for this idol. Below 1 starts the
                 // zero-passion event; 1..20 starts the low-passion event.
-                if (_Pefwef <= 20)
+                if (Me_Idol_Passion_N <= 20)
                 {
-                    if (_Pefwef < 1)
+                    if (Me_Idol_Passion_N < 1)
                     {
                         if (!Event_controller.NowEvent)
                         {
@@ -883,7 +883,7 @@ public class sche_result_controll : MonoBehaviour
                     if (!Event_controller.NowEvent)
                     {
                         Event.EventIdol_Number = int.Parse(schedule_controll.IDolNumberslist[n]);
-                        _eceleret.EventFromHP();
+                        EventController.EventFromHP();
                         break;
                     }
                 }
@@ -893,44 +893,44 @@ public class sche_result_controll : MonoBehaviour
         _dg.text = string.Format("22");
         // Saves each idol's state for the month. Passion drops by 1 and never goes below 0, so 0.5
         // becomes 0 and 5 becomes 4.
-        for (int n = 0; n < _hfight; n++)
+        for (int n = 0; n < NumofIdols; n++)
         {
-            _Pefwef = PlayerPrefs.GetFloat("Me_Idol_Passion_" + schedule_controll.IDolNumberslist[n]);
-            string _sf = PlayerPrefs.GetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan");
-            float _abc_ab = float.Parse(_sf);
-            if (_Pefwef <= 1)
+            Me_Idol_Passion_N = PlayerPrefs.GetFloat("Me_Idol_Passion_" + schedule_controll.IDolNumberslist[n]);
+            string Char_fan = PlayerPrefs.GetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan");
+            float Char_fan_N = float.Parse(Char_fan);
+            if (Me_Idol_Passion_N <= 1)
             {
                 PlayerPrefs.SetFloat("Me_Idol_Passion_" + schedule_controll.IDolNumberslist[n], 0f);
             }
             else
             {
-                PlayerPrefs.SetFloat("Me_Idol_Passion_" + schedule_controll.IDolNumberslist[n], _Pefwef - 1);
+                PlayerPrefs.SetFloat("Me_Idol_Passion_" + schedule_controll.IDolNumberslist[n], Me_Idol_Passion_N - 1);
             }
 
             PlayerPrefs.SetFloat("Me_Idol_HP_" + schedule_controll.IDolNumberslist[n], schedule_controll.Idol_HP[n]);
             PlayerPrefs.SetFloat("Me_Idol_HPmax_" + schedule_controll.IDolNumberslist[n], schedule_controll.Idol_HPMax[n]);
             // The new fan count is the old count plus this month's gain, capped at
             // 900,000,000,000,000,000. A result below -10,000 is also written as that cap value.
-            if (test2 + (long)_abc_ab > 900000000000000000)
+            if (test2 + (long)Char_fan_N > 900000000000000000)
             {
                 PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", "900000000000000000");
             }
-            else if (test2 + (long)_abc_ab < -10000)
+            else if (test2 + (long)Char_fan_N < -10000)
             {
                 PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", "900000000000000000");
             }
             else
             {
-                PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", (test2 + (long)_abc_ab).ToString());
+                PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", (test2 + (long)Char_fan_N).ToString());
             }
 
         }
         _dg.text = string.Format("23");
-        int _af = PlayerPrefs.GetInt("HowManyPlayAutograph", 0);
-        if (_af >= 100 && !Event_controller.NowEvent)
+        int TotalnumofAutograph = PlayerPrefs.GetInt("HowManyPlayAutograph", 0);
+        if (TotalnumofAutograph >= 100 && !Event_controller.NowEvent)
         {
-            int _Tf = PlayerPrefs.GetInt("Topic_27", 0);
-            if (_Tf == 0)
+            int Topic_27_found = PlayerPrefs.GetInt("Topic_27", 0);
+            if (Topic_27_found == 0)
             {
                 NewTopic.NewTopic_N = 27;
                 date_controll.InstantNewTopic();
@@ -941,7 +941,7 @@ public class sche_result_controll : MonoBehaviour
         {
             if (!Event_controller.NowEvent)
             {
-                _eceleret.InvokeRandomTimeFromSche();
+                EventController.InvokeRandomTimeFromSche();
             }
         }
         _dg.text = string.Format("23_2");
@@ -1001,15 +1001,15 @@ public class sche_result_controll : MonoBehaviour
         }
         _dg.text = string.Format("26");
         //일정 완료시 해당 멤버들 위시 x에 비례하여 증가함
-        for (int n = 0; n < _hfight; n++)
+        for (int n = 0; n < NumofIdols; n++)
         {
             // Gift bonus: each idol's stored fans grow by fan_plus_gift percent and are truncated
             // to a long. Example: 1,000 fans with a 10% gift gives 1,100.
-            string _sfioi = PlayerPrefs.GetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan");
-            float _abc_sf = float.Parse(_sfioi);
-            float _wish_x = _abc_sf + _abc_sf * gift_pref.fan_plus_gift / 100f;
-            long _Tl = (long)_wish_x;
-            PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", _Tl.ToString());
+            string Char_fan = PlayerPrefs.GetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan");
+            float Char_fan_N = float.Parse(Char_fan);
+            float _wish_x = Char_fan_N + Char_fan_N * gift_pref.fan_plus_gift / 100f;
+            long Char_fan_long = (long)_wish_x;
+            PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", Char_fan_long.ToString());
         }
         broa_opening.pdu_month_int = PlayerPrefs.GetInt("pdu_month_int");
         Debug.LogFormat("broa_opening.pdu_month_int =={0}", broa_opening.pdu_month_int);
