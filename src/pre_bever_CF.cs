@@ -791,13 +791,13 @@ public partial class pre_bever_CF : MonoBehaviour
         GameObject.Find("back_light").SetActive(false);
 
         // Both folders are walked because members 6 to 10 sit under Idol_folder_2.
-        foreach (Transform privatia in GameObject.Find("Idol_folder").transform)
+        foreach (Transform child in GameObject.Find("Idol_folder").transform)
         {
-            privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_idol_6");
+            child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_idol_6");
         }
-        foreach (Transform privatia in GameObject.Find("Idol_folder_2").transform)
+        foreach (Transform child in GameObject.Find("Idol_folder_2").transform)
         {
-            privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_idol_6");
+            child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_idol_6");
         }
 
         // HP failures are checked before passion, so an idol or group at 0 HP always fails no
@@ -810,9 +810,9 @@ public partial class pre_bever_CF : MonoBehaviour
             schedule_controll_2.fail_B();
             schedule_controll_2.earn_money_controll_fail();
 
-            foreach (Transform privatia in GameObject.Find("main_team").transform)
+            foreach (Transform child in GameObject.Find("main_team").transform)
             {
-                privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_3");
+                child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_3");
             }
 
             Invoke("next_sche", 7 - 7 * schedule_controll.speed_buff_f);
@@ -823,9 +823,9 @@ public partial class pre_bever_CF : MonoBehaviour
             schedule_controll_2.fail_B();
             schedule_controll_2.earn_money_controll_fail();
 
-            foreach (Transform privatia in GameObject.Find("main_team").transform)
+            foreach (Transform child in GameObject.Find("main_team").transform)
             {
-                privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_3");
+                child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_3");
             }
 
             Invoke("next_sche", 7 - 7 * schedule_controll.speed_buff_f);
@@ -844,9 +844,9 @@ public partial class pre_bever_CF : MonoBehaviour
                     schedule_controll_2.success_B();
                     schedule_controll_2.earn_money_controll_suc();
 
-                    foreach (Transform privatia in GameObject.Find("main_team").transform)
+                    foreach (Transform child in GameObject.Find("main_team").transform)
                     {
-                        privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_1");
                     }
 
 
@@ -866,9 +866,9 @@ public partial class pre_bever_CF : MonoBehaviour
 
                     Invoke("jogong_go", 3f - 3f * schedule_controll.speed_buff_f);
 
-                    foreach (Transform privatia in GameObject.Find("main_team").transform)
+                    foreach (Transform child in GameObject.Find("main_team").transform)
                     {
-                        privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_1");
                     }
 
                     Invoke("next_sche", 7 - 7 * schedule_controll.speed_buff_f);
@@ -890,9 +890,9 @@ public partial class pre_bever_CF : MonoBehaviour
                     schedule_controll_2.fail_B();
                     schedule_controll_2.earn_money_controll_fail();
 
-                    foreach (Transform privatia in GameObject.Find("main_team").transform)
+                    foreach (Transform child in GameObject.Find("main_team").transform)
                     {
-                        privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_3");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_3");
                     }
                 }
                 else
@@ -900,9 +900,9 @@ public partial class pre_bever_CF : MonoBehaviour
                     sche_notifi_controll.suc_fail_N = 2;
                     schedule_controll_2.success_B();
                     schedule_controll_2.earn_money_controll_suc();
-                    foreach (Transform privatia in GameObject.Find("main_team").transform)
+                    foreach (Transform child in GameObject.Find("main_team").transform)
                     {
-                        privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_1");
                     }
                 }
 
@@ -915,9 +915,9 @@ public partial class pre_bever_CF : MonoBehaviour
                 schedule_controll_2.fail_B();
                 schedule_controll_2.earn_money_controll_fail();
 
-                foreach (Transform privatia in GameObject.Find("main_team").transform)
+                foreach (Transform child in GameObject.Find("main_team").transform)
                 {
-                    privatia.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_3");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/" + "sche_fan_3");
                 }
             }
             Invoke("next_sche", 7 - 7 * schedule_controll.speed_buff_f);

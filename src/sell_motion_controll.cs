@@ -216,25 +216,25 @@ public partial class sell_motion_controll : MonoBehaviour
             {
                 // The integer overload of Random.Range excludes its maximum, so this rolls from 20
                 // to 199. The same rule applies to every roll below.
-                long QQQ_int = UnityEngine.Random.Range(20, 200);
+                long pre_add = UnityEngine.Random.Range(20, 200);
 
-                // With pro_buff_int 2, QQQ_int 101 and no fire, the added amount is 101 * 1 + 101
+                // With pro_buff_int 2, pre_add 101 and no fire, the added amount is 101 * 1 + 101
                 // / 2 = 151. Integer division drops the remainder. pro_buff_int must never be
                 // zero, because long division by zero throws.
-                album_sell_controll.pre_record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
-                // When pro_buff_int is 1, QQQ_int / 1 adds a second copy of QQQ_int. Subtracting
-                // it leaves a net gain of QQQ_int * fire_power, for example 150 with fire off or
+                album_sell_controll.pre_record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
+                // When pro_buff_int is 1, pre_add / 1 adds a second copy of pre_add. Subtracting
+                // it leaves a net gain of pre_add * fire_power, for example 150 with fire off or
                 // 1500 with fire on for a roll of 150.
                 if (album_sell_controll.pro_buff_int == 1)
                 {
-                    album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    // The figure shown here is QQQ_int * fire_power, which matches the net amount
+                    album_sell_controll.pre_record_sales_text_long -= pre_add;
+                    // The figure shown here is pre_add * fire_power, which matches the net amount
                     // credited above.
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                 }
                 else
                 {
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                 }
             }
 
@@ -244,17 +244,17 @@ public partial class sell_motion_controll : MonoBehaviour
             album_sell_controll.AlbumRank = "D";
             if (album_sell_controll.album_set == 1)
             {
-                long QQQ_int = UnityEngine.Random.Range(100, 1000);
+                long pre_add = UnityEngine.Random.Range(100, 1000);
 
-                album_sell_controll.pre_record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                album_sell_controll.pre_record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                 if (album_sell_controll.pro_buff_int == 1)
                 {
-                    album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                    album_sell_controll.pre_record_sales_text_long -= pre_add;
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                 }
                 else
                 {
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                 }
             }
 
@@ -264,17 +264,17 @@ public partial class sell_motion_controll : MonoBehaviour
             album_sell_controll.AlbumRank = "C";
             if (album_sell_controll.album_set == 1)
             {
-                long QQQ_int = UnityEngine.Random.Range(200, 2000);
+                long pre_add = UnityEngine.Random.Range(200, 2000);
 
-                album_sell_controll.pre_record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                album_sell_controll.pre_record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                 if (album_sell_controll.pro_buff_int == 1)
                 {
-                    album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                    album_sell_controll.pre_record_sales_text_long -= pre_add;
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                 }
                 else
                 {
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                 }
             }
         }
@@ -283,17 +283,17 @@ public partial class sell_motion_controll : MonoBehaviour
             album_sell_controll.AlbumRank = "B";
             if (album_sell_controll.album_set == 1)
             {
-                long QQQ_int = UnityEngine.Random.Range(400, 2400);
+                long pre_add = UnityEngine.Random.Range(400, 2400);
 
-                album_sell_controll.pre_record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                album_sell_controll.pre_record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                 if (album_sell_controll.pro_buff_int == 1)
                 {
-                    album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                    album_sell_controll.pre_record_sales_text_long -= pre_add;
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                 }
                 else
                 {
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                 }
             }
         }
@@ -302,17 +302,17 @@ public partial class sell_motion_controll : MonoBehaviour
             album_sell_controll.AlbumRank = "A";
             if (album_sell_controll.album_set == 1)
             {
-                long QQQ_int = UnityEngine.Random.Range(800, 2400);
+                long pre_add = UnityEngine.Random.Range(800, 2400);
 
-                album_sell_controll.pre_record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                album_sell_controll.pre_record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                 if (album_sell_controll.pro_buff_int == 1)
                 {
-                    album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                    album_sell_controll.pre_record_sales_text_long -= pre_add;
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                 }
                 else
                 {
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                 }
             }
         }
@@ -322,17 +322,17 @@ public partial class sell_motion_controll : MonoBehaviour
             album_sell_controll.AlbumRank = "S";
             if (album_sell_controll.album_set == 1)
             {
-                long QQQ_int = UnityEngine.Random.Range(1200, 3200);
+                long pre_add = UnityEngine.Random.Range(1200, 3200);
 
-                album_sell_controll.pre_record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                album_sell_controll.pre_record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                 if (album_sell_controll.pro_buff_int == 1)
                 {
-                    album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                    album_sell_controll.pre_record_sales_text_long -= pre_add;
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                 }
                 else
                 {
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                 }
             }
         }
@@ -341,17 +341,17 @@ public partial class sell_motion_controll : MonoBehaviour
             album_sell_controll.AlbumRank = "SS";
             if (album_sell_controll.album_set == 1)
             {
-                long QQQ_int = UnityEngine.Random.Range(1600, 3600);
+                long pre_add = UnityEngine.Random.Range(1600, 3600);
 
-                album_sell_controll.pre_record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                album_sell_controll.pre_record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                 if (album_sell_controll.pro_buff_int == 1)
                 {
-                    album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                    album_sell_controll.pre_record_sales_text_long -= pre_add;
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                 }
                 else
                 {
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                 }
             }
         }
@@ -361,19 +361,19 @@ public partial class sell_motion_controll : MonoBehaviour
             album_sell_controll.AlbumRank = "P";
             if (album_sell_controll.album_set == 1)
             {
-                long QQQ_int = UnityEngine.Random.Range(2000, 4000);
+                long pre_add = UnityEngine.Random.Range(2000, 4000);
                 // The credit applies the same formula as in the lower bands, using a larger roll
                 // from 2000 to 3999.
-                album_sell_controll.pre_record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                album_sell_controll.pre_record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
 
                 if (album_sell_controll.pro_buff_int == 1)
                 {
-                    album_sell_controll.pre_record_sales_text_long -= QQQ_int;
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                    album_sell_controll.pre_record_sales_text_long -= pre_add;
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                 }
                 else
                 {
-                    sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                    sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                 }
             }
         }
@@ -408,68 +408,68 @@ public partial class sell_motion_controll : MonoBehaviour
                 {
                     // Earlier windows roll larger amounts. In the F band these are 10–99, 5–49,
                     // 3–29 and finally 1–9.
-                    long QQQ_int = UnityEngine.Random.Range(10, 100);
+                    long pre_add = UnityEngine.Random.Range(10, 100);
 
                     // This uses the same credit formula as get_pre_order. For example, with
                     // pro_buff_int 3, a roll of 60 and fire on, the credit is 60 * 10 + 60 / 3 =
                     // 620.
-                    album_sell_controll.record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
-                    // When pro_buff_int is 1, the extra QQQ_int added by the division is taken
-                    // back, leaving QQQ_int * fire_power in the total.
+                    album_sell_controll.record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
+                    // When pro_buff_int is 1, the extra pre_add added by the division is taken
+                    // back, leaving pre_add * fire_power in the total.
                     if(album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
 
                 }
                 if ((album_sell_controll.test_time_2 <= 450) && (album_sell_controll.test_time_2 > 300))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(5, 50);
+                    long pre_add = UnityEngine.Random.Range(5, 50);
 
-                    album_sell_controll.record_sales_text_long_2 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_2 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_2 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 300) && (album_sell_controll.test_time_2 > 150))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(3, 30);
+                    long pre_add = UnityEngine.Random.Range(3, 30);
 
-                    album_sell_controll.record_sales_text_long_3 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_3 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_3 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 150) && (album_sell_controll.test_time_2 >= 0))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(1, 10);
+                    long pre_add = UnityEngine.Random.Range(1, 10);
 
-                    album_sell_controll.record_sales_text_long_4 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_4 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_4 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
             }
@@ -480,62 +480,62 @@ public partial class sell_motion_controll : MonoBehaviour
             {
                 if ((album_sell_controll.test_time_2 <= 600) && (album_sell_controll.test_time_2 > 450))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(50, 500);
+                    long pre_add = UnityEngine.Random.Range(50, 500);
 
-                    album_sell_controll.record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 450) && (album_sell_controll.test_time_2 > 300))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(25, 250);
+                    long pre_add = UnityEngine.Random.Range(25, 250);
 
-                    album_sell_controll.record_sales_text_long_2 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_2 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_2 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 300) && (album_sell_controll.test_time_2 > 150))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(15, 150);
+                    long pre_add = UnityEngine.Random.Range(15, 150);
 
-                    album_sell_controll.record_sales_text_long_3 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_3 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_3 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 150) && (album_sell_controll.test_time_2 >= 0))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(10, 100);
+                    long pre_add = UnityEngine.Random.Range(10, 100);
 
-                    album_sell_controll.record_sales_text_long_4 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_4 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_4 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
             }
@@ -546,62 +546,62 @@ public partial class sell_motion_controll : MonoBehaviour
             {
                 if ((album_sell_controll.test_time_2 <= 600) && (album_sell_controll.test_time_2 > 450))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(100, 1000);
+                    long pre_add = UnityEngine.Random.Range(100, 1000);
 
-                    album_sell_controll.record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 450) && (album_sell_controll.test_time_2 > 300))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(50, 500);
+                    long pre_add = UnityEngine.Random.Range(50, 500);
 
-                    album_sell_controll.record_sales_text_long_2 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_2 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_2 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 300) && (album_sell_controll.test_time_2 > 150))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(25, 250);
+                    long pre_add = UnityEngine.Random.Range(25, 250);
 
-                    album_sell_controll.record_sales_text_long_3 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_3 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_3 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 150) && (album_sell_controll.test_time_2 >= 0))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(15, 150);
+                    long pre_add = UnityEngine.Random.Range(15, 150);
 
-                    album_sell_controll.record_sales_text_long_4 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_4 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_4 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
             }
@@ -612,62 +612,62 @@ public partial class sell_motion_controll : MonoBehaviour
             {
                 if ((album_sell_controll.test_time_2 <= 600) && (album_sell_controll.test_time_2 > 450))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(200, 1200);
+                    long pre_add = UnityEngine.Random.Range(200, 1200);
 
-                    album_sell_controll.record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 450) && (album_sell_controll.test_time_2 > 300))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(100, 1000);
+                    long pre_add = UnityEngine.Random.Range(100, 1000);
 
-                    album_sell_controll.record_sales_text_long_2 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_2 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_2 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 300) && (album_sell_controll.test_time_2 > 150))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(50, 500);
+                    long pre_add = UnityEngine.Random.Range(50, 500);
 
-                    album_sell_controll.record_sales_text_long_3 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_3 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_3 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 150) && (album_sell_controll.test_time_2 >= 0))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(25, 250);
+                    long pre_add = UnityEngine.Random.Range(25, 250);
 
-                    album_sell_controll.record_sales_text_long_4 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_4 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_4 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
             }
@@ -678,62 +678,62 @@ public partial class sell_motion_controll : MonoBehaviour
             {
                 if ((album_sell_controll.test_time_2 <= 600) && (album_sell_controll.test_time_2 > 450))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(400, 1400);
+                    long pre_add = UnityEngine.Random.Range(400, 1400);
 
-                    album_sell_controll.record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 450) && (album_sell_controll.test_time_2 > 300))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(200, 1200);
+                    long pre_add = UnityEngine.Random.Range(200, 1200);
 
-                    album_sell_controll.record_sales_text_long_2 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_2 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_2 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 300) && (album_sell_controll.test_time_2 > 150))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(100, 1000);
+                    long pre_add = UnityEngine.Random.Range(100, 1000);
 
-                    album_sell_controll.record_sales_text_long_3 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_3 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_3 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 150) && (album_sell_controll.test_time_2 >= 0))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(50, 500);
+                    long pre_add = UnityEngine.Random.Range(50, 500);
 
-                    album_sell_controll.record_sales_text_long_4 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_4 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_4 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
             }
@@ -744,62 +744,62 @@ public partial class sell_motion_controll : MonoBehaviour
             {
                 if ((album_sell_controll.test_time_2 <= 600) && (album_sell_controll.test_time_2 > 450))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(600, 1600);
+                    long pre_add = UnityEngine.Random.Range(600, 1600);
 
-                    album_sell_controll.record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 450) && (album_sell_controll.test_time_2 > 300))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(400, 1400);
+                    long pre_add = UnityEngine.Random.Range(400, 1400);
 
-                    album_sell_controll.record_sales_text_long_2 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_2 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_2 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 300) && (album_sell_controll.test_time_2 > 150))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(200, 1200);
+                    long pre_add = UnityEngine.Random.Range(200, 1200);
 
-                    album_sell_controll.record_sales_text_long_3 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_3 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_3 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 150) && (album_sell_controll.test_time_2 >= 0))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(100, 1000);
+                    long pre_add = UnityEngine.Random.Range(100, 1000);
 
-                    album_sell_controll.record_sales_text_long_4 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_4 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_4 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
             }
@@ -810,62 +810,62 @@ public partial class sell_motion_controll : MonoBehaviour
             {
                 if ((album_sell_controll.test_time_2 <= 600) && (album_sell_controll.test_time_2 > 450))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(800, 1800);
+                    long pre_add = UnityEngine.Random.Range(800, 1800);
 
-                    album_sell_controll.record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 450) && (album_sell_controll.test_time_2 > 300))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(600, 1600);
+                    long pre_add = UnityEngine.Random.Range(600, 1600);
 
-                    album_sell_controll.record_sales_text_long_2 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_2 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_2 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 300) && (album_sell_controll.test_time_2 > 150))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(400, 1400);
+                    long pre_add = UnityEngine.Random.Range(400, 1400);
 
-                    album_sell_controll.record_sales_text_long_3 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_3 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_3 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 150) && (album_sell_controll.test_time_2 >= 0))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(200, 1200);
+                    long pre_add = UnityEngine.Random.Range(200, 1200);
 
-                    album_sell_controll.record_sales_text_long_4 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_4 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_4 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
             }
@@ -878,65 +878,65 @@ public partial class sell_motion_controll : MonoBehaviour
             {
                 if ((album_sell_controll.test_time_2 <= 600) && (album_sell_controll.test_time_2 > 450))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(1000, 2000);
+                    long pre_add = UnityEngine.Random.Range(1000, 2000);
 
-                    album_sell_controll.record_sales_text_long += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 450) && (album_sell_controll.test_time_2 > 300))
                 {
                     // This window rolls from 800 to 1499. Its range is not the mirror of the first
                     // window's range.
-                    long QQQ_int = UnityEngine.Random.Range(800, 1500);
+                    long pre_add = UnityEngine.Random.Range(800, 1500);
 
-                    album_sell_controll.record_sales_text_long_2 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_2 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_2 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_2 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
 
                 }
                 if ((album_sell_controll.test_time_2 <= 300) && (album_sell_controll.test_time_2 > 150))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(400, 1000);
+                    long pre_add = UnityEngine.Random.Range(400, 1000);
 
-                    album_sell_controll.record_sales_text_long_3 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_3 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_3 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_3 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
                 if ((album_sell_controll.test_time_2 <= 150) && (album_sell_controll.test_time_2 >= 0))
                 {
-                    long QQQ_int = UnityEngine.Random.Range(200, 500);
+                    long pre_add = UnityEngine.Random.Range(200, 500);
 
-                    album_sell_controll.record_sales_text_long_4 += QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int;
+                    album_sell_controll.record_sales_text_long_4 += pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int;
                     if (album_sell_controll.pro_buff_int == 1)
                     {
-                        album_sell_controll.record_sales_text_long_4 -= QQQ_int;
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power));
+                        album_sell_controll.record_sales_text_long_4 -= pre_add;
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power));
                     }
                     else
                     {
-                        sell_num.text = String.Format("+{0}", (QQQ_int * fire_power + QQQ_int / album_sell_controll.pro_buff_int));
+                        sell_num.text = String.Format("+{0}", (pre_add * fire_power + pre_add / album_sell_controll.pro_buff_int));
                     }
                 }
             }
