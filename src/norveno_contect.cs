@@ -661,7 +661,7 @@ public partial class norveno_contect : MonoBehaviour {
         Main_controll._child2 = (GameObject)Resources.Load("Prefab/flash_effect");
         Main_controll._child = (GameObject)Instantiate(Resources.Load("Prefab/flash_effect"));
         Main_controll._child.transform.SetParent(GameObject.Find("contract_panel").transform);
-        Main_controll._child.transform.localPosition = new Vector3((float)x_, (float)y_, 0f);
+        Main_controll._child.transform.localPosition = new Vector3(x_, y_, 0f);
         Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
     }
 }

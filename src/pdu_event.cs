@@ -212,7 +212,7 @@ public class pdu_event : MonoBehaviour
 		PlayerPrefs.SetInt("bonus_point", pdu_firstmeet.bonus_point);
 		// GameObject.Find returns null when no clone exists. The bool cast skips Destroy in that
 		// case.
-		if ((bool)GameObject.Find("broadcasting(Clone)"))
+		if (GameObject.Find("broadcasting(Clone)"))
 		{
 			UnityEngine.Object.Destroy(GameObject.Find("broadcasting(Clone)"));
 		}
@@ -243,7 +243,7 @@ public class pdu_event : MonoBehaviour
 		if (selectedTrainee == specialIdolNumbers)
 		{
 			PlayerPrefs.SetInt("SpecialIdol_Int", 0);
-			PlayerPrefs.SetString("SpecialIdol_Numbers", (string)null);
+			PlayerPrefs.SetString("SpecialIdol_Numbers", null);
 		}
 		PlayerPrefs.SetInt("pdu_finish", 0);
 		// Destroying this object also cancels any pending Invoke on it.

@@ -372,33 +372,33 @@ public class pdu_event_2 : MonoBehaviour {
 				if(over_man == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}", 
-						(long) pdu_event.article_price / (long)1000000000000, Money_controll.jo_s,
-					 	(long) over_jo / (long)100000000, Money_controll.eok_s,
-					 	(long)over_eo / (long) 10000, Money_controll.man_s,
+						pdu_event.article_price / 1000000000000, Money_controll.jo_s,
+					 	over_jo / 100000000, Money_controll.eok_s,
+					 	over_eo / 10000, Money_controll.man_s,
 					 	text_controll.G_text);
 				}
 
 				if(over_eo == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", 
-						(long) pdu_event.article_price / (long)1000000000000, Money_controll.jo_s,
-					 	(long) over_jo / (long)100000000, Money_controll.eok_s,
+						pdu_event.article_price / 1000000000000, Money_controll.jo_s,
+					 	over_jo / 100000000, Money_controll.eok_s,
 					 	text_controll.G_text);
 				}
 
 				if(over_jo == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1}{2}", 
-						(long) pdu_event.article_price / (long)1000000000000, Money_controll.jo_s,
+						pdu_event.article_price / 1000000000000, Money_controll.jo_s,
 					 	text_controll.G_text);
 				}
 
 				if(over_man != 0 && over_eo != 0 && over_jo != 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}", 
-						(long) pdu_event.article_price / (long)1000000000000, Money_controll.jo_s,
-					 	(long) over_jo / (long)100000000, Money_controll.eok_s,
-					 	(long)over_eo / (long) 10000, Money_controll.man_s,
+						pdu_event.article_price / 1000000000000, Money_controll.jo_s,
+					 	over_jo / 100000000, Money_controll.eok_s,
+					 	over_eo / 10000, Money_controll.man_s,
 					 	over_man, text_controll.G_text);
 				}
 			}
@@ -411,23 +411,23 @@ public class pdu_event_2 : MonoBehaviour {
 				if(over_man == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", 
-						(long) pdu_event.article_price / (long)100000000, Money_controll.eok_s,
-					 	(long)over_eo / (long) 10000, Money_controll.man_s,
+						pdu_event.article_price / 100000000, Money_controll.eok_s,
+					 	over_eo / 10000, Money_controll.man_s,
 					 	text_controll.G_text);
 				}
 
 				if(over_eo == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1}{2}", 
-						(long) pdu_event.article_price / (long)100000000, Money_controll.eok_s,
+						pdu_event.article_price / 100000000, Money_controll.eok_s,
 					 	text_controll.G_text);
 					
 				}
 				if(over_man != 0 && over_eo != 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}", 
-						(long) pdu_event.article_price / (long)100000000, Money_controll.eok_s,
-					 	(long)over_eo / (long) 10000, Money_controll.man_s,
+						pdu_event.article_price / 100000000, Money_controll.eok_s,
+					 	over_eo / 10000, Money_controll.man_s,
 					 	over_man, text_controll.G_text);
 				}
 			}
@@ -437,13 +437,13 @@ public class pdu_event_2 : MonoBehaviour {
 				if(over_man == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1}{2}", 
-						(long) pdu_event.article_price / (long)10000, Money_controll.man_s,
+						pdu_event.article_price / 10000, Money_controll.man_s,
 					 	text_controll.G_text);
 				}
 				else
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3}", 
-						(long) pdu_event.article_price / (long)10000, Money_controll.man_s,
+						pdu_event.article_price / 10000, Money_controll.man_s,
 					 	over_man, text_controll.G_text);
 				}
 			}
@@ -473,33 +473,33 @@ public class pdu_event_2 : MonoBehaviour {
 				if(over_man == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}", 
-						(long) pdu_event.article_price / (long)1000000000, Money_controll.jo_s,
-					 	(long) over_jo / (long)1000000, Money_controll.eok_s,
-					 	(long)over_eo / (long) 1000, Money_controll.man_s,
+						pdu_event.article_price / 1000000000, Money_controll.jo_s,
+					 	over_jo / 1000000, Money_controll.eok_s,
+					 	over_eo / 1000, Money_controll.man_s,
 					 	text_controll.G_text);
 				}
 
 				if(over_eo == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", 
-						(long) pdu_event.article_price / (long)1000000000, Money_controll.jo_s,
-					 	(long) over_jo / (long) 1000000, Money_controll.eok_s,
+						pdu_event.article_price / 1000000000, Money_controll.jo_s,
+					 	over_jo / 1000000, Money_controll.eok_s,
 					 	text_controll.G_text);
 				}
 
 				if(over_jo == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1}{2}", 
-						(long) pdu_event.article_price / (long)1000000000, Money_controll.jo_s,
+						pdu_event.article_price / 1000000000, Money_controll.jo_s,
 					 	text_controll.G_text);
 				}
 
 				if(over_man != 0 && over_eo != 0 && over_jo != 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}", 
-						(long) pdu_event.article_price / (long)1000000000, Money_controll.jo_s,
-					 	(long) over_jo / (long)1000000, Money_controll.eok_s,
-					 	(long)over_eo / (long) 1000, Money_controll.man_s,
+						pdu_event.article_price / 1000000000, Money_controll.jo_s,
+					 	over_jo / 1000000, Money_controll.eok_s,
+					 	over_eo / 1000, Money_controll.man_s,
 					 	over_man, text_controll.G_text);
 				}
 			}
@@ -510,23 +510,23 @@ public class pdu_event_2 : MonoBehaviour {
 				if(over_man == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", 
-						(long) pdu_event.article_price / (long)1000000, Money_controll.eok_s,
-					 	(long)over_eo / (long) 1000, Money_controll.man_s,
+						pdu_event.article_price / 1000000, Money_controll.eok_s,
+					 	over_eo / 1000, Money_controll.man_s,
 					 	text_controll.G_text);
 				}
 
 				if(over_eo == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1}{2}", 
-						(long) pdu_event.article_price / (long)1000000, Money_controll.eok_s,
+						pdu_event.article_price / 1000000, Money_controll.eok_s,
 					 	text_controll.G_text);
 					
 				}
 				if(over_man != 0 && over_eo != 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}", 
-						(long) pdu_event.article_price / (long)1000000, Money_controll.eok_s,
-					 	(long)over_eo / (long) 1000, Money_controll.man_s,
+						pdu_event.article_price / 1000000, Money_controll.eok_s,
+					 	over_eo / 1000, Money_controll.man_s,
 					 	over_man, text_controll.G_text);
 				}
 			}
@@ -536,13 +536,13 @@ public class pdu_event_2 : MonoBehaviour {
 				if(over_man == 0)
 				{
 					yes_Text.text = string.Format("{0:n0}{1}{2}", 
-						(long) pdu_event.article_price / (long)1000, Money_controll.man_s,
+						pdu_event.article_price / 1000, Money_controll.man_s,
 					 	text_controll.G_text);
 				}
 				else
 				{
 					yes_Text.text = string.Format("{0:n0}{1} {2:n0}{3}", 
-						(long) pdu_event.article_price / (long)1000, Money_controll.man_s,
+						pdu_event.article_price / 1000, Money_controll.man_s,
 					 	over_man, text_controll.G_text);
 				}
 			}

@@ -1837,7 +1837,7 @@ public class pdu_firstmeet : MonoBehaviour
         // Fan tiers, lower bound inclusive: under 1,000, under 30,000, under 200,000, under
         // 3,000,000, under 20,000,000, under 200,000,000, under 2,000,000,000, and above. Each
         // tier has its own text row and its own chances for the three bring_pdu_love calls.
-        final_n = (long)manage_company.AllFanAverage;
+        final_n = manage_company.AllFanAverage;
         
 
         #endregion

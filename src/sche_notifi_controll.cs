@@ -231,7 +231,7 @@ public class sche_notifi_controll : MonoBehaviour
 						// The week button stays grey and disabled for 1 - speed_buff_f seconds.
 						// With a buff of 0.25 that is 0.75 s; with a buff of 1 it re-enables at
 						// once.
-						base.Invoke("btn_go_ok", 1f - 1f * (float)schedule_controll.speed_buff_f);
+						base.Invoke("btn_go_ok", 1f - 1f * schedule_controll.speed_buff_f);
 					}
 				}
 				if (schedule_controll.what_week_int == 2)
@@ -243,7 +243,7 @@ public class sche_notifi_controll : MonoBehaviour
 						this.btn_week[1].SetActive(true);
 						this.btn_week[1].GetComponent<Button>().enabled = false;
 						this.btn_week[1].GetComponent<Image>().color = new Color32(120, 120, 120, byte.MaxValue);
-						base.Invoke("btn_go_ok", 1f - 1f * (float)schedule_controll.speed_buff_f);
+						base.Invoke("btn_go_ok", 1f - 1f * schedule_controll.speed_buff_f);
 					}
 				}
 				if (schedule_controll.what_week_int == 3)
@@ -255,7 +255,7 @@ public class sche_notifi_controll : MonoBehaviour
 						this.btn_week[2].SetActive(true);
 						this.btn_week[2].GetComponent<Button>().enabled = false;
 						this.btn_week[2].GetComponent<Image>().color = new Color32(120, 120, 120, byte.MaxValue);
-						base.Invoke("btn_go_ok", 1f - 1f * (float)schedule_controll.speed_buff_f);
+						base.Invoke("btn_go_ok", 1f - 1f * schedule_controll.speed_buff_f);
 					}
 				}
 				if (schedule_controll.what_week_int == 4)
@@ -267,7 +267,7 @@ public class sche_notifi_controll : MonoBehaviour
 						this.btn_week[3].SetActive(true);
 						this.btn_week[3].GetComponent<Button>().enabled = false;
 						this.btn_week[3].GetComponent<Image>().color = new Color32(120, 120, 120, byte.MaxValue);
-						base.Invoke("btn_go_ok", 1f - 1f * (float)schedule_controll.speed_buff_f);
+						base.Invoke("btn_go_ok", 1f - 1f * schedule_controll.speed_buff_f);
 					}
 				}
 				// Korean ("1"/"4"), English ("2"), "3" and "5"-"7" each get their own text layout.
@@ -392,35 +392,35 @@ public class sche_notifi_controll : MonoBehaviour
 			this.get_iron.SetActive(true);
 			// A delay of 0.5 - 0.5 * speed_buff_f staggers the items. With no buff, the second
 			// item appears at 0.5 s and the third at 1 s.
-			base.Invoke("apple_true", 0.5f - 0.5f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("apple_true", 0.5f - 0.5f * schedule_controll.speed_buff_f);
 		}
 		if (manage_controll.manager_N == 5)
 		{
 			this.get_brick.SetActive(true);
-			base.Invoke("apple_true", 0.5f - 0.5f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("apple_true", 0.5f - 0.5f * schedule_controll.speed_buff_f);
 		}
 		if (manage_controll.manager_N == 6)
 		{
 			this.get_iron.SetActive(true);
-			base.Invoke("brick_true", 0.5f - 0.5f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("brick_true", 0.5f - 0.5f * schedule_controll.speed_buff_f);
 		}
 		if (manage_controll.manager_N == 7)
 		{
 			this.get_iron.SetActive(true);
-			base.Invoke("brick_true", 0.5f - 0.5f * (float)schedule_controll.speed_buff_f);
-			base.Invoke("apple_true", 1f - 1f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("brick_true", 0.5f - 0.5f * schedule_controll.speed_buff_f);
+			base.Invoke("apple_true", 1f - 1f * schedule_controll.speed_buff_f);
 		}
 		if (manage_controll.manager_N == 8)
 		{
 			this.get_iron.SetActive(true);
-			base.Invoke("brick_true", 0.5f - 0.5f * (float)schedule_controll.speed_buff_f);
-			base.Invoke("apple_true", 1f - 1f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("brick_true", 0.5f - 0.5f * schedule_controll.speed_buff_f);
+			base.Invoke("apple_true", 1f - 1f * schedule_controll.speed_buff_f);
 		}
 		if (manage_controll.manager_N == 9)
 		{
 			this.get_iron.SetActive(true);
-			base.Invoke("brick_true", 0.5f - 0.5f * (float)schedule_controll.speed_buff_f);
-			base.Invoke("apple_true", 1f - 1f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("brick_true", 0.5f - 0.5f * schedule_controll.speed_buff_f);
+			base.Invoke("apple_true", 1f - 1f * schedule_controll.speed_buff_f);
 		}
 	}
 
@@ -574,7 +574,7 @@ public class sche_notifi_controll : MonoBehaviour
 		{
 			this.count_down--;
 			this.go_text.text = string.Format("{0}({1})", text_controll.data[103][setting_controll.lang_int], this.count_down);
-			base.Invoke("KOR2", 1f - 1f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("KOR2", 1f - 1f * schedule_controll.speed_buff_f);
 		}
 	}
 
@@ -657,7 +657,7 @@ public class sche_notifi_controll : MonoBehaviour
 		{
 			this.count_down--;
 			this.go_text.text = string.Format("{0}({1})", text_controll.data[103][setting_controll.lang_int], this.count_down);
-			base.Invoke("ENG2", 1f - 1f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("ENG2", 1f - 1f * schedule_controll.speed_buff_f);
 		}
 	}
 
@@ -753,7 +753,7 @@ public class sche_notifi_controll : MonoBehaviour
 		{
 			this.count_down--;
 			this.go_text.text = string.Format("{0}({1})", text_controll.data[103][setting_controll.lang_int], this.count_down);
-			base.Invoke("ENG2", 1f - 1f * (float)schedule_controll.speed_buff_f);
+			base.Invoke("ENG2", 1f - 1f * schedule_controll.speed_buff_f);
 		}
 	}
 

@@ -277,11 +277,11 @@ public partial class training_controll : MonoBehaviour
         // its previous value. The same rule is applied to the saved HP in PracTrain_End.
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Prac_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Prac_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Prac_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Prac_T_Lv * 0.7f;
         }
         global::PlusTrainPoint.HPTime_train = PracTrain_time;
         // SetHPText is delayed slightly so the point popup, which is built with Icon_N 1, is
@@ -537,11 +537,11 @@ public partial class training_controll : MonoBehaviour
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Reco_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Reco_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Reco_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Reco_T_Lv * 0.7f;
         }
         global::PlusTrainPoint.HPTime_train = RecoTrain_time;
         base.Invoke("SetHPText", 0.01f);
@@ -768,11 +768,11 @@ public partial class training_controll : MonoBehaviour
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Vera_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Vera_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Vera_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Vera_T_Lv * 0.7f;
         }
         global::PlusTrainPoint.HPTime_train = VeraTrain_time;
         base.Invoke("SetHPText", 0.01f);
@@ -987,11 +987,11 @@ public partial class training_controll : MonoBehaviour
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Act_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Act_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Act_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Act_T_Lv * 0.7f;
         }
         global::PlusTrainPoint.HPTime_train = ActTrain_time;
         base.Invoke("SetHPText", 0.01f);
@@ -1204,11 +1204,11 @@ public partial class training_controll : MonoBehaviour
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Write_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Write_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Write_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Write_T_Lv * 0.7f;
         }
         global::PlusTrainPoint.HPTime_train = WriteTrain_time;
         base.Invoke("SetHPText", 0.01f);
@@ -1421,11 +1421,11 @@ public partial class training_controll : MonoBehaviour
         this.SetPointText();
         if (shop_controll.BUFF_HP == 0)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Comp_T_Lv);
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Comp_T_Lv;
         }
         if (shop_controll.BUFF_HP == 1)
         {
-            global::PlusTrainPoint.PlusPoint_HP = (float)(-(float)Comp_T_Lv) * 0.7f;
+            global::PlusTrainPoint.PlusPoint_HP = -(float)Comp_T_Lv * 0.7f;
         }
         global::PlusTrainPoint.HPTime_train = CompTrain_time;
         base.Invoke("SetHPText", 0.01f);
