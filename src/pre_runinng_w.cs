@@ -265,9 +265,9 @@ public partial class pre_runinng_w : MonoBehaviour
         // Only the solo layout is reset. The group layout has nothing to put back.
         if (ran_int == 1)
         {
-            foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+            foreach (Transform child in GameObject.Find("Idol_folder").transform)
             {
-                _WaveA.transform.localPosition = new Vector3(-32, -11, 0);
+                child.transform.localPosition = new Vector3(-32, -11, 0);
             }
 
             GameObject.Find("sche_dj_2").transform.localPosition = new Vector3(-338, -11, 0);
@@ -309,9 +309,9 @@ public partial class pre_runinng_w : MonoBehaviour
                     int f0_p = Random.Range(1, 6);
                     if (f0_p == 1)
                     {
-                        foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+                        foreach (Transform child in GameObject.Find("Idol_folder").transform)
                         {
-                            _WaveA.transform.localPosition = new Vector3(-32, -247, 0);
+                            child.transform.localPosition = new Vector3(-32, -247, 0);
                         }
                     }
                     else
@@ -412,9 +412,9 @@ public partial class pre_runinng_w : MonoBehaviour
                     int f0_p = Random.Range(1, 6);
                     if (f0_p == 1)
                     {
-                        foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+                        foreach (Transform child in GameObject.Find("Idol_folder").transform)
                         {
-                            _WaveA.transform.localPosition = new Vector3(-32, -247, 0);
+                            child.transform.localPosition = new Vector3(-32, -247, 0);
                         }
                     }
                     else
@@ -508,9 +508,9 @@ public partial class pre_runinng_w : MonoBehaviour
                     int f0_p = Random.Range(1, 6);
                     if (f0_p == 1)
                     {
-                        foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+                        foreach (Transform child in GameObject.Find("Idol_folder").transform)
                         {
-                            _WaveA.transform.localPosition = new Vector3(-32, -247, 0);
+                            child.transform.localPosition = new Vector3(-32, -247, 0);
                         }
                     }
                     else
@@ -601,9 +601,9 @@ public partial class pre_runinng_w : MonoBehaviour
                     int f0_p = Random.Range(1, 6);
                     if (f0_p == 1)
                     {
-                        foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+                        foreach (Transform child in GameObject.Find("Idol_folder").transform)
                         {
-                            _WaveA.transform.localPosition = new Vector3(-32, -247, 0);
+                            child.transform.localPosition = new Vector3(-32, -247, 0);
                         }
                     }
                     else
@@ -693,9 +693,9 @@ public partial class pre_runinng_w : MonoBehaviour
                     int f0_p = Random.Range(1, 6);
                     if (f0_p == 1)
                     {
-                        foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+                        foreach (Transform child in GameObject.Find("Idol_folder").transform)
                         {
-                            _WaveA.transform.localPosition = new Vector3(-32, -247, 0);
+                            child.transform.localPosition = new Vector3(-32, -247, 0);
                         }
                     }
                     else
@@ -785,9 +785,9 @@ public partial class pre_runinng_w : MonoBehaviour
                     int f0_p = Random.Range(1, 6);
                     if (f0_p == 1)
                     {
-                        foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+                        foreach (Transform child in GameObject.Find("Idol_folder").transform)
                         {
-                            _WaveA.transform.localPosition = new Vector3(-32, -247, 0);
+                            child.transform.localPosition = new Vector3(-32, -247, 0);
                         }
                     }
                     else
@@ -873,9 +873,9 @@ public partial class pre_runinng_w : MonoBehaviour
                 int f0_p = Random.Range(1, 6);
                 if (f0_p == 1)
                 {
-                    foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+                    foreach (Transform child in GameObject.Find("Idol_folder").transform)
                     {
-                        _WaveA.transform.localPosition = new Vector3(-32, -247, 0);
+                        child.transform.localPosition = new Vector3(-32, -247, 0);
                     }
                 }
                 else
@@ -957,15 +957,15 @@ public partial class pre_runinng_w : MonoBehaviour
         // This flag tells other schedule code that the show has stopped.
         schedule_controll.paper_destory_int = 1;
 
-        foreach (Transform _WaveA in GameObject.Find("Idol_folder").transform)
+        foreach (Transform child in GameObject.Find("Idol_folder").transform)
         {
-            _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_idol_6");
+            child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_idol_6");
         }
         if (ran_int == 2)
         {
-            foreach (Transform _WaveA in GameObject.Find("Idol_folder_2").transform)
+            foreach (Transform child in GameObject.Find("Idol_folder_2").transform)
             {
-                _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_idol_6");
+                child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_idol_6");
             }
         }
 
@@ -980,21 +980,21 @@ public partial class pre_runinng_w : MonoBehaviour
             schedule_controll_2.earn_money_controll_fail();
             if (schedule_controll_2.solo_check == 1)
             {
-                foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                foreach (Transform child in GameObject.Find("DJ_folder").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
             else
             {
-                foreach (Transform _WaveA in GameObject.Find("DJ_folder2").transform)
+                foreach (Transform child in GameObject.Find("DJ_folder2").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
-            foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+            foreach (Transform child in GameObject.Find("main_team").transform)
             {
-                _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
+                child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
             }
 
             Invoke("next_sche", 7f - 7f * schedule_controll.speed_buff_f);
@@ -1008,21 +1008,21 @@ public partial class pre_runinng_w : MonoBehaviour
             schedule_controll_2.earn_money_controll_fail();
             if (schedule_controll_2.solo_check == 1)
             { 
-                foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                foreach (Transform child in GameObject.Find("DJ_folder").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
             else
             {
-                foreach (Transform _WaveA in GameObject.Find("DJ_folder2").transform)
+                foreach (Transform child in GameObject.Find("DJ_folder2").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
-            foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+            foreach (Transform child in GameObject.Find("main_team").transform)
             {
-                _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
+                child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
             }
 
             Invoke("next_sche", 7f - 7f * schedule_controll.speed_buff_f);
@@ -1037,21 +1037,21 @@ public partial class pre_runinng_w : MonoBehaviour
             schedule_controll_2.earn_money_controll_fail();
             if (schedule_controll_2.solo_check == 1)
             {
-                foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                foreach (Transform child in GameObject.Find("DJ_folder").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
             else
             {
-                foreach (Transform _WaveA in GameObject.Find("DJ_folder2").transform)
+                foreach (Transform child in GameObject.Find("DJ_folder2").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
-            foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+            foreach (Transform child in GameObject.Find("main_team").transform)
             {
-                _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
+                child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
             }
 
             Invoke("next_sche", 7f - 7f * schedule_controll.speed_buff_f);
@@ -1073,21 +1073,21 @@ public partial class pre_runinng_w : MonoBehaviour
                 schedule_controll_2.earn_money_controll_suc();
                 if (schedule_controll_2.solo_check == 1)
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
                 else
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder2").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder2").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
-                foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+                foreach (Transform child in GameObject.Find("main_team").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
             else
@@ -1105,21 +1105,21 @@ public partial class pre_runinng_w : MonoBehaviour
 
                 if (schedule_controll_2.solo_check == 1)
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
                 else
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder2").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder2").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
-                foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+                foreach (Transform child in GameObject.Find("main_team").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
                         
 
@@ -1141,21 +1141,21 @@ public partial class pre_runinng_w : MonoBehaviour
                 schedule_controll_2.earn_money_controll_fail();
                 if (schedule_controll_2.solo_check == 1)
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
                 else
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder2").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder2").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
-                foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+                foreach (Transform child in GameObject.Find("main_team").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
                 }
             }
             else
@@ -1165,21 +1165,21 @@ public partial class pre_runinng_w : MonoBehaviour
                 schedule_controll_2.earn_money_controll_suc();
                 if (schedule_controll_2.solo_check == 1)
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
                 else
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder2").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder2").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
-                foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+                foreach (Transform child in GameObject.Find("main_team").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
         }
@@ -1195,21 +1195,21 @@ public partial class pre_runinng_w : MonoBehaviour
                 schedule_controll_2.earn_money_controll_fail();
                 if (schedule_controll_2.solo_check == 1)
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
                 else
                 {
-                    foreach (Transform _WaveA in GameObject.Find("DJ_folder2").transform)
+                    foreach (Transform child in GameObject.Find("DJ_folder2").transform)
                     {
-                        _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                        child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                     }
                 }
-                foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+                foreach (Transform child in GameObject.Find("main_team").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_3");
                 }
             }
             else
@@ -1218,13 +1218,13 @@ public partial class pre_runinng_w : MonoBehaviour
                 schedule_controll_2.success_B();
                 schedule_controll_2.earn_money_controll_suc();
                 // This success branch walks the DJ folder of the active layout.
-                foreach (Transform _WaveA in GameObject.Find(schedule_controll_2.solo_check == 1 ? "DJ_folder" : "DJ_folder2").transform)
+                foreach (Transform child in GameObject.Find(schedule_controll_2.solo_check == 1 ? "DJ_folder" : "DJ_folder2").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
-                foreach (Transform _WaveA in GameObject.Find("main_team").transform)
+                foreach (Transform child in GameObject.Find("main_team").transform)
                 {
-                    _WaveA.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
+                    child.GetComponent<Animator>().runtimeAnimatorController = Resources.Load<RuntimeAnimatorController>("schedule/Animation/sche_fan_1");
                 }
             }
         }
