@@ -41,8 +41,8 @@ public class sche_result_controll : MonoBehaviour
     public static int plus_fan_int;
     public static int sche_member_N;
     public long rank_spending_money;
-    float test1;
-    int test2;
+    float fan_buff_gain;
+    int fan_gain;
     public Text iron_t; //나무
     public Text brick_t;//벽돌
     public Text apple_t;//사과
@@ -364,11 +364,11 @@ public class sche_result_controll : MonoBehaviour
             total_profitT_text.GetComponent<Text>().color = new Color(255, 0, 0, 255);
         }
 
-        // test2 is the fan gain that btn_exit later adds to every member's fan count. It has to be
+        // fan_gain is what btn_exit later adds to every member's fan count. It has to be
         // set here because bad_controll.fan_N is cleared at the end of Start.
-        test1 = bad_controll.fan_N * schedule_controll.total_fan_buff / 100;
-        plus_fanT_text.text = string.Format("{0:n0}", bad_controll.fan_N + (int)test1);
-        test2 = bad_controll.fan_N + (int)test1;
+        fan_buff_gain = bad_controll.fan_N * schedule_controll.total_fan_buff / 100;
+        plus_fanT_text.text = string.Format("{0:n0}", bad_controll.fan_N + (int)fan_buff_gain);
+        fan_gain = bad_controll.fan_N + (int)fan_buff_gain;
         // With the EXP buff the screen shows twice the four weeks' EXP, while btn_exit adds three
         // times that sum to company EXP.
         if (shop_controll.BUFF_EXP == 1)
@@ -388,9 +388,9 @@ public class sche_result_controll : MonoBehaviour
             plus_fanT_text.GetComponent<Text>().color = new Color(255, 0, 0, 255);
         }
         // fan_N is reset so the next schedule starts counting from zero. The value survives only
-        // in test2 until btn_exit.
+        // in fan_gain until btn_exit.
         bad_controll.fan_N = 0;
-        test1 = 0;
+        fan_buff_gain = 0;
     }
 
     /// <summary>
@@ -684,21 +684,21 @@ public class sche_result_controll : MonoBehaviour
 
 
         _dg.text = string.Format("15");
-        float test;
+        float exp_gain;
         // The EXP buff triples the EXP added to the company (the screen in Start showed it
         // doubled). The four weekly values are zeroed in PlayerPrefs only after they have been
         // added.
         if (shop_controll.BUFF_EXP == 1)
         {
-            test = 3 * (schedule_controll.save_week_exp[0] + schedule_controll.save_week_exp[1] + schedule_controll.save_week_exp[2] + schedule_controll.save_week_exp[3]) + 0;
+            exp_gain = 3 * (schedule_controll.save_week_exp[0] + schedule_controll.save_week_exp[1] + schedule_controll.save_week_exp[2] + schedule_controll.save_week_exp[3]) + 0;
         }
         else
         {
-            test = schedule_controll.save_week_exp[0] + schedule_controll.save_week_exp[1] + schedule_controll.save_week_exp[2] + schedule_controll.save_week_exp[3] + 0;
+            exp_gain = schedule_controll.save_week_exp[0] + schedule_controll.save_week_exp[1] + schedule_controll.save_week_exp[2] + schedule_controll.save_week_exp[3] + 0;
         }
         _dg.text = string.Format("16");
-        Company_controll.Company_Exp += test;
-        test = 0;
+        Company_controll.Company_Exp += exp_gain;
+        exp_gain = 0;
         PlayerPrefs.SetFloat("Company_Exp", Company_controll.Company_Exp);
         canvas_controll._info_check();
         _dg.text = string.Format("17");
@@ -911,17 +911,17 @@ public class sche_result_controll : MonoBehaviour
             PlayerPrefs.SetFloat("Me_Idol_HPmax_" + schedule_controll.IDolNumberslist[n], schedule_controll.Idol_HPMax[n]);
             // The new fan count is the old count plus this month's gain, capped at
             // 900,000,000,000,000,000. A result below -10,000 is also written as that cap value.
-            if (test2 + (long)Char_fan_N > 900000000000000000)
+            if (fan_gain + (long)Char_fan_N > 900000000000000000)
             {
                 PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", "900000000000000000");
             }
-            else if (test2 + (long)Char_fan_N < -10000)
+            else if (fan_gain + (long)Char_fan_N < -10000)
             {
                 PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", "900000000000000000");
             }
             else
             {
-                PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", (test2 + (long)Char_fan_N).ToString());
+                PlayerPrefs.SetString("Char_N_" + schedule_controll.IDolNumberslist[n] + "_fan", (fan_gain + (long)Char_fan_N).ToString());
             }
 
         }
@@ -971,7 +971,7 @@ public class sche_result_controll : MonoBehaviour
                 child_obj_n.GetComponent<Select_IdolInOffice>().SettingHPrefs();
         }
         _dg.text = string.Format("23_4");
-        test2 = 0;
+        fan_gain = 0;
         _dg.text = string.Format("24");
         if (Tutorial_controll.Tutorial_N == 0)
         {
