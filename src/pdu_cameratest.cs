@@ -211,7 +211,7 @@ public class pdu_cameratest : MonoBehaviour
             }
             else
             {
-                bool chachiri = true;
+                bool rejected = true;
 
                 // A candidate is added only if it matches none of the entries already picked. Any
                 // match, or a name that is too short, rejects it.
@@ -221,23 +221,23 @@ public class pdu_cameratest : MonoBehaviour
                     {
                         if (PduData[ran] != randomTrainee[j])
                         {
-                            chachiri = false;
+                            rejected = false;
                         }
 
                         if (PduData[ran] == randomTrainee[j])
                         {
-                            chachiri = true;
+                            rejected = true;
                             break;
                         }
                     }
                     else
                     {
-                        chachiri = true;
+                        rejected = true;
                         break;
                     }
                 }
 
-                if (chachiri == false)
+                if (rejected == false)
                 {
                     Debug.Log(ran);
                     randomTrainee.Add(PduData[ran]);

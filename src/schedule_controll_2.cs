@@ -214,9 +214,9 @@ public partial class schedule_controll_2 : MonoBehaviour
 			if(Tutorial_controll.Tutorial_N == 0)
 			{
 				TUTORIAL.Tuto_Step_N = 69;
-				GameObject s_ab3 = GameObject.Find("TUTORIAL(Clone)");
-				TUTORIAL tuto2 = s_ab3.GetComponent<TUTORIAL>();
-				tuto2.SetPrafab();
+				GameObject tutorial_obj = GameObject.Find("TUTORIAL(Clone)");
+				TUTORIAL tutorial = tutorial_obj.GetComponent<TUTORIAL>();
+				tutorial.SetPrafab();
 			}
 			
 			Main_controll._child2 = (GameObject)Resources.Load("Prefab/SCHE_RESULT"); Main_controll._child = GameObject.Instantiate(Resources.Load("Prefab/SCHE_RESULT")) as GameObject; Main_controll._child.transform.SetParent(GameObject.Find("Main_panel").transform); Main_controll._child.transform.localPosition = Main_controll._child2.transform.localPosition;Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
