@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Issue 14, the award ceremony: in December the end of the month's fourth week opens the award invitation
+// The award ceremony: in December the end of the month's fourth week opens the award invitation
 // (AWARD_NOTIFI); going there runs the ceremony (pre_award and its talk bubbles) from the saved results (the album
 // chart's rank_award_int, the group's year); a won award pays its gems (award_get_gem and the MC's prize) and is
 // saved as a trophy when the month's result closes; the office's trophy button shows it.

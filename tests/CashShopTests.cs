@@ -14,7 +14,7 @@ public class CashShopTests
         "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1",
     }.Concat(lines).ToArray();
 
-    // Issues 16 and 4: the cash shop shows its products; a gem, a pink gem and the main screen's package offer
+    // The cash shop shows its products; a gem, a pink gem and the main screen's package offer
     // (cash_sell) go to the billing stand-in, which answers unpaid, and nothing is granted.
     [Fact]
     public void CashShopShowsItsProductsAndAnUnpaidPurchaseGrantsNothing()
@@ -85,7 +85,7 @@ public class CashShopTests
         Assert.Equal("5000000", play.GetString("living_text"));
     }
 
-    // Issues 16 and 4: a rewarded ad watched to the end gives its 15 gems and starts the slot's 3-minute wait; the
+    // A rewarded ad watched to the end gives its 15 gems and starts the slot's 3-minute wait; the
     // shop closed and opened again inside the wait keeps the slot locked and counting (Main_controll counts while it
     // is closed); when the wait ends the slot is ready again.
     [Fact]
@@ -142,7 +142,7 @@ public class CashShopTests
         Assert.Equal(1, play.GetInt("Quest_Dq"));
     }
 
-    // Issue 4: GPGS_controll's cloud save, then more gems from an ad, then its cloud load: the scene reloads with
+    // GPGS_controll's cloud save, then more gems from an ad, then its cloud load: the scene reloads with
     // the saved gems.
     [Fact]
     public void CloudSaveThenLoadBringsTheSavedStateBack()

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Issue 10: casting trainees and managing them, from the program's start (the random seed is Play's 7).
+// Casting trainees and managing them, from the program's start (the random seed is Play's 7).
 public class CastingTests
 {
     // A fresh start: the tutorial's first page pays 10,000,000, then the player skips the tutorial.
@@ -118,7 +118,7 @@ public class CastingTests
         Assert.Equal("", play.GetString("Trainee_Numbers_0"));
     }
 
-    // Issue 25: in a game started again after the tutorial, the multi-select expel marks two trainees and expels
+    // In a game started again after the tutorial, the multi-select expel marks two trainees and expels
     // both; the ability transfer's pick then takes the third (its list logs the number).
     [Fact]
     public void RestartedGameExpelsTwoMarkedTrainees()

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Issue 18: the city (Main_controll.move_btn, Move_notifi.btn_city): land bought with money, the office built up with
+// The city (Main_controll.move_btn, Move_notifi.btn_city): land bought with money, the office built up with
 // iron and brick, iron and brick exchanged for apples (the random seed is Play's 7).
 public class CityTests
 {

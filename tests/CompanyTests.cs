@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Issue 11, the company: the office shows the group's idols (setIdolsinOffice makes "Me_Idol_AI_/slot/number" under
+// The company: the office shows the group's idols (setIdolsinOffice makes "Me_Idol_AI_/slot/number" under
 // the office's Idols_grp; a tap selects one: Select_IdolInOffice), and the calendar moves when a month of schedules
 // ends on the clock (its weeks earn income_controll's income; the result pays the money, moves the group's month and
 // the company's operating month: date_controll, manage_company).

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Issue 14: the concert, from the program's start (the random seed is Play's 7).
+// The concert, from the program's start (the random seed is Play's 7).
 public class ConcertTests
 {
     // A saved game after the tutorial's first page (10,000,000) and the skip, with one trainee cast on the internet

@@ -2,7 +2,7 @@ using Xunit;
 
 public class DataTests
 {
-    // Issue 6: the start reads the text table (langua1) through CSVReader and the trainee, hair and clothes XML
+    // The start reads the text table (langua1) through CSVReader and the trainee, hair and clothes XML
     // through xmlcont into the save.
     [Fact]
     public void StartReadsTheTextTableAndTheXmlData()

@@ -3,8 +3,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Issue 12, random events: Event_controller's minute timer (RandomTimeEvent, started once the tutorial is over) draws
-// an event; the popup (Prefab/EVENT, Event) takes the player's yes or no. Issue 16: a yes without the money opens the
+// Random events: Event_controller's minute timer (RandomTimeEvent, started once the tutorial is over) draws
+// an event; the popup (Prefab/EVENT, Event) takes the player's yes or no. A yes without the money opens the
 // rewarded-ad notice (NOTIFICATION_AD), whose watched ad gives the yes for free.
 public class EventTests
 {

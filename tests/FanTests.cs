@@ -22,7 +22,7 @@ public class FanTests
 
     static long Number(string s) => long.Parse(s.Replace(",", ""));
 
-    // Issue 13: the shows' fans (fan_controll) throw notes (music) and hearts (love) now and then; a tapped one pays the
+    // The shows' fans (fan_controll) throw notes (music) and hearts (love) now and then; a tapped one pays the
     // show's click money, which the week's notice adds up beside the show's earnings, and the month's income holds both.
     [Fact]
     public void TappedMusicAndLoveOfTheFansPayIntoTheWeeksAndTheMonthsIncome()
@@ -61,7 +61,7 @@ public class FanTests
         Assert.True(play.GetInt("NumofSupport") <= kept);
     }
 
-    // Issue 13: the live stream (pre_WApp) counts its viewers (viewer_controll), rising every half second while the
+    // The live stream (pre_WApp) counts its viewers (viewer_controll), rising every half second while the
     // show runs. The month is set in the save to offer the stream (sche_month_G[0] 2: WApp).
     [Fact]
     public void LiveStreamCountsItsViewersUp()

@@ -70,7 +70,7 @@ public class GroupTests
 
     internal static Play Online() { var play = new Play(); play.Settings["UNITY_INTERNET"] = "online"; return play; }
 
-    // Issue 11: two trainees of one gender debut as the group STARS; they leave the trainee list and the group is
+    // Two trainees of one gender debut as the group STARS; they leave the trainee list and the group is
     // saved with their gender.
     [Fact]
     public void TraineesDebutAsANamedGroup()

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Issue 17, the idols' home (IDOLHOME): its table, TV and bath, the bedrooms' roommates (RoomMate_member) and the
+// The idols' home (IDOLHOME): its table, TV and bath, the bedrooms' roommates (RoomMate_member) and the
 // scenes and gifts the home opens (play_gift, Play_gift_Idol), the cat's visit (GotoLiving); from the program's start (seed 7).
 public class HomeTests
 {

@@ -9,7 +9,7 @@ public class NetworkCollection { }
 [Collection("Network")]
 public class NetworkTests
 {
-    // Issue 20: offline, CallTime shows notification 32 (no time check, no feed).
+    // Offline, CallTime shows notification 32 (no time check, no feed).
     [Fact]
     public void OfflineStartShowsTheOfflineNotice()
     {
@@ -19,7 +19,7 @@ public class NetworkTests
         Assert.Equal("", play.GetString("SavedTime"));
     }
 
-    // Issue 20: online, the time comes from the SNTP stand-in and the news feed from the feed stand-in: its newer
+    // Online, the time comes from the SNTP stand-in and the news feed from the feed stand-in: its newer
     // version with the update flag makes the title ask for the update.
     [Fact]
     public void OnlineStartTakesTheTimeAndTheFeedFromTheStandInServers()
@@ -37,7 +37,7 @@ public class NetworkTests
         Assert.Contains("content_t: t1282_2", output);   // the update window under the title
     }
 
-    // Issue 24: online with no settings, the host serves the time and the feed from the stand-ins itself: the start
+    // Online with no settings, the host serves the time and the feed from the stand-ins itself: the start
     // throws nothing, the machine's date is saved, the feed read lets the title come; a private method is refused.
     [Fact]
     public void OnlineStartWithNoSettingsServesTheTimeAndTheFeedItself()

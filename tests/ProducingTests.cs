@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Issue 13: producing an album. The tutorial is skipped, then the save gets a debuted group of three (what casting
+// Producing an album. The tutorial is skipped, then the save gets a debuted group of three (what casting
 // and the debut leave: the group's member numbers and their abilities) and money; the album is made from there.
 public class ProducingTests
 {

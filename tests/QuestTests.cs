@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Issue 17: quests (and the trainee book's item gems), mail and the notice's gift, interior and pets, the idols' home; from the
+// Quests (and the trainee book's item gems), mail and the notice's gift, interior and pets, the idols' home; from the
 // program's start (seed 7).
 public class QuestTests
 {

@@ -57,7 +57,7 @@ public class ScheduleTests
     internal static readonly string[] OpenSchedule =
         { "wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 2", "Main_panel.Main_controll.open_schedule2", "wait 2" };
 
-    // Issue 12: four shows picked among the month's offers run week by week on the clock (each show,
+    // Four shows picked among the month's offers run week by week on the clock (each show,
     // its notice, the next week), the month's result adds up, and its exit pays the profit into the save.
     [Fact]
     public void MonthOfShowsRunsAndPaysTheResultIntoTheSave()

@@ -3,7 +3,7 @@ using System.Linq;
 using StandIn.Servers;
 using Xunit;
 
-// Issue 9: the SETTING screen (Main_controll.open_setting): language, sound, cloud save/load, attendance,
+// The SETTING screen (Main_controll.open_setting): language, sound, cloud save/load, attendance,
 // coupon, quitting.
 public class SettingsTests
 {

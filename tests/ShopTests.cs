@@ -28,7 +28,7 @@ public class ShopTests
     static readonly string[] HairDraw = { "Main_panel.Main_controll.open_shop_2", "wait 2", "SHOP(Clone).shop_controll.btn_fany_shop",
         "SHOP(Clone).shop_controll.pre_btn_Hair_2", "SHOP(Clone).shop_controll.pre_btn_Hair_2_yes", "wait 7" };
 
-    // Issue 15: the shop's office upgrade bought with money (the tutorial's first step gives 10,000,000 G).
+    // The shop's office upgrade bought with money (the tutorial's first step gives 10,000,000 G).
     [Fact]
     public void OfficeUpgradeIsBoughtWithMoney()
     {

@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
-// Issue 19, the shows: the masked stage (the city's broadcasting, Kmask_satge), the idol athletics (AhYukDae_Select,
+// The shows: the masked stage (the city's broadcasting, Kmask_satge), the idol athletics (AhYukDae_Select,
 // AkYukDae), the WApp week of a schedule (pre_w_app, its chat lines and hearts: love_wapp_controll, love_controll) and
 // the ending when a group's contract has run five years (ENDING); from the program's start.
 public class ShowTests

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Issue 19, idol chat: an idol's SNS accounts (manage_Group.Btn_nonSNS, SNS_obj) and their posts popping up over the
+// Idol chat: an idol's SNS accounts (manage_Group.Btn_nonSNS, SNS_obj) and their posts popping up over the
 // office (Select_IdolInOffice, SNS_controll on Money_panel, SNS_notice); from the program's start (seed 7).
 public class SnsTests
 {

@@ -2,7 +2,7 @@ using Xunit;
 
 public class StandInTests
 {
-    // Issue 3: Invoke timers run on the stand-in's clock (the studio logo's next_ after 3.2 s), and PlayerPrefs
+    // Invoke timers run on the stand-in's clock (the studio logo's next_ after 3.2 s), and PlayerPrefs
     // keep what a script saved across a restart (the language chosen on the first start stays).
     [Fact]
     public void InvokeAndPlayerPrefsWorkAsTheScriptsRelyOn()

@@ -2,7 +2,7 @@ using Xunit;
 
 public class StartTests
 {
-    // Issue 7: a fresh save starts, passes the logos, fills the loading bar, shows the title, and the tap to
+    // A fresh save starts, passes the logos, fills the loading bar, shows the title, and the tap to
     // start reaches the main screen with its money and gem texts set.
     [Fact]
     public void FreshStartReachesTheMainScreen()

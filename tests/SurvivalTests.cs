@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
-// Issue 19, the survival show (the city's broadcasting, the season show: broa_opening, pdu_*), from the program's
+// The survival show (the city's broadcasting, the season show: broa_opening, pdu_*), from the program's
 // start, episode by episode after its first (ShowTests walks the first).
 public class SurvivalTests
 {

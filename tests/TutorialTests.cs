@@ -3,7 +3,7 @@ using Xunit;
 
 public class TutorialTests
 {
-    // Issue 8: a fresh save walks the tutorial on its own taps: the company named, six trainees cast, the first
+    // A fresh save walks the tutorial on its own taps: the company named, six trainees cast, the first
     // group made from one of them, its fan club and light stick, a trainee let go, one giving its skills, a
     // favourite marked, the shop's free draws, trainers, food, drink, buff, property and office tabs, and the
     // producing screen opened (step 51); then on to the first album's sale (step 77), its concert (step 104) and
