@@ -3221,11 +3221,11 @@ public partial class album_sell_controll : MonoBehaviour
                 // earlier one set. When jo is 0, eok and man are also 0 and the jo-only form wins.
                 if (man == 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}", T_total_profit / 1000000000000, Money_controll.jo_s, (long)(jo / 100000000), Money_controll.eok_s, (long)(eok / 10000), Money_controll.man_s, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}", T_total_profit / 1000000000000, Money_controll.jo_s, jo / 100000000, Money_controll.eok_s, eok / 10000, Money_controll.man_s, text_controll.G_text);
                 }
                 if (eok == 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", T_total_profit / 1000000000000, Money_controll.jo_s, (long)(jo / 100000000), Money_controll.eok_s, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", T_total_profit / 1000000000000, Money_controll.jo_s, jo / 100000000, Money_controll.eok_s, text_controll.G_text);
                 }
                 if (jo == 0)
                 {
@@ -3233,7 +3233,7 @@ public partial class album_sell_controll : MonoBehaviour
                 }
                 if (man != 0 && eok != 0 && jo != 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}", T_total_profit / 1000000000000, Money_controll.jo_s, (long)(jo / 100000000), Money_controll.eok_s, (long)(eok / 10000), Money_controll.man_s, man, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}", T_total_profit / 1000000000000, Money_controll.jo_s, jo / 100000000, Money_controll.eok_s, eok / 10000, Money_controll.man_s, man, text_controll.G_text);
                 }
             }
             // At this size the leading unit is T_total_profit / 10^8 and the middle unit is eok /
@@ -3250,7 +3250,7 @@ public partial class album_sell_controll : MonoBehaviour
                 }
                 if (man != 0 && eok != 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}", T_total_profit / 100000000, Money_controll.eok_s, (long)(eok / 10000), Money_controll.man_s, man, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}", T_total_profit / 100000000, Money_controll.eok_s, eok / 10000, Money_controll.man_s, man, text_controll.G_text);
                 }
             }
             // When man is 0 the total is an exact multiple of 10^4 and is shown with the man unit
@@ -3287,45 +3287,45 @@ public partial class album_sell_controll : MonoBehaviour
                 // these ifs decides the final text.
                 if (man == 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}", (long)(T_total_profit / 1000000000), Money_controll.jo_s, (long)(jo / 1000000), Money_controll.eok_s, (long)(eok / 1000), Money_controll.man_s, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}{6}", T_total_profit / 1000000000, Money_controll.jo_s, jo / 1000000, Money_controll.eok_s, eok / 1000, Money_controll.man_s, text_controll.G_text);
                 }
                 if (eok == 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", (long)(T_total_profit / 1000000000), Money_controll.jo_s, (long)(jo / 1000000), Money_controll.eok_s, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", T_total_profit / 1000000000, Money_controll.jo_s, jo / 1000000, Money_controll.eok_s, text_controll.G_text);
                 }
                 if (jo == 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1}{2}", (long)(T_total_profit / 1000000000), Money_controll.jo_s, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1}{2}", T_total_profit / 1000000000, Money_controll.jo_s, text_controll.G_text);
                 }
                 if (man != 0 && eok != 0 && jo != 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}", (long)(T_total_profit / 1000000000), Money_controll.jo_s, (long)(jo / 1000000), Money_controll.eok_s, (long)(eok / 1000), Money_controll.man_s, man, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5} {6:n0}{7}", T_total_profit / 1000000000, Money_controll.jo_s, jo / 1000000, Money_controll.eok_s, eok / 1000, Money_controll.man_s, man, text_controll.G_text);
                 }
             }
             if (T_total_profit < 1000000000 && T_total_profit >= 1000000)
             {
                 if (man == 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", (long)(T_total_profit / 1000000), Money_controll.eok_s, (long)(eok / 1000), Money_controll.man_s, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3}{4}", T_total_profit / 1000000, Money_controll.eok_s, eok / 1000, Money_controll.man_s, text_controll.G_text);
                 }
                 if (eok == 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1}{2}", (long)(T_total_profit / 1000000), Money_controll.eok_s, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1}{2}", T_total_profit / 1000000, Money_controll.eok_s, text_controll.G_text);
                 }
                 if (man != 0 && eok != 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}", (long)(T_total_profit / 1000000), Money_controll.eok_s, (long)(eok / 1000), Money_controll.man_s, man, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3} {4:n0}{5}", T_total_profit / 1000000, Money_controll.eok_s, eok / 1000, Money_controll.man_s, man, text_controll.G_text);
                 }
             }
             if (T_total_profit < 1000000 && T_total_profit >= 1000)
             {
                 if (man == 0)
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1}{2}", (long)(T_total_profit / 1000), Money_controll.man_s, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1}{2}", T_total_profit / 1000, Money_controll.man_s, text_controll.G_text);
                 }
                 else
                 {
-                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3}", (long)(T_total_profit / 1000), Money_controll.man_s, man, text_controll.G_text);
+                    total_profit_T.text = string.Format("{0:n0}{1} {2:n0}{3}", T_total_profit / 1000, Money_controll.man_s, man, text_controll.G_text);
                 }
             }
             if (T_total_profit >= 0 && T_total_profit < 1000)

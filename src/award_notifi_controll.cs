@@ -16,7 +16,7 @@ public partial class award_notifi_controll : MonoBehaviour
 		GameObject.Find ("Text_cont").GetComponent<text_controll> ().CustomProcess_2 ();
 
 		manage_controll.manager_N = PlayerPrefs.GetInt ("manager_N");
-		m_hair.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Character/Manager/manager_hair_" + manage_controll.manager_N) as Sprite;
+		m_hair.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Character/Manager/manager_hair_" + manage_controll.manager_N);
 
 		if (setting_controll.lang_int == "1")
 			dont_go_text.text = string.Format ("안 갈래요");

@@ -285,7 +285,7 @@ public class broadcasting : MonoBehaviour
 
         // The cost is kept in the static apple_i so SetGoButton can later compare against the show
         // selected last.
-        apple_i = (int)200;
+        apple_i = 200;
         apple_n.text = string.Format("{0}", apple_i);
         if (CITY_controll.apple_int < apple_i)
         {
@@ -341,7 +341,7 @@ public class broadcasting : MonoBehaviour
 
 
 
-        apple_i = (int)50;
+        apple_i = 50;
         apple_n.text = string.Format("{0}", apple_i);
         if (CITY_controll.apple_int < apple_i)
         {
@@ -399,7 +399,7 @@ public class broadcasting : MonoBehaviour
 
         NowBroad_N = 2;
 
-        apple_i = (int)30;
+        apple_i = 30;
         apple_n.text = string.Format("{0}", apple_i);
         if (CITY_controll.apple_int < apple_i)
         {

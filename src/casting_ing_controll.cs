@@ -264,32 +264,32 @@ public partial class casting_ing_controll : MonoBehaviour
     public void male_head_1()
     {
         int num = UnityEngine.Random.Range(0, 30);
-        ((Component)trainee_head).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "f" + num + "_b");
+        trainee_head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "f" + num + "_b");
     }
     public void male_head_2()
     {
         int num = UnityEngine.Random.Range(0, 30);
-        ((Component)trainee_head).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "d" + num + "_b");
+        trainee_head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "d" + num + "_b");
     }
     public void male_head_3()
     {
         int num = UnityEngine.Random.Range(0, 30);
-        ((Component)trainee_head).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "c" + num + "_b");
+        trainee_head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "c" + num + "_b");
     }
     public void male_head_4()
     {
         int num = UnityEngine.Random.Range(0, 20);
-        ((Component)trainee_head).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "b" + num + "_b");
+        trainee_head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "b" + num + "_b");
     }
     public void male_head_5()
     {
         int num = UnityEngine.Random.Range(0, 20);
-        ((Component)trainee_head).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "a" + num + "_b");
+        trainee_head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "a" + num + "_b");
     }
     public void male_head_6()
     {
         int num = UnityEngine.Random.Range(0, 10);
-        ((Component)trainee_head).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "s" + num + "_b");
+        trainee_head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "s" + num + "_b");
     }
     /// <summary>
     /// Only six "ss" sprites are used (ss0–ss5_b).
@@ -297,7 +297,7 @@ public partial class casting_ing_controll : MonoBehaviour
     public void male_head_7()
     {
         int num = UnityEngine.Random.Range(0, 6);
-        ((Component)trainee_head).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "ss" + num + "_b");
+        trainee_head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "ss" + num + "_b");
     }
 
 
@@ -308,37 +308,37 @@ public partial class casting_ing_controll : MonoBehaviour
         public void male_head_1_1()
         {
             int num = UnityEngine.Random.Range(0, 30);
-            ((Component)trainee_head_1).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "f" + num + "_b");
+            trainee_head_1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "f" + num + "_b");
         }
         public void male_head_2_1()
         {
             int num = UnityEngine.Random.Range(0, 30);
-            ((Component)trainee_head_1).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "d" + num + "_b");
+            trainee_head_1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "d" + num + "_b");
         }
         public void male_head_3_1()
         {
             int num = UnityEngine.Random.Range(0, 30);
-            ((Component)trainee_head_1).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "c" + num + "_b");
+            trainee_head_1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "c" + num + "_b");
         }
         public void male_head_4_1()
         {
             int num = UnityEngine.Random.Range(0, 20);
-            ((Component)trainee_head_1).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "b" + num + "_b");
+            trainee_head_1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "b" + num + "_b");
         }
         public void male_head_5_1()
         {
             int num = UnityEngine.Random.Range(0, 20);
-            ((Component)trainee_head_1).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "a" + num + "_b");
+            trainee_head_1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "a" + num + "_b");
         }
         public void male_head_6_1()
         {
             int num = UnityEngine.Random.Range(0, 10);
-            ((Component)trainee_head_1).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "s" + num + "_b");
+            trainee_head_1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "s" + num + "_b");
         }
         public void male_head_7_1()
         {
             int num = UnityEngine.Random.Range(0, 6);
-            ((Component)trainee_head_1).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "ss" + num + "_b");
+            trainee_head_1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "ss" + num + "_b");
         }
 
 

@@ -32,7 +32,7 @@ public class casting_love_controll : MonoBehaviour
         {
             Main_controll._child2 = ((GameObject)Resources.Load("Prefab/casting_love"));
             Main_controll._child = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/casting_love"));
-            Main_controll._child.transform.SetParent(((Component)this).gameObject.transform);
+            Main_controll._child.transform.SetParent(this.gameObject.transform);
             Main_controll._child.transform.localPosition = new Vector3(0f, 255f, 0f);
             Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
         }
@@ -49,7 +49,7 @@ public class casting_love_controll : MonoBehaviour
         {
             Main_controll._child2 = ((GameObject)Resources.Load("Prefab/casting_love"));
             Main_controll._child = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/casting_love"));
-            Main_controll._child.transform.SetParent(((Component)this).gameObject.transform);
+            Main_controll._child.transform.SetParent(this.gameObject.transform);
             Main_controll._child.transform.localPosition = new Vector3(0f, 255f, 0f);
             Main_controll._child.transform.localScale = Main_controll._child2.transform.localScale;
         }

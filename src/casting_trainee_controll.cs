@@ -58,37 +58,37 @@ public partial class casting_trainee_controll : MonoBehaviour
     public void male_head_1()
     {
         int num = UnityEngine.Random.Range(0, 30);
-        ((Component)head_img).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "f" + num + "_b");
+        head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "f" + num + "_b");
     }
     public void male_head_2()
     {
         int num = UnityEngine.Random.Range(0, 30);
-        ((Component)head_img).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "d" + num + "_b");
+        head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "d" + num + "_b");
     }
     public void male_head_3()
     {
         int num = UnityEngine.Random.Range(0, 30);
-        ((Component)head_img).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "c" + num + "_b");
+        head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "c" + num + "_b");
     }
     public void male_head_4()
     {
         int num = UnityEngine.Random.Range(0, 20);
-        ((Component)head_img).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "b" + num + "_b");
+        head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "b" + num + "_b");
     }
     public void male_head_5()
     {
         int num = UnityEngine.Random.Range(0, 20);
-        ((Component)head_img).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "a" + num + "_b");
+        head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "a" + num + "_b");
     }
     public void male_head_6()
     {
         int num = UnityEngine.Random.Range(0, 10);
-        ((Component)head_img).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "s" + num + "_b");
+        head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "s" + num + "_b");
     }
     public void male_head_7()
     {
         int num = UnityEngine.Random.Range(0, 6);
-        ((Component)head_img).GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "ss" + num + "_b");
+        head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_hair/" + "ss" + num + "_b");
     }
 
 

@@ -66,10 +66,10 @@ public class concert_sell : MonoBehaviour
         Concert.ConcertMember = new List<string>();
 
         manage_controll.manager_N = PlayerPrefs.GetInt("manager_N");
-        m_hair.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Manager/manager_hair_" + manage_controll.manager_N) as Sprite;
-        m_clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Manager/manager_clo_" + manage_controll.manager_N) as Sprite;
-        m_leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Manager/manager_clo_" + manage_controll.manager_N + "_d") as Sprite;
-        m_leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Manager/manager_clo_" + manage_controll.manager_N + "_d") as Sprite;
+        m_hair.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Manager/manager_hair_" + manage_controll.manager_N);
+        m_clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Manager/manager_clo_" + manage_controll.manager_N);
+        m_leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Manager/manager_clo_" + manage_controll.manager_N + "_d");
+        m_leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Manager/manager_clo_" + manage_controll.manager_N + "_d");
 
         // Members are read from slots 0 to member_N-1. The loops below index ConcertMember by
         // member_N, so this list must be filled first.
@@ -206,7 +206,7 @@ public class concert_sell : MonoBehaviour
                 {
                     for (int j = 0; j < flower.Length; j++)
                     {
-                        flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_" + result[i]) as Sprite;
+                        flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_" + result[i]);
                     }
                 }
             }
@@ -246,84 +246,84 @@ public class concert_sell : MonoBehaviour
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_10") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_10");
                 }
             }
             if (light_num[2] == "1")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_11") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_11");
                 }
             }
             if (light_num[2] == "2")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_1") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_1");
                 }
             }
             if (light_num[2] == "3")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_2") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_2");
                 }
             }
             if (light_num[2] == "4")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_4") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_4");
                 }
             }
             if (light_num[2] == "5")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_5") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_5");
                 }
             }
             if (light_num[2] == "6")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_9") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_9");
                 }
             }
             if (light_num[2] == "7")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_7") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_7");
                 }
             }
             if (light_num[2] == "8")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_8") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_8");
                 }
             }
             if (light_num[2] == "9")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_3") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_3");
                 }
             }
             if (light_num[2] == "10")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_10") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_10");
                 }
             }
             if (light_num[2] == "11")
             {
                 for (int j = 0; j < flower.Length; j++)
                 {
-                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_12") as Sprite;
+                    flower[j].GetComponent<Image>().sprite = Resources.Load<Sprite>("icon_165_12");
                 }
             }
         }

@@ -94,16 +94,16 @@ public partial class dummy_idol_controll : MonoBehaviour
         if (GameObject.Find("pre_runinng_w(Clone)"))
         {
             // Both legs use the same "_d" sprite; the "_a" sprite goes to clo.
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Trains/Train_clo/basic_c_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Trains/Train_clo/basic_c_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Trains/Train_clo/basic_c_d") as Sprite);
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_clo/basic_c_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_clo/basic_c_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Trains/Train_clo/basic_c_d");
         }
         // If both scene objects exist at once, this block runs second and its sprites win.
         if (GameObject.Find("AkYukDae(Clone)"))
         {
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("AhyukDae/defalt_clo_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("AhyukDae/clo_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("AhyukDae/clo_d") as Sprite);
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("AhyukDae/defalt_clo_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("AhyukDae/clo_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("AhyukDae/clo_d");
         }
 
         // Each costume block matches one scene object plus this object's name, so only figures
@@ -116,10 +116,10 @@ public partial class dummy_idol_controll : MonoBehaviour
             // path.
             int random_clo = Random.Range(0, 24);
             int random_clo2 = Random.Range(0, 24);
-            head.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_co_" + random_clo + "_b") as Sprite);
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_co_" + random_clo + "_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_co_" + random_clo + "_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_co_" + random_clo + "_d") as Sprite);
+            head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_co_" + random_clo + "_b");
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_co_" + random_clo + "_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_co_" + random_clo + "_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_co_" + random_clo + "_d");
 
         }
         if (GameObject.Find("pre_audio_star(Clone)") && this.gameObject.name == "idol1_1")
@@ -128,10 +128,10 @@ public partial class dummy_idol_controll : MonoBehaviour
             int random_clo2_1 = Random.Range(0, 24);
             // idol1_1 in this scene takes the "fh_"/"fc_" sprite family while idol1 takes
             // "mh_"/"mc_"; a sprite missing for some index leaves the Image with a null sprite.
-            head.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Hair/fh_co_" + random_clo_1 + "_b") as Sprite);
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/fc_co_" + random_clo_1 + "_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/fc_co_" + random_clo_1 + "_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/fc_co_" + random_clo_1 + "_d") as Sprite);
+            head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/fh_co_" + random_clo_1 + "_b");
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/fc_co_" + random_clo_1 + "_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/fc_co_" + random_clo_1 + "_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/fc_co_" + random_clo_1 + "_d");
 
         }
         if (GameObject.Find("pre_audio_star(Clone)") && this.gameObject.name == "idol1_2")
@@ -140,50 +140,50 @@ public partial class dummy_idol_controll : MonoBehaviour
             int random_clo2_2 = Random.Range(0, 24);
             // idol1_2 here uses the "_p_" set rather than "_co_", so its valid index range depends
             // on how many "_p_" sprites exist.
-            head.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_2 + "_b") as Sprite);
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_2 + "_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_2 + "_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_2 + "_d") as Sprite);
+            head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_2 + "_b");
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_2 + "_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_2 + "_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_2 + "_d");
 
         }
         if (GameObject.Find("pre_knowing_sis(Clone)") && this.gameObject.name == "idol1")
         {
             int random_clo_3 = Random.Range(0, 24);
             int random_clo2_3 = Random.Range(0, 24);
-            head.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_3 + "_b") as Sprite);
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_3 + "_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_3 + "_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_3 + "_d") as Sprite);
+            head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_3 + "_b");
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_3 + "_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_3 + "_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_3 + "_d");
 
         }
         if (GameObject.Find("pre_knowing_sis(Clone)") && this.gameObject.name == "idol1_1")
         {
             int random_clo_4 = Random.Range(0, 24);
             int random_clo2_4 = Random.Range(0, 24);
-            head.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_4 + "_b") as Sprite);
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_4 + "_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_4 + "_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_4 + "_d") as Sprite);
+            head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_4 + "_b");
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_4 + "_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_4 + "_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_4 + "_d");
 
         }
         if (GameObject.Find("pre_knowing_sis(Clone)") && this.gameObject.name == "idol1_2")
         {
             int random_clo_5 = Random.Range(0, 24);
             int random_clo2_5 = Random.Range(0, 24);
-            head.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_5 + "_b") as Sprite);
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_5 + "_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_5 + "_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_5 + "_d") as Sprite);
+            head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_5 + "_b");
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_5 + "_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_5 + "_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_5 + "_d");
 
         }
         if (GameObject.Find("pre_knowing_sis(Clone)") && this.gameObject.name == "idol1_3")
         {
             int random_clo_6 = Random.Range(0, 24);
             int random_clo2_6 = Random.Range(0, 24);
-            head.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_6 + "_b") as Sprite);
-            clo.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_6 + "_a") as Sprite);
-            leg1.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_6 + "_d") as Sprite);
-            leg2.GetComponent<Image>().sprite = (Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_6 + "_d") as Sprite);
+            head.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Hair/mh_p_" + random_clo_6 + "_b");
+            clo.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_6 + "_a");
+            leg1.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_6 + "_d");
+            leg2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Idol_Clo/mc_p_" + random_clo_6 + "_d");
 
         }
     }

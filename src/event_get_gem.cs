@@ -89,7 +89,7 @@ public partial class event_get_gem : MonoBehaviour
 
         // The fill is drawn before incrementing, so it lags one tick behind: after 600 ticks it
         // shows 599/600 until btn_on swaps the panel.
-        fill_time.fillAmount = (float)fill_int / (float)600;
+        fill_time.fillAmount = (float)fill_int / 600;
         fill_int++;
 
         event_time--;

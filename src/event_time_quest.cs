@@ -590,7 +590,7 @@ public class event_time_quest : MonoBehaviour
 
         // Elapsed over the total (elapsed plus remaining). For example, with fill 1800 and
         // remaining 1800, fillAmount is 0.5.
-        fill_time.fillAmount = (float)fill_int / (float)(fill_int + event_time);
+        fill_time.fillAmount = (float)fill_int / (fill_int + event_time);
 
         fill_int++;
 

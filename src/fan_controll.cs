@@ -339,7 +339,7 @@ public class fan_controll : MonoBehaviour
             {
                 // Sprite equality compares asset references. On concert background _13 the fan
                 // shows one fixed body sprite with head and legs blanked.
-                if (GameObject.Find("BG_panel").GetComponent<Image>().sprite == (Sprite)Resources.Load<Sprite>("concert/_13"))
+                if (GameObject.Find("BG_panel").GetComponent<Image>().sprite == Resources.Load<Sprite>("concert/_13"))
                 {
                     head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("blank");
                     clo_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Sp_hair/Sh_co_0_d");
@@ -411,7 +411,7 @@ public class fan_controll : MonoBehaviour
         {
             if (GameObject.Find("CONCERT(Clone)") == true)
             {
-                if (GameObject.Find("BG_panel").GetComponent<Image>().sprite == (Sprite)Resources.Load<Sprite>("concert/_13"))
+                if (GameObject.Find("BG_panel").GetComponent<Image>().sprite == Resources.Load<Sprite>("concert/_13"))
                 {
                     head_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("blank");
                     clo_img.GetComponent<Image>().sprite = Resources.Load<Sprite>("Character/Idols/Sp_hair/Sh_co_0_d");
