@@ -335,85 +335,85 @@ public class concert_sell : MonoBehaviour
     /// </summary>
     public void lang()
     {
-        // Random.Range with int bounds excludes the upper bound, so rrr is 0 to 3 and each of the
-        // four concepts is equally likely.
-        int rrr = Random.Range(0, 4);
+        // Random.Range with int bounds excludes the upper bound, so main_pick is 0 to 3 and each of
+        // the four concepts is equally likely.
+        int main_pick = Random.Range(0, 4);
 
-        if (rrr == 0)
+        if (main_pick == 0)
         {
             main_string = "COOL";
 
-            int mmm = Random.Range(0, 3);
+            int sub_pick = Random.Range(0, 3);
 
-            if (mmm == 0)
+            if (sub_pick == 0)
             {
                 sub_string = "CUTE";
             }
-            if (mmm == 1)
+            if (sub_pick == 1)
             {
                 sub_string = "PRETTY";
             }
-            if (mmm == 2)
+            if (sub_pick == 2)
             {
                 sub_string = "SEXY";
             }
         }
 
-        if (rrr == 1)
+        if (main_pick == 1)
         {
             main_string = "CUTE";
 
-            int mmm = Random.Range(0, 3);
+            int sub_pick = Random.Range(0, 3);
 
-            if (mmm == 0)
+            if (sub_pick == 0)
             {
                 sub_string = "COOL";
             }
-            if (mmm == 1)
+            if (sub_pick == 1)
             {
                 sub_string = "PRETTY";
             }
-            if (mmm == 2)
+            if (sub_pick == 2)
             {
                 sub_string = "SEXY";
             }
         }
 
-        if (rrr == 2)
+        if (main_pick == 2)
         {
             main_string = "PRETTY";
 
-            int mmm = Random.Range(0, 3);
+            int sub_pick = Random.Range(0, 3);
 
-            if (mmm == 0)
+            if (sub_pick == 0)
             {
                 sub_string = "CUTE";
             }
-            if (mmm == 1)
+            if (sub_pick == 1)
             {
                 sub_string = "COOL";
             }
-            if (mmm == 2)
+            if (sub_pick == 2)
             {
                 sub_string = "SEXY";
             }
         }
 
-        if (rrr == 3)
+        if (main_pick == 3)
         {
             main_string = "SEXY";
 
-            int mmm = Random.Range(0, 3);
+            int sub_pick = Random.Range(0, 3);
 
-            if (mmm == 0)
+            if (sub_pick == 0)
             {
                 sub_string = "CUTE";
             }
-            if (mmm == 1)
+            if (sub_pick == 1)
             {
                 sub_string = "PRETTY";
             }
-            if (mmm == 2)
+            if (sub_pick == 2)
             {
                 sub_string = "COOL";
             }
