@@ -104,28 +104,23 @@ public partial class love_controll : MonoBehaviour
         // example, experience 40 rolls 3 to 7, giving 3000 to 7000.
         if (schedule_controll.sche_exp[schedule_controll.now_sche_int] <= 25)
         {
-            int aa = UnityEngine.Random.Range(1, 4);
-            click_income_money = aa * 1000;
+            click_income_money = UnityEngine.Random.Range(1, 4) * 1000;
         }
         if (schedule_controll.sche_exp[schedule_controll.now_sche_int] > 25 && schedule_controll.sche_exp[schedule_controll.now_sche_int] <= 50)
         {
-            int aa = UnityEngine.Random.Range(3, 8);
-            click_income_money = aa * 1000;
+            click_income_money = UnityEngine.Random.Range(3, 8) * 1000;
         }
         if (schedule_controll.sche_exp[schedule_controll.now_sche_int] > 50 && schedule_controll.sche_exp[schedule_controll.now_sche_int] <= 100)
         {
-            int aa = UnityEngine.Random.Range(7, 16);
-            click_income_money = aa * 1000;
+            click_income_money = UnityEngine.Random.Range(7, 16) * 1000;
         }
         if (schedule_controll.sche_exp[schedule_controll.now_sche_int] > 100 && schedule_controll.sche_exp[schedule_controll.now_sche_int] <= 300)
         {
-            int aa = UnityEngine.Random.Range(14, 41);
-            click_income_money = aa * 1000;
+            click_income_money = UnityEngine.Random.Range(14, 41) * 1000;
         }
         if (schedule_controll.sche_exp[schedule_controll.now_sche_int] > 300)
         {
-            int aa = UnityEngine.Random.Range(40, 101);
-            click_income_money = aa * 1000;
+            click_income_money = UnityEngine.Random.Range(40, 101) * 1000;
         }
         income_controll.in_sche_click_earn += click_income_money;
 
