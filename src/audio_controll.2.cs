@@ -166,7 +166,7 @@ public partial class audio_controll : MonoBehaviour
         effect_sound.GetComponent<AudioSource>().clip = Resources.Load<AudioClip>("BGM/effect/Increase_bell_2");
         // Pitch goes up by the speed buff on every call and is never reset here. For example, a
         // buff of 0.1 called 3 times takes pitch from 1.0 to 1.3.
-        effect_sound.GetComponent<AudioSource>().pitch += (float)schedule_controll.speed_buff_f;
+        effect_sound.GetComponent<AudioSource>().pitch += schedule_controll.speed_buff_f;
         effect_sound.GetComponent<AudioSource>().Play();
     }
     public void cat()

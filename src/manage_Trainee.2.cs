@@ -81,8 +81,8 @@ public partial class manage_Trainee : MonoBehaviour
         {
             for (int i = 0; i < NumofTrainees; i++)
             {
-                OwnTrainee_Numbers.Add((string)PlayerPrefs.GetString("Trainee_Numbers_" + i));
-                OwnTrainee_Sex.Add((string)PlayerPrefs.GetString("Trainee_Sex_" + i));
+                OwnTrainee_Numbers.Add(PlayerPrefs.GetString("Trainee_Numbers_" + i));
+                OwnTrainee_Sex.Add(PlayerPrefs.GetString("Trainee_Sex_" + i));
             }
             FindBestTrainee();
         }
@@ -290,7 +290,7 @@ public partial class manage_Trainee : MonoBehaviour
             // the long cast.
             float TraineeFans_f = float.Parse(TraineeFans_s);
             TraineeFans = (long)TraineeFans_f;
-            Traineefan_list.Add((long)TraineeFans);
+            Traineefan_list.Add(TraineeFans);
 
         }
         // Sort then Reverse gives descending order, most fans first.
@@ -601,17 +601,17 @@ public partial class manage_Trainee : MonoBehaviour
 
         // Each stat adds half the trainee's value, rounded down, to the idol's: trainee 7 and idol
         // 10 give 13. long.Parse throws on empty or non-numeric saved text.
-        long _int_000 = ((long.Parse((string)sing_Tr) / 2) + long.Parse((string)sing_Id));
+        long _int_000 = ((long.Parse(sing_Tr) / 2) + long.Parse(sing_Id));
         PlayerPrefs.SetString("Char_N_" + Selected_IdolNumber[2] + "_sing", _int_000.ToString());
-        long _int_001 = ((long.Parse((string)dance_Tr) / 2) + long.Parse((string)dance_Id));
+        long _int_001 = ((long.Parse(dance_Tr) / 2) + long.Parse(dance_Id));
         PlayerPrefs.SetString("Char_N_" + Selected_IdolNumber[2] + "_dance", _int_001.ToString());
-        long _int_002 = ((long.Parse((string)variety_Tr) / 2) + long.Parse((string)variety_Id));
+        long _int_002 = ((long.Parse(variety_Tr) / 2) + long.Parse(variety_Id));
         PlayerPrefs.SetString("Char_N_" + Selected_IdolNumber[2] + "_variety", _int_002.ToString());
-        long _int_003 = ((long.Parse((string)act_Tr) / 2) + long.Parse((string)act_Id));
+        long _int_003 = ((long.Parse(act_Tr) / 2) + long.Parse(act_Id));
         PlayerPrefs.SetString("Char_N_" + Selected_IdolNumber[2] + "_act", _int_003.ToString());
-        long _int_004 = ((long.Parse((string)write_Tr) / 2) + long.Parse((string)write_Id));
+        long _int_004 = ((long.Parse(write_Tr) / 2) + long.Parse(write_Id));
         PlayerPrefs.SetString("Char_N_" + Selected_IdolNumber[2] + "_write", _int_004.ToString());
-        long _int_005 = ((long.Parse((string)comp_Tr) / 2) + long.Parse((string)comp_Id));
+        long _int_005 = ((long.Parse(comp_Tr) / 2) + long.Parse(comp_Id));
         PlayerPrefs.SetString("Char_N_" + Selected_IdolNumber[2] + "_comp", _int_005.ToString());
         float _int_006 = float.Parse(fan_Tr);
         float _int_007 = float.Parse(fan_Id);
