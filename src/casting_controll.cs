@@ -635,9 +635,8 @@ public class casting_controll : MonoBehaviour
                 if (_10continu == 0)
                 {
                     // Buffed delays: a single cast resolves after 3 s and a sixfold batch after 9
-                    // s, three times the single. DoGacha and the result window are scheduled with
-                    // the same delay so the money is spent and the cards are rolled before the
-                    // card prefab is built.
+                    // s, three times the single. DoGachaLater then spends the money and rolls the
+                    // cards before it builds the result window.
                     StartCoroutine(DoGachaLater(3f, n, mode, price));
                 }
                 if (_10continu == 1)
