@@ -585,12 +585,12 @@ public partial class coupon_controll : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Grants card numbers 110 to 119, rank "a", 400 times each, for 4,000 calls. 110 to 119 are
-    /// all below 120, so this loop only ever sets "m" and the "f" branch is never taken.
+    /// Grants card numbers 110 to 129, rank "a", 400 times each, for 8,000 calls. Numbers 120 and
+    /// above are female.
     /// </summary>
     public void GetA_Rank()
     {
-        for (int i = 0; i < 10; i++)
+        for (int i = 0; i < 20; i++)
         {
             for (int j = 0; j < 400; j++)
             {

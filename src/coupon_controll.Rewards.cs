@@ -779,11 +779,11 @@ public partial class coupon_controll : MonoBehaviour
 
     }
     /// <summary>
-    /// Grants a-rank trainees 110 to 119, 400 of each: 10 × 400 = 4000 calls.
+    /// Grants a-rank trainees 110 to 129, 400 of each: 20 × 400 = 8000 calls.
     /// </summary>
     public void GetA_Rank()
     {
-        for (int i = 0; i < 10; i++)
+        for (int i = 0; i < 20; i++)
         {
             for (int j = 0; j < 400; j++)
             {
