@@ -699,13 +699,14 @@ public class manage_light_stick : MonoBehaviour {
         // A design counts as incomplete while any preview still shows the "blank" sprite. The
         // check compares sprite references, so it depends on Resources.Load returning the same
         // asset that Start placed in the preview. In that case the notice is shown and nothing is
-        // saved.
+        // saved or spent.
         if(img_light.GetComponent<Image>().sprite == Resources.Load<Sprite>("blank") | img_stick.GetComponent<Image>().sprite == Resources.Load<Sprite>("blank") | img_deco.GetComponent<Image>().sprite == Resources.Load<Sprite>("blank"))
         {
             notice_text.SetActive(true);
             // Invoke finds the method by its string name. If notice_Text_off is renamed, the
             // notice will not hide, and the compiler will not report it.
             Invoke("notice_Text_off", 1.5f);
+            return;
         }
         else
         {
