@@ -20,6 +20,7 @@ public partial class PlugIn_controller : MonoBehaviour
         // is queued after every showing.
         rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
         rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
+        TapjoyUnity.TJPlacement.OnVideoComplete += HandleTapjoyVideoComplete;
         RequestRewardBasedVideo();
 
         GPGS_controll.GPGS_Initialization();
@@ -57,10 +58,15 @@ public partial class PlugIn_controller : MonoBehaviour
     {
         Reward();
     }
+    private void HandleTapjoyVideoComplete(TapjoyUnity.TJPlacement placement)
+    {
+        if (placement == Tapjoy_video) Reward();
+    }
     void OnDestroy()
     {
-        // The video outlives the scene, and a reloaded scene attaches its own handler.
+        // The videos outlive the scene, and a reloaded scene attaches its own handlers.
         if (rewardBasedVideo != null) rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+        TapjoyUnity.TJPlacement.OnVideoComplete -= HandleTapjoyVideoComplete;
     }
     public void Show_BannerAds()
     {
@@ -83,7 +89,7 @@ public partial class PlugIn_controller : MonoBehaviour
         else
         {
             Tapjoy_video.ShowContent();
-            Reward();
+            // The reward is granted when the video reports completion, not when it is shown.
         }
     }
 

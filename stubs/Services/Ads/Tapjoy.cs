@@ -1,4 +1,4 @@
-// Stand-in for the Tapjoy SDK (TapjoyUnity: Tapjoy, TJPlacement): connecting succeeds at once; a placement's content is ready once requested, shows nothing, and must be requested again after showing; the currency balance is kept here, and the offerwall earns nothing.
+// Stand-in for the Tapjoy SDK (TapjoyUnity: Tapjoy, TJPlacement): connecting succeeds at once; a placement's content is ready once requested, shows nothing and reports its video watched to the end, and must be requested again after showing; the currency balance is kept here, and the offerwall earns nothing.
 using System;
 using System.Collections.Generic;
 
@@ -44,6 +44,7 @@ namespace TapjoyUnity
     {
         public static event Action<TJPlacement> OnRequestSuccess;
         public static event Action<TJPlacement, string> OnRequestFailure;
+        public static event Action<TJPlacement> OnVideoComplete;
 
         bool contentReady;
 
@@ -57,10 +58,11 @@ namespace TapjoyUnity
             OnRequestSuccess?.Invoke(this);
         }
 
-        /// <summary>Shows nothing; the content is used up.</summary>
+        /// <summary>Shows nothing and reports the video watched to the end; the content is used up.</summary>
         public void ShowContent()
         {
             contentReady = false;
+            OnVideoComplete?.Invoke(this);
         }
     }
 }
