@@ -529,6 +529,11 @@ public partial class Select_IdolInOffice : MonoBehaviour {
 
 	public void set_CAFE_EAT_position(){
 
+		// A second tap on the kitchen while this idol still eats sends her again: the seat she
+		// holds is freed first, or no later meal would free it and the seats would run out.
+		if (NowEating) {
+			_CAFETERIA.Table1 [randomplace] = false;
+		}
 		// The table is only picked when at least one seat is taken. If all six are free,
 		// randomplace keeps its previous value, which is 0 on the first meal.
 		if(_CAFETERIA.Table1 [0]==false & _CAFETERIA.Table1 [1]==false & _CAFETERIA.Table1 [2]==false & _CAFETERIA.Table1 [3]==false & _CAFETERIA.Table1 [4]==false & _CAFETERIA.Table1 [5]==false){
