@@ -1050,7 +1050,7 @@ public partial class pre_award : MonoBehaviour
   /// <summary>
   /// Sibling order is the UI draw order, and the last sibling is drawn on top. Member 1 is brought
   /// to the front. Members 4 and up are each sent to the back in turn, so the highest-numbered one
-  /// ends furthest back. Member 6 is then lifted to the front again.
+  /// ends furthest back. In a group of six or more, member 6 is then lifted to the front again.
   /// </summary>
   public void set_MC_place()
   {
@@ -1096,10 +1096,10 @@ public partial class pre_award : MonoBehaviour
               }
             }
           }
+          IdolNumbers = int.Parse(schedule_controll.IDolNumberslist[5]);
+          GameObject.Find("sche_idol_1/" + IdolNumbers).
+              transform.SetAsLastSibling();
         }
-        IdolNumbers = int.Parse(schedule_controll.IDolNumberslist[5]);
-        GameObject.Find("sche_idol_1/" + IdolNumbers).
-            transform.SetAsLastSibling();
       }
     }
   }
