@@ -624,6 +624,8 @@ public partial class setting_controll : MonoBehaviour
             (string)text_controll.data[1446][lang_int], (string)text_controll.data[1447][lang_int]);
 
         this.ios_window.SetActive(true);
+        this.btn_save_true.SetActive(true);
+        this.btn_load_true.SetActive(false);
 
         if (lang_int == "1")
         {
