@@ -15,10 +15,10 @@ public class date_controll : MonoBehaviour
 		// The static date_update writes through date_text_2, so it must be set here before
 		// date_update is called below.
 		date_controll.date_text_2 = this.date_text;
-		// Runs before date_update, so the snow check sees the month left in the static field, not
-		// the one just loaded from PlayerPrefs.
-		GameObject.Find("Text_cont").GetComponent<date_controll>().weather_controll();
 		date_controll.date_update();
+		// Runs after date_update, as everywhere else, so the snow check sees the month just
+		// loaded from PlayerPrefs.
+		GameObject.Find("Text_cont").GetComponent<date_controll>().weather_controll();
 		if (setting_controll.lang_int == "1")
 		{
 			this.award_Text.text = string.Format("시상식", Array.Empty<object>());
