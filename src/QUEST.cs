@@ -1207,17 +1207,18 @@ public partial class QUEST : MonoBehaviour
         Set_Dq_BtnTF();
     }
     /// <summary>
-    /// Claims the main daily reward of 250. It sets the claimed flag before calling Set_Dq_BtnTF,
-    /// so the button stays disabled.
+    /// Claims the main daily reward, the company experience SetDQData shows for the level. It
+    /// sets the claimed flag before calling Set_Dq_BtnTF, so the button stays disabled.
     /// </summary>
     public void Btn_Dq_main()
     {
         if(DQ_0_main_pt >= DQ_0_main_max){Dq_main_bar_img.GetComponent<Image>().color = new Color32(120,120,120,255);}
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().cha_ching();
-        Money_controll.alone += 250;
+        Company_controll.Company_Exp += Dq_main_Reward_Amount;
+        PlayerPrefs.SetFloat("Company_Exp", Company_controll.Company_Exp);
         Money_controll.G_controll();
 
-        // Refreshes the company info panel after the balance changes.
+        // Refreshes the company info panel after the experience changes.
         GameObject.Find("INFO").GetComponent<Company_controll>().SetText();
         Dq_main_btn_t.text = string.Format("{0}",(string)text_controll.data[520][setting_controll.lang_int]);
         PlayerPrefs.SetInt("DQ_0_main_i",1);
