@@ -790,7 +790,7 @@ public partial class GPGS_controll : MonoBehaviour {
                 notification_controll.notifi_N = 31;
                 Notification();
             }
-            ((PlayGamesPlatform)Social.Active).SavedGame.OpenWithAutomaticConflictResolution(filename, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseLongestPlaytime, SavedGameOpened);
+            ((PlayGamesPlatform)Social.Active).SavedGame.OpenWithAutomaticConflictResolution(filename, DataSource.ReadCacheOrNetwork, ConflictResolutionStrategy.UseMostRecentlySaved, SavedGameOpened);
         }
     }
 
@@ -822,9 +822,9 @@ public partial class GPGS_controll : MonoBehaviour {
                 string str = writer1.ToString();
                 byte[] _byte = System.Text.Encoding.UTF8.GetBytes(str);
 
-                // The time of day is passed as the played time. Because slots are opened with
-                // UseLongestPlaytime, a conflict keeps the copy saved later in the day, not the
-                // one with more real play.
+                // The time of day is passed as the played time. Slots are opened with
+                // UseMostRecentlySaved, so a conflict keeps the copy saved last, whatever the time
+                // of day.
                 SaveGame(_game, _byte, System.DateTime.Now.TimeOfDay);
                 Noti.GetComponent<notification_controll>().LoadingBar.fillAmount = 0.9f;
                 Noti.GetComponent<notification_controll>().LoadingText.text = "90%";

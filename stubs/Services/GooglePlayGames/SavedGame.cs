@@ -11,7 +11,7 @@ namespace GooglePlayGames.BasicApi.SavedGame
 
     public enum SelectUIStatus { SavedGameSelected = 1, UserClosedUI = 2 }
 
-    public enum ConflictResolutionStrategy { UseLongestPlaytime }
+    public enum ConflictResolutionStrategy { UseMostRecentlySaved }
 
     public interface ISavedGameMetadata
     {
