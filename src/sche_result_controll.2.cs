@@ -260,7 +260,7 @@ public partial class sche_result_controll : MonoBehaviour
         if (10000000 <= schedule_controll.test_tatal_rank && schedule_controll.test_tatal_rank < 100000000)
         {
             
-            rank_spending_money = 5000000;
+            rank_spending_money = 500000;
             // In this tier both gifts together come to 40% × 20% = 8%.
             int Random_gift_2 = UnityEngine.Random.Range(0, 10);  //0~9까지
             if (Random_gift_2 >= 0 && Random_gift_2 < 4)  //40%

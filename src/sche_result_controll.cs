@@ -294,7 +294,7 @@ public class sche_result_controll : MonoBehaviour
         }
         if (10000000 <= schedule_controll.test_tatal_rank && schedule_controll.test_tatal_rank < 100000000)
         {
-            rank_spending_money = 5000000;
+            rank_spending_money = 500000;
             int i = UnityEngine.Random.Range(0, 10);
             if (0 <= i && i < 4)
             {
