@@ -124,6 +124,25 @@ public class SettingsTests
         Assert.Equal(2, play.GetInt("ConcertTimes_0"));
     }
 
+    // The save window opened after the load window shows its own button, not the load one.
+    [Fact]
+    public void TheCloudSaveWindowAfterTheLoadWindowShowsTheSaveButton()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).setting_controll.ios_window_load",
+            "SETTING(Clone).setting_controll.ios_window_esc",
+            "SETTING(Clone).setting_controll.ios_window_save",
+            "show ios_window",
+            "show btn_save_true",
+            "show btn_load_true"));
+        Assert.DoesNotContain("no active object ios_window", output);
+        Assert.DoesNotContain("no active object btn_save_true", output);
+        Assert.Contains("no active object btn_load_true", output);
+    }
+
     [Fact]
     public void CloudSaveOfflineGivesItsNoticeAndSavesNothing()
     {
@@ -189,6 +208,26 @@ public class SettingsTests
         Assert.Equal(1, play.GetInt("CJ_CJ_COUPON_0"));
     }
 
+    // The a-rank coupon adds the whole a rank, 110 to 129, the women from 120 included.
+    [Fact]
+    public void TheARankCouponAddsTheRanksWomenToo()
+    {
+        using var play = new Play();
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).setting_controll.btn_Counpon",
+            "type COUPON(Clone)/Coupon_Number geTAranK",
+            "COUPON(Clone).coupon_controll.btn_okey",
+            "show Money_panel"));
+        Assert.Contains("notifi_T: t107_2", output);                   // notice 5: granted
+        Assert.Equal(20, play.GetInt("NumofTrainees"));
+        Assert.Equal("120", play.GetString("Trainee_Numbers_10"));
+        Assert.Equal("f", play.GetString("Trainee_Sex_10"));
+        Assert.Equal("129", play.GetString("Trainee_Numbers_19"));
+        Assert.Equal("f", play.GetString("Trainee_Sex_19"));
+    }
+
     [Fact]
     public void AWrongOrEmptyCouponGetsTheNoticeAndNothing()
     {
@@ -205,6 +244,28 @@ public class SettingsTests
             "show Money_panel"));
         Assert.Equal(2, CountOf(output, "notifi_T: t106_2"));          // notice 4: no such coupon
         Assert.Equal(0, play.GetInt("alone"));
+    }
+
+    // The data reset with the EXP, SPEED and AD buffs clears the save but those three buffs, then quits.
+    [Fact]
+    public void TheDataResetKeepsTheExpSpeedAndAdBuffsAndClearsTheRest()
+    {
+        using var play = new Play();
+        play.Run(StartAndSkipTutorial);
+        play.Save("i\talone\t500\ni\tBUFF_AUTO\t0\ni\tBUFF_EXP\t1\ni\tBUFF_PROFIT\t0\ni\tBUFF_SPEED\t1\ni\tBUFF_AD\t1\n");
+        var output = play.Run(Lines(Start,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).setting_controll.window_data_reset",
+            "SETTING(Clone).setting_controll.btn_next_go",
+            "SETTING(Clone).setting_controll.btn_real_reset"));
+        Assert.Contains("Application.Quit", output);
+        Assert.Equal(1, play.GetInt("BUFF_EXP"));
+        Assert.Equal(1, play.GetInt("BUFF_SPEED"));
+        Assert.Equal(1, play.GetInt("BUFF_AD"));
+        Assert.Equal(0, play.GetInt("alone"));                         // the gems and the progress are gone
+        Assert.Equal(0, play.GetInt("Tutorial_N"));
+        Assert.Equal(0, play.GetInt("Company_Lv"));
     }
 
     [Fact]
