@@ -37,6 +37,27 @@ public class QuestTests
         Assert.Equal(10, play.GetInt("alone"));
     }
 
+    // The main daily reward, once five daily quests are claimed (the bar 5/5), pays the company experience it shows,
+    // (level + 1) x 10, and no gems: level 2 with 10 experience takes 30, 40 of 50 (no level up).
+    [Fact]
+    public void DailyMainRewardPaysTheCompanyExperienceItShows()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        play.Save("i\tCompany_Lv\t2\nf\tCompany_Exp\t10\ni\talone\t100\nf\tDQ_0_main_pt\t5\n"
+            + string.Concat(new[] { "0_schedule", "1_adWatch", "2_luckybox", "3_acess", "4_playtime" }.Select(q => "i\tDQ_" + q + "_i\t1\n")));
+        var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "QUEST(Clone).QUEST.DailyQuest_Btn",
+            "QUEST(Clone).QUEST.Btn_Dq_main", "wait 1", "show QUEST(Clone)", "show INFO", "show Money_panel"));
+        Assert.Contains("Dq_main_Reward_t: exp30", output);
+        Assert.Contains("Dq_main_btn_t: t520_2", output);       // row 520: received
+        Assert.Contains("Exp_t: EXP 40.0/50", output);
+        Assert.Contains("alone_P2: 100", output);
+        Assert.Equal(40f, play.GetFloat("Company_Exp"));
+        Assert.Equal(2, play.GetInt("Company_Lv"));
+        Assert.Equal(100, play.GetInt("alone"));
+        Assert.Equal(1, play.GetInt("DQ_0_main_i"));
+    }
+
     [Fact]
     public void LifetimeQuestMetPaysOnceAndCountsTowardTheMainQuest()
     {

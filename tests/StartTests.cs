@@ -39,4 +39,21 @@ public class StartTests
         Assert.Contains("Plz_t: t1374_2", output);
         Assert.Equal("2", play.GetString("lang_int"));
     }
+
+    // A returning player's saved month decides the snow from the start (date_controll.Start loads the group's month, then
+    // checks the weather): on the title, before the tap to start checks it again, December shows the snow and May does not.
+    [Theory]
+    [InlineData(12, true)]
+    [InlineData(5, false)]
+    public void SavedMonthDecidesTheSnowFromTheStart(int month, bool snow)
+    {
+        using var play = new Play();
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "TUTORIAL(Clone).TUTORIAL.SetRandomGroup_BeforeCasting", "wait 1");
+        play.Save("i\tmonth_0\t" + month + "\n");
+        var output = play.Run("wait 4", "show MAIN", "show snow");
+        Assert.Contains("Plz_t: t1374_2", output);                   // still on the title
+        if (snow) Assert.DoesNotContain("no active object snow", output);
+        else Assert.Contains("error: no active object snow", output);
+        Assert.Equal(month, play.GetInt("month_0"));
+    }
 }
