@@ -10,16 +10,17 @@ public class AwardTests
 {
     // A fresh save that skipped the tutorial, then the save of a player whose group STARS (two idols, 50,000 fans
     // each) stands in December of the given year with the given album rank.
-    static Play December(int year, int rank) => ScheduleTests.GroupOfTwo(hpOfIdol2: null,
-        extra: $"s\tGroupName_0\tSTARS\ni\tmonth_0\t12\ni\tyear_0\t{year}\ni\trank_award_int\t{rank}\n");
+    // The lines given in more are saved last, over those (e.g. a bigger group).
+    static Play December(int year, int rank, string more = "") => ScheduleTests.GroupOfTwo(hpOfIdol2: null,
+        extra: $"s\tGroupName_0\tSTARS\ni\tmonth_0\t12\ni\tyear_0\t{year}\ni\trank_award_int\t{rank}\n" + more);
 
     static readonly string[] OpenSchedule = ScheduleTests.OpenSchedule;
 
     // The month's four shows (an identical twin shows which cards are offered), then the invitation, the ceremony
     // and its last notice, the month's result and its exit.
-    static string[] MonthWithTheCeremony(int year, int rank)
+    static string[] MonthWithTheCeremony(int year, int rank, string more = "")
     {
-        var cards = ScheduleTests.Offered(() => December(year, rank));
+        var cards = ScheduleTests.Offered(() => December(year, rank, more));
         Assert.Equal(4, cards.Length);
         return OpenSchedule.Concat(cards.Select(ScheduleTests.Choice)).Concat(new[]
         {
@@ -89,5 +90,21 @@ public class AwardTests
         Assert.Equal(0, play.GetInt("alone"));
         Assert.Equal(0, play.GetInt("NumofTrophy"));
         Assert.Equal(2, play.GetInt("year_0"));
+    }
+
+    // A group of five (idols 1 to 5, 50,000 fans each) goes through the ceremony: set_MC_place orders the five
+    // members it spawned and lifts no sixth one, so the ceremony runs to its end without an error.
+    [Fact]
+    public void FiveMemberGroupRunsTheCeremony()
+    {
+        var five = "i\tNumofIdols_0\t5\n" + string.Concat(Enumerable.Range(3, 3).Select(n =>
+            $"s\tIdol_Member_Numbers_0_{n - 1}\t{n}\ns\tChar_N_{n}_fan\t50000\nf\tMe_Idol_Passion_{n}\t100\ns\tIdolSpHair{n}\t\ns\tIdolSpClo{n}\t\n"));
+        var lines = MonthWithTheCeremony(1, 15, five);
+        using var play = December(1, 15, five);
+        var output = play.Run(lines);
+        Assert.DoesNotContain("Exception", output);
+        Assert.Contains("content_text: t825_2", output);      // the ceremony's end: the rookie prize won
+        Assert.Equal(30, play.GetInt("alone"));
+        Assert.Equal("1/0/trophy_12/1/12/STARS", play.GetString("TrophyInfo0"));
     }
 }
