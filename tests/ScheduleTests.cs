@@ -178,6 +178,26 @@ public class ScheduleTests
         Assert.DoesNotContain("fan_buff_text", output);     // with no fan bonus
     }
 
+    // A group averaging 10 to 100 million fans (each member 20,000,000: the schedule's opening saves that average,
+    // which the result reads) pays 500,000 a member for the month's shows, between the 200,000 of the tier below and
+    // the 1,000,000 of the top tier.
+    [Fact]
+    public void GroupAveragingTwentyMillionFansPaysHalfAMillionAMember()
+    {
+        var cards = Offered(() => GroupOfTwo(fans: 20000000));
+        Assert.Equal(4, cards.Length);
+        using var play = GroupOfTwo(fans: 20000000);
+        var output = play.Run(Concat(OpenSchedule, cards.Select(Choice)
+            .Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "show SCHE_RESULT(Clone)" }).ToArray()));
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal("20000000", play.GetString("AllFanAverage_0"));
+        long Shown(string pattern) => long.Parse(System.Text.RegularExpressions.Regex.Match(output, pattern).Groups[1].Value.Replace(",", ""));
+        var n = Shown(@"act_member_T: \(.*\) X([0-9]+)");                  // the members booked over the four weeks
+        Assert.True(n > 0);
+        Assert.Equal(500000 * n, Shown("act_T: -([0-9,]+)G"));
+        Assert.Equal(500000 * n + 100000, Shown("spendingT_text: ([0-9,]+)G"));   // with the company's 100,000
+    }
+
     static string[] Concat(string[] a, params string[] b)
     {
         var r = new string[a.Length + b.Length];
