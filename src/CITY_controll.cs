@@ -556,28 +556,28 @@ public class CITY_controll : MonoBehaviour
         {
             if(setting_controll.lang_int == "1")
             {
-                profile_text[2].text = string.Format("{0} : {1}", text_controll.data[2238][setting_controll.lang_int], month + "월 " + day + "일");
+                profile_text[1].text = string.Format("{0} : {1}", text_controll.data[2238][setting_controll.lang_int], month + "월 " + day + "일");
             }
             else if(setting_controll.lang_int == "4")
             {
-                profile_text[2].text = string.Format("{0} : {1}", text_controll.data[2238][setting_controll.lang_int], month + "月 " + day + "日");
+                profile_text[1].text = string.Format("{0} : {1}", text_controll.data[2238][setting_controll.lang_int], month + "月 " + day + "日");
             }
             else
             {
-                profile_text[2].text = string.Format("{0} : {1}", text_controll.data[2238][setting_controll.lang_int], month + "M" + day + "D");
+                profile_text[1].text = string.Format("{0} : {1}", text_controll.data[2238][setting_controll.lang_int], month + "M" + day + "D");
             }
+        }
+        else
+        {
+            profile_text[1].text = string.Format("{0} : ???", text_controll.data[2238][setting_controll.lang_int]);
+        }
+        if (speciality_n == 1)
+        {
+            profile_text[2].text = string.Format("{0} : {1}", text_controll.data[2236][setting_controll.lang_int], speciality);
         }
         else
         {
             profile_text[2].text = string.Format("{0} : ???", text_controll.data[2236][setting_controll.lang_int]);
-        }
-        if (speciality_n == 1)
-        {
-            profile_text[4].text = string.Format("{0} : {1}", text_controll.data[2236][setting_controll.lang_int], speciality);
-        }
-        else
-        {
-            profile_text[4].text = string.Format("{0} : ???", text_controll.data[2237][setting_controll.lang_int]);
         }
         if (hobby_n == 1)
         {
@@ -589,19 +589,19 @@ public class CITY_controll : MonoBehaviour
         }
         if (hometown_n == 1)
         {
-            profile_text[5].text = string.Format("{0} : {1}", text_controll.data[2237][setting_controll.lang_int], hometown);
+            profile_text[4].text = string.Format("{0} : {1}", text_controll.data[2237][setting_controll.lang_int], hometown);
+        }
+        else
+        {
+            profile_text[4].text = string.Format("{0} : ???", text_controll.data[2237][setting_controll.lang_int]);
+        }
+        if (age_n == 1)
+        {
+            profile_text[5].text = string.Format("{0} : {1}", text_controll.data[123][setting_controll.lang_int], idol_age);
         }
         else
         {
             profile_text[5].text = string.Format("{0} : ???", text_controll.data[123][setting_controll.lang_int]);
-        }
-        if (age_n == 1)
-        {
-            profile_text[1].text = string.Format("{0} : {1}", text_controll.data[123][setting_controll.lang_int], idol_age);
-        }
-        else
-        {
-            profile_text[1].text = string.Format("{0} : ???", text_controll.data[2238][setting_controll.lang_int]);
         }
     }//SetInfo
     /// <summary>
@@ -1074,7 +1074,7 @@ public class CITY_controll : MonoBehaviour
 
                 if (setting_controll.lang_int == "7")
                 {
-                    screen_text.GetComponent<Text>().text = PlayerPrefs.GetString("BCD_N_" + IdolNumber + "_screen_textl");
+                    screen_text.GetComponent<Text>().text = PlayerPrefs.GetString("BCD_N_" + IdolNumber + "_stagename_tl");
                 }
                 if (setting_controll.lang_int == "8")
                 {
@@ -1091,7 +1091,7 @@ public class CITY_controll : MonoBehaviour
         {
             b = 0;
         }
-        if(b<(NumofIdols - 1))
+        else if(b<(NumofIdols - 1))
         {
             b++;
         }

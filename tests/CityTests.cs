@@ -196,8 +196,9 @@ public class CityTests
         Save(play, "i\tGetTR_Info_Type_0_146\t1\ni\tGetTR_Info_Type_4_146\t1\n");
         var output = play.Run(Lines("CITY(Clone).CITY_controll.btn_trainee_1", "show CITY(Clone)"));
         Assert.Contains("profile_text_0: t51_2 : stage_eng_146", output);       // the name learned
-        Assert.Contains("profile_text_5: t2237_2 : hometown_eng_146", output);  // the hometown learned
+        Assert.Contains("profile_text_4: t2237_2 : hometown_eng_146", output);  // the hometown learned, in its own row
         Assert.Contains("profile_text_3: t2235_2 : ???", output);               // the hobby not yet
+        Assert.Contains("profile_text_5: t123_2 : ???", output);                // nor the age
     }
 
     // A player whose first group holds two idols (as ScheduleTests' save), with manager 8 hired.
