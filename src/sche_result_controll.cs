@@ -1117,7 +1117,7 @@ public class sche_result_controll : MonoBehaviour
             // In C#, % keeps the sign of the dividend, so for a loss these remainders are
             // negative. The sub-unit parts are multiplied by -1 so that only the leading part
             // carries the minus sign.
-            long i = Money_controll.living % 1000000000000;
+            long i = realreal_profit % 1000000000000;
             long ii = realreal_profit % 100000000;
             long iii = realreal_profit % 10000;
             long iv = realreal_profit % 1;
@@ -1298,7 +1298,7 @@ public class sche_result_controll : MonoBehaviour
 
         if (setting_controll.lang_int == "1" | setting_controll.lang_int == "4" | setting_controll.lang_int == "5" | setting_controll.lang_int == "6")
         {
-            long i = Money_controll.living % 1000000000000;
+            long i = realreal_profit_2 % 1000000000000;
             long ii = realreal_profit_2 % 100000000;
             long iii = realreal_profit_2 % 10000;
             long iv = realreal_profit_2 % 1;
