@@ -355,9 +355,8 @@ public partial class sche_result_controll : MonoBehaviour
         test2 = bad_controll.fan_N + (int)test1;
         if (shop_controll.BUFF_EXP == 1)
         {
-            // With the exp buff active the shown experience is doubled. btn_exit applies its own
-            // multiplier when it books the experience.
-            total_exp_text.text = string.Format("{0}", 2*(schedule_controll.save_week_exp[0] + schedule_controll.save_week_exp[1] + schedule_controll.save_week_exp[2] + schedule_controll.save_week_exp[3]));
+            // With the exp buff active the shown experience is tripled, as btn_exit books it.
+            total_exp_text.text = string.Format("{0}", 3*(schedule_controll.save_week_exp[0] + schedule_controll.save_week_exp[1] + schedule_controll.save_week_exp[2] + schedule_controll.save_week_exp[3]));
         }
         else
         {

@@ -369,11 +369,11 @@ public class sche_result_controll : MonoBehaviour
         fan_buff_gain = bad_controll.fan_N * schedule_controll.total_fan_buff / 100;
         plus_fanT_text.text = string.Format("{0:n0}", bad_controll.fan_N + (int)fan_buff_gain);
         fan_gain = bad_controll.fan_N + (int)fan_buff_gain;
-        // With the EXP buff the screen shows twice the four weeks' EXP, while btn_exit adds three
-        // times that sum to company EXP.
+        // With the EXP buff the screen shows three times the four weeks' EXP, what btn_exit adds
+        // to company EXP.
         if (shop_controll.BUFF_EXP == 1)
         {
-            total_exp_text.text = string.Format("{0}", 2 * (schedule_controll.save_week_exp[0] + schedule_controll.save_week_exp[1] + schedule_controll.save_week_exp[2] + schedule_controll.save_week_exp[3]));
+            total_exp_text.text = string.Format("{0}", 3 * (schedule_controll.save_week_exp[0] + schedule_controll.save_week_exp[1] + schedule_controll.save_week_exp[2] + schedule_controll.save_week_exp[3]));
         }
         else
         {
@@ -685,8 +685,8 @@ public class sche_result_controll : MonoBehaviour
 
         _dg.text = string.Format("15");
         float exp_gain;
-        // The EXP buff triples the EXP added to the company (the screen in Start showed it
-        // doubled). The four weekly values are zeroed in PlayerPrefs only after they have been
+        // The EXP buff triples the EXP added to the company (as the screen in Start showed it).
+        // The four weekly values are zeroed in PlayerPrefs only after they have been
         // added.
         if (shop_controll.BUFF_EXP == 1)
         {
