@@ -285,7 +285,7 @@ public class xmlcont : MonoBehaviour
             Put(node, "alone", PlayerPrefs.GetInt("alone"));
             Put(node, "idol", PlayerPrefs.GetInt("idol"));
             Put(node, "all_sell_check", PlayerPrefs.GetInt("all_sell_check"));
-            Put(node, "CompanyTotalRS", PlayerPrefs.GetString("CompanyTotalRS"));
+            Put(node, "CompanyTotalRS", PlayerPrefs.GetString("CompanyTotalRS", "0"));
             Put(node, "DontEncry", PlayerPrefs.GetInt("DontEncry"));
             Put(node, "PlusTimes", PlayerPrefs.GetInt("PlusTimes"));
             Put(node, "TraineeMaxint", PlayerPrefs.GetInt("TraineeMaxint"));
@@ -398,7 +398,7 @@ public class xmlcont : MonoBehaviour
                     }
                 }
             }
-            Put(node, "TotalProfit", PlayerPrefs.GetString("TotalProfit"));
+            Put(node, "TotalProfit", PlayerPrefs.GetString("TotalProfit", "0"));
 
             Put(node, "Group_N_limit", PlayerPrefs.GetInt("Group_N_limit"));
             Put(node, "SecondGroup", PlayerPrefs.GetInt("SecondGroup"));
