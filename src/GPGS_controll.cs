@@ -1872,8 +1872,8 @@ public partial class GPGS_controll : MonoBehaviour {
                     {
 
                         Debug.Log(node.SelectSingleNode("ImNew" + numbers).InnerText);
-                        // ImNew is parsed as an integer but stored as a float key.
-                        PlayerPrefs.SetFloat("ImNew" + numbers, int.Parse(node.SelectSingleNode("ImNew" + numbers).InnerText));
+                        // ImNew is an int key, as manage_Group reads it.
+                        PlayerPrefs.SetInt("ImNew" + numbers, int.Parse(node.SelectSingleNode("ImNew" + numbers).InnerText));
                     }
 
 

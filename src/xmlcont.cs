@@ -824,7 +824,7 @@ public class xmlcont : MonoBehaviour
                     Put(node, "comp100man_" + numbers, PlayerPrefs.GetInt("comp100man_" + numbers));
                     Put(node, "comp1man_" + numbers, PlayerPrefs.GetInt("comp1man_" + numbers));
                     Put(node, "FriendPoint" + numbers, PlayerPrefs.GetFloat("FriendPoint" + numbers));
-                    Put(node, "ImNew" + numbers, PlayerPrefs.GetFloat("ImNew" + numbers));
+                    Put(node, "ImNew" + numbers, PlayerPrefs.GetInt("ImNew" + numbers));
 
 
                 }
