@@ -1134,9 +1134,8 @@ public partial class QUEST : MonoBehaviour
     {
         GameObject.Find("BGM_cont").GetComponent<audio_controll>().cha_ching();
         Plus_TQ_mainpt();
-        // The fallback here is 3, while GetPrefs_TQData uses 10. With no saved value, the first
-        // claim stores 8.
-        TQ_6_companyLv_max = PlayerPrefs.GetFloat("TQ_6_companyLv_max",3);
+        // The fallback is 10, as in GetPrefs_TQData. With no saved value, the first claim stores 15.
+        TQ_6_companyLv_max = PlayerPrefs.GetFloat("TQ_6_companyLv_max",10);
         PlayerPrefs.SetFloat("TQ_6_companyLv_max",TQ_6_companyLv_max + 5);
         SetTQData();
         Set_Tq_BtnTF();
