@@ -332,6 +332,8 @@ public partial class Host
         "OFFICE/Idols_grp: ",
         "OFFICE.setIdolsinOffice.Idol_obj_Parent = Idols_grp",
         "OFFICE.training_controll.Idol_Parent = Idols_grp",
+        "CAFETERIA/CAFETERIAIdols_grp: ",
+        "CAFETERIA.setIdolsinOffice.Idol_obj_Parent = CAFETERIAIdols_grp",
         "Train_Btn_0: Train_Btn",
         "Train_Btn_1: Train_Btn",
         "Train_Btn_2: Train_Btn",
