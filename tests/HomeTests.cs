@@ -116,6 +116,24 @@ public class HomeTests
         Assert.Contains("stage_eng_" + b + "t1032_2", output);              // the second idol named in the gift's text
     }
 
+    // The cafeteria (office stage 5): each meal from its kitchen seats the chosen idol at one of six seats and raises her
+    // max HP by 1. Sent again while she still eats (two taps 3.5 s apart), she frees the seat she holds: six such pairs,
+    // twelve meals, and the seats never run out.
+    [Fact]
+    public void KitchenMealsSentAgainWhileEatingKeepTheSeatsFree()
+    {
+        using var play = new Play();
+        var n = CastOne(play);
+        play.Save("i\tOffice_N\t5\n");
+        var output = play.Run(Lines(new[] { "OFFICE(Clone).office_controll.Btn_Cafeteria", "wait 2",
+            "Me_Idol_AI_/0/" + n + ".Select_IdolInOffice.RealSelectBtn_Cafeteria" }.Concat(Enumerable.Repeat(new[] {
+            "CAFETERIA(Clone).CAFETERIA.BtnKitchen", "wait 3.5", "CAFETERIA(Clone).CAFETERIA.BtnKitchen", "wait 6" }, 6)
+            .SelectMany(t => t)).Append("wait 30").ToArray()));
+        Assert.DoesNotContain("error", output);
+        Assert.DoesNotContain("Exception", output);
+        Assert.Equal(112f, play.GetFloat("Me_Idol_HPmax_" + n));          // 100, and 1 a meal
+    }
+
     // The cat visiting the office (GotoLiving, every 100 to 300 s while its love is under 100): tapped, its notice's
     // gift gives a gem and a point of love; each visit is tapped as it comes. At 100 love it comes no more.
     [Theory]
