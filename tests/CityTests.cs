@@ -274,4 +274,26 @@ public class CityTests
         Assert.Equal(0, play.GetInt("ran_Gem"));                     // the next countdown rolls anew
         Assert.True(play.GetInt("ab_time") > 590);
     }
+
+    // The atrium's screen (es_set_int 3: the tier with a name line) shows the current group's members one at a time,
+    // the next every 2.5 s from the city's start (SetMemberInfo); after the last it comes back to the first.
+    [Fact]
+    public void AtriumScreenComesBackToTheFirstMemberAfterTheLast()
+    {
+        using var play = ScheduleTests.GroupOfTwo(extra: "i\tes_set_int\t3\n");
+        var output = play.Run(Lines("show screen_text", "wait 2.5", "show screen_text", "wait 2.5", "show screen_text"));
+        var shown = System.Text.RegularExpressions.Regex.Matches(output, "screen_text: (.*)").Select(m => m.Groups[1].Value);
+        Assert.Equal(new[] { "stage_eng_1", "stage_eng_2", "stage_eng_1" }, shown);
+    }
+
+    // In Thai (chosen in the settings, which writes the members' Thai stage names), the screen shows the Thai one.
+    [Fact]
+    public void AtriumScreenShowsTheThaiStageName()
+    {
+        using var play = ScheduleTests.GroupOfTwo(extra: "i\tes_set_int\t3\n");
+        play.Run("wait 4", "MAIN.logo_controll.btn_tap_to_the_start", "wait 1", "Main_panel.Main_controll.open_setting", "wait 1",
+            "SETTING(Clone).setting_controll.btn_Language_on", "SETTING(Clone).setting_controll.btn_lang_tai", "wait 1");
+        var output = play.Run(Lines("show screen_text"));
+        Assert.Contains("screen_text: stage_tl_1", output);
+    }
 }

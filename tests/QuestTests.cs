@@ -82,6 +82,29 @@ public class QuestTests
         Assert.Equal(0, play.GetInt("Quest_Tq"));
     }
 
+    // The company-level quest (lifetime tab, the screen's default) shows and checks a target of 10 when none is saved; its
+    // claim at level 10 pays 10 gems once and raises the target to 15, so the quest is not met again at once.
+    [Fact]
+    public void CompanyLevelQuestClaimRaisesTheTargetItShows()
+    {
+        using var play = new Play();
+        SkipTutorial(play);
+        play.Save("i\tCompany_Lv\t10\n");
+        var output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "show QUEST(Clone)",
+            "QUEST(Clone).QUEST.Btn_Tq_6", "wait 1", "show QUEST(Clone)"));
+        Assert.Contains("Tq_Bar_t_6: 10/10", output);
+        Assert.Contains("Tq_Bar_t_6: 10/15", output);           // the next target
+        Assert.Equal(15f, play.GetFloat("TQ_6_companyLv_max"));
+        Assert.Equal(10, play.GetInt("alone"));
+        Assert.Equal(0, play.GetInt("Quest_Tq"));               // no lifetime quest is met any more
+
+        // The next launch: still not met, nothing more paid.
+        output = play.Run(Lines("Main_panel.Main_controll.open_quest", "wait 1", "show QUEST(Clone)"));
+        Assert.Contains("Tq_Bar_t_6: 10/15", output);
+        Assert.Equal(0, play.GetInt("Quest_Tq"));
+        Assert.Equal(10, play.GetInt("alone"));
+    }
+
     [Fact]
     public void LifetimeQuestNotMetLeavesItsNoticeOffAndPaysNothing()
     {
