@@ -1173,9 +1173,7 @@ public class concert_sell : MonoBehaviour
     {
         if (setting_controll.lang_int == "1" | setting_controll.lang_int == "4" | setting_controll.lang_int == "5" | setting_controll.lang_int == "6")
         {
-            // This remainder is taken from Money_controll.living, not from the profit, so in the
-            // top bracket the middle figure comes from the player's money.
-            long SeJo_2 = Money_controll.living % 1000000000000;
+            long SeJo_2 = sell_motion_concert.concert_sell_profit % 1000000000000;
             long EoK_2 = sell_motion_concert.concert_sell_profit % 100000000;
             long Man_2 = sell_motion_concert.concert_sell_profit % 10000;
             long jue_2 = sell_motion_concert.concert_sell_profit % 1;
