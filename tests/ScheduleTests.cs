@@ -198,6 +198,25 @@ public class ScheduleTests
         Assert.Equal(500000 * n + 100000, Shown("spendingT_text: ([0-9,]+)G"));   // with the company's 100,000
     }
 
+    // With the EXP buff (BUFF_EXP 1) the result shows the company EXP its exit adds: three times the four weeks' EXP
+    // (from level 1 with 0 EXP; a level reached at 50 keeps the rest, Company_controll.SetText).
+    [Fact]
+    public void ExpBuffResultShowsTheCompanyExpTheExitAdds()
+    {
+        const string buff = "i\tBUFF_EXP\t1\ni\tCompany_Lv\t1\nf\tCompany_Exp\t0\n";
+        var cards = Offered(() => GroupOfTwo(extra: buff));
+        Assert.Equal(4, cards.Length);
+        using var play = GroupOfTwo(extra: buff);
+        var output = play.Run(Concat(OpenSchedule, cards.Select(Choice)
+            .Concat(new[] { "SCHEDULE(Clone).schedule_controll.btn_go", "wait 200", "show SCHE_RESULT(Clone)",
+                "SCHE_RESULT(Clone).sche_result_controll.btn_exit", "wait 1" }).ToArray()));
+        Assert.DoesNotContain("Exception", output);
+        var shown = float.Parse(System.Text.RegularExpressions.Regex.Match(output, "total_exp_text: ([0-9.]+)").Groups[1].Value,
+            System.Globalization.CultureInfo.InvariantCulture);
+        Assert.True(shown > 0);
+        Assert.Equal(shown, 50 * (play.GetInt("Company_Lv") - 1) + play.GetFloat("Company_Exp"), 3);
+    }
+
     static string[] Concat(string[] a, params string[] b)
     {
         var r = new string[a.Length + b.Length];
