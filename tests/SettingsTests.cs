@@ -124,6 +124,44 @@ public class SettingsTests
         Assert.Equal(2, play.GetInt("ConcertTimes_0"));
     }
 
+    // A cloud save made before any profit brings the total profit back as 0, so the quest screen opens after the load.
+    [Fact]
+    public void CloudLoadBeforeAnyProfitLetsTheQuestScreenOpen()
+    {
+        using var play = new Play();
+        using var feed = Online(play);
+        var output = play.Run(Lines(StartAndSkipTutorial,
+            "Main_panel.Main_controll.open_setting",
+            "wait 1",
+            "SETTING(Clone).GPGS_controll.Btn_CloudSave",
+            "wait 4",
+            "SETTING(Clone).GPGS_controll.Btn_CloudLoad",
+            "wait 4",
+            "MAIN.logo_controll.btn_tap_to_the_start",
+            "wait 1",
+            "Main_panel.Main_controll.open_quest",
+            "wait 1",
+            "show QUEST(Clone)"));
+        Assert.DoesNotContain("Exception", output);
+        Assert.Contains("Tq_Bar_t_7: 0/", output);                     // the company income quest, from the profit
+        Assert.Equal("0", play.GetString("TotalProfit"));
+    }
+
+    // A member's ImNew flag (her SNS accounts already drawn; trainee 3 is the group's one member) comes back from the
+    // cloud as the int manage_Group reads, so the draw does not run again.
+    [Fact]
+    public void CloudLoadBringsBackAMembersImNewFlag()
+    {
+        using var play = new Play();
+        play.Run(StartAndSkipTutorial);
+        play.Save("i\tNumOfGroups\t1\ni\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t3\ni\tImNew3\t1\n");
+        using var feed = Online(play);
+        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudSave", "wait 4"));
+        play.Save("i\tImNew3\t0\n");
+        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudLoad", "wait 4"));
+        Assert.Equal(1, play.GetInt("ImNew3"));
+    }
+
     // The save window opened after the load window shows its own button, not the load one.
     [Fact]
     public void TheCloudSaveWindowAfterTheLoadWindowShowsTheSaveButton()
