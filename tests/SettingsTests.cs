@@ -31,6 +31,16 @@ public class SettingsTests
         return feed;
     }
 
+    /// <summary>Online, a cloud save and then a cloud load, each a run from the start; the lines given are saved
+    /// between them (what the load must bring back).</summary>
+    static void CloudSaveThenLoad(Play play, string between)
+    {
+        using var feed = Online(play);
+        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudSave", "wait 4"));
+        play.Save(between);
+        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudLoad", "wait 4"));
+    }
+
     [Fact]
     public void ChangingTheLanguageRereadsTheTextsAndIsSaved()
     {
@@ -116,10 +126,7 @@ public class SettingsTests
         using var play = new Play();
         play.Run(StartAndSkipTutorial);
         play.Save("i\tLiving_Wall_N0\t3\ni\tConcertTimes_0\t2\n");
-        using var feed = Online(play);
-        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudSave", "wait 4"));
-        play.Save("i\tConcertTimes_0\t0\n");
-        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudLoad", "wait 4"));
+        CloudSaveThenLoad(play, "i\tConcertTimes_0\t0\n");
         Assert.Equal(3, play.GetInt("Living_Wall_N0"));
         Assert.Equal(2, play.GetInt("ConcertTimes_0"));
     }
@@ -155,10 +162,7 @@ public class SettingsTests
         using var play = new Play();
         play.Run(StartAndSkipTutorial);
         play.Save("i\tNumOfGroups\t1\ni\tNumofIdols_0\t1\ns\tIdol_Member_Numbers_0_0\t3\ni\tImNew3\t1\n");
-        using var feed = Online(play);
-        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudSave", "wait 4"));
-        play.Save("i\tImNew3\t0\n");
-        play.Run(Lines(Start, "Main_panel.Main_controll.open_setting", "wait 1", "SETTING(Clone).GPGS_controll.Btn_CloudLoad", "wait 4"));
+        CloudSaveThenLoad(play, "i\tImNew3\t0\n");
         Assert.Equal(1, play.GetInt("ImNew3"));
     }
 
