@@ -31,9 +31,7 @@ public partial class Manage_text : MonoBehaviour
         {
             manager_name_text[a].text = string.Format("{0}", text_controll.data[51][setting_controll.lang_int]);
         }
-        // This loop is bounded by manager_name_text.Length, not select_text.Length, so select_text
-        // needs at least that many entries or indexing goes past its end.
-        for (int d = 0; d < manager_name_text.Length; d++)
+        for (int d = 0; d < select_text.Length; d++)
         {
             select_text[d].text = string.Format("{0}", text_controll.data[314][setting_controll.lang_int]);
         }
